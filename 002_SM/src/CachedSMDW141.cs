@@ -1,0 +1,60 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+
+using CrystalDecisions.CrystalReports.Engine;
+using CrystalDecisions.ReportSource;
+using CrystalDecisions.Shared;
+
+namespace SM
+{  
+	/// <summary>
+	/// Summary description for CachedSMDW141.
+	/// </summary>
+	[ToolboxBitmapAttribute(typeof(ExportOptions), "report.bmp")]
+	  public class CachedSMDW141 : Component, ICachedReport
+	{
+		/// <summary>
+		/// Cache wrapper that gives the report engine a new SMDW141 instance when it needs one.
+		/// </summary>
+		public CachedSMDW141()
+		{}
+
+		/// <summary>
+		/// The empty setters fix these values: always cacheable, never sharing logon info, default
+		/// timeout.
+		/// </summary>
+		public virtual bool IsCacheable
+		{
+			get{ return true;}
+			set{} // do nothing
+		}
+
+		public virtual bool ShareDBLogonInfo
+		{
+			get{ return false;}
+			set{} // do nothing
+		}
+
+		public virtual TimeSpan CacheTimeOut
+		{
+			get{ return CachedReportConstants.DEFAULT_TIMEOUT;}
+			set{} // do nothing
+		}
+
+		public virtual ReportDocument CreateReport() 
+		{
+			SMDW141 rpt = new SMDW141();
+			// Passing on the site keeps the new report in this component's designer container.
+			rpt.Site = this.Site;
+			return rpt;
+		}
+
+		public virtual string GetCustomizedCacheKey(RequestContext request) 
+		{
+			// A null key asks for no custom cache key.
+			string key = null;
+			return key;
+		}
+	}
+}

@@ -1,0 +1,8 @@
+namespace SM.Class
+{
+     class clsTop
+     {
+         public clsTop()
+         { }
+     }
+}

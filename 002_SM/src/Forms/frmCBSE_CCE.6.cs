@@ -1,0 +1,16 @@
+using System.Windows.Forms;
+using CrystalDecisions.CrystalReports.Engine;
+using SM.Common;
+using SM.Properties;
+using SM.BLL;
+
+namespace SM.Forms
+{
+    public partial class frmCBSE_CCE : Form   
+    {
+        /// <summary>
+        /// Static, so every instance of this form shares one tooltip.
+        /// </summary>
+        private static ToolTip cboToolTip = new ToolTip();
+    }
+}

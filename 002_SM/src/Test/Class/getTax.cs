@@ -1,0 +1,9 @@
+using SM.Class;
+
+namespace Test.Class
+{
+    class getTax
+    {
+
+    }
+}
