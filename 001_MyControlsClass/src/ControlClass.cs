@@ -2,7 +2,7 @@ using System.Windows.Forms;
 
 namespace MyControls.Class
 {
-    class ControlClass
+    public class ControlClass
     {
         public Button[] ShowButton(Panel pnl,int btnNum, Button[] btnArray,object[] btnName)
         {
