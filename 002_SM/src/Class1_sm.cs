@@ -3,9 +3,7 @@ using System.Collections;
 using System.Windows.Forms;
 using EI;
 using EF;
-using CodeEngine;
 using C1.Win.C1FlexGrid;
-using C1.Win.C1FlexGrid.Util; 
 
 namespace SM
 {

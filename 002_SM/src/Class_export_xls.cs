@@ -3,13 +3,10 @@ using System.Drawing.Printing;
 using System.Data;
 using System.IO;
 using System.Windows.Forms;
-using PP;
 using EF;
 using EI;
-using CodeEngine;
 using System.Text;
 using C1.Win.C1FlexGrid;
-using C1.Win.C1FlexGrid.Util;
 
 namespace SM
 {

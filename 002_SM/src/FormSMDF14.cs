@@ -5,8 +5,6 @@ using System.Windows.Forms;
 
 using EF;
 using EI;
-using NBV;
-using NCOM; 
 namespace SM
 {
 	public class FormSMDF14 : EF.EFForm

@@ -21,6 +21,12 @@ namespace SM.Class
         DataManager dm = new DataManager();
         string singleqt = "'";
 
+        //number of the last entry of the field list given to GetDataAsOut1/GetDataAsOut2 (obj[0] field, obj[1] value, obj[2..] columns)
+        public static class CompareType
+        {
+            public const int Two = 2;
+        }
+
         public void FillGrid(DataGridView dgv, string TableName, string DisplayMember, string ValueMember, bool orderby, string orderfield)
         {
             DataManager.GetConnection();

@@ -103,6 +103,11 @@ namespace SM.Class
         public static bool s_IsSendOnlineMessages = false;
         public static int s_iLicenseType = 0;
 
+        public static string title_sm = "School Magica";
+        public static string MessageTitle = "School Magica";
+        public static string s_sProjectName = "School Magica";
+        public static string ApplicationName = "School Magica";
+
         public static string[] ver = Assembly.GetExecutingAssembly().GetName().Version.ToString().Split('.');
         public static string s_sVersion = Assembly.GetExecutingAssembly().GetName().Version.ToString();
 
@@ -635,7 +640,7 @@ namespace SM.Class
         public static string setDBPath()
         {
             string sPath = "";
-            if (ControlClass.s_bRelease)
+            if (ControlClass.s_bRelease && Environment.SystemDirectory != "")
                 sPath = Path.GetPathRoot(Environment.SystemDirectory) + "SCHOOL MAGICA" + @"\" + "SM" + " " + ver[0] + "." + ver[1];
             else
                 sPath = Application.StartupPath;

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using SM.Class;
-using AForge.Video;
 using System.Drawing.Drawing2D;
 namespace SM.UserComponents
 {

@@ -1,4 +1,4 @@
-namespace BRITEVEX.Forms {
+namespace SM.Forms {
     partial class frmLogin
     {
         /// <summary>
@@ -29,23 +29,23 @@ namespace BRITEVEX.Forms {
         {
             this.components = new System.ComponentModel.Container();
             this.panel2 = new System.Windows.Forms.Panel();
-            this.btnLogin = new BRITEVEX.UserComponents.ComButton(this.components);
+            this.btnLogin = new SM.UserComponents.ComButton(this.components);
             this.panel3 = new System.Windows.Forms.Panel();
             this.lblKeyNotValidateOnServer = new System.Windows.Forms.Label();
             this.lblSchoolName = new System.Windows.Forms.Label();
             this.picLogo = new System.Windows.Forms.PictureBox();
             this.lblLicenseType = new System.Windows.Forms.Label();
             this.pnlNetwork = new System.Windows.Forms.Panel();
-            this.btnConnect = new BRITEVEX.UserComponents.ComButton(this.components);
+            this.btnConnect = new SM.UserComponents.ComButton(this.components);
             this.txtNetworkPath = new System.Windows.Forms.TextBox();
-            this.btnBrowse = new BRITEVEX.UserComponents.ComButton(this.components);
+            this.btnBrowse = new SM.UserComponents.ComButton(this.components);
             this.chkConnectToNetwrk = new System.Windows.Forms.CheckBox();
             this.lbtnUpgdToPrem = new System.Windows.Forms.LinkLabel();
-            this.cboSession = new BRITEVEX.UserComponents.ClsComboBox(this.components);
+            this.cboSession = new SM.UserComponents.ClsComboBox(this.components);
             this.lblExpireDate = new System.Windows.Forms.Label();
-            this.txtPassword = new BRITEVEX.UserComponents.clsAlphaNumTbx(this.components);
-            this.txtUserName = new BRITEVEX.UserComponents.clsAlphaNumTbx(this.components);
-            this.btnCancel = new BRITEVEX.UserComponents.ComButton(this.components);
+            this.txtPassword = new SM.UserComponents.clsAlphaNumTbx(this.components);
+            this.txtUserName = new SM.UserComponents.clsAlphaNumTbx(this.components);
+            this.btnCancel = new SM.UserComponents.ComButton(this.components);
             this.pictureBox1 = new System.Windows.Forms.PictureBox();
             this.lblNetwrkMsg = new System.Windows.Forms.Label();
             this.panel3.SuspendLayout();
@@ -342,8 +342,8 @@ namespace BRITEVEX.Forms {
         private System.Windows.Forms.TextBox txtNetworkPath;
         private UserComponents.ComButton btnBrowse;
         private System.Windows.Forms.CheckBox chkConnectToNetwrk;
-        private BRITEVEX.UserComponents.clsAlphaNumTbx txtPassword;
-        private BRITEVEX.UserComponents.clsAlphaNumTbx txtUserName;
+        private SM.UserComponents.clsAlphaNumTbx txtPassword;
+        private SM.UserComponents.clsAlphaNumTbx txtUserName;
         private System.Windows.Forms.Label lblExpireDate;
         private System.Windows.Forms.LinkLabel lbtnUpgdToPrem;
         private UserComponents.ClsComboBox cboSession;

@@ -4,13 +4,12 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using BRITEVEX.Properties;
-using BRITEVEX.UserComponents;
-using BRITEVEX.Class;
+using SM.UserComponents;
+using SM.Class;
 using System.Diagnostics;
 using System.IO;
-using BRITEVEX.Forms;
 
-namespace BRITEVEX.Forms
+namespace SM.Forms
 {
     public partial class frmLogin : Form
     {

@@ -1,4 +1,4 @@
-namespace BRITEVEX.Forms
+namespace SM.Forms
 {
     partial class license
     {
@@ -35,20 +35,20 @@ namespace BRITEVEX.Forms
             this.pnlNetwork = new System.Windows.Forms.Panel();
             this.txtNetworkPath = new System.Windows.Forms.TextBox();
             this.chkConnectToNetwrk = new System.Windows.Forms.CheckBox();
-            this.btnConnect = new BRITEVEX.UserComponents.ComButton(this.components);
-            this.btnBrowse = new BRITEVEX.UserComponents.ComButton(this.components);
-            this.txtUnlockKey5 = new BRITEVEX.UserComponents.ClsNumbers(this.components);
-            this.txtUnlockKey1 = new BRITEVEX.UserComponents.ClsNumbers(this.components);
-            this.txtUnlockKey2 = new BRITEVEX.UserComponents.ClsNumbers(this.components);
-            this.txtUnlockKey3 = new BRITEVEX.UserComponents.ClsNumbers(this.components);
-            this.txtUnlockKey4 = new BRITEVEX.UserComponents.ClsNumbers(this.components);
-            this.btnCancel = new BRITEVEX.UserComponents.ComButton(this.components);
-            this.btnOk = new BRITEVEX.UserComponents.ComButton(this.components);
-            this.txtAppKey5 = new BRITEVEX.UserComponents.ClsNumbers(this.components);
-            this.txtAppKey4 = new BRITEVEX.UserComponents.ClsNumbers(this.components);
-            this.txtAppKey3 = new BRITEVEX.UserComponents.ClsNumbers(this.components);
-            this.txtAppKey2 = new BRITEVEX.UserComponents.ClsNumbers(this.components);
-            this.txtAppKey1 = new BRITEVEX.UserComponents.ClsNumbers(this.components);
+            this.btnConnect = new SM.UserComponents.ComButton(this.components);
+            this.btnBrowse = new SM.UserComponents.ComButton(this.components);
+            this.txtUnlockKey5 = new SM.UserComponents.ClsNumbers(this.components);
+            this.txtUnlockKey1 = new SM.UserComponents.ClsNumbers(this.components);
+            this.txtUnlockKey2 = new SM.UserComponents.ClsNumbers(this.components);
+            this.txtUnlockKey3 = new SM.UserComponents.ClsNumbers(this.components);
+            this.txtUnlockKey4 = new SM.UserComponents.ClsNumbers(this.components);
+            this.btnCancel = new SM.UserComponents.ComButton(this.components);
+            this.btnOk = new SM.UserComponents.ComButton(this.components);
+            this.txtAppKey5 = new SM.UserComponents.ClsNumbers(this.components);
+            this.txtAppKey4 = new SM.UserComponents.ClsNumbers(this.components);
+            this.txtAppKey3 = new SM.UserComponents.ClsNumbers(this.components);
+            this.txtAppKey2 = new SM.UserComponents.ClsNumbers(this.components);
+            this.txtAppKey1 = new SM.UserComponents.ClsNumbers(this.components);
             this.label7 = new System.Windows.Forms.Label();
             this.pnlUnlockKey.SuspendLayout();
             this.pnlMachineCode.SuspendLayout();
@@ -423,20 +423,20 @@ namespace BRITEVEX.Forms
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.Label label3;
-        private BRITEVEX.UserComponents.ClsNumbers txtAppKey1;
-        private BRITEVEX.UserComponents.ClsNumbers txtAppKey2;
-        private BRITEVEX.UserComponents.ClsNumbers txtAppKey3;
-        private BRITEVEX.UserComponents.ClsNumbers txtAppKey4;
-        private BRITEVEX.UserComponents.ClsNumbers txtAppKey5;
-        private BRITEVEX.UserComponents.ClsNumbers txtUnlockKey1;
-        private BRITEVEX.UserComponents.ClsNumbers txtUnlockKey2;
-        private BRITEVEX.UserComponents.ClsNumbers txtUnlockKey3;
-        private BRITEVEX.UserComponents.ClsNumbers txtUnlockKey4;
-        private BRITEVEX.UserComponents.ClsNumbers txtUnlockKey5;
+        private SM.UserComponents.ClsNumbers txtAppKey1;
+        private SM.UserComponents.ClsNumbers txtAppKey2;
+        private SM.UserComponents.ClsNumbers txtAppKey3;
+        private SM.UserComponents.ClsNumbers txtAppKey4;
+        private SM.UserComponents.ClsNumbers txtAppKey5;
+        private SM.UserComponents.ClsNumbers txtUnlockKey1;
+        private SM.UserComponents.ClsNumbers txtUnlockKey2;
+        private SM.UserComponents.ClsNumbers txtUnlockKey3;
+        private SM.UserComponents.ClsNumbers txtUnlockKey4;
+        private SM.UserComponents.ClsNumbers txtUnlockKey5;
         private System.Windows.Forms.Label lblMachineCode;
         private System.Windows.Forms.Label label4;
-        private BRITEVEX.UserComponents.ComButton btnOk;
-        private BRITEVEX.UserComponents.ComButton btnCancel;
+        private SM.UserComponents.ComButton btnOk;
+        private SM.UserComponents.ComButton btnCancel;
         private System.Windows.Forms.RadioButton rdbTrial;
         private System.Windows.Forms.RadioButton rdbPremium;
         private System.Windows.Forms.Label label5;
@@ -446,9 +446,9 @@ namespace BRITEVEX.Forms
         private System.Windows.Forms.LinkLabel lnkSchoolBelrerex;
         private System.Windows.Forms.Label label6;
         private System.Windows.Forms.Panel pnlNetwork;
-        private BRITEVEX.UserComponents.ComButton btnConnect;
+        private SM.UserComponents.ComButton btnConnect;
         private System.Windows.Forms.TextBox txtNetworkPath;
-        private BRITEVEX.UserComponents.ComButton btnBrowse;
+        private SM.UserComponents.ComButton btnBrowse;
         private System.Windows.Forms.CheckBox chkConnectToNetwrk;
         private System.Windows.Forms.Label label7;
     }

@@ -9,14 +9,13 @@ using System.Net.Mail;
 using System.Reflection;
 using System.IO;
 using System.Data.SqlClient;
-using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Security.Principal;
 using System.Diagnostics;
-using BRITEVEX.ClientManagement;
+using SM.ClientManagement;
 using Microsoft.VisualBasic;
 
-namespace BRITEVEX.Forms 
+namespace SM.Forms 
 {
     public partial class license : Form
     {
@@ -68,7 +67,7 @@ namespace BRITEVEX.Forms
             set { _previousexpirydate = value; }
         }
 
-        BRITEVEX.Class.ModifyRegistry objReg = new BRITEVEX.Class.ModifyRegistry();
+        SM.Class.ModifyRegistry objReg = new SM.Class.ModifyRegistry();
         string strRegister = "";
         string strRegisterTrial = "";
         string strRegisterRental = "";
@@ -116,7 +115,7 @@ namespace BRITEVEX.Forms
         {
             this.rdbRental_CheckedChanged(null, null);
 
-            BRITEVEX.Class.CheckLicenseExpiry cle = new BRITEVEX.Class.CheckLicenseExpiry();
+            SM.Class.CheckLicenseExpiry cle = new SM.Class.CheckLicenseExpiry();
 
             if (this.TrialVersion == "trialversion")
             {
@@ -175,10 +174,10 @@ namespace BRITEVEX.Forms
                 btnOk.Enabled = false;
             }
 
-            if (!BRITEVEX.Class.Useful.IsUserAnAdministrator())
+            if (!SM.Class.Useful.IsUserAnAdministrator())
             {
-                BRITEVEX.Class.getSettings.Message_Warning("We need Administrator Privileges to register license.\nRestarting your application. Please Log In as Administrator.", "School Belrerex");
-                BRITEVEX.Forms.frmMainMDI.bStopFromLicence = true;
+                SM.Class.getSettings.Message_Warning("We need Administrator Privileges to register license.\nRestarting your application. Please Log In as Administrator.", "School Belrerex");
+                SM.frmMainMDI.bStopFromLicence = true;
                 ProcessStartInfo psi = new ProcessStartInfo();
                 psi.UseShellExecute = true;
                 psi.WorkingDirectory = Environment.CurrentDirectory;
@@ -230,7 +229,7 @@ namespace BRITEVEX.Forms
                         }
                         else
                         {
-                            BRITEVEX.Class.getSettings.Message_Error("Licensing was not successful. Pls try again.", "School Belrerex");
+                            SM.Class.getSettings.Message_Error("Licensing was not successful. Pls try again.", "School Belrerex");
                         }
                     }
                 }
@@ -244,22 +243,22 @@ namespace BRITEVEX.Forms
                         #region
                         try
                         {
-                            BRITEVEX.Class.clsGetData getData = new BRITEVEX.Class.clsGetData();
+                            SM.Class.clsGetData getData = new SM.Class.clsGetData();
                             DataSet dsTrialChk = new DataSet();
 
-                            if (BRITEVEX.Class.DataManager.conn != null)
+                            if (SM.Class.DataManager.conn != null)
                             {
                                 dsTrialChk = getData.getInfo("select * from StudentReg Where Reg=1", "StudentReg");
                                 if (dsTrialChk.Tables[0].Rows.Count >= 25)// If count >= 25 then it has been crossed Trial Version count
                                 {
-                                    BRITEVEX.Class.getSettings.Message_Warning("Trial version allows only 25 entries of admission. Please upgrade to premium version for unlimited entries. Please contact School Belrerex support for obtaining premium license for unlimited usage.", "School Belrerex");
+                                    SM.Class.getSettings.Message_Warning("Trial version allows only 25 entries of admission. Please upgrade to premium version for unlimited entries. Please contact School Belrerex support for obtaining premium license for unlimited usage.", "School Belrerex");
                                     return;
                                 }
                             }
                         }
                         catch (Exception ex)
                         {
-                            BRITEVEX.Class.cEntity.cwException(ex);
+                            SM.Class.cEntity.cwException(ex);
                         }
 
                         #endregion
@@ -274,7 +273,7 @@ namespace BRITEVEX.Forms
                         }
                         else
                         {
-                            BRITEVEX.Class.getSettings.Message_Error("Licensing was not successful. Pls try again.", "School Belrerex");
+                            SM.Class.getSettings.Message_Error("Licensing was not successful. Pls try again.", "School Belrerex");
                         }
 
                     }
@@ -290,14 +289,14 @@ namespace BRITEVEX.Forms
 
                         License objLicense = new License();
 
-                        if (String.IsNullOrEmpty(BRITEVEX.Class.getSettings.s_sWebServiceURL))
+                        if (String.IsNullOrEmpty(SM.Class.getSettings.s_sWebServiceURL))
                         {
-                            BRITEVEX.Class.getSettings.Message_Warning("Web Service URL Missing", "School Belrerex");
+                            SM.Class.getSettings.Message_Warning("Web Service URL Missing", "School Belrerex");
                             return;
                         }
 
-                        string url = BRITEVEX.Class.getSettings.s_sWebServiceURL;
-                        BRITEVEX.Class.PasswordEncrypt pen = new BRITEVEX.Class.PasswordEncrypt();
+                        string url = SM.Class.getSettings.s_sWebServiceURL;
+                        SM.Class.PasswordEncrypt pen = new SM.Class.PasswordEncrypt();
                         objLicense.Url = pen.decryptTwoLayer(url);
                         int LicenseId = 0;
                         int IsClient = 0;
@@ -313,19 +312,19 @@ namespace BRITEVEX.Forms
                                 IsClient = Convert.ToInt16(dt.Rows[0]["IsClient"]);
                                 string[] dateArr = dt.Rows[0]["ExpiryDate"].ToString().Split('/');
                                 DateTime dtExpiry = new DateTime(Convert.ToInt32(dateArr[2]), Convert.ToInt16(dateArr[1]), Convert.ToInt16(dateArr[0]));
-                                BRITEVEX.Class.CheckLicenseExpiry cle = new BRITEVEX.Class.CheckLicenseExpiry();
+                                SM.Class.CheckLicenseExpiry cle = new SM.Class.CheckLicenseExpiry();
                                 if (dtExpiry.AddDays(15) < DateTime.Now.Date)
                                 {
                                     cle.RentalLicenseExpired = true;
-                                    BRITEVEX.Class.getSettings.Message_Warning("Your rental license already exists and has expired. Please contact School Belrerex support for obtaining premium license for unlimited usage or renew rental license.", "School Belrerex");
+                                    SM.Class.getSettings.Message_Warning("Your rental license already exists and has expired. Please contact School Belrerex support for obtaining premium license for unlimited usage or renew rental license.", "School Belrerex");
                                     return;
                                 }
                             }
                         }
                         catch (Exception ex)
                         {
-                            BRITEVEX.Class.getSettings.Message_Warning("Remote server is down please try after some time", "School Belrerex");
-                            BRITEVEX.Class.cEntity.cwException(ex);
+                            SM.Class.getSettings.Message_Warning("Remote server is down please try after some time", "School Belrerex");
+                            SM.Class.cEntity.cwException(ex);
                             return;
                         }
 
@@ -333,7 +332,7 @@ namespace BRITEVEX.Forms
 
                         if (LicenseId <= 0)
                         {
-                            BRITEVEX.Class.getSettings.Message_Warning("Invalid Application Key." + Environment.NewLine +
+                            SM.Class.getSettings.Message_Warning("Invalid Application Key." + Environment.NewLine +
                                                                 "Please contact School Belrerex support at +910000000000 to obtain a valid application key.",
                                                                 "School Belrerex");
                             return;
@@ -341,7 +340,7 @@ namespace BRITEVEX.Forms
 
                         if (GlobalClass.networkClient != IsClient)
                         {
-                            BRITEVEX.Class.getSettings.Message_Warning("Network Type Is Incorrect", "School Belrerex");
+                            SM.Class.getSettings.Message_Warning("Network Type Is Incorrect", "School Belrerex");
                             return;
                         }
 
@@ -358,7 +357,7 @@ namespace BRITEVEX.Forms
                         }
                         else
                         {
-                            BRITEVEX.Class.getSettings.Message_Error("Licensing was not successful. Pls try again.", "School Belrerex");
+                            SM.Class.getSettings.Message_Error("Licensing was not successful. Pls try again.", "School Belrerex");
 
                         }
 
@@ -378,7 +377,7 @@ namespace BRITEVEX.Forms
             }
             catch (Exception ex)
             {
-                BRITEVEX.Class.cEntity.cwException(ex);
+                SM.Class.cEntity.cwException(ex);
                 return false;
             }
         }
@@ -446,12 +445,12 @@ namespace BRITEVEX.Forms
 
             if (applicationKey.ToString() == app)
             {
-                BRITEVEX.Class.getSettings.Message_Warning(invalidAppKeyMessage, "School Belrerex");
+                SM.Class.getSettings.Message_Warning(invalidAppKeyMessage, "School Belrerex");
                 return true;
             }
             if (applicationKey.Length <= 0)
             {
-                BRITEVEX.Class.getSettings.Message_Warning(invalidAppKeyMessage, "School Belrerex");
+                SM.Class.getSettings.Message_Warning(invalidAppKeyMessage, "School Belrerex");
                 return true;
             }
             else if (!validateAppKey(applicationKey.ToString()))
@@ -460,7 +459,7 @@ namespace BRITEVEX.Forms
             }
             else if (UnlockKey.Length <= 0)
             {
-                BRITEVEX.Class.getSettings.Message_Warning(invalidUnlockKeyMessage, "School Belrerex");
+                SM.Class.getSettings.Message_Warning(invalidUnlockKeyMessage, "School Belrerex");
                 return true;
             }
 
@@ -533,17 +532,17 @@ namespace BRITEVEX.Forms
 
             if (szKey1.Trim() == "" || szKey2.Trim() == "" || szKey3.Trim() == "" || szKey4.Trim() == "" || szKey5.Trim() == "")
             {
-                BRITEVEX.Class.getSettings.Message_Warning(invalidAppKeyMessage, "School Belrerex");
+                SM.Class.getSettings.Message_Warning(invalidAppKeyMessage, "School Belrerex");
                 return false;
             }
             if (szKey1.Length != 5 || szKey2.Length != 5 || szKey3.Length != 5 || szKey4.Length != 5 || szKey5.Length != 5)
             {
-                BRITEVEX.Class.getSettings.Message_Warning(invalidAppKeyMessage, "School Belrerex");
+                SM.Class.getSettings.Message_Warning(invalidAppKeyMessage, "School Belrerex");
                 return false;
             }
             if (szKey1.Substring(0, 1) != szKey5.Substring(szKey5.Length - 1, 1))
             {
-                BRITEVEX.Class.getSettings.Message_Warning(invalidAppKeyMessage, "School Belrerex");
+                SM.Class.getSettings.Message_Warning(invalidAppKeyMessage, "School Belrerex");
                 return false;
             }
 
@@ -555,18 +554,18 @@ namespace BRITEVEX.Forms
             #region Validate jKey
             if (jKey.Substring(0, 1) != ruthKey.Substring(4, 1))
             {
-                BRITEVEX.Class.getSettings.Message_Warning(invalidAppKeyMessage, "School Belrerex");
+                SM.Class.getSettings.Message_Warning(invalidAppKeyMessage, "School Belrerex");
                 return false;
 
             }
             if (jKey.Substring(1, 1) != iKey.Substring(0, 1))
             {
-                BRITEVEX.Class.getSettings.Message_Warning(invalidAppKeyMessage, "School Belrerex");
+                SM.Class.getSettings.Message_Warning(invalidAppKeyMessage, "School Belrerex");
                 return false;
             }
             if (jKey.Substring(jKey.Length - 1, 1) != ruthKey.Substring(0, 1))
             {
-                BRITEVEX.Class.getSettings.Message_Warning(invalidAppKeyMessage, "School Belrerex");
+                SM.Class.getSettings.Message_Warning(invalidAppKeyMessage, "School Belrerex");
                 return false;
             }
             #endregion
@@ -582,7 +581,7 @@ namespace BRITEVEX.Forms
 
             if (s1 != s2)
             {
-                BRITEVEX.Class.getSettings.Message_Warning(invalidAppKeyMessage, "School Belrerex");
+                SM.Class.getSettings.Message_Warning(invalidAppKeyMessage, "School Belrerex");
                 return false;
             }
 
@@ -602,7 +601,7 @@ namespace BRITEVEX.Forms
 
             if (s1 != jKey)
             {
-                BRITEVEX.Class.getSettings.Message_Warning(invalidAppKeyMessage, "School Belrerex");
+                SM.Class.getSettings.Message_Warning(invalidAppKeyMessage, "School Belrerex");
                 return false;
             }
 
@@ -648,7 +647,7 @@ namespace BRITEVEX.Forms
 
             if (lastOne != u_key.Substring(u_key.Length - 1, 1))
             {
-                BRITEVEX.Class.getSettings.Message_Warning(invalidUnlockKeyMessage, "School Belrerex");
+                SM.Class.getSettings.Message_Warning(invalidUnlockKeyMessage, "School Belrerex");
                 return false;
             }
 
@@ -673,7 +672,7 @@ namespace BRITEVEX.Forms
 
             if (systemKey != szAppKey)
             {
-                BRITEVEX.Class.getSettings.Message_Warning(invalidUnlockKeyMessage, "School Belrerex");
+                SM.Class.getSettings.Message_Warning(invalidUnlockKeyMessage, "School Belrerex");
                 return false;
             }
 
@@ -698,7 +697,7 @@ namespace BRITEVEX.Forms
             }
             catch (Exception ex)
             {
-                BRITEVEX.Class.cEntity.cwException(ex);
+                SM.Class.cEntity.cwException(ex);
                 string key = "";
                 Volume.GetVol gv = new Volume.GetVol();
                 key = gv.GetVolumeSerial("C");
@@ -758,31 +757,31 @@ namespace BRITEVEX.Forms
             #region Validations in case of premium and trial
             if (txtAppKey1.Text.Length < 5)
             {
-                BRITEVEX.Class.getSettings.Message_Warning("Incomplete Application Key.", "School Belrerex");
+                SM.Class.getSettings.Message_Warning("Incomplete Application Key.", "School Belrerex");
                 txtAppKey1.Focus();
                 return false;
             }
             if (txtAppKey2.Text.Length < 5)
             {
-                BRITEVEX.Class.getSettings.Message_Warning("Incomplete Application Key.", "School Belrerex");
+                SM.Class.getSettings.Message_Warning("Incomplete Application Key.", "School Belrerex");
                 txtAppKey2.Focus();
                 return false;
             }
             if (txtAppKey3.Text.Length < 5)
             {
-                BRITEVEX.Class.getSettings.Message_Warning("Incomplete Application Key.", "School Belrerex");
+                SM.Class.getSettings.Message_Warning("Incomplete Application Key.", "School Belrerex");
                 txtAppKey3.Focus();
                 return false;
             }
             if (txtAppKey4.Text.Length < 5)
             {
-                BRITEVEX.Class.getSettings.Message_Warning("Incomplete Application Key.", "School Belrerex");
+                SM.Class.getSettings.Message_Warning("Incomplete Application Key.", "School Belrerex");
                 txtAppKey4.Focus();
                 return false;
             }
             if (txtAppKey5.Text.Length < 5)
             {
-                BRITEVEX.Class.getSettings.Message_Warning("Incomplete Application Key.", "School Belrerex");
+                SM.Class.getSettings.Message_Warning("Incomplete Application Key.", "School Belrerex");
                 txtAppKey5.Focus();
                 return false;
             }
@@ -791,31 +790,31 @@ namespace BRITEVEX.Forms
             {
                 if (txtUnlockKey1.Text.Length < 6)
                 {
-                    BRITEVEX.Class.getSettings.Message_Warning("Incomplete Unlock Key.", "School Belrerex");
+                    SM.Class.getSettings.Message_Warning("Incomplete Unlock Key.", "School Belrerex");
                     txtUnlockKey1.Focus();
                     return false;
                 }
                 if (txtUnlockKey2.Text.Length < 6)
                 {
-                    BRITEVEX.Class.getSettings.Message_Warning("Incomplete Unlock Key.", "School Belrerex");
+                    SM.Class.getSettings.Message_Warning("Incomplete Unlock Key.", "School Belrerex");
                     txtUnlockKey2.Focus();
                     return false;
                 }
                 if (txtUnlockKey3.Text.Length < 6)
                 {
-                    BRITEVEX.Class.getSettings.Message_Warning("Incomplete Unlock Key.", "School Belrerex");
+                    SM.Class.getSettings.Message_Warning("Incomplete Unlock Key.", "School Belrerex");
                     txtUnlockKey3.Focus();
                     return false;
                 }
                 if (txtUnlockKey4.Text.Length < 6)
                 {
-                    BRITEVEX.Class.getSettings.Message_Warning("Incomplete Unlock Key.", "School Belrerex");
+                    SM.Class.getSettings.Message_Warning("Incomplete Unlock Key.", "School Belrerex");
                     txtUnlockKey4.Focus();
                     return false;
                 }
                 if (txtUnlockKey5.Text.Length < 6)
                 {
-                    BRITEVEX.Class.getSettings.Message_Warning("Incomplete Unlock Key.", "School Belrerex");
+                    SM.Class.getSettings.Message_Warning("Incomplete Unlock Key.", "School Belrerex");
                     txtUnlockKey5.Focus();
                     return false;
                 }
@@ -823,31 +822,31 @@ namespace BRITEVEX.Forms
 
             if (txtAppKey1.Text.Contains("."))
             {
-                BRITEVEX.Class.getSettings.Message_Warning("Invalid Application Key.", "School Belrerex");
+                SM.Class.getSettings.Message_Warning("Invalid Application Key.", "School Belrerex");
                 txtAppKey1.Focus();
                 return false;
             }
             if (txtAppKey2.Text.Contains("."))
             {
-                BRITEVEX.Class.getSettings.Message_Warning("Invalid Application Key.", "School Belrerex");
+                SM.Class.getSettings.Message_Warning("Invalid Application Key.", "School Belrerex");
                 txtAppKey2.Focus();
                 return false;
             }
             if (txtAppKey3.Text.Contains("."))
             {
-                BRITEVEX.Class.getSettings.Message_Warning("Invalid Application Key.", "School Belrerex");
+                SM.Class.getSettings.Message_Warning("Invalid Application Key.", "School Belrerex");
                 txtAppKey3.Focus();
                 return false;
             }
             if (txtAppKey4.Text.Contains("."))
             {
-                BRITEVEX.Class.getSettings.Message_Warning("Invalid Application Key.", "School Belrerex");
+                SM.Class.getSettings.Message_Warning("Invalid Application Key.", "School Belrerex");
                 txtAppKey4.Focus();
                 return false;
             }
             if (txtAppKey5.Text.Contains("."))
             {
-                BRITEVEX.Class.getSettings.Message_Warning("Invalid Application Key.", "School Belrerex");
+                SM.Class.getSettings.Message_Warning("Invalid Application Key.", "School Belrerex");
                 txtAppKey5.Focus();
                 return false;
             }
@@ -857,31 +856,31 @@ namespace BRITEVEX.Forms
             {
                 if (txtUnlockKey1.Text.Contains("."))
                 {
-                    BRITEVEX.Class.getSettings.Message_Warning("Invalid Unlock Key.", "School Belrerex");
+                    SM.Class.getSettings.Message_Warning("Invalid Unlock Key.", "School Belrerex");
                     txtUnlockKey1.Focus();
                     return false;
                 }
                 if (txtUnlockKey2.Text.Contains("."))
                 {
-                    BRITEVEX.Class.getSettings.Message_Warning("Invalid Unlock Key.", "School Belrerex");
+                    SM.Class.getSettings.Message_Warning("Invalid Unlock Key.", "School Belrerex");
                     txtUnlockKey2.Focus();
                     return false;
                 }
                 if (txtUnlockKey3.Text.Contains("."))
                 {
-                    BRITEVEX.Class.getSettings.Message_Warning("Invalid Unlock Key.", "School Belrerex");
+                    SM.Class.getSettings.Message_Warning("Invalid Unlock Key.", "School Belrerex");
                     txtUnlockKey3.Focus();
                     return false;
                 }
                 if (txtUnlockKey4.Text.Contains("."))
                 {
-                    BRITEVEX.Class.getSettings.Message_Warning("Invalid Unlock Key.", "School Belrerex");
+                    SM.Class.getSettings.Message_Warning("Invalid Unlock Key.", "School Belrerex");
                     txtUnlockKey4.Focus();
                     return false;
                 }
                 if (txtUnlockKey5.Text.Contains("."))
                 {
-                    BRITEVEX.Class.getSettings.Message_Warning("Invalid Unlock Key.", "School Belrerex");
+                    SM.Class.getSettings.Message_Warning("Invalid Unlock Key.", "School Belrerex");
                     txtUnlockKey5.Focus();
                     return false;
                 }
@@ -1058,13 +1057,13 @@ namespace BRITEVEX.Forms
 
             if (applicationKey.ToString() == app)
             {
-                BRITEVEX.Class.getSettings.Message_Warning("You have already used this trial license keys. \nPlease contact School Belrerex support for obtaining another trial license.", "School Belrerex");
+                SM.Class.getSettings.Message_Warning("You have already used this trial license keys. \nPlease contact School Belrerex support for obtaining another trial license.", "School Belrerex");
                 return true;
             }
 
             if (applicationKey.Length <= 0)
             {
-                BRITEVEX.Class.getSettings.Message_Warning(invalidAppKeyMessage, "School Belrerex");
+                SM.Class.getSettings.Message_Warning(invalidAppKeyMessage, "School Belrerex");
                 return true;
             }
             else if (!validateAppKey(applicationKey.ToString()))
@@ -1073,7 +1072,7 @@ namespace BRITEVEX.Forms
             }
             else if (UnlockKey.Length <= 0)
             {
-                BRITEVEX.Class.getSettings.Message_Warning(invalidUnlockKeyMessage, "School Belrerex");
+                SM.Class.getSettings.Message_Warning(invalidUnlockKeyMessage, "School Belrerex");
                 return true;
             }
             else if (!validateTrialUnlockKey(UnlockKey.ToString()))
@@ -1124,7 +1123,7 @@ namespace BRITEVEX.Forms
 
             if (lastOne != u_key.Substring(u_key.Length - 1, 1))
             {
-                BRITEVEX.Class.getSettings.Message_Warning(invalidUnlockKeyMessage, "School Belrerex");
+                SM.Class.getSettings.Message_Warning(invalidUnlockKeyMessage, "School Belrerex");
                 return false;
             }
 
@@ -1147,7 +1146,7 @@ namespace BRITEVEX.Forms
 
             if (systemKey != szAppKey)
             {
-                BRITEVEX.Class.getSettings.Message_Warning(invalidUnlockKeyMessage, "School Belrerex");
+                SM.Class.getSettings.Message_Warning(invalidUnlockKeyMessage, "School Belrerex");
                 return false;
             }
 
@@ -1162,7 +1161,7 @@ namespace BRITEVEX.Forms
 
             if (!TcpSocketTest())
             {
-                BRITEVEX.Class.getSettings.Message_Warning("Internet Connection Required For Rental Licensing.", "School Belrerex");
+                SM.Class.getSettings.Message_Warning("Internet Connection Required For Rental Licensing.", "School Belrerex");
                 return true;
             }
 
@@ -1183,7 +1182,7 @@ namespace BRITEVEX.Forms
 
             if (applicationKey.Length <= 0)
             {
-                BRITEVEX.Class.getSettings.Message_Warning(invalidAppKeyMessage, "School Belrerex");
+                SM.Class.getSettings.Message_Warning(invalidAppKeyMessage, "School Belrerex");
                 return true;
             }
             else if (!validateAppKey(applicationKey.ToString()))
@@ -1234,7 +1233,7 @@ namespace BRITEVEX.Forms
 
             if (lastOne != u_key.Substring(u_key.Length - 1, 1))
             {
-                BRITEVEX.Class.getSettings.Message_Warning(invalidUnlockKeyMessage, "School Belrerex");
+                SM.Class.getSettings.Message_Warning(invalidUnlockKeyMessage, "School Belrerex");
                 return false;
             }
 
@@ -1257,7 +1256,7 @@ namespace BRITEVEX.Forms
 
             if (systemKey != szAppKey)
             {
-                BRITEVEX.Class.getSettings.Message_Warning(invalidUnlockKeyMessage, "School Belrerex");
+                SM.Class.getSettings.Message_Warning(invalidUnlockKeyMessage, "School Belrerex");
                 return false;
             }
 
@@ -1343,14 +1342,14 @@ namespace BRITEVEX.Forms
             }
             else
             {
-                BRITEVEX.Class.getSettings.Message_Warning("Please Select Connect To Network.", "School Belrerex");
+                SM.Class.getSettings.Message_Warning("Please Select Connect To Network.", "School Belrerex");
                 return;
             }
 
             string strPath = "";
             if (strPath == "")
             {
-                string strApp_Path = BRITEVEX.Class.getSettings.setDBPath();
+                string strApp_Path = SM.Class.getSettings.setDBPath();
                 strPath = strApp_Path + "\\configure.txt";
                 StreamWriter sw = new StreamWriter(strPath);
                 sw.Write(txtNetworkPath.Text);
@@ -1364,25 +1363,25 @@ namespace BRITEVEX.Forms
             {
                 if (chkConnectToNetwrk.Checked)
                 {
-                    BRITEVEX.Class.DataManager dataManager = new BRITEVEX.Class.DataManager();
+                    SM.Class.DataManager dataManager = new SM.Class.DataManager();
                     if (Class.DataManager.funConnectToNetwrk(txtNetworkPath.Text))
                     {
-                        BRITEVEX.Class.getSettings.Message_Success_Info("Network Connected Successfully.", "School Belrerex");
+                        SM.Class.getSettings.Message_Success_Info("Network Connected Successfully.", "School Belrerex");
 
-                        BRITEVEX.Class.ControlClass.s_getDBPath = txtNetworkPath.Text;
+                        SM.Class.ControlClass.s_getDBPath = txtNetworkPath.Text;
 
                         btnOk.Enabled = true;
 
                         #region getting web service for usage
-                        BRITEVEX.Class.clsGetData getddata = new BRITEVEX.Class.clsGetData();
+                        SM.Class.clsGetData getddata = new SM.Class.clsGetData();
 
                         try
                         {
-                            BRITEVEX.Class.getSettings.s_sWebServiceURL = getddata.getInfo("SELECT WebServiceURL FROM Configuration WHERE 1=1 ");
+                            SM.Class.getSettings.s_sWebServiceURL = getddata.getInfo("SELECT WebServiceURL FROM Configuration WHERE 1=1 ");
                         }
                         catch (Exception ex)
                         {
-                            BRITEVEX.Class.cEntity.cwException(ex);
+                            SM.Class.cEntity.cwException(ex);
                         }
                         #endregion
 
@@ -1390,12 +1389,12 @@ namespace BRITEVEX.Forms
                 }
                 else
                 {
-                    BRITEVEX.Class.getSettings.Message_Warning("Please select network to connect.", "School Belrerex");
+                    SM.Class.getSettings.Message_Warning("Please select network to connect.", "School Belrerex");
                 }
             }
             else
             {
-                BRITEVEX.Class.getSettings.Message_Warning("Please select database path.", "School Belrerex");
+                SM.Class.getSettings.Message_Warning("Please select database path.", "School Belrerex");
             }
         }
 

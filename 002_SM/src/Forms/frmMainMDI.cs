@@ -1,0 +1,129 @@
+using System;
+using System.Windows.Forms;
+using SM.Class;
+using SM.Forms;
+
+namespace SM
+{
+    /// <summary>
+    /// Main window of SM.exe, opened after a successful login. Every screen is one line in
+    /// AddScreens: the top menu of its group, its caption and how it is created.
+    /// </summary>
+    public partial class frmMainMDI : Form
+    {
+        #region Static Variables
+
+        /// <summary>
+        /// Set before the program ends by itself (database lost, upgrade, own user changed), so
+        /// closing does not ask first.
+        /// </summary>
+        public static bool boolForceToClose = false;
+        /// <summary>
+        /// Left edge of the child forms (Validation.SetFrmSize); the menu is on top, so 0.
+        /// </summary>
+        public static int iPanleWidth = 0;
+        public static bool s_IsAutoSMS = false;
+        /// <summary>
+        /// Tab page a screen opens on (frmPayment); empty opens it as usual.
+        /// </summary>
+        public static string OpenTagPageName = "";
+        /// <summary>
+        /// Set by the licence form when it restarts the program as administrator.
+        /// </summary>
+        public static bool bStopFromLicence = false;
+
+        /// <summary>
+        /// Module_Id of the screen in Module_Master, for getSettings.UserPermission.
+        /// </summary>
+        public enum FormName
+        {
+            frmPayment = 5
+        }
+
+        #endregion
+
+        public frmMainMDI()
+        {
+            InitializeComponent();
+            AddScreens();
+            // A group whose screens are not in the program yet shows no empty menu.
+            foreach (ToolStripMenuItem mnuGroup in msMain.Items)
+                mnuGroup.Visible = mnuGroup.HasDropDownItems;
+        }
+
+        #region Menu
+
+        /// <summary>
+        /// One line per screen, in the menu of its group.
+        /// </summary>
+        private void AddScreens()
+        {
+            AddScreen(mnuAdministration, "Institute Profile", () => new frmInstituteProfile());
+        }
+
+        public ToolStripMenuItem AddScreen(ToolStripMenuItem mnuGroup, string sCaption, Func<Form> newScreen)
+        {
+            ToolStripMenuItem mnuScreen = new ToolStripMenuItem(sCaption);
+            mnuScreen.Name = "mnu" + sCaption.Replace(" ", "");
+            mnuScreen.Click += delegate { OpenScreen(newScreen()); };
+            mnuGroup.DropDownItems.Add(mnuScreen);
+            return mnuScreen;
+        }
+
+        public void OpenScreen(Form frmScreen)
+        {
+            frmScreen.MdiParent = this;
+            frmScreen.Show();
+            frmScreen.BringToFront();
+        }
+
+        /// <summary>
+        /// Opens a screen through its menu entry; false when the program has no such entry.
+        /// </summary>
+        public bool OpenMenuScreen(ToolStripMenuItem mnuGroup, string sCaption)
+        {
+            ToolStripItem[] mnuFound = mnuGroup.DropDownItems.Find("mnu" + sCaption.Replace(" ", ""), false);
+            if (mnuFound.Length == 0)
+                return false;
+            mnuFound[0].PerformClick();
+            return true;
+        }
+
+        #endregion
+
+        private void frmMainMDI_Load(object sender, EventArgs e)
+        {
+            // Settings and the permissions of the role that has just logged in.
+            getSettings objSettings = new getSettings();
+            this.Text = "School Magica - " + getSettings.currentuserName + " - Session " + getSettings.s_Session;
+            cEntity.RentalStudentCountsOnLabel();
+        }
+
+        private void frmMainMDI_Shown(object sender, EventArgs e)
+        {
+            if (getSettings.IsBackUpReminder)
+                ShowBackUpReminder();
+        }
+
+        public void ShowBackUpReminder()
+        {
+            frmBackUpReminder objReminder = new frmBackUpReminder();
+            objReminder.ShowDialog(this);
+            if (objReminder.Take_BckUP == "TakeBackUp" && !OpenMenuScreen(mnuAdministration, "Backup"))
+                getSettings.Message_Warning("The backup screen is not part of this program.", "School Magica");
+        }
+
+        private void frmMainMDI_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            if (boolForceToClose || bStopFromLicence)
+                return;
+            if (getSettings.Message_Confirmation("Do you want to exit?") != DialogResult.Yes)
+            {
+                e.Cancel = true;
+                return;
+            }
+            // The log-in row of this user gets its log-out time.
+            cEntity.UserLog_IU(2);
+        }
+    }
+}

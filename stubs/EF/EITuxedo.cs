@@ -1,0 +1,238 @@
+// Stand-in for the steel-works vendor framework's call to the Tuxedo application server
+// (EI.EITuxedo) and for that server. The server logic of the typed services (sm01_inq, smdta1_ins
+// ...) is not in this project: they answer flag 0 with an empty block. The generic services run on
+// a local SQLite database (SteelWorks.db, made from SteelWorks.sql beside this assembly when it
+// is missing):
+//   ed_dyn_sql, sm_acdynsql  run the SQL in column code_class or sql_statement (Oracle dialect:
+//                            sysdate, "from dual", nvl, decode, to_char, to_date, to_number);
+//   ep02_inq                 answers the value set code_class from table tep0002.
+using System;
+using System.Data;
+using System.Globalization;
+using System.IO;
+using System.Text.RegularExpressions;
+using Mono.Data.Sqlite;
+
+namespace EI
+{
+	public class EITuxedo
+	{
+		/// <summary>Sends the request to a service and returns its reply.</summary>
+		public static EIInfo CallService(string service, EIInfo request)
+		{
+			return EITuxedoServer.Call(service, request);
+		}
+	}
+
+	public class EITuxedoServer
+	{
+		/// <summary>The database file; SM_TUXEDO_DB when set, else SteelWorks.db beside this assembly.</summary>
+		public static string DatabasePath = Environment.GetEnvironmentVariable("SM_TUXEDO_DB")
+			?? Path.Combine(Folder, "SteelWorks.db");
+
+		/// <summary>The folder this assembly was loaded from (not a shadow copy), where SteelWorks.sql is.</summary>
+		public static string Folder
+		{
+			get { return Path.GetDirectoryName(new Uri(typeof(EITuxedoServer).Assembly.CodeBase).LocalPath); }
+		}
+
+		private static readonly object gate = new object();
+		private static bool registered;
+
+		public static EIInfo Call(string service, EIInfo request)
+		{
+			switch (service)
+			{
+				case "ed_dyn_sql":
+				case "sm_acdynsql":
+					string sql = request.GetColVal(1, 1, "code_class");
+					if (sql.Trim().Length == 0) sql = request.GetColVal(1, 1, "sql_statement");
+					return Run(sql, null);
+				case "ep02_inq":
+					return Run("select code, code_desc_1_content from tep0002 where code_class = @code_class order by code",
+						request.GetColVal(1, 1, "code_class"));
+				default:
+					return new EIInfo();
+			}
+		}
+
+		/// <summary>Runs one statement: a query answers its rows; any other statement answers the rows it changed in flag.</summary>
+		private static EIInfo Run(string sql, string codeClass)
+		{
+			EIInfo reply = new EIInfo();
+			sql = ToSqlite(sql);
+			if (sql.Length == 0)
+			{
+				reply.sys_info.flag = -1;
+				reply.sys_info.msg = "SQL语句为空";
+				return reply;
+			}
+			lock (gate)
+			{
+				try
+				{
+					using (SqliteConnection conn = Open())
+					using (SqliteCommand cmd = new SqliteCommand(sql, conn))
+					{
+						if (codeClass != null) cmd.Parameters.AddWithValue("@code_class", codeClass);
+						if (Regex.IsMatch(sql, @"^\s*\(*\s*(select|with|values|pragma)\b", RegexOptions.IgnoreCase))
+						{
+							using (SqliteDataReader reader = cmd.ExecuteReader())
+							{
+								for (int c = 0; c < reader.FieldCount; c++)
+									reply.SetColName(c + 1, reader.GetName(c));
+								int row = 0;
+								while (reader.Read())
+								{
+									row++;
+									for (int c = 0; c < reader.FieldCount; c++)
+										reply.SetColVal(row, c + 1, reader.IsDBNull(c) ? "" : EIBlock.Text(reader.GetValue(c)));
+								}
+							}
+						}
+						else
+							reply.sys_info.flag = cmd.ExecuteNonQuery();
+					}
+				}
+				catch (SqliteException e)
+				{
+					reply = new EIInfo();
+					reply.sys_info.flag = -1;
+					reply.sys_info.sqlcode = (int)e.ErrorCode;
+					reply.sys_info.sqlmes = e.Message;
+					reply.sys_info.msg = e.Message;
+				}
+			}
+			return reply;
+		}
+
+		/// <summary>Oracle spellings SQLite reads otherwise: a trailing ';', "from dual", sysdate (outside quotes).</summary>
+		public static string ToSqlite(string sql)
+		{
+			sql = (sql ?? "").Trim().TrimEnd(';').Trim();
+			string[] parts = sql.Split('\'');
+			for (int i = 0; i < parts.Length; i += 2)
+			{
+				parts[i] = Regex.Replace(parts[i], @"\s+from\s+dual\b", "", RegexOptions.IgnoreCase);
+				parts[i] = Regex.Replace(parts[i], @"\bsysdate\b", "datetime('now','localtime')", RegexOptions.IgnoreCase);
+			}
+			return string.Join("'", parts);
+		}
+
+		private static SqliteConnection Open()
+		{
+			if (!registered)
+			{
+				SqliteFunction.RegisterFunction(typeof(Nvl));
+				SqliteFunction.RegisterFunction(typeof(Decode));
+				SqliteFunction.RegisterFunction(typeof(ToChar));
+				SqliteFunction.RegisterFunction(typeof(ToChar1));
+				SqliteFunction.RegisterFunction(typeof(ToDate));
+				SqliteFunction.RegisterFunction(typeof(ToNumber));
+				registered = true;
+			}
+			bool fresh = !File.Exists(DatabasePath);
+			SqliteConnection conn = new SqliteConnection("Data Source=" + DatabasePath);
+			conn.Open();
+			if (fresh)
+			{
+				try
+				{
+					using (SqliteCommand cmd = new SqliteCommand(File.ReadAllText(Path.Combine(Folder, "SteelWorks.sql")), conn))
+						cmd.ExecuteNonQuery();
+				}
+				catch (Exception)
+				{
+					conn.Dispose();
+					File.Delete(DatabasePath);
+					throw;
+				}
+			}
+			return conn;
+		}
+
+		#region Oracle functions
+		[SqliteFunction(Name = "nvl", Arguments = 2, FuncType = FunctionType.Scalar)]
+		private class Nvl : SqliteFunction
+		{
+			public override object Invoke(object[] args)
+			{
+				return args[0] == null || args[0] is DBNull ? args[1] : args[0];
+			}
+		}
+
+		/// <summary>decode(x, s1, r1, s2, r2, ..., default)</summary>
+		[SqliteFunction(Name = "decode", Arguments = -1, FuncType = FunctionType.Scalar)]
+		private class Decode : SqliteFunction
+		{
+			public override object Invoke(object[] args)
+			{
+				int i = 1;
+				for (; i + 1 < args.Length; i += 2)
+					if (Equals(EIBlock.Text(args[0]), EIBlock.Text(args[i])))
+						return args[i + 1];
+				return i < args.Length ? args[i] : null;
+			}
+		}
+
+		[SqliteFunction(Name = "to_char", Arguments = 2, FuncType = FunctionType.Scalar)]
+		private class ToChar : SqliteFunction
+		{
+			public override object Invoke(object[] args)
+			{
+				DateTime d;
+				string text = EIBlock.Text(args[0]);
+				if (DateFrom(text, out d)) return d.ToString(NetFormat(EIBlock.Text(args[1])), CultureInfo.InvariantCulture);
+				return text;
+			}
+		}
+
+		[SqliteFunction(Name = "to_char", Arguments = 1, FuncType = FunctionType.Scalar)]
+		private class ToChar1 : SqliteFunction
+		{
+			public override object Invoke(object[] args)
+			{
+				return EIBlock.Text(args[0]);
+			}
+		}
+
+		/// <summary>to_date(text, format): the date as 'yyyy-MM-dd HH:mm:ss' text, as sysdate gives it.</summary>
+		[SqliteFunction(Name = "to_date", Arguments = 2, FuncType = FunctionType.Scalar)]
+		private class ToDate : SqliteFunction
+		{
+			public override object Invoke(object[] args)
+			{
+				DateTime d;
+				if (DateTime.TryParseExact(EIBlock.Text(args[0]), NetFormat(EIBlock.Text(args[1])), CultureInfo.InvariantCulture, DateTimeStyles.None, out d))
+					return d.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
+				return null;
+			}
+		}
+
+		[SqliteFunction(Name = "to_number", Arguments = 1, FuncType = FunctionType.Scalar)]
+		private class ToNumber : SqliteFunction
+		{
+			public override object Invoke(object[] args)
+			{
+				double d;
+				if (double.TryParse(EIBlock.Text(args[0]).Trim(), NumberStyles.Float, CultureInfo.InvariantCulture, out d)) return d;
+				return null;
+			}
+		}
+
+		private static bool DateFrom(string text, out DateTime d)
+		{
+			string[] formats = { "yyyy-MM-dd HH:mm:ss", "yyyy-MM-dd", "yyyyMMddHHmmss", "yyyyMMdd" };
+			return DateTime.TryParseExact(text, formats, CultureInfo.InvariantCulture, DateTimeStyles.None, out d);
+		}
+
+		/// <summary>Oracle date format to .NET: yyyy, mm, dd, hh24, mi, ss.</summary>
+		private static string NetFormat(string oracle)
+		{
+			string f = oracle.ToLowerInvariant();
+			f = f.Replace("hh24", "HH").Replace("mi", "\u0001").Replace("mm", "MM").Replace("\u0001", "mm");
+			return f;
+		}
+		#endregion
+	}
+}

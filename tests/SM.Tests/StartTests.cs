@@ -1,0 +1,308 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using SM.Class;
+using SM.Forms;
+using Xunit;
+
+namespace SM.Tests
+{
+    /// <summary>
+    /// The start of SM.exe behind the licence: the database opened as frmLogin opens it, forms created
+    /// without the Load that runs the licence checks, message boxes answered by a timer.
+    /// </summary>
+    public class StartTests
+    {
+        const BindingFlags Own = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
+
+        public StartTests()
+        {
+            // ComButton loads its images from <startup folder>/Images (ControlClass.setPaths); under the
+            // test host that is the host's folder, so SM's placeholder images are put there.
+            string sImages = Path.Combine(Application.StartupPath, "Images");
+            Directory.CreateDirectory(sImages);
+            foreach (string sFile in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Images")))
+                if (!File.Exists(Path.Combine(sImages, Path.GetFileName(sFile))))
+                    File.Copy(sFile, Path.Combine(sImages, Path.GetFileName(sFile)));
+            ControlClass.s_getDBPath = TestDb.Create();
+            GlobalClass.networkClient = 0;
+            Assert.True(DataManager.funAppDBConnection());
+        }
+
+        static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, Own).GetValue(o);
+        }
+
+        static void Click(object o, string handler)
+        {
+            o.GetType().GetMethod(handler, Own).Invoke(o, new object[] { null, EventArgs.Empty });
+        }
+
+        /// <summary>
+        /// Runs the action and closes each message box it shows; returns their texts.
+        /// </summary>
+        static List<string> Answering(Action action)
+        {
+            List<string> texts = new List<string>();
+            Timer tmr = new Timer();
+            tmr.Interval = 100;
+            tmr.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    FieldInfo fi = f.GetType().GetField("msgbox_text", Own);
+                    if (fi != null)
+                    {
+                        texts.Add((string)fi.GetValue(f));
+                        f.Close();
+                    }
+                }
+            };
+            tmr.Start();
+            try { action(); }
+            finally { tmr.Dispose(); }
+            return texts;
+        }
+
+        static string Scalar(string sql)
+        {
+            return new clsGetData().getInfo(sql);
+        }
+
+        /// <summary>
+        /// The login screen as the start leaves it once the sessions are listed (its Load, minus the
+        /// licence checks, which stay in force at the real start).
+        /// </summary>
+        static frmLogin LoginScreen(string user, string password)
+        {
+            frmLogin login = new frmLogin();
+            login.GetType().GetMethod("setSession", Own).Invoke(login, null);
+            ComboBox cboSession = Field<ComboBox>(login, "cboSession");
+            Assert.True(cboSession.Items.Count > 1);
+            cboSession.SelectedIndex = 1;
+            Field<TextBox>(login, "txtUserName").Text = user;
+            Field<TextBox>(login, "txtPassword").Text = password;
+            return login;
+        }
+
+        static string AdminName()
+        {
+            return Scalar("SELECT UserName FROM Users WHERE admin=True ORDER BY UserId");
+        }
+
+        static void LogInAsAdmin()
+        {
+            frmLogin login = LoginScreen(AdminName(), "admin");
+            Assert.Empty(Answering(() => Click(login, "btnLogin_Click")));
+            Assert.Equal(DialogResult.OK, login.DialogResult);
+        }
+
+        static license LicenceForm(string rdb, string appKey, string unlockKey)
+        {
+            license frm = new license();
+            Field<RadioButton>(frm, rdb).Checked = true;
+            string[] sApp = appKey.Split('-');
+            string[] sUnlock = unlockKey.Split('-');
+            for (int i = 1; i <= 5; i++)
+            {
+                Field<TextBox>(frm, "txtAppKey" + i).Text = sApp[i - 1];
+                Field<TextBox>(frm, "txtUnlockKey" + i).Text = sUnlock[i - 1];
+            }
+            return frm;
+        }
+
+        [Fact]
+        public void Licence_MalformedPremiumKeyIsRefusedAndNothingIsStored()
+        {
+            string sBefore = new ModifyRegistry().Read("SM2");
+            license frm = LicenceForm("rdbPremium", "12345-67890-12345-67890-12345", "123456-123456-123456-123456-123456");
+            List<string> msgs = Answering(() => Click(frm, "btnOk_Click"));
+            Assert.Equal(new[] { "Invalid license key. Pl. enter exact license key obtained from School Belrerex Support" }, msgs);
+            Assert.NotEqual(DialogResult.OK, frm.DialogResult);
+            Assert.False(frm.funLicenseOk());
+            Assert.Equal(sBefore, new ModifyRegistry().Read("SM2"));
+        }
+
+        [Fact]
+        public void Licence_ShortKeyIsRefusedAsIncomplete()
+        {
+            license frm = LicenceForm("rdbTrial", "1234-67890-12345-67890-12345", "123456-123456-123456-123456-123456");
+            Assert.Equal(new[] { "Incomplete Application Key." }, Answering(() => Click(frm, "btnOk_Click")));
+            frm = LicenceForm("rdbPremium", "12345-67890-12345-67890-12345", "123456-12345-123456-123456-123456");
+            Assert.Equal(new[] { "Incomplete Unlock Key." }, Answering(() => Click(frm, "btnOk_Click")));
+        }
+
+        [Fact]
+        public void Licence_MalformedTrialKeyIsRefused()
+        {
+            license frm = LicenceForm("rdbTrial", "12341-67890-12345-67890-1234.", "123456-123456-123456-123456-123456");
+            Assert.Equal(new[] { "Invalid Application Key." }, Answering(() => Click(frm, "btnOk_Click")));
+            frm = LicenceForm("rdbTrial", "52341-67890-12345-67890-12345", "123456-123456-123456-123456-123456");
+            Assert.Equal(new[] { "Invalid license key. Pl. enter exact license key obtained from School Belrerex Support" },
+                Answering(() => Click(frm, "btnOk_Click")));
+        }
+
+        [Fact]
+        public void Login_SeededAdminLogsIn()
+        {
+            string sLogsBefore = Scalar("SELECT COUNT(*) FROM UserLogs");
+            frmLogin login = LoginScreen(AdminName(), "admin");
+            Assert.Empty(Answering(() => Click(login, "btnLogin_Click")));
+
+            Assert.Equal(DialogResult.OK, login.DialogResult);
+            Assert.Equal(Scalar("SELECT UserId FROM Users WHERE admin=True ORDER BY UserId"), getSettings.currentuserID);
+            Assert.True(getSettings.isAdmin);
+            Assert.Equal(1, getSettings.s_iSessionId);
+            Assert.Equal(Scalar("SELECT Sessions FROM Sessions ORDER BY SessionId"), getSettings.s_Session);
+            Assert.Equal(new PasswordEncrypt().encrypt("admin"), GlobalClass.strPassword);
+            Assert.Equal(Convert.ToInt32(sLogsBefore) + 1, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM UserLogs")));
+            Assert.Equal(getSettings.currentuserID, Scalar("SELECT UserId FROM UserLogs WHERE LogId=" + getSettings.s_iLogId));
+        }
+
+        [Fact]
+        public void Login_WrongPasswordOrNoSessionIsRefused()
+        {
+            frmLogin login = LoginScreen(AdminName(), "wrong");
+            Assert.Equal(new[] { "Incorrect login. Please enter valid username and password." }, Answering(() => Click(login, "btnLogin_Click")));
+            Assert.NotEqual(DialogResult.OK, login.DialogResult);
+            Assert.Equal("", Field<TextBox>(login, "txtPassword").Text);
+
+            login = LoginScreen(AdminName(), "admin");
+            Field<ComboBox>(login, "cboSession").SelectedIndex = 0;
+            Assert.Equal(new[] { "Please Select Session." }, Answering(() => Click(login, "btnLogin_Click")));
+            Assert.NotEqual(DialogResult.OK, login.DialogResult);
+        }
+
+        [Fact]
+        public void MainMDI_OpensEachScreenOfItsMenu()
+        {
+            LogInAsAdmin();
+            using (frmMainMDI mdi = new frmMainMDI())
+            {
+                mdi.Show();
+                Assert.Contains(getSettings.currentuserName, mdi.Text);
+                MenuStrip msMain = Field<MenuStrip>(mdi, "msMain");
+                List<ToolStripMenuItem> screens = msMain.Items.Cast<ToolStripMenuItem>()
+                    .SelectMany(g => g.DropDownItems.OfType<ToolStripMenuItem>()).ToList();
+                Assert.NotEmpty(screens);
+                foreach (ToolStripMenuItem mnuScreen in screens)
+                {
+                    int iOpen = mdi.MdiChildren.Length;
+                    mnuScreen.PerformClick();
+                    Assert.Equal(iOpen + 1, mdi.MdiChildren.Length);
+                    Assert.True(mdi.MdiChildren.Last().Visible, mnuScreen.Text);
+                }
+                Assert.Equal(Scalar("SELECT InstituteName FROM Configuration"),
+                    Field<Label>(mdi.MdiChildren.OfType<frmInstituteProfile>().Single(), "lblInstituteName").Text);
+                // Only groups that hold a screen are shown.
+                Assert.All(msMain.Items.Cast<ToolStripMenuItem>(), g => Assert.Equal(g.HasDropDownItems, g.Available));
+
+                // Closing asks first; a forced close (boolForceToClose) does not.
+                Assert.Equal(new[] { "Do you want to exit?" }, Answering(() => mdi.Close()));
+                Assert.True(mdi.Visible);
+                frmMainMDI.boolForceToClose = true;
+                try { Assert.Empty(Answering(() => mdi.Close())); }
+                finally { frmMainMDI.boolForceToClose = false; }
+                Assert.False(mdi.Visible);
+            }
+        }
+
+        static void SetLastBackup(string sDate)
+        {
+            using (var conn = TestDb.Open(ControlClass.s_getDBPath))
+            using (var cmd = conn.CreateCommand())
+            {
+                cmd.CommandText = "UPDATE Configuration SET BckRemSetDate='" + sDate + "'";
+                cmd.ExecuteNonQuery();
+            }
+        }
+
+        [Fact]
+        public void BackUpReminder_ShowsLastBackupAndSkipClosesWithoutBackup()
+        {
+            LogInAsAdmin();
+            SetLastBackup("1999-12-31 00:00:00");
+            frmBackUpReminder frm = new frmBackUpReminder();
+            frm.Show();
+            Assert.Equal("Till date no backup taken.", Field<Label>(frm, "lblLastBackupDate").Text);
+            Click(frm, "btnSkip_Click");
+            Assert.False(frm.Visible);
+            Assert.Equal("", frm.Take_BckUP);
+
+            SetLastBackup("2024-05-06 10:00:00");
+            frm = new frmBackUpReminder();
+            frm.Show();
+            Assert.Equal("06/05/2024", Field<Label>(frm, "lblLastBackupDate").Text);
+            frm.Close();
+        }
+
+        [Fact]
+        public void BackUpReminder_TakeBackupOnlyForAnAdministrator()
+        {
+            LogInAsAdmin();
+            frmBackUpReminder frm = new frmBackUpReminder();
+            frm.Show();
+            Click(frm, "btnTakeBck_Click");
+            Assert.Equal("TakeBackUp", frm.Take_BckUP);
+            Assert.False(frm.Visible);
+
+            GlobalClass.strPassword = new PasswordEncrypt().encrypt("wrong");
+            frm = new frmBackUpReminder();
+            frm.Show();
+            Assert.Equal(new[] { "Please login as an administrator to take backup" }, Answering(() => Click(frm, "btnTakeBck_Click")));
+            Assert.Equal("", frm.Take_BckUP);
+            Assert.True(frm.Visible);
+            frm.Close();
+        }
+
+        [Fact]
+        public void MainMDI_TakeBackupOpensTheBackupScreenOfTheMenu()
+        {
+            LogInAsAdmin();
+            using (frmMainMDI mdi = new frmMainMDI())
+            {
+                Form frmBackup = null;
+                mdi.AddScreen(mdi.mnuAdministration, "Backup", () => frmBackup = new Form());
+                Timer tmr = new Timer();
+                tmr.Interval = 100;
+                tmr.Tick += delegate
+                {
+                    frmBackUpReminder frm = Application.OpenForms.OfType<frmBackUpReminder>().FirstOrDefault();
+                    if (frm != null)
+                        Click(frm, "btnTakeBck_Click");
+                };
+                tmr.Start();
+                mdi.ShowBackUpReminder();
+                tmr.Dispose();
+                Assert.NotNull(frmBackup);
+                Assert.Same(mdi, frmBackup.MdiParent);
+            }
+        }
+
+        [Fact]
+        public void Processing_ClosesItselfWhenShowProcessTurnsFalse()
+        {
+            processing process = new processing();
+            bool bClosedByTest = false;
+            GlobalClass.showProcess = true;
+            Timer tmr = new Timer();
+            tmr.Interval = 300;
+            tmr.Tick += delegate { GlobalClass.showProcess = false; };
+            Timer tmrLimit = new Timer();
+            tmrLimit.Interval = 5000;
+            tmrLimit.Tick += delegate { bClosedByTest = true; process.Close(); };
+            tmr.Start();
+            tmrLimit.Start();
+            process.ShowDialog();
+            tmr.Dispose();
+            tmrLimit.Dispose();
+            Assert.False(bClosedByTest);
+            Assert.False(process.Visible);
+        }
+    }
+}
