@@ -1644,6 +1644,7 @@ CREATE TABLE [TTTrainerUnavailability] (
 );
 
 CREATE TABLE [UserLogs] (
+    LogId INTEGER,
     LogIn DATETIME,
     LogOut DATETIME,
     RoleId INTEGER,

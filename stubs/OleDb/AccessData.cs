@@ -1,8 +1,11 @@
 // Stand-in for the ACE OLE DB provider (Microsoft.ACE.OLEDB.12.0): how Access values are written
 // to and read from the SQLite file. Dates are text 'yyyy-MM-dd HH:mm:ss'; a time of day alone
 // sits on 1899-12-30, Access's day zero.
+using System.Collections.Generic;
 using System.Globalization;
+using System.Text;
 using System.Text.RegularExpressions;
+using Mono.Data.Sqlite;
 
 namespace System.Data.OleDb
 {
@@ -182,6 +185,46 @@ namespace System.Data.OleDb
             }
             string text = value as string;
             return text != null && double.TryParse(text.Trim(), NumberStyles.Float | NumberStyles.AllowThousands | NumberStyles.AllowCurrencySymbol, CultureInfo.InvariantCulture, out number);
+        }
+
+        /// <summary>
+        /// Access stores any non-zero value written to a Yes/No column as -1 (True). Temporary
+        /// triggers of this connection do the same for the BIT/YESNO columns of the file.
+        /// </summary>
+        internal static void KeepYesNoAsAccess(SqliteConnection conn)
+        {
+            List<string[]> columns = new List<string[]>();
+            using (SqliteCommand command = conn.CreateCommand())
+            {
+                command.CommandText = "SELECT m.name, p.name, upper(p.type) FROM sqlite_master m, pragma_table_info(m.name) p WHERE m.type='table'";
+                using (SqliteDataReader reader = command.ExecuteReader())
+                {
+                    while (reader.Read())
+                    {
+                        string type = reader.GetString(2);
+                        if (type == "YESNO" || type == "BIT" || type.StartsWith("BOOL") || type == "LOGICAL")
+                        {
+                            columns.Add(new[] { reader.GetString(0).Replace("\"", "\"\""), reader.GetString(1).Replace("\"", "\"\"") });
+                        }
+                    }
+                }
+            }
+            StringBuilder sql = new StringBuilder();
+            for (int i = 0; i < columns.Count; i++)
+            {
+                string table = columns[i][0], column = columns[i][1];
+                string set = " WHEN NEW.\"" + column + "\"<>0 AND NEW.\"" + column + "\"<>-1 BEGIN UPDATE \"" + table + "\" SET \"" + column + "\"=-1 WHERE rowid=NEW.rowid; END;";
+                sql.Append("CREATE TEMP TRIGGER IF NOT EXISTS yesno_i" + i + " AFTER INSERT ON main.\"" + table + "\"" + set);
+                sql.Append("CREATE TEMP TRIGGER IF NOT EXISTS yesno_u" + i + " AFTER UPDATE OF \"" + column + "\" ON main.\"" + table + "\"" + set);
+            }
+            if (sql.Length > 0)
+            {
+                using (SqliteCommand command = conn.CreateCommand())
+                {
+                    command.CommandText = sql.ToString();
+                    command.ExecuteNonQuery();
+                }
+            }
         }
     }
 }

@@ -126,6 +126,10 @@ namespace System.Data.OleDb
                 {
                     ExcelWorkbook.Load(path, Setting("Extended Properties"), inner);
                 }
+                else
+                {
+                    AccessData.KeepYesNoAsAccess(inner);
+                }
             }
             catch (SqliteException ex)
             {

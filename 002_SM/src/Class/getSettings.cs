@@ -634,7 +634,7 @@ namespace SM.Class
         #region For Button Style Changes
         public static void setDefaultButton(ComButton btn)
         {
-            btn.BackgroundImage = System.Drawing.Image.FromFile(ControlClass.getImagesPath + @"\testbuttonup1.png");
+            btn.BackgroundImage = System.Drawing.Image.FromFile((ControlClass.getImagesPath + @"\testbuttonup1.png").Replace('\\', '/'));
         }
 
         public static string setDBPath()

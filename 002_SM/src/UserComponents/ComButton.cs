@@ -35,7 +35,7 @@ namespace SM.UserComponents
             this.FlatStyle = FlatStyle.Flat;
             // Image.FromFile throws if the file is missing under getImagesPath, and construction
             // then fails. The file stays locked while the image is in use.
-            this.BackgroundImage = Image.FromFile(ControlClass.getImagesPath + "\\testbutton.png");
+            this.BackgroundImage = Image.FromFile((ControlClass.getImagesPath + "\\testbutton.png").Replace('\\', '/'));
             this.ForeColor = Color.Black;
             //Add any initialization after the InitializeComponent() call
 
@@ -48,13 +48,13 @@ namespace SM.UserComponents
             this.ForeColor = Color.Black;
             // Hover and leave swap between two image files, loading a new Image from disk each
             // time.
-            this.BackgroundImage = Image.FromFile(ControlClass.getImagesPath + "\\testbuttonup1.png");
+            this.BackgroundImage = Image.FromFile((ControlClass.getImagesPath + "\\testbuttonup1.png").Replace('\\', '/'));
         }
 
         protected override void OnMouseLeave(System.EventArgs e)
         {
             base.OnMouseLeave(e);
-            this.BackgroundImage = Image.FromFile(ControlClass.getImagesPath + "\\testbutton.png");
+            this.BackgroundImage = Image.FromFile((ControlClass.getImagesPath + "\\testbutton.png").Replace('\\', '/'));
            
             this.ForeColor = Color.Black;
         }

@@ -700,7 +700,10 @@ namespace SM.Forms
                 SM.Class.cEntity.cwException(ex);
                 string key = "";
                 Volume.GetVol gv = new Volume.GetVol();
-                key = gv.GetVolumeSerial("C");
+                try { key = gv.GetVolumeSerial("C"); }
+                catch (Exception exVol) { SM.Class.cEntity.cwException(exVol); }
+                // Without WMI and a volume serial (Mono) there is no machine code, and no unlock key matches it.
+                if (key.Length < 4) return "";
                 key = key.Substring(key.Length - 4, 4);
                 return key;
             }

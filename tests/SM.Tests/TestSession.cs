@@ -1,0 +1,106 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using SM.Class;
+using SM.Forms;
+using Xunit;
+
+namespace SM.Tests
+{
+    /// <summary>
+    /// What the tests share behind the licence: the database opened as frmLogin opens it, the login,
+    /// private members reached by reflection, message boxes answered by a timer.
+    /// </summary>
+    public static class TestSession
+    {
+        public const BindingFlags Own = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
+
+        public static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, Own).GetValue(o);
+        }
+
+        public static void Click(object o, string handler)
+        {
+            o.GetType().GetMethod(handler, Own).Invoke(o, new object[] { null, EventArgs.Empty });
+        }
+
+        /// <summary>
+        /// Runs the action and closes each message box it shows (Mono's MessageBoxForm keeps its text in
+        /// msgbox_text); returns their texts.
+        /// </summary>
+        public static List<string> Answering(Action action)
+        {
+            List<string> texts = new List<string>();
+            Timer tmr = new Timer();
+            tmr.Interval = 100;
+            tmr.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    FieldInfo fi = f.GetType().GetField("msgbox_text", Own);
+                    if (fi != null)
+                    {
+                        texts.Add((string)fi.GetValue(f));
+                        f.Close();
+                    }
+                }
+            };
+            tmr.Start();
+            try { action(); }
+            finally { tmr.Dispose(); }
+            return texts;
+        }
+
+        public static string Scalar(string sql)
+        {
+            return new clsGetData().getInfo(sql);
+        }
+
+        /// <summary>
+        /// The login screen as the start leaves it once the sessions are listed (its Load, minus the
+        /// licence checks, which stay in force at the real start).
+        /// </summary>
+        public static frmLogin LoginScreen(string user, string password)
+        {
+            frmLogin login = new frmLogin();
+            login.GetType().GetMethod("setSession", Own).Invoke(login, null);
+            ComboBox cboSession = Field<ComboBox>(login, "cboSession");
+            Assert.True(cboSession.Items.Count > 1);
+            cboSession.SelectedIndex = 1;
+            Field<TextBox>(login, "txtUserName").Text = user;
+            Field<TextBox>(login, "txtPassword").Text = password;
+            return login;
+        }
+
+        public static string AdminName()
+        {
+            return Scalar("SELECT UserName FROM Users WHERE admin=True ORDER BY UserId");
+        }
+
+        public static void LogInAsAdmin()
+        {
+            frmLogin login = LoginScreen(AdminName(), "admin");
+            Assert.Empty(Answering(() => Click(login, "btnLogin_Click")));
+            Assert.Equal(DialogResult.OK, login.DialogResult);
+        }
+
+        /// <summary>A fresh SMDB.accdb opened as the program opens it.</summary>
+        public static void BehindLicence()
+        {
+            // ComButton loads its images from <startup folder>/Images (ControlClass.setPaths); under the
+            // test host that is the host's folder, so SM's placeholder images are put there.
+            string sImages = Path.Combine(Application.StartupPath, "Images");
+            Directory.CreateDirectory(sImages);
+            foreach (string sFile in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Images")))
+                if (!File.Exists(Path.Combine(sImages, Path.GetFileName(sFile))))
+                    File.Copy(sFile, Path.Combine(sImages, Path.GetFileName(sFile)));
+            ControlClass.s_getDBPath = TestDb.Create();
+            GlobalClass.networkClient = 0;
+            Assert.True(DataManager.funAppDBConnection());
+        }
+    }
+}
