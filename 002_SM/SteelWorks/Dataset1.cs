@@ -4,7 +4,7 @@ using System.Data;
 namespace SM
 {
 	/// <summary>
-	/// Dataset1 的摘要说明。打印用的数据集：TSMDF10 产成品日报表，TSMDT02 提单，SMDWR14 装车单，SMDWR141 码单
+	/// Dataset1 的摘要说明。打印用的数据集：TSMDF10 产成品日报表，TSMDT02 提单，SMDWR14 装车单，SMDWR141 码单，SMDWR01 货物运单
 	/// </summary>
 	public class Dataset1 : DataSet
 	{
@@ -22,6 +22,9 @@ namespace SM
 			AddTable("SMDWR141", "stacking_no", "vehicle_no", "bill_of_lading_no", "order_no_erp", "consign_user_name", "order_cust_cname",
 				"delivy_place_name_act", "prod_cname", "sg_sign", "cust_mat_specs", "cust_mat_no", "mat_num", "mat_net_wt",
 				"mat_gross_wt", "stock_room_no", "delivy_time");
+			AddTable("SMDWR01", "bill_of_lading_no", "delivy_plan_no", "stacking_no", "out_stock_code", "in_stock_code", "consign_user_name",
+				"delivy_place_name", "trnp_code_act", "carry_company_name", "vehicle_no", "order_no_erp", "cust_mat_no", "prod_cname",
+				"sg_sign", "cust_mat_specs", "mat_num", "mat_net_wt", "delivy_time");
 		}
 
 		private void AddTable(string name,params string[] columns)

@@ -461,13 +461,14 @@ namespace SM
         /// </summary>
         private void FormSMDT0301_EF_START_FORM_BY_EF(object sender, EF.EF_Args i_args)
         {
+            start_args = new string[] { EF.EF_Args.common_parameter_1, EF.EF_Args.common_parameter_2, EF.EF_Args.common_parameter_3, EF.EF_Args.common_parameter_4 };
             InqueryOperation();
         }
 
         private void FormSMDT0301_Load(object sender, System.EventArgs e)
         {
             Class1_sm.tep0002_Hashtable("SM23", efGrid2, "trnp_mode_code");
-            for(int i = 1; i < efGrid2.Col; i++)
+            for(int i = 1; i < efGrid2.EFCols; i++)
                 efGrid2.Cols[i].AllowEditing=false;
         }
         #endregion
@@ -521,8 +522,7 @@ namespace SM
         #region FB events
         /// <summary>
         /// Turns the displayed transport-mode text into the code 1 to 4 that SMDF11 expects, or -1
-        /// for any other text. This overwrites common_parameter_1, which InqueryOperation reads as
-        /// the delivery place.
+        /// for any other text. InqueryOperation keeps the delivery place it was opened with.
         /// </summary>
         private void FormSMDT0301_EF_DO_FB(object sender, EF.EF_Args e)
         {
@@ -603,9 +603,14 @@ namespace SM
         }
 
         /// <summary>
-        /// Reads the query inputs that the calling form left in the shared EF_Args slots: 1 is the
-        /// delivery place, 2 is the transport mode sent to the service, 3 is the batching mode.
-        /// Slot 4 is shown as the transport mode in efLTran.
+        /// 调用画面传来的参数（打开时保存，之后其他画面改写 EF_Args 不影响本画面）
+        /// </summary>
+        private string[] start_args = { "", "", "", "" };
+
+        /// <summary>
+        /// Reads the query inputs that the calling form left in the shared EF_Args slots when it
+        /// opened this one: 1 is the delivery place, 2 is the transport mode sent to the service,
+        /// 3 is the batching mode. Slot 4 is shown as the transport mode in efLTran.
         /// </summary>
         private void InqueryOperation()
         {
@@ -613,12 +618,12 @@ namespace SM
             int cnt = 0, use_flag = 0;
             string sp, zpfs, hnum;
             double flow_wt = 0, batch_wt = 0, flow_pc = 0, batch_pc = 0;
-            sp = EF.EF_Args.common_parameter_1;
-            zpfs = EF.EF_Args.common_parameter_2;
-            hnum = EF.EF_Args.common_parameter_3;
-            this.efLDE_SPOT.Text = EF.EF_Args.common_parameter_1;
-            this.efLTran.Text = EF.EF_Args.common_parameter_4;
-            this.efLZpfs.Text = EF.EF_Args.common_parameter_3;
+            sp = start_args[0];
+            zpfs = start_args[1];
+            hnum = start_args[2];
+            this.efLDE_SPOT.Text = start_args[0];
+            this.efLTran.Text = start_args[3];
+            this.efLZpfs.Text = start_args[2];
             // zpmode is 1 for "组批", 2 for "取消组批" and 0 for any other text, including an empty
             // slot.
             if(hnum=="组批") use_flag= 1;
@@ -705,9 +710,9 @@ namespace SM
                     {
                         ready_batch_wt = ready_flow_wt + ready_batch_wt;
                         ready_batch_pc = ready_flow_pc + ready_batch_pc;
-                        this.efGrid2[i, "ready_flow_wt"] = ready_flow_wt.ToString();
+                        this.efGrid2[i, "ready_flow_wt"] = ready_batch_wt.ToString();
                         this.efGrid2[i, "ready_batch_wt"] = "0";
-                        this.efGrid2[i, "ready_flow_pc"] = ready_flow_pc.ToString();
+                        this.efGrid2[i, "ready_flow_pc"] = ready_batch_pc.ToString();
                         this.efGrid2[i, "ready_batch_pc"] = "0";
                         Input.SetColVal(1, 2, 2);
                     }

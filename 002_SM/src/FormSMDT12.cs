@@ -272,7 +272,7 @@ namespace SM
 			//运输方式
 			Class1_sm.tep0002_Hashtable("SM23",this.efGrid1,"trnp_code_act");
 
-			for (int i=1;i<this.efGrid1.Col;i++)
+			for (int i=1;i<this.efGrid1.EFCols;i++)
 				this.efGrid1.Cols[i].AllowEditing=false;
 		}
 

@@ -297,8 +297,8 @@ namespace SM
 
 		private void efGrid1_CellButtonClick(object sender, C1.Win.C1FlexGrid.RowColEventArgs e)
 		{
-			// SM24 is the value set code passed to the lookup for the grid's button cells.
-			Class1_sm.读取值集代码("SM24",efGrid1,e);
+			// The only button column is trnp_mode_code_2 (运输方式): transport modes are value set SM23.
+			Class1_sm.读取值集代码("SM23",efGrid1,e);
 		}//end of 添加值集代码
 
 		private void efGrid1_KeyPressEdit(object sender, C1.Win.C1FlexGrid.KeyPressEditEventArgs e)

@@ -681,7 +681,7 @@ namespace SM {
             efGrid1.Cols["order_cust_cname"].Visible = false;//单号订货单位不显示在表单上
             efGrid1.Cols["delivy_place_name"].Visible = false;//单号交货地点不显示在表单上
             efGrid1.Cols["out_mark"].Visible = false;//单号出库标志不显示在表单上
-            efGrid1.Cols["mat_len"].Visible = false;//单号支数不显示在表单上
+            efGrid1.Cols["mat_num"].Visible = false;//单号支数不显示在表单上
             // In PrintGrid header and footer text, a tab centres what follows, and the footer's
             // {0}/{1} become the page number and the page count.
             efGrid1.PrintGrid("my grid", PrintGridFlags.FitToPage, "\t出库清单(" + BILL_OF_LADING_NO.Text + ")", "\t第 {0} 页 共 {1} 页");
@@ -691,7 +691,7 @@ namespace SM {
             efGrid1.Cols["order_cust_cname"].Visible = true;
             efGrid1.Cols["delivy_place_name"].Visible = true;
             efGrid1.Cols["out_mark"].Visible = true;
-            efGrid1.Cols["mat_len"].Visible = true;
+            efGrid1.Cols["mat_num"].Visible = true;
 
         }
 

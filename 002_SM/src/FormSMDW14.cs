@@ -527,10 +527,9 @@ namespace SM
 		//查询方法
 		private void refresh()
 		{
-			// This checks ShowCheckBox, which is set true in the designer and never changed, so
-			// the date part is always false; the test only catches the case where every text box
-			// is empty. The contract number is part of this test only in refresh, not refresh11.
-			if(STACKING_NO.EFEnterText=="" &&VEHICLE_NO.Text =="" && DELIVY_TIME_FROM.ShowCheckBox==false && DELIVY_TIME_TO.ShowCheckBox==false && ORDER_NO_ERP.EFEnterText=="")
+			// A date counts as a criterion while its picker is ticked. The contract number is part
+			// of this test only in refresh, not refresh11.
+			if(STACKING_NO.EFEnterText=="" &&VEHICLE_NO.Text =="" && DELIVY_TIME_FROM.Checked==false && DELIVY_TIME_TO.Checked==false && ORDER_NO_ERP.EFEnterText=="")
 			{
 				MessageBox.Show("请至少输入一个查询条件");
 			}
@@ -597,7 +596,7 @@ namespace SM
 		//查询装车单号方法
 		private void refresh11()
 		{
-			if(STACKING_NO.EFEnterText=="" &&VEHICLE_NO.Text =="" && DELIVY_TIME_FROM.ShowCheckBox==false && DELIVY_TIME_TO.ShowCheckBox==false)
+			if(STACKING_NO.EFEnterText=="" &&VEHICLE_NO.Text =="" && DELIVY_TIME_FROM.Checked==false && DELIVY_TIME_TO.Checked==false)
 			{
 				MessageBox.Show("请至少输入一个查询条件");
 			}
@@ -951,7 +950,7 @@ namespace SM
 				{
 					// This reloads with refresh, which is the slip search, not the loading-list
 					// search.
-					refresh();
+					refresh11();
 					this.EFMsgInfo = " 码单修正成功!";
 				}
 				else

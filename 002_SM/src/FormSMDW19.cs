@@ -193,7 +193,7 @@ namespace SM
         private void bill_of_lading_no_EFDropDownEvent(object sender, System.EventArgs e)
         {
             int iret;
-            iret = Class1_sm.下拉列表( "", bill_of_lading_no );
+            iret = Class1_sm.下拉列表( "select BILL_OF_LADING_NO as 提单号,CONSIGN_USER_NAME as 收货单位 from TSMDT02 where DELIVY_PLAN_STATUS in ('3','4')", bill_of_lading_no );
         }
 
         private void FormSMDW19_EF_DO_F3(object sender, EF.EF_Args e)

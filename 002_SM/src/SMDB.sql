@@ -9,7 +9,11 @@ CREATE TABLE [Attached_Documents] (
     Doc_Id INTEGER,
     StudId INTEGER,
     SubmissionDate DATETIME,
-    Type INTEGER
+    Type INTEGER,
+    Image_Name TEXT COLLATE NOCASE,
+    Image_Document BLOB,
+    Image_Size TEXT COLLATE NOCASE,
+    DocumentPath TEXT COLLATE NOCASE
 );
 
 CREATE TABLE [Attendance] (
@@ -147,6 +151,7 @@ CREATE TABLE [BusStudent] (
     ChargePerMonth INTEGER,
     ChargePerSession TEXT COLLATE NOCASE,
     OtherFeesId INTEGER,
+    SessionId INTEGER,
     StopId INTEGER,
     StudId INTEGER
 );
@@ -366,6 +371,7 @@ CREATE TABLE [Configuration] (
     LIC TEXT COLLATE NOCASE,
     psignimg BLOB,
     WatermarkImg BLOB,
+    FontFamilyName TEXT COLLATE NOCASE,
     WebServiceURL TEXT COLLATE NOCASE,
     PF DOUBLE,
     ESIC DOUBLE,
@@ -506,11 +512,11 @@ CREATE TABLE [FeeCategory] (
 
 CREATE TABLE [FingerPrintMachine] (
     MachineID INTEGER PRIMARY KEY AUTOINCREMENT,
-    ConnectType INTEGER,
     MachineIP TEXT COLLATE NOCASE,
-    MachineName TEXT COLLATE NOCASE,
     MachinePort TEXT COLLATE NOCASE,
-    Passwd TEXT COLLATE NOCASE
+    Passwd TEXT COLLATE NOCASE,
+    ConnectType INTEGER,
+    MachineName TEXT COLLATE NOCASE
 );
 
 CREATE TABLE [FollowupDetails] (
@@ -696,19 +702,19 @@ CREATE TABLE [InstallmentDetails] (
     InstId INTEGER,
     BankAddress TEXT COLLATE NOCASE,
     BankName TEXT COLLATE NOCASE,
-    ByCheque BIT,
+    ByCheque BIT DEFAULT 0,
     ChequeDate DATETIME,
     ChequeNo TEXT COLLATE NOCASE,
-    CurrentInstallment BIT,
-    DataSync BIT,
+    CurrentInstallment BIT DEFAULT 0,
+    DataSync BIT DEFAULT 0,
     Discount DOUBLE,
-    DNCF BIT,
+    DNCF BIT DEFAULT 0,
     DOLU DATETIME,
     InstallmentAmount DOUBLE,
     InstallmentDate DATETIME,
     InstallmentNo INTEGER,
-    IsOnlinePayment BIT,
-    IsRoundOff BIT,
+    IsOnlinePayment BIT DEFAULT 0,
+    IsRoundOff BIT DEFAULT 0,
     LateFee DOUBLE,
     OrderId TEXT COLLATE NOCASE,
     OutstandingPaid DOUBLE,
@@ -736,7 +742,22 @@ CREATE TABLE [InstituteMapping] (
     IsSendCredentialSMS BIT,
     IsSendOnlineMessages BIT,
     ReferenceNo TEXT COLLATE NOCASE,
-    URL TEXT COLLATE NOCASE
+    URL TEXT COLLATE NOCASE,
+    Password TEXT COLLATE NOCASE,
+    LastDataSyncDate DATETIME
+);
+
+CREATE TABLE [TallyIntegration] (
+    TallyIntegrationId INTEGER PRIMARY KEY AUTOINCREMENT,
+    MasterType TEXT COLLATE NOCASE,
+    Description TEXT COLLATE NOCASE,
+    ReferenceId INTEGER,
+    SyncAction INTEGER,
+    VoucherDate DATETIME,
+    LedgerName TEXT COLLATE NOCASE,
+    Narration TEXT COLLATE NOCASE,
+    IsSynced BIT,
+    DOLU DATETIME
 );
 
 CREATE TABLE [IssueMaterial] (
@@ -764,7 +785,7 @@ CREATE TABLE [L_Books] (
     BarcodePath TEXT COLLATE NOCASE,
     Cat_Id INTEGER,
     Description TEXT COLLATE NOCASE,
-    Status INTEGER,
+    Status INTEGER DEFAULT 0,
     SubCat_Id INTEGER
 );
 
@@ -772,7 +793,7 @@ CREATE TABLE [L_Category] (
     Cat_Id INTEGER,
     Category TEXT COLLATE NOCASE,
     Description TEXT COLLATE NOCASE,
-    Status INTEGER
+    Status INTEGER DEFAULT 0
 );
 
 CREATE TABLE [L_IssueBooks] (
@@ -799,15 +820,15 @@ CREATE TABLE [L_SubCategory] (
     SubCat_Id INTEGER,
     Cat_Id INTEGER,
     Description TEXT COLLATE NOCASE,
-    Status INTEGER,
+    Status INTEGER DEFAULT 0,
     SubCategory TEXT COLLATE NOCASE
 );
 
 CREATE TABLE [L_Transaction] (
-    B_Return BIT,
+    B_Return BIT DEFAULT 0,
     Book_Id INTEGER,
     Issue_Id INTEGER,
-    Return_Id INTEGER
+    Return_Id INTEGER DEFAULT 0
 );
 
 CREATE TABLE [LateFees] (
@@ -834,7 +855,7 @@ CREATE TABLE [MessageTemplate] (
 
 CREATE TABLE [Module_Master] (
     Module_Id INTEGER PRIMARY KEY AUTOINCREMENT,
-    Module BIT,
+    Module TEXT COLLATE NOCASE,
     Name TEXT COLLATE NOCASE,
     Status INTEGER
 );
@@ -857,7 +878,8 @@ CREATE TABLE [OptionalFees] (
     FeeCategory TEXT COLLATE NOCASE,
     FeeFrequency TEXT COLLATE NOCASE,
     IsClassId INTEGER,
-    IsRequired BIT
+    IsRequired BIT,
+    ExcludedMonthsIds TEXT COLLATE NOCASE
 );
 
 CREATE TABLE [OptionalFeesClass] (
@@ -923,13 +945,13 @@ CREATE TABLE [PaymentDetails] (
     Active INTEGER,
     ClassFee DOUBLE,
     ClassId INTEGER,
-    Completed BIT,
-    DataSync BIT,
+    Completed BIT DEFAULT 0,
+    DataSync BIT DEFAULT 0,
     DOLU DATETIME,
     Fees DOUBLE,
     MultipleCourseIds INTEGER,
     NoOfInst INTEGER,
-    PaymentMode INTEGER,
+    PaymentMode INTEGER DEFAULT 0,
     RemainingAmount DOUBLE,
     Remark TEXT COLLATE NOCASE,
     SectionId INTEGER,
@@ -1037,23 +1059,23 @@ CREATE TABLE [Role_Assign] (
     IsEdit BIT,
     IsModule BIT,
     IsPrint BIT,
-    IsView TEXT COLLATE NOCASE,
+    IsView BIT,
     Module_Id INTEGER,
     Role_Id INTEGER,
-    Status INTEGER
+    Status INTEGER DEFAULT 0
 );
 
 CREATE TABLE [Role_Master] (
     Role_Id INTEGER,
     DuePaymentReminder BIT,
     PreAdmissionFollowupReminder BIT,
-    Predefined INTEGER,
+    Predefined INTEGER DEFAULT 0,
     Role TEXT COLLATE NOCASE,
     SetBackUpReminder BIT,
     SetMonthDueReminder BIT,
     SetOtherDueReminder BIT,
     StaffBirthdayReminder BIT,
-    Status INTEGER,
+    Status INTEGER DEFAULT 0,
     StudentBirthdayReminder BIT,
     UserId INTEGER
 );
@@ -1154,8 +1176,8 @@ CREATE TABLE [StaffPaymentTable] (
     ChequeNo TEXT COLLATE NOCASE,
     DeductAmount DOUBLE,
     DOLU DATETIME,
-    IsAdvance BIT,
-    IsRoundOff BIT,
+    IsAdvance BIT DEFAULT 0,
+    IsRoundOff BIT DEFAULT 0,
     NetPayment DOUBLE,
     PaymentDate DATETIME,
     PayMode TEXT COLLATE NOCASE,
@@ -1336,7 +1358,7 @@ CREATE TABLE [StudentSection] (
     RollNo TEXT COLLATE NOCASE,
     SectionId INTEGER,
     SessionId INTEGER,
-    Status INTEGER,
+    Status INTEGER DEFAULT 0,
     StudID INTEGER
 );
 
@@ -1419,9 +1441,9 @@ CREATE TABLE [Subject] (
     ClassId INTEGER,
     GroupId INTEGER,
     IsAbsentStudent TEXT COLLATE NOCASE,
-    IsCommon INTEGER,
+    IsCommon BIT,
     IsGradeSubject BIT,
-    IsOptional INTEGER,
+    IsOptional BIT,
     IsSequantialPeriod BIT,
     Name TEXT COLLATE NOCASE,
     NoOfPeriods INTEGER,
@@ -1497,10 +1519,10 @@ CREATE TABLE [Trainer_Subjects] (
 );
 
 CREATE TABLE [TrainerAttendanceDuration] (
-    AttendanceDate DATETIME,
+    TrainerID INTEGER,
     BatchID INTEGER,
-    Duration INTEGER,
-    TrainerID INTEGER
+    AttendanceDate DATETIME,
+    Duration DOUBLE
 );
 
 CREATE TABLE [TrainerAttendanceMaster] (
@@ -1518,64 +1540,64 @@ CREATE TABLE [TrainerAttendanceTime] (
 );
 
 CREATE TABLE [TrainerAttendanceTransaction] (
-    AttendanceDate DATETIME,
-    Duration INTEGER,
-    Present BIT,
     tAttendanceID INTEGER,
-    trainerID INTEGER
+    trainerID INTEGER,
+    Duration DOUBLE,
+    Present BIT DEFAULT 0,
+    AttendanceDate DATETIME
 );
 
 CREATE TABLE [TrainerDetails] (
     TrainerID INTEGER,
-    AadharCardNo TEXT COLLATE NOCASE,
-    ACNo TEXT COLLATE NOCASE,
+    F_Name TEXT COLLATE NOCASE,
+    M_Name TEXT COLLATE NOCASE,
+    L_Name TEXT COLLATE NOCASE,
+    EMail TEXT COLLATE NOCASE,
     Address TEXT COLLATE NOCASE,
-    AttendanceId INTEGER,
-    BankBranch TEXT COLLATE NOCASE,
-    Barcode TEXT COLLATE NOCASE,
-    BarcodePath TEXT COLLATE NOCASE,
-    BloodGroup TEXT COLLATE NOCASE,
-    BPLCardNo TEXT COLLATE NOCASE,
-    Category TEXT COLLATE NOCASE,
     City TEXT COLLATE NOCASE,
     Contact TEXT COLLATE NOCASE,
-    DataSync BIT,
-    Department TEXT COLLATE NOCASE,
-    Designation TEXT COLLATE NOCASE,
-    DOB DATETIME,
     DOJ DATETIME,
-    DOLU DATETIME,
-    DrivingLicenceNo TEXT COLLATE NOCASE,
-    EMail TEXT COLLATE NOCASE,
-    Experience TEXT COLLATE NOCASE,
-    F_FName TEXT COLLATE NOCASE,
-    F_LName TEXT COLLATE NOCASE,
-    F_MName TEXT COLLATE NOCASE,
-    F_Name TEXT COLLATE NOCASE,
-    FatherContact TEXT COLLATE NOCASE,
-    Gender INTEGER,
-    Hobbies TEXT COLLATE NOCASE,
-    IFSCCode TEXT COLLATE NOCASE,
-    L_Name TEXT COLLATE NOCASE,
-    LastEmp TEXT COLLATE NOCASE,
-    M_Name TEXT COLLATE NOCASE,
-    MaritalStatus INTEGER,
-    MarriageDate DATETIME,
-    NameOfBank TEXT COLLATE NOCASE,
-    PanNo TEXT COLLATE NOCASE,
-    PFNo TEXT COLLATE NOCASE,
-    PhotoPath TEXT COLLATE NOCASE,
     Qualification TEXT COLLATE NOCASE,
-    RegistrationNo TEXT COLLATE NOCASE,
-    SalaryType TEXT COLLATE NOCASE,
-    SpouseContact TEXT COLLATE NOCASE,
-    SpouseName TEXT COLLATE NOCASE,
-    Status INTEGER,
-    Teaching BIT,
-    TrainerAlternateContact TEXT COLLATE NOCASE,
+    Experience TEXT COLLATE NOCASE,
+    LastEmp TEXT COLLATE NOCASE,
     TrainerPic BLOB,
+    Teaching BIT DEFAULT 0,
+    Status INTEGER DEFAULT 1,
+    RegistrationNo TEXT COLLATE NOCASE,
+    DOB DATETIME,
+    Category TEXT COLLATE NOCASE,
+    AttendanceId INTEGER,
+    TrainerAlternateContact TEXT COLLATE NOCASE,
+    Gender INTEGER,
+    MaritalStatus INTEGER,
+    SpouseName TEXT COLLATE NOCASE,
+    SpouseContact TEXT COLLATE NOCASE,
+    F_FName TEXT COLLATE NOCASE,
+    F_MName TEXT COLLATE NOCASE,
+    F_LName TEXT COLLATE NOCASE,
+    FatherContact TEXT COLLATE NOCASE,
+    Designation TEXT COLLATE NOCASE,
+    Department TEXT COLLATE NOCASE,
+    BloodGroup TEXT COLLATE NOCASE,
+    AadharCardNo TEXT COLLATE NOCASE,
+    PanNo TEXT COLLATE NOCASE,
+    MarriageDate DATETIME,
+    ACNo TEXT COLLATE NOCASE,
+    IFSCCode TEXT COLLATE NOCASE,
+    NameOfBank TEXT COLLATE NOCASE,
+    BankBranch TEXT COLLATE NOCASE,
+    PFNo TEXT COLLATE NOCASE,
     UANNo TEXT COLLATE NOCASE,
-    VoterIdNo TEXT COLLATE NOCASE
+    BPLCardNo TEXT COLLATE NOCASE,
+    VoterIdNo TEXT COLLATE NOCASE,
+    DrivingLicenceNo TEXT COLLATE NOCASE,
+    Hobbies TEXT COLLATE NOCASE,
+    Barcode BLOB,
+    BarcodePath TEXT COLLATE NOCASE,
+    PhotoPath TEXT COLLATE NOCASE,
+    SalaryType TEXT COLLATE NOCASE,
+    DataSync BIT DEFAULT 0,
+    DOLU DATETIME
 );
 
 CREATE TABLE [TrainerFixedSalary] (
@@ -1587,8 +1609,8 @@ CREATE TABLE [TrainerFixedSalary] (
     Conveyance DOUBLE,
     splAllowance DOUBLE,
     TotalPayment DOUBLE,
-    IsGrossSalary BIT,
-    IsPFApplicable BIT
+    IsGrossSalary BIT DEFAULT 0,
+    IsPFApplicable BIT DEFAULT 0
 );
 
 CREATE TABLE [ttblank] (
@@ -1617,7 +1639,9 @@ CREATE TABLE [TTDetails] (
     TTM_Id INTEGER,
     SectionId INTEGER,
     Periods INTEGER,
-    Flag TEXT COLLATE NOCASE
+    Flag TEXT COLLATE NOCASE,
+    TrainerId INTEGER,
+    SubjectId INTEGER
 );
 
 CREATE TABLE [TTMaster] (
@@ -1764,7 +1788,7 @@ FROM StudentTest st
 -- Administrator: user name admin, password admin (Password1 holds PasswordEncrypt.encrypt("admin")).
 INSERT INTO Role_Master (Role_Id, Role, Predefined, Status, UserId, SetBackUpReminder, StudentBirthdayReminder, StaffBirthdayReminder,
     PreAdmissionFollowupReminder, DuePaymentReminder, SetMonthDueReminder, SetOtherDueReminder)
-VALUES (1, 'Admin', 1, 1, 1, 0, 0, 0, 0, 0, 0, 0);
+VALUES (1, 'Admin', -1, 0, 1, 0, 0, 0, 0, 0, 0, 0);
 INSERT INTO Users (UserID, UserName, Password1, admin, Role_Id) VALUES (1, 'admin', 'tosjg', -1, 1);
 
 -- The academic session of the day the database is made (sessions start in April, AS_StartMonth 4);
@@ -1782,12 +1806,13 @@ INSERT INTO Configuration (InstituteName, address, Phone, Tax, financialYear, Cu
     StudentBirthdayReminder, StaffBirthdayReminder, PreAdmissionFollowupReminder, DuePaymentReminder,
     IsDuplicateReceiptNo, IsUpper, IsGenerateBarcode, IsMandatoryFields, IsRoundOff,
     SetMonthDueReminder, MonthDueReminder, LastMDRDate, SetOtherDueReminder, OtherDueReminder, LastOFDRDate,
-    AutoBackupPath, IsImagesFolder, LIC, WebServiceURL, PF, ESIC, MobileExpenses, SSL)
+    AutoBackupPath, IsImagesFolder, LIC, WebServiceURL, PF, ESIC, MobileExpenses, SSL, SmsString, EmailServer, EmailPortNo, ComPort, BaudRate)
 SELECT '', '', '', 0, Sessions, 1, 1, 'dd/MM/yyyy',
     4, 'Rupees', 'Paise', '', 0, 0, 0,
     0, 0, 0, 0, 0, 7, strftime('%Y-%m-%d %H:%M:%S', 'now', 'localtime'),
     0, 0, 0, 0,
     0, 0, 0, 0, 0,
     0, 0, strftime('%Y-%m-%d %H:%M:%S', 'now', 'localtime'), 0, 0, strftime('%Y-%m-%d %H:%M:%S', 'now', 'localtime'),
-    '', 0, '', '', 0, 0, 0, 0
+    '', 0, '', '', 0, 0, 0, 0,
+    'http://127.0.0.1:9080/sms?user=[userid]&password=[password]&sender=[senderid]&mobile=[mobile]&message=[message]', '127.0.0.1', 2525, 1, 9600
 FROM Sessions WHERE SessionId = 1;

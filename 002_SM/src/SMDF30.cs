@@ -1179,7 +1179,7 @@ namespace SM
 
         private void VEHICLE_NO_EFDropDownEvent(object sender, EventArgs e)
         {
-            Class1_sm.下拉列表("", VEHICLE_NO);
+            Class1_sm.下拉列表("select vehicle_no 车牌号, carry_company_name 承运商名称 from tsmdta2", VEHICLE_NO);
         }
 
         private void prod_code_EFDropDownEvent(object sender, EventArgs e)
@@ -1194,7 +1194,7 @@ namespace SM
 
         private void SG_SIGN_EFDropDownEvent(object sender, EventArgs e)
         {
-            Class1_sm.下拉列表("", SG_SIGN);
+            Class1_sm.下拉列表("select distinct sg_sign 牌号 from tsmdfa1 where sg_sign is not null order by sg_sign", SG_SIGN);
         }
 
         private void efCheckBox1_CheckedChanged(object sender, EventArgs e)

@@ -97,7 +97,8 @@ namespace SM_AutoDataSyncService
             if (string.IsNullOrEmpty(sAutoBackupPath))
                 sAutoBackupPath = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
 
-            string path = sAutoBackupPath + "\\DataServiceLog.txt";
+            Directory.CreateDirectory(sAutoBackupPath);
+            string path = Path.Combine(sAutoBackupPath, "DataServiceLog.txt");
             if (System.IO.File.Exists(path))
             {
                 string[] lines = System.IO.File.ReadAllLines(path);
@@ -125,7 +126,10 @@ namespace SM_AutoDataSyncService
             string sApplicationPath = "";
             try
             {
-                sApplicationPath = Path.GetPathRoot(Environment.SystemDirectory) + "SCHOOL MAGICA\\SM " + getSettings.ver[0] + "." + getSettings.ver[1];
+                if (Environment.SystemDirectory != "")
+                    sApplicationPath = Path.GetPathRoot(Environment.SystemDirectory) + "SCHOOL MAGICA\\SM " + getSettings.ver[0] + "." + getSettings.ver[1];
+                else
+                    sApplicationPath = Path.GetDirectoryName(typeof(getSettings).Assembly.Location);
                 SM.GlobalClass.strApplicatonPath = sApplicationPath;
                 ControlClass.s_getDBPath = sApplicationPath;
                 DataManager.funAppDBConnection();

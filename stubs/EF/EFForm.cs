@@ -100,11 +100,20 @@ namespace EF
 			return handlers.TryGetValue(name, out h) && h != null;
 		}
 
+		/// <summary>Runs a key's handlers; an error they raise (a printer missing ...) is shown in the status line.</summary>
 		private void Raise(string name)
 		{
 			EFDoFnEventHandler h;
-			if (handlers.TryGetValue(name, out h) && h != null)
+			if (!handlers.TryGetValue(name, out h) || h == null) return;
+			try
+			{
 				h(form, form.ef_args);
+			}
+			catch (Exception e)
+			{
+				form.Cursor = Cursors.Default;
+				form.EFMsgInfo = " " + name.Substring(name.LastIndexOf('_') + 1) + " 执行失败: " + e.Message;
+			}
 		}
 
 		/// <summary>Presses a function key ("F2" .. "FC"), as its button or the keyboard does.</summary>

@@ -182,7 +182,7 @@ namespace EI
 		#endregion
 
 		#region grids
-		/// <summary>Appends the current block's rows to the grid, in the grid's columns of the same names.</summary>
+		/// <summary>Puts the current block's rows in the grid in place of its rows, in the grid's columns of the same names.</summary>
 		public void GetBlockVal(EFGrid grid) { GetBlockVal(grid, false); }
 
 		/// <summary>As GetBlockVal(grid); with addCols, a block column the grid lacks is added to it.</summary>
@@ -201,7 +201,8 @@ namespace EI
 					grid.Cols[target[c]].Caption = b.names[c];
 				}
 			}
-			int first = grid.EFRows;
+			int first = 1;
+			grid.EFRows = 1;
 			grid.EFRows = first + b.Row;
 			for (int r = 0; r < b.Row; r++)
 				for (int c = 0; c < b.Col; c++)

@@ -6,6 +6,7 @@
 //   ed_dyn_sql, sm_acdynsql  run the SQL in column code_class or sql_statement (Oracle dialect:
 //                            sysdate, "from dual", nvl, decode, to_char, to_date, to_number);
 //   ep02_inq                 answers the value set code_class from table tep0002.
+// The last call is kept (LastService, LastRequest), so a test sees the request a screen builds.
 using System;
 using System.Data;
 using System.Globalization;
@@ -39,8 +40,14 @@ namespace EI
 		private static readonly object gate = new object();
 		private static bool registered;
 
+		/// <summary>The service last called and the request it got.</summary>
+		public static string LastService;
+		public static EIInfo LastRequest;
+
 		public static EIInfo Call(string service, EIInfo request)
 		{
+			LastService = service;
+			LastRequest = request;
 			switch (service)
 			{
 				case "ed_dyn_sql":

@@ -70,6 +70,23 @@ namespace System.Data.OleDb
         }
 
         /// <summary>
+        /// Rnd(x): a random number from 0 up to 1.
+        /// </summary>
+        [SqliteFunction(Name = "Rnd", Arguments = -1, FuncType = FunctionType.Scalar)]
+        private sealed class Rnd : SqliteFunction
+        {
+            private static readonly Random s_random = new Random();
+
+            public override object Invoke(object[] args)
+            {
+                lock (s_random)
+                {
+                    return s_random.NextDouble();
+                }
+            }
+        }
+
+        /// <summary>
         /// Val(x): the number at the start of the text, spaces ignored; 0 when there is none.
         /// </summary>
         [SqliteFunction(Name = "ACC_VAL", Arguments = 1, FuncType = FunctionType.Scalar)]

@@ -18,7 +18,7 @@ namespace SM.Tests
             "SMDFA9", "SMDFCONF", "SMDFQUER", "SMDT01", "SMDT03", "SMDT0301", "SMDT0302", "SMDT05", "SMDT051", "SMDT06",
             "SMDT12", "SMDT13", "SMDT15", "SMDT31", "SMDT32", "SMDT33", "SMDT41", "SMDT43", "SMDT51", "SMDTA1", "SMDTA2",
             "SMDTA3", "SMDTA4", "SMDTA5", "SMDTR", "SMDW01", "SMDW03", "SMDW04", "SMDW05", "SMDW06", "SMDW10", "SMDW14",
-            "SMDW15", "SMDW19", "SMDW22", "SMDW42", "SMDWR14", "SMDWR141"
+            "SMDW15", "SMDW19", "SMDW22", "SMDW42", "SMDWR14", "SMDWR141", "SMDF15", "SMDWR01"
         };
 
         static readonly object Gate = new object();
@@ -68,13 +68,20 @@ namespace SM.Tests
                 EFForm form = EFForm.CreateForm("SMDTA1");
                 form.Show();
                 var grid = Field<EFGrid>(form, "efGrid1");
-                grid.EFRows = 3;
+                grid.EFRows = 3;                       // rows of an earlier query
+                Field<EFLabelText>(form, "efLabelText1").EFEnterText = "C2";
+                Field<EFLabelText>(form, "efLabelText2").EFEnterText = "乙";
                 form.ButtonBar.Press("F2");            // PRE_F2: query mode
                 Assert.Equal("F2", form.ButtonBar.EditKey);
-                form.ButtonBar.Press("F2");            // DO_F2: smdta1_inq, an empty reply
+                form.ButtonBar.Press("F2");            // DO_F2: smdta1_inq with the two criteria
                 Assert.Null(form.ButtonBar.EditKey);
+                Assert.Equal("smdta1_inq", EITuxedoServer.LastService);
+                EIInfo req = EITuxedoServer.LastRequest;
+                Assert.Equal(1, req.blk_info[0].Row);
+                Assert.Equal("C2", req.GetColVal(1, "carry_company_code"));
+                Assert.Equal("乙", req.GetColVal(1, "carry_company_name"));
+                Assert.Equal(0, grid.EFUserRows);      // the empty reply in place of the grid's rows
                 Assert.Contains("不存在", form.EFMsgInfo);
-                Assert.Equal(3, grid.EFRows);          // the empty reply adds no rows
                 form.Close();
             }
         }
@@ -204,7 +211,7 @@ namespace SM.Tests
         }
 
         [Fact]
-        public void EIInfo_SetBlockValTakesTickedRows_GetBlockValAppends()
+        public void EIInfo_SetBlockValTakesTickedRows_GetBlockValReplacesRows()
         {
             var grid = new EFGrid(null);
             grid.ColumnInfo = "3,1,0,0,0,125,Columns:0{Name:\"grid_head\";}\t1{Name:\"check_option\";DataType:System.Boolean;}\t2{Name:\"code\";}\t";
@@ -221,12 +228,12 @@ namespace SM.Tests
 
             info.SetColVal(1, "extra", "z");
             grid.EFUserRows = 1;
-            info.GetBlockVal(grid);                   // no column "extra": left out
-            Assert.Equal(3, grid.EFUserRows);
-            Assert.Equal("C", grid[3, "code"]);
+            info.GetBlockVal(grid);                   // the block's 2 rows replace the grid's; no column "extra"
+            Assert.Equal(2, grid.EFUserRows);
+            Assert.Equal("C", grid[2, "code"]);
             Assert.Equal(-1, grid.Cols.IndexOf("extra"));
             info.GetBlockVal(grid, true);
-            Assert.Equal("z", grid[4, "extra"]);
+            Assert.Equal("z", grid[1, "extra"]);
 
             grid.Sum("code");
             Assert.Equal("合计", grid[grid.EFUserRows, 0]);
@@ -317,10 +324,414 @@ namespace SM.Tests
                 host.EFCallForm("SMDT13");
                 EFForm opened = Application.OpenForms.OfType<EFForm>().First(f => f.Name == "FormSMDT13");
                 Assert.Equal("B001", Field<EFLabelText>(opened, "bill_of_lading_no").EFEnterText);
-                host.EFCallForm("SMDF15");
-                Assert.Contains("SMDF15", host.EFMsgInfo);
+                host.EFShowDialogForm("QMTC11");       // a screen of another subsystem
+                Assert.Contains("QMTC11", host.EFMsgInfo);
                 opened.Close();
                 host.Close();
+            }
+        }
+
+        /// <summary>While it lives, closes each message box (its text goes to Shown) and answers a save dialog with saveAs.</summary>
+        sealed class Dialogs : IDisposable
+        {
+            public readonly System.Collections.Generic.List<string> Shown = new System.Collections.Generic.List<string>();
+            readonly Timer timer = new Timer { Interval = 50 };
+
+            public Dialogs(string saveAs = null)
+            {
+                timer.Tick += delegate
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                    {
+                        if (f.GetType().Name == "MessageBoxForm")
+                        {
+                            Shown.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
+                            f.Close();
+                        }
+                        else if (f.GetType().Name == "DialogForm" && saveAs == null && f.Visible)
+                            All(f).OfType<Button>().First(b => b.Text.Contains("Cancel")).PerformClick();
+                        else if (f.GetType().Name == "DialogForm" && saveAs != null && f.Visible)
+                        {
+                            var all = All(f).ToList();
+                            all.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle != ComboBoxStyle.DropDownList).Text = saveAs;
+                            saveAs = null;
+                            all.OfType<Button>().First(b => b.Text.Contains("Save")).PerformClick();
+                        }
+                    }
+                };
+                timer.Start();
+            }
+
+            public void Dispose() { timer.Dispose(); }
+        }
+
+        static System.Collections.Generic.IEnumerable<Control> All(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                yield return c;
+                foreach (Control d in All(c)) yield return d;
+            }
+        }
+
+        static EFForm Opened(string code)
+        {
+            return Application.OpenForms.OfType<EFForm>().Last(f => f.Name == "Form" + code);
+        }
+
+        /// <summary>Whether the Crystal viewer on the form shows a Dataset1 table.</summary>
+        static bool HasReport(Form form, string table)
+        {
+            return All(form).OfType<DataGridView>().Any(g => g.Name == table);
+        }
+
+        [Fact]
+        public void Masters_SMDTA1_WritesCheckTheirRowsThenQueryAgain()
+        {
+            lock (Gate)
+            {
+                EFForm form = EFForm.CreateForm("SMDTA1");
+                form.Show();
+                var grid = Field<EFGrid>(form, "efGrid1");
+                form.ButtonBar.Press("F4");                       // nothing queried: nothing to change
+                Assert.Contains("没有可修改的记录", form.EFMsgInfo);
+                form.ButtonBar.Cancel();                          // CANCEL_F4 queries again
+                Assert.Equal("smdta1_inq", EITuxedoServer.LastService);
+                form.ButtonBar.Press("F5");
+                Assert.Contains("没有可删除的记录", form.EFMsgInfo);
+                EITuxedoServer.LastService = null;
+                form.ButtonBar.Press("F5");                       // no ticked row: no request
+                Assert.Null(EITuxedoServer.LastService);
+
+                Field<EFLabelText>(form, "efLabelText1").EFEnterText = "C1";
+                form.ButtonBar.Press("F3");                       // PRE_F3: a new ticked row, criteria cleared
+                Assert.Equal(1, grid.EFUserRows);
+                grid[1, "carry_company_code"] = "C09";
+                form.ButtonBar.Press("F3");                       // refused: the code has two characters
+                Assert.Contains("必须是两位", form.EFMsgInfo);
+                Assert.Equal("F3", form.ButtonBar.EditKey);
+                Assert.Null(EITuxedoServer.LastService);
+                grid[1, "carry_company_code"] = "C9";
+                form.ButtonBar.Press("F3");                       // smdta1_ins: flag 0, query again
+                Assert.Null(form.ButtonBar.EditKey);
+                Assert.Equal("smdta1_inq", EITuxedoServer.LastService);
+                Assert.Equal("", EITuxedoServer.LastRequest.GetColVal(1, "carry_company_code"));
+                Assert.Equal(0, grid.EFUserRows);
+                Assert.Equal("", form.EFMsgInfo);                 // the insert reply's message
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void ClientChecks_StopTheRequest()
+        {
+            lock (Gate)
+            {
+                using (var dialogs = new Dialogs())
+                {
+                    EFForm slips = EFForm.CreateForm("SMDW14");
+                    slips.Show();
+                    Field<EFDateTimePicker>(slips, "DELIVY_TIME_FROM").Checked = false;
+                    Field<EFDateTimePicker>(slips, "DELIVY_TIME_TO").Checked = false;
+                    EITuxedoServer.LastService = null;
+                    slips.ButtonBar.Press("F2");                  // no criterion at all
+                    Assert.Contains("请至少输入一个查询条件", dialogs.Shown);
+                    Assert.Null(EITuxedoServer.LastService);
+                    Field<EFDateTimePicker>(slips, "DELIVY_TIME_TO").Checked = true;
+                    slips.ButtonBar.Press("F2");                  // a ticked date is a criterion
+                    Assert.Equal("smdw14_inq", EITuxedoServer.LastService);
+                    Assert.Equal(" ", EITuxedoServer.LastRequest.GetColVal(1, "delivy_time_from"));
+                    slips.Close();
+
+                    EFForm auth = EFForm.CreateForm("SMDFA9");
+                    auth.Show();
+                    auth.ButtonBar.Press("F3");
+                    var grid = Field<EFGrid>(auth, "efGrid1");
+                    grid[grid.EFUserRows, "stock_code"] = "A1";
+                    EITuxedoServer.LastService = null;
+                    auth.ButtonBar.Press("F3");                   // no operator
+                    Assert.Contains("操作者不正确", auth.EFMsgInfo);
+                    Assert.Null(EITuxedoServer.LastService);
+                    auth.Close();
+
+                    EFForm bill = EFForm.CreateForm("SMDT13");
+                    bill.Show();
+                    bill.ButtonBar.Press("F2");                   // no bill number
+                    Assert.Contains("请输入提单号", dialogs.Shown);
+                    Assert.Null(EITuxedoServer.LastService);
+                    bill.Close();
+                }
+            }
+        }
+
+        [Fact]
+        public void Plans_SMDF12_FC_OpensSMDF15OnTheChosenPlan()
+        {
+            lock (Gate)
+            {
+                EFForm form = EFForm.CreateForm("SMDF12");
+                form.Show();
+                var grid = Field<EFGrid>(form, "efGrid1");
+                grid.EFUserRows = 2;
+                grid[1, "delivy_plan_no"] = "P2";
+                grid[2, "delivy_plan_no"] = "P1";
+                grid[2, "check_option"] = true;
+                form.ButtonBar.Press("FC");
+                EFForm plan = Opened("SMDF15");
+                Assert.Equal("P1", Field<EFLabelText>(plan, "delivy_plan_no").EFEnterText);
+                Assert.Equal("smdf15_inq", EITuxedoServer.LastService);
+                Assert.Equal("P1", EITuxedoServer.LastRequest.GetColVal(1, "delivy_plan_no"));
+                Assert.Equal(0, Field<EFGrid>(plan, "efGrid1").EFUserRows);
+                Assert.Contains("不存在", plan.EFMsgInfo);
+                plan.Close();
+
+                grid[2, "check_option"] = false;
+                EITuxedoServer.LastService = null;
+                form.ButtonBar.Press("FC");                       // no plan chosen: SMDF15 asks for one
+                plan = Opened("SMDF15");
+                Assert.Contains("请输入转库计划号", plan.EFMsgInfo);
+                Assert.Null(EITuxedoServer.LastService);
+                plan.Close();
+                form.Close();
+
+                form = EFForm.CreateForm("SMDF23");
+                form.Show();
+                Field<EFLabelText>(form, "ORDER_NO_ERP").EFEnterText = "O1";
+                Field<EFGrid>(form, "efGrid1").EFUserRows = 2;
+                form.ButtonBar.Press("F2");                       // smdf23_inq from page 1
+                Assert.Equal("smdf23_inq", EITuxedoServer.LastService);
+                Assert.Equal("O1", EITuxedoServer.LastRequest.GetColVal(1, "order_no_erp"));
+                Assert.Equal("1", EITuxedoServer.LastRequest.GetColVal(1, "page_now"));
+                Assert.Equal(0, Field<EFGrid>(form, "efGrid1").EFUserRows);
+                // The empty reply has no PAGE block: converting its page count fails.
+                Assert.Contains("F2 执行失败", form.EFMsgInfo);
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void SMDT03_OpensSMDT0301_WhichKeepsItsStartArguments()
+        {
+            lock (Gate)
+            {
+                using (new Dialogs())
+                {
+                    EFForm list = EFForm.CreateForm("SMDT03");
+                    list.Show();
+                    var grid = Field<EFGrid>(list, "efGrid1");
+                    grid.EFUserRows = 1;
+                    grid[1, "delivy_place_name_act"] = "码头";
+                    grid.Select(1, 2);
+                    list.GetType().GetMethod("CallSMDT0301", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, null);
+                    EFForm batch = Opened("SMDT0301");
+                    Assert.Equal("码头", Field<Label>(batch, "efLDE_SPOT").Text);
+                    var contracts = Field<EFGrid>(batch, "efGrid2");
+                    Assert.True(Enumerable.Range(2, contracts.EFCols - 2).All(c => !contracts.Cols[c].AllowEditing));
+                    EF_Args.common_parameter_2 = "-";
+                    batch.ButtonBar.Press("FB");                  // opens SMDF11 with the transport code in parameter 1
+                    Assert.Equal("-1", EF_Args.common_parameter_1);
+                    EFForm plans = Opened("SMDF11");
+                    batch.ButtonBar.Press("F2");                  // still the delivery place it was opened with
+                    Assert.Equal("smdt0301_inq", EITuxedoServer.LastService);
+                    Assert.Equal("码头", EITuxedoServer.LastRequest.GetColVal(1, "dpn"));
+                    Assert.Equal("码头", Field<Label>(batch, "efLDE_SPOT").Text);
+                    plans.Close();
+                    batch.Close();
+                    list.Close();
+                }
+            }
+        }
+
+        [Fact]
+        public void Warehouse_SMDW01_AsksForBillsOfAWarehouse_F7PrintsTheChosenOnes()
+        {
+            lock (Gate)
+            {
+                using (var dialogs = new Dialogs())
+                {
+                    EFForm form = EFForm.CreateForm("SMDW01");
+                    form.Show();
+                    Field<EFComboBox>(form, "STOCK_CODE").Text = "A1";
+                    var from = Field<EFDateTimePicker>(form, "date_from");
+                    from.Value = new DateTime(2024, 1, 1);
+                    from.Checked = true;
+                    var grid = Field<EFGrid>(form, "efGrid1");
+                    grid.EFUserRows = 2;
+                    form.ButtonBar.Press("F2");
+                    Assert.Equal("smdw01_inq", EITuxedoServer.LastService);
+                    EIInfo req = EITuxedoServer.LastRequest;
+                    Assert.Equal("A1", req.GetColVal(1, "stock_code"));
+                    Assert.Equal("20240101", req.GetColVal(1, "date_from"));
+                    Assert.Equal("", req.GetColVal(1, "date_to"));  // unticked: the range is open
+                    Assert.Equal(0, grid.EFUserRows);
+                    Assert.Contains("查询提单档成功! 0条记录", form.EFMsgInfo);
+
+                    form.ButtonBar.Press("F7");                   // nothing chosen
+                    Assert.Contains("请选择要打印的提单。", dialogs.Shown);
+                    grid.EFUserRows = 2;
+                    grid[1, "bill_of_lading_no"] = "B1";
+                    grid[2, "bill_of_lading_no"] = "B2";
+                    grid[2, "check_option"] = true;
+                    form.ButtonBar.Press("F7");                   // SMDWR01: smdwr01_rpt for the chosen bill
+                    EFForm print = Opened("SMDWR01");
+                    Assert.Equal("smdwr01_rpt", EITuxedoServer.LastService);
+                    Assert.Equal(1, EITuxedoServer.LastRequest.blk_info[0].Row);
+                    Assert.Equal("B2", EITuxedoServer.LastRequest.GetColVal(1, "bill_of_lading_no"));
+                    Assert.Contains("有部分内容未查到数据，货物运单报表生成失败", dialogs.Shown);
+                    Assert.False(HasReport(print, "SMDWR01"));
+                    print.Close();
+                    form.Close();
+                }
+            }
+        }
+
+        [Fact]
+        public void Warehouse_SMDW03_SMDW06_F6_PrintTheirGridOrSayWhyNot()
+        {
+            lock (Gate)
+            {
+                bool printer = System.Drawing.Printing.PrinterSettings.InstalledPrinters.Count > 0;
+                foreach (string code in new[] { "SMDW03", "SMDW06" })
+                {
+                    EFForm form = EFForm.CreateForm(code);
+                    form.Show();
+                    var grid = Field<EFGrid>(form, "efGrid1");
+                    grid.EFUserRows = 1;
+                    grid[1, "cust_mat_no"] = "M1";
+                    form.EFMsgInfo = "";
+                    form.ButtonBar.Press("F6");
+                    if (printer)
+                        Assert.True(form.EFMsgInfo == "" && grid.Cols["vehicle_no"].Visible, code);
+                    else
+                        Assert.Contains("F6 执行失败", form.EFMsgInfo);
+                    form.Close();
+                }
+            }
+        }
+
+        [Fact]
+        public void Prints_LoadingListAndDailyReport_AskTheirServiceAndSayWhenEmpty()
+        {
+            lock (Gate)
+            {
+                using (var dialogs = new Dialogs())
+                {
+                    EFForm slips = EFForm.CreateForm("SMDW14");
+                    slips.Show();
+                    Field<RadioButton>(slips, "efRadioButton2").Checked = true;   // loading lists
+                    var grid = Field<EFGrid>(slips, "efGrid1");
+                    grid.EFUserRows = 2;
+                    grid[1, "stacking_no"] = "S1";
+                    grid[1, "check_option"] = true;
+                    slips.ButtonBar.Press("F9");
+                    EFForm print = Opened("SMDWR14");
+                    Assert.Equal("smdwr14_rpt", EITuxedoServer.LastService);
+                    Assert.Equal("S1", EITuxedoServer.LastRequest.GetColVal(1, "stacking_no"));
+                    Assert.Contains("有部分内容未查到数据，装车单报表生成失败", dialogs.Shown);
+                    Assert.False(HasReport(print, "SMDWR14"));
+                    print.Close();
+                    slips.Close();
+
+                    EFForm daily = EFForm.CreateForm("SMDF26");
+                    daily.Show();
+                    var day = Field<EFDateTimePicker>(daily, "efDateTimePicker1");
+                    day.Value = DateTime.Today;
+                    EITuxedoServer.LastService = null;
+                    daily.ButtonBar.Press("F7");                  // only a day before today
+                    Assert.Contains("输入日期要小于今天", dialogs.Shown);
+                    Assert.Null(EITuxedoServer.LastService);
+                    day.Value = new DateTime(2024, 1, 31);
+                    daily.ButtonBar.Press("F7");                  // smdf26_create for the day
+                    Assert.Equal("smdf26_create", EITuxedoServer.LastService);
+                    Assert.Equal("20240131", EITuxedoServer.LastRequest.GetColVal(1, "yyyymmdd"));
+                    Field<EFComboBox>(daily, "company_code").Text = "01";
+                    daily.ButtonBar.Press("F2");                  // smdf26_rpt
+                    Assert.Equal("smdf26_rpt", EITuxedoServer.LastService);
+                    Assert.Equal("20240131", EITuxedoServer.LastRequest.GetColVal(1, "operate_date"));
+                    Assert.Equal("01", EITuxedoServer.LastRequest.GetColVal(1, "company_code"));
+                    Assert.Contains("没有该日期的数据，报表生成失败", dialogs.Shown);
+                    Assert.False(HasReport(daily, "TSMDF10"));
+                    daily.Close();
+                }
+            }
+        }
+
+        [Fact]
+        public void Prints_FillDataset1FromTheReplyBlockOfTheirName()
+        {
+            lock (Gate)
+            {
+                EFForm print = EFForm.CreateForm("SMDWR14");
+                EIInfo reply = new EIInfo();
+                reply.SetColName(1, "STACKING_NO");               // matched upper- or lower-case
+                reply.SetColName(2, "vehicle_no");
+                reply.SetColName(3, "no_such_column");            // dropped
+                reply.SetColVal(1, 1, "S1");
+                reply.SetColVal(1, 2, "V1");
+                reply.SetColVal(2, 1, "S2");
+                reply.SetBlkName(1, "SMDWR14");
+                var data = new Dataset1();
+                print.GetType().GetMethod("FillDataSet", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(print, new object[] { reply, data });
+                var table = data.Tables["SMDWR14"];
+                Assert.Equal(2, table.Rows.Count);
+                Assert.Equal("V1", table.Rows[0]["vehicle_no"]);
+                Assert.Equal("S2", table.Rows[1]["stacking_no"]);
+                print.Dispose();
+            }
+        }
+
+        [Fact]
+        public void SMDFQUER_F3_ExportsTheResultToItsFile()
+        {
+            lock (Gate)
+            {
+                string file = Path.Combine(Path.GetTempPath(), "sw-export-" + Guid.NewGuid().ToString("N") + ".xls");
+                EFForm form = EFForm.CreateForm("SMDFQUER");
+                form.Show();
+                Field<RichTextBox>(form, "efRichTextBox1").Text = "select code, code_desc_1_content from tep0002 where code_class = 'SM23'";
+                form.ButtonBar.Press("F2");
+                using (var dialogs = new Dialogs(file))
+                {
+                    form.ButtonBar.Press("F3");
+                    Assert.Single(dialogs.Shown);
+                }
+                string[] lines = File.ReadAllLines(file);
+                Assert.Equal(5, lines.Length);
+                Assert.Equal("1\t汽运自提", lines[1]);
+                File.Delete(file);
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void EveryFormsKeys_RunWithoutAnError()
+        {
+            lock (Gate)
+            {
+                var failed = new System.Collections.Generic.List<string>();
+                using (var dialogs = new Dialogs())
+                    foreach (string code in Codes)
+                    {
+                        EFForm form = EFForm.CreateForm(code);
+                        form.Show();
+                        foreach (string key in EFButtonBar.Keys)
+                        {
+                            form.EFMsgInfo = "";
+                            form.ButtonBar.Press(key);
+                            if (form.ButtonBar.EditKey != null) form.ButtonBar.Press(key);
+                            if (form.EFMsgInfo.Contains("执行失败")) failed.Add(code + " " + key);
+                            form.ButtonBar.Cancel();
+                        }
+                        foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                            if (f is EFForm) f.Close();
+                    }
+                // Left as the code has them: SMDW05 F4 cuts the warehouse out of an empty bill number
+                // (no check); SMDF23 and SMDF30 read a page count from a PAGE block the empty reply
+                // lacks; F6 prints need a printer.
+                var known = new System.Collections.Generic.List<string> { "SMDW05 F4", "SMDF23 F2", "SMDF30 F2" };
+                if (System.Drawing.Printing.PrinterSettings.InstalledPrinters.Count == 0)
+                    known.AddRange(new[] { "SMDW03 F6", "SMDW06 F6" });
+                Assert.Equal(known.OrderBy(k => k), failed.OrderBy(k => k));
             }
         }
     }

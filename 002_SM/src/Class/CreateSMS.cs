@@ -1,5 +1,4 @@
 using System;
-using Newtonsoft.Json;
 using System.IO;
 using System.Data;
 using System.Collections;
@@ -85,6 +84,7 @@ namespace SM.Class
         #region For Sms Messages
         public string sendsmsToParents(string strStudID, string strMessage, ref int count)
         {
+            strMessage = getTextEscapedRestrictedChar(strMessage);
             GetConfiguration();
             getParentsContacts(strStudID);
             smsString = smsString.Replace("[userid]", strUserid);
@@ -95,6 +95,23 @@ namespace SM.Class
 
             smsString = smsString.Replace("[message]", strMessage);
             return smsString;
+        }
+        #endregion
+        #region Auto SMS
+        /// <summary>
+        /// Sends an automatic SMS (after a payment or an admission) to the student's parents through the
+        /// gateway and writes it in SmsLog; returns the gateway's answer, or "" when no parent number is known.
+        /// </summary>
+        public string sendAutoSMS(string strStudID, string strMessage, string sSmsType)
+        {
+            int count = 0;
+            string sURL = sendsmsToParents(strStudID, strMessage, ref count);
+            if (string.IsNullOrEmpty(strMobileNos.Replace(",", "")))
+                return "";
+            string sResult = SendSMSBulk(sURL);
+            if (!sResult.StartsWith("ERROR"))
+                Insert_SMSDetails(new string[] { strStudID + "&" + strMobileNos + "&" + strMessage.Replace("&", "and") }, smsmode, sSmsType);
+            return sResult;
         }
         #endregion
         #region getContacts
@@ -367,8 +384,8 @@ namespace SM.Class
                 }
                 _SmsValues[0] = smsID;
                 _SmsValues[1] = strsms[0].ToString();
-                _SmsValues[2] = "'" + strsms[1].ToString().Trim().TrimEnd(',') + "'";
-                _SmsValues[3] = strsms[2].ToString().Trim().Replace("'", "''");
+                _SmsValues[2] = strsms[1].ToString().Trim().TrimEnd(',');
+                _SmsValues[3] = strsms[2].ToString().Trim();
                 if (sSmsMode.ToUpper() == "GSM")
                 {
                 }

@@ -11,7 +11,7 @@ namespace SM.Class
     /// UpdateTable into a table that has the DataSync column are marked DataSync=1 with DOLU=now,
     /// so that the online sync picks them up.
     /// </summary>
-    public class DataSync : cEntity
+    public partial class DataSync : cEntity
     {
         #region Declaration
         //id of the book being saved by the library screen

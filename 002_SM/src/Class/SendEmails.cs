@@ -37,9 +37,10 @@ namespace SM.Class
                 for (int i = 0; i < alEmailIds.Count; i++)
                 {
 
-                    if (alEmailIds[i].ToString() != "")
+                    if (alEmailIds.Count == 1)
                         msg.To.Add(alEmailIds[i].ToString());
-                    msg.Bcc.Add(alEmailIds[i].ToString());
+                    else
+                        msg.Bcc.Add(alEmailIds[i].ToString());
                 }
 
                 if (msg.To.Count > 0 | msg.Bcc.Count > 0)

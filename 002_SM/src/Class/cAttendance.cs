@@ -1,4 +1,3 @@
-using DbConnection;
 using System;
 using System.Collections;
 using System.Collections.Generic;

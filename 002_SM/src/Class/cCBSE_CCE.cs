@@ -861,7 +861,7 @@ namespace SM.Class
             frmCBSE_R_Card frmRCS = new frmCBSE_R_Card();
             DataTable dt = null;
 
-            if (dt.Rows.Count > 0)
+            if (dt != null && dt.Rows.Count > 0)
             {
                 string filename = string.Empty;
 

@@ -4,8 +4,6 @@ using System.Data;
 using System.Data.OleDb;
 using System.Data.SqlClient;
 using System.Globalization;
-using SM.AdminForm;
-using SM.clsJsonData;
 #endregion
 namespace SM.Class
 {

@@ -667,7 +667,7 @@ namespace SM.Class
         public static Boolean CompactAccessDB(String connectionString, string mdwfilename, string sTempPath)
         {
             Boolean yayORnay = false;
-            Object objCOMDOR = Activator.CreateInstance(Type.GetTypeFromProgID("JRO.JetEngine"));
+            Object objCOMDOR = new JRO.JetEngine();
 
             try
             {
@@ -683,7 +683,7 @@ namespace SM.Class
             }
             finally
             {
-                Marshal.ReleaseComObject(objCOMDOR);
+                if (Marshal.IsComObject(objCOMDOR)) Marshal.ReleaseComObject(objCOMDOR);
                 objCOMDOR = null;
             }
             return yayORnay; //yayORnay true indicates that the mdb file has been successfully compacted.

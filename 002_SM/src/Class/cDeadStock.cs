@@ -2,8 +2,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using System.Data.OleDb;
-using SM.BLL;
-using SM.DAL;
 
 namespace SM.Class
 {

@@ -17,7 +17,7 @@ namespace SM.Class
     /// cEventManagement): the session, the queue of statements run in one transaction, and the
     /// helpers every screen shares (logging, date pickers, clearing controls, photos and barcodes).
     /// </summary>
-    public class cEntity
+    public partial class cEntity
     {
         #region Declaration
         //folders under the database folder where pictures are kept
@@ -521,7 +521,7 @@ namespace SM.Class
 
         /// <summary>
         /// Text of the automatic SMS for an installment, with [Name], [Amount], [ReceiptNo] and
-        /// [Date] filled in. Handing it to the SMS gateway is the messaging part's (CreateSMS).
+        /// [Date] filled in, sent to the parents through the SMS gateway (CreateSMS.sendAutoSMS).
         /// </summary>
         public string sendAutoSMS(string sMsgType, int iInstId)
         {
@@ -531,7 +531,7 @@ namespace SM.Class
 
             DataTable dt = new DataTable("InstallmentDetails");
             DataManager.GetConnection();
-            using (OleDbCommand cmd = new OleDbCommand("SELECT sr.FName, sr.LName, id.StudPay, id.ReceiptNo, id.PayDate FROM InstallmentDetails AS id INNER JOIN StudentReg AS sr ON id.StudId = sr.StudId WHERE id.InstId=?", DataManager.conn))
+            using (OleDbCommand cmd = new OleDbCommand("SELECT sr.FName, sr.LName, id.StudPay, id.ReceiptNo, id.PayDate, id.StudId FROM InstallmentDetails AS id INNER JOIN StudentReg AS sr ON id.StudId = sr.StudId WHERE id.InstId=?", DataManager.conn))
             {
                 cmd.Parameters.AddWithValue("@InstId", iInstId);
                 new OleDbDataAdapter(cmd).Fill(dt);
@@ -543,6 +543,7 @@ namespace SM.Class
                                .Replace("[ReceiptNo]", Convert.ToString(dr["ReceiptNo"]))
                                .Replace("[Date]", dr["PayDate"] == DBNull.Value ? "" : Convert.ToDateTime(dr["PayDate"]).ToString(getSettings.DBDateformat()));
             cwWriteToFile("Auto SMS (" + sMsgType + ") for installment " + iInstId + " : " + sMessage);
+            cwWriteToFile("Auto SMS sent : " + new CreateSMS().sendAutoSMS(Convert.ToString(dr["StudId"]), sMessage, sMsgType));
             return sMessage;
         }
         #endregion

@@ -1,4 +1,5 @@
 using System;
+using System.Data.OleDb;
 using MySql.Data.MySqlClient;
 
 namespace SM.Class
@@ -29,9 +30,41 @@ namespace SM.Class
             // True only when the procedure reports exactly one affected row; zero or several rows
             // both count as failure.
             if (ClsQueryManager.getInstance().executeStoreProcedure("InstituteMapping_IU", ref parameters) == 1)
-                return true;
+                return SaveLocalMapping(m_iType);
             else
                 return false;
+        }
+
+        /// <summary>
+        /// Keeps the mapping the online database accepted in this program's InstituteMapping table (one
+        /// row), where Settings, the data sync and the sync service read it.
+        /// </summary>
+        private bool SaveLocalMapping(int m_iType)
+        {
+            string sSQL = "INSERT INTO InstituteMapping(ReferenceNo,URL,[Password],AutoDataSyncMinutes,IsSendCredentialSMS,IsSendOnlineMessages) VALUES(?,?,?,?,?,?)";
+            if (m_iType == 2)
+                sSQL = "UPDATE InstituteMapping SET ReferenceNo=?,URL=?,[Password]=?,AutoDataSyncMinutes=?,IsSendCredentialSMS=?,IsSendOnlineMessages=? WHERE InstituteMappingId=?";
+            try
+            {
+                DataManager.GetConnection();
+                using (OleDbCommand cmd = new OleDbCommand(sSQL, DataManager.conn))
+                {
+                    cmd.Parameters.AddWithValue("@ReferenceNo", ReferenceNo);
+                    cmd.Parameters.AddWithValue("@URL", URL);
+                    cmd.Parameters.AddWithValue("@Password", Password);
+                    cmd.Parameters.AddWithValue("@AutoDataSyncMinutes", AutoDataSyncMinutes);
+                    cmd.Parameters.AddWithValue("@IsSendCredentialSMS", IsSendCredentialSMS);
+                    cmd.Parameters.AddWithValue("@IsSendOnlineMessages", IsSendOnlineMessages);
+                    if (m_iType == 2)
+                        cmd.Parameters.AddWithValue("@InstituteMappingId", InstituteMappingId);
+                    return cmd.ExecuteNonQuery() == 1;
+                }
+            }
+            catch (Exception ex)
+            {
+                cEntity.cwException(ex);
+                return false;
+            }
         }
 
         /// <summary>

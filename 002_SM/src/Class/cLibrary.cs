@@ -155,7 +155,16 @@ namespace SM.Class
                 {
                     if (iType == 2)  // Update
                     {
-                        
+                        cmd.Parameters.Clear();
+                        cmd.CommandText = "UPDATE L_ReturnBooks SET Type_RB=?,Id=?,ReturnDate=?,ConditionOfBooks=?,UserId=? WHERE Return_Id=?";
+                        cmd.Parameters.AddWithValue("@Type_RB", Type_IB);
+                        cmd.Parameters.AddWithValue("@Id", PartyId);
+                        cmd.Parameters.AddWithValue("@ReturnDate", ReturnDate.Date);
+                        cmd.Parameters.AddWithValue("@ConditionOfBooks", Remarks.Replace("''", "'"));
+                        cmd.Parameters.AddWithValue("@UserId", getSettings.currentuserID);
+                        cmd.Parameters.AddWithValue("@Return_Id", Return_Id);
+                        cmd.ExecuteNonQuery();
+                        cmd.Parameters.Clear();
                     }
                     else  // Insert
                     { 

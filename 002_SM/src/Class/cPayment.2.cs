@@ -5,47 +5,12 @@ using System.Windows.Forms;
 
 namespace SM.Class
 {
-    public class cPayment : cEntity
+    public partial class cPayment : cEntity
     {
         private clsGetData GetData;
 
         //General
-        private clsID maxID;
-        public int PayId { get; set; }
-        public int ClassId { get; set; }
-        public int StudId { get; set; }
-        public double Fees { get; set; }
-        public double TaxAmount { get; set; }
-        public int NoOfInst { get; set; }
-        public double RemainingAmount { get; set; }
-        public double OutstandingPaid { get; set; }
-        public double RoundOff { get; set; }
-        public bool IsRoundOff { get; set; }
-        public double LateFee { get; set; }
-        public int PaymentMode { get; set; }
-        public int SectionId { get; set; }
-        public int InstId { get; set; }
-        public double StudPay { get; set; }
-        public bool ByCheque { get; set; }
-        public string ChequeNo { get; set; }
-        public string BankName { get; set; }
-        public string BankAddress { get; set; }
-        public DateTime InstallmentDate { get; set; }
-        public float TaxPercent { get; set; }
-        public string Remarks { get; set; }
-        public DateTime ChequeDate { get; set; }
-        public double Discount { get; set; }
-        public DateTime PayeDate { get; set; }
-        public string ReceiptNo { get; set; }
-        public string ProvReceipt { get; set; }
-        public int OtherFeesId { get; set; }
-        public double Amount { get; set; }
-        public int MonthId { get; set; }
-        public string PayMode { get; set; }
-        public int UserId { get; set; }
-        public int PayYear { get; set; }
-        public bool IsTerm { get; set; }
-        public string ReferenceNo { get; set; }
+        private clsID maxID = new clsID();
         public string sSQL;
         
         private bool db;
@@ -266,6 +231,8 @@ namespace SM.Class
                                 StudId + "," + row["OtherFeeId"] + "," + InstId + ",#" + getSettings.get_set_Date_MMddyyyy(PayeDate.Date) + "#," + this.PayId + "," + row["Amount"] + "," + this.ClassId + "," + SESSION_ID +
                                 "," + row["MonthId"] + ",'" + SqlText(row["MonthName"]) + "'," + row["PayYear"] + "," + row["Discount"] + "," + row["TaxAmount"] + ")";
                             }
+                            else
+                                continue;
                             cmd.CommandText = sSQL;
                             cmd.ExecuteNonQuery();
 

@@ -202,7 +202,7 @@ namespace SM.Class
                 //Send Payment Message
                 if (iOType == 1)
                 {
-                    sendPaymentMessage(StudId, StudPay);
+                    sendPaymentMessage(StudId, StudPay, "");
                 }
             }
             return b;

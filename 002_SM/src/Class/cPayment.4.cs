@@ -139,10 +139,10 @@ namespace SM.Class
                     if (Convert.ToBoolean(dtStudClass.Rows[0]["IsTerm"])==true)
                     {
                         int iCount = Convert.ToInt16(dtStudClass.Rows[0]["NoOfTerms"]);
-                        // Integer division happens before the value is converted to double. With 3
-                        // terms this gives 4 months; with 5 terms it gives 2, so the term dates do
-                        // not span the full year. A NoOfTerms of 0 throws DivideByZeroException.
-                        double Months = 12 / iCount;
+                        // With 3 terms this gives 4 months, with 5 terms 2.4; term i falls i x Months
+                        // months after the session start, to the nearest month.
+                        double Months = 12.0 / iCount;
+                        DateTime dtTermStart = dtStart;
                         for (int i = 0; i < iCount; i++)
                         {
                             DataRow[] filteredRows = dtStudMonth.Select("MonthId='" + (i+1) + "'");
@@ -160,9 +160,9 @@ namespace SM.Class
                             dr["Cr"] = 0;
                             dr["Balance"] = 0;
                             dtLedger.Rows.Add(dr);
-                            // Each term's date moves forward by the term length from the session
-                            // start, so with 4 terms the rows fall 0, 3, 6 and 9 months in.
-                            dtStart = dtStart.AddMonths(Convert.ToInt16(Months));
+                            // With 4 terms the rows fall 0, 3, 6 and 9 months in, with 5 terms 0, 2, 5, 7
+                            // and 10.
+                            dtStart = dtTermStart.AddMonths((int)Math.Round((i + 1) * Months, MidpointRounding.AwayFromZero));
                         }
                     }
                     else

@@ -281,10 +281,10 @@ namespace SM.Class
             if (iOType == 1)
             {
                 #region Add
-                sSQL = "INSERT INTO [PaymentDetails](PayID,StudID,ClassID,Fees,TaxAmount,ClassFee,NoOfInst,RemainingAmount,SectionID,MultipleCourseIds,Remark,SessionId,DataSync,DOLU)" +
+                sSQL = "INSERT INTO [PaymentDetails](PayID,StudID,ClassID,Fees,TaxAmount,ClassFee,NoOfInst,RemainingAmount,SectionID,MultipleCourseIds,Remark,SessionId,DataSync,DOLU,PaymentMode)" +
                    "  VALUES(" + PayId + "," + StudId +
                    "," + ClassId + "," + Fees + "," + 0 + "," + ClassFees + "," + NoOfInst + "," + Fees + "," + SectionId +
-                   ",1,'" + EscapeSql(Remarks) + "'," + SESSION_ID + ",1,now())";
+                   ",1,'" + EscapeSql(Remarks) + "'," + SESSION_ID + ",1,now()," + (int)PaymentModes.Installment + ")";
                 InsertIntoDataTable(dtQuery, drQuery, sSQL);
 
                 foreach (object objRowDRow in dtCommon.Rows)

@@ -46,6 +46,7 @@ namespace SM.Class
                 string sStudId = "";
                 foreach (DataRow dr in dt.Rows)
                     sStudId += dr["StudId"] + ", ";
+                sStudId = sStudId.TrimEnd(',', ' ');
 
                 DataTable dtInstallments = new DataTable();
                 DataTable dtMonthly = new DataTable();
@@ -445,17 +446,6 @@ namespace SM.Class
             GetData = new clsGetData();
             getSettings.s_Session = GetData.getInfo("SELECT Sessions FROM Sessions WHERE SessionId=" + SESSION_ID);
             getSettings objSettings = new getSettings();
-        }
-
-        /// <summary>
-        /// Doubles single quotes so text values cannot end the SQL string literal. null passes
-        /// through unchanged.
-        /// </summary>
-        private static string EscapeSql(string sValue)
-        {
-            if (sValue == null)
-                return null;
-            return sValue.Replace("'", "''");
         }
 
         #region Bank Detail

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Globalization;
 using System.Linq;
-using DBConnector;
 
 using SM.Class;
 using System.Data.OleDb;

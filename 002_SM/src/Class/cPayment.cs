@@ -1,11 +1,9 @@
-using anUtility;
 using System;
 using System.Collections;
 using System.Data;
 using System.Data.OleDb;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using VB;
 
 namespace SM.Class
 {
@@ -50,6 +48,113 @@ namespace SM.Class
 		private DateTime m_ToDate;
 
 		private string m_Text;
+
+		private int m_PayID;
+
+		private int m_ClassId;
+
+		private int m_StudId;
+
+		private double m_Fees;
+
+		private double m_TaxAmount;
+
+		private double m_ClassFees;
+
+		private int m_NoOfInst;
+
+		private double m_RemainingAmount;
+
+		private double m_OutstandingPaid;
+
+		private double m_LateFee;
+
+		private int m_PaymentMode;
+
+		private int m_SectionId;
+
+		private int m_InstId;
+
+		private double m_StudPay;
+
+		private bool m_ByCheque;
+
+		private string m_ChequeNo;
+
+		private string m_BankName;
+
+		private string m_BankAddress;
+
+		private float m_TaxPercent;
+
+		private string m_Remarks;
+
+		private double m_Discount;
+
+		private string m_ReceiptNo;
+
+		private string m_ProvReceipt;
+
+		private int m_OtherFeesId;
+
+		private int m_RefundId;
+
+		private double m_Amount;
+
+		private int m_MonthId;
+
+		private string m_PayMode;
+
+		private int m_UserId;
+
+		private int m_paymonthid;
+
+		private int m_payyear;
+
+		private string m_paymonthname;
+
+		private string sMonth;
+
+		private int m_IncomeId;
+
+		private int m_IncomeTypeId;
+
+		private bool dd;
+
+		private int m_BankId;
+
+		private string m_ACNo;
+
+		private string m_Status;
+
+		private string m_Branch;
+
+		private DateTime de;
+
+		private DateTime df;
+
+		private string dg;
+
+		private string _cbfno;
+
+		private string _receivedby;
+
+		private DataTable dtBankLedger;
+
+		//PaymentDetails.PaymentMode: 0 installments, 1 other (annual) fees, 2 monthly or term fees
+		public enum PaymentModes
+		{
+			Installment = 0,
+			OtherFees = 1,
+			Monthly = 2
+		}
+
+		//ClassFees.FeesType: 1 paid in installments, 2 paid month by month
+		public enum ClassType
+		{
+			Installment = 1,
+			Monthly = 2
+		}
 
 		public int PayId
 		{
@@ -520,19 +625,6 @@ namespace SM.Class
 		}
 
 		/// <summary>
-		/// OleDb binds "?" placeholders by position, not by name. Clearing first keeps values from
-		/// the previous statement from shifting into this one, and null is sent as an empty string.
-		/// </summary>
-		private static void SetTextParameters(OleDbCommand command, params string[] values)
-		{
-			command.Parameters.Clear();
-			foreach (string value in values)
-			{
-				command.Parameters.AddWithValue("?", value ?? string.Empty);
-			}
-		}
-
-		/// <summary>
 		/// iOType 1 inserts, 2 updates and 3 deletes one installment of a monthly or term payment.
 		/// All writes share one transaction. Returns true only after a commit.
 		/// </summary>
@@ -678,7 +770,7 @@ namespace SM.Class
 							}
 							// The # marks delimit an Access date literal around the formatted pay
 							// date.
-							this.sSQL = string.Concat(new object[] { "INSERT INTO StudentsMonthFees(StudId,MonthId,MonthName,InstId,PayDate,PayId,Amount,ClassId,SessionId) VALUES(", this.StudId, ",", this.MonthId, ",?,", this.InstId, ",#", this.getSettings.get_set_Date_MMddyyyy(this.PayeDate.Date), "#,", this.PayId, ",", num2, ",", this.ClassId, ",", this.SESSION_ID, ")" });
+							this.sSQL = string.Concat(new object[] { "INSERT INTO StudentsMonthFees(StudId,MonthId,MonthName,InstId,PayDate,PayId,Amount,ClassId,SessionId) VALUES(", this.StudId, ",", this.MonthId, ",?,", this.InstId, ",#", getSettings.get_set_Date_MMddyyyy(this.PayeDate.Date), "#,", this.PayId, ",", num2, ",", this.ClassId, ",", this.SESSION_ID, ")" });
 							command.CommandText = this.sSQL;
 							SetTextParameters(command, this.sMonth);
 							command.ExecuteNonQuery();
@@ -705,7 +797,7 @@ namespace SM.Class
 							// single row for PayMonthId, PayMonthName and PayYear.
 							if (listViewItem.ToolTipText != "Monthly")
 							{
-								this.sSQL = string.Concat(new object[] { "INSERT INTO StudentsOtherFees(StudId,OtherFeesId,InstId,PayDate,PayId,Amount,ClassId,SessionId,MonthID,MonthName,PayYear) VALUES(", this.StudId, ",", this.OtherFeesId, ",", this.InstId, ",#", this.getSettings.get_set_Date_MMddyyyy(this.PayeDate.Date), "#,", this.PayId, ",", num3, ",", this.ClassId, ",", this.SESSION_ID, ",", this.PayMonthId, ",?,", this.PayYear, ")" });
+								this.sSQL = string.Concat(new object[] { "INSERT INTO StudentsOtherFees(StudId,OtherFeesId,InstId,PayDate,PayId,Amount,ClassId,SessionId,MonthID,MonthName,PayYear) VALUES(", this.StudId, ",", this.OtherFeesId, ",", this.InstId, ",#", getSettings.get_set_Date_MMddyyyy(this.PayeDate.Date), "#,", this.PayId, ",", num3, ",", this.ClassId, ",", this.SESSION_ID, ",", this.PayMonthId, ",?,", this.PayYear, ")" });
 								command.CommandText = this.sSQL;
 								SetTextParameters(command, this.PayMonthName);
 								command.ExecuteNonQuery();
@@ -734,7 +826,7 @@ namespace SM.Class
 										// next year. With a start month of 4, MonthId 5 gets this
 										// year and MonthId 2 gets next year. The year comes from
 										// DateTime.Now, not from PayeDate.
-										if (this.MonthId < 1 || this.MonthId >= this.getSettings.s_iAS_StartMonth)
+										if (this.MonthId < 1 || this.MonthId >= getSettings.s_iAS_StartMonth)
 										{
 											DateTime dateTime = DateTime.Now;
 											year = dateTime.Year;
@@ -748,7 +840,7 @@ namespace SM.Class
 										// PayYear stays set on the object, so a later non-monthly
 										// fee in the same loop is written with this year.
 										this.PayYear = year;
-										this.sSQL = string.Concat(new object[] { "INSERT INTO StudentsOtherFees(StudId,OtherFeesId,InstId,PayDate,PayId,Amount,ClassId,SessionId,MonthID,MonthName,PayYear) VALUES(", this.StudId, ",", this.OtherFeesId, ",", this.InstId, ",#", this.getSettings.get_set_Date_MMddyyyy(this.PayeDate.Date), "#,", this.PayId, ",", num3, ",", this.ClassId, ",", this.SESSION_ID, ",", this.MonthId, ",?,", this.PayYear, ")" });
+										this.sSQL = string.Concat(new object[] { "INSERT INTO StudentsOtherFees(StudId,OtherFeesId,InstId,PayDate,PayId,Amount,ClassId,SessionId,MonthID,MonthName,PayYear) VALUES(", this.StudId, ",", this.OtherFeesId, ",", this.InstId, ",#", getSettings.get_set_Date_MMddyyyy(this.PayeDate.Date), "#,", this.PayId, ",", num3, ",", this.ClassId, ",", this.SESSION_ID, ",", this.MonthId, ",?,", this.PayYear, ")" });
 										command.CommandText = this.sSQL;
 										SetTextParameters(command, this.sMonth);
 										command.ExecuteNonQuery();
@@ -772,7 +864,7 @@ namespace SM.Class
 							(enumerator1 as IDisposable).Dispose();
 						}
 					}
-					this.sSQL = string.Concat(new object[] { "INSERT INTO InstallmentDetails(InstID,PayID,StudID,StudPay,InstallmentAmount,InstallmentNo,ByCheque,ChequeNo,BankName,BankAddress,currentInstallment,InstallmentDate,taxAmount,taxpercent,ChequeDate,SessionId,Discount,ReceiptNo,ProvReceipt,PayDate,Remark,PayMode,UserId,Remaining,OutstandingPaid,LateFee) VALUES(", this.InstId, ",", this.PayId, ",", this.StudId, ",", this.StudPay, ",", this.Fees, ",", 0, ",", this.ByCheque, ",?,?,?,0,#", this.getSettings.get_set_Date_MMddyyyy(this.InstallmentDate.Date), "#,", this.TaxAmount, ",", this.TaxPercent, ",#", this.getSettings.get_set_Date_MMddyyyy(this.ChequeDate.Date), "#,", this.SESSION_ID, ",", this.Discount, ",?,?,#", this.getSettings.get_set_Date_MMddyyyy(this.PayeDate.Date), "#,?,?,", this.UserId, ",", this.RemainingAmount, ",", this.OutstandingPaid, ",", this.LateFee, ")" });
+					this.sSQL = string.Concat(new object[] { "INSERT INTO InstallmentDetails(InstID,PayID,StudID,StudPay,InstallmentAmount,InstallmentNo,ByCheque,ChequeNo,BankName,BankAddress,currentInstallment,InstallmentDate,taxAmount,taxpercent,ChequeDate,SessionId,Discount,ReceiptNo,ProvReceipt,PayDate,Remark,PayMode,UserId,Remaining,OutstandingPaid,LateFee) VALUES(", this.InstId, ",", this.PayId, ",", this.StudId, ",", this.StudPay, ",", this.Fees, ",", 0, ",", this.ByCheque, ",?,?,?,0,#", getSettings.get_set_Date_MMddyyyy(this.InstallmentDate.Date), "#,", this.TaxAmount, ",", this.TaxPercent, ",#", getSettings.get_set_Date_MMddyyyy(this.ChequeDate.Date), "#,", this.SESSION_ID, ",", this.Discount, ",?,?,#", getSettings.get_set_Date_MMddyyyy(this.PayeDate.Date), "#,?,?,", this.UserId, ",", this.RemainingAmount, ",", this.OutstandingPaid, ",", this.LateFee, ")" });
 					command.CommandText = this.sSQL;
 					// The values bind by position to the "?" marks, so this order must match the
 					// column order in the INSERT: ChequeNo, BankName, BankAddress, ReceiptNo,
@@ -789,7 +881,7 @@ namespace SM.Class
 				oleDbTransaction.Commit();
 				oleDbTransaction.Dispose();
 				// Shown only after the commit succeeds.
-				this.getSettings.Message_Success_Info(string.Concat(new object[] { str2, " Payment Details ", str, " Successfully." }), "School Magica");
+				getSettings.Message_Success_Info(string.Concat(new object[] { str2, " Payment Details ", str, " Successfully." }), "School Magica");
 				flag1 = true;
 			}
 			catch (Exception exception)
@@ -798,7 +890,7 @@ namespace SM.Class
 				// reports the error and returns false.
 				oleDbTransaction.Rollback();
 				oleDbTransaction.Dispose();
-				this.getSettings.Message_Error(string.Concat(new string[] { "Error In ", str1, " ", str2, " Payment Details." }), "School Magica");
+				getSettings.Message_Error(string.Concat(new string[] { "Error In ", str1, " ", str2, " Payment Details." }), "School Magica");
 				cEntity.cwException(exception);
 				flag1 = false;
 			}

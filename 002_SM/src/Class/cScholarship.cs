@@ -1,4 +1,3 @@
-using SM.Windows_Forms.StudentAccounts;
 using System;
 using System.Data;
 using System.Data.OleDb;

@@ -499,6 +499,7 @@ namespace SM.Class
                     myTrans.Commit();
                     myTrans.Dispose();
                     getSettings.Message_Success_Info("Fees Set Successfully For New Session.", "School Magica");
+                    bValue = true;
                 }
                 else
                 {

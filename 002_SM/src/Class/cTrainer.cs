@@ -216,6 +216,22 @@ namespace SM.Class
                 dbSync.InsertIntoDataTable(dt, dr, Query);
 
             }
+            else if (iOType == 3)
+            {
+                // The advance recovered by this salary gets its balance back, then the slip and the
+                // payment go.
+                Query = "UPDATE StaffPaymentTable AS sp,PaymentTypeWise_Fixed AS pf SET sp.Balance=sp.Balance+pf.AdvSalary WHERE sp.PayId=pf.PayId_Advance AND pf.AdvSalary>0 AND pf.PayId=" + PayId;
+                dbSync.InsertIntoDataTable(dt, dr, Query);
+
+                Query = "DELETE FROM PaymentTypeWise_Fixed WHERE TrainerId=" + TrainerId + " AND PayId=" + PayId + "";
+                dbSync.InsertIntoDataTable(dt, dr, Query);
+
+                Query = "DELETE FROM StaffPaymentTable WHERE TrainerId=" + TrainerId + " AND PayId=" + PayId + "";
+                dbSync.InsertIntoDataTable(dt, dr, Query);
+
+                Query = ct.getTallyIntegration_U_SQL("Payment", "Staff", PayId, 3, null, null, null);
+                dbSync.InsertIntoDataTable(dt, dr, Query);
+            }
 
             if (this.IsDetailsUpdate)
             {

@@ -103,7 +103,7 @@ namespace SM.Forms
                     // BckRemSetDate is stamped only after the copies succeed. Any copy failure
                     // jumps to the catch and leaves the recorded last-backup date unchanged.
                     result = dbsync.Myquery("UPDATE Configuration SET BckRemSetDate=#" + getSettings.get_set_Date_MMddyyyy(System.DateTime.Now) + "# WHERE 1=1");
-                    getSettings.Message_Success_Info("Backup completed successfully.", "School Magica");
+                    e.Result = new object[] { 1, "Backup completed successfully." };
                     FilePath = "";
                     dsConfig = GetData.GetDataAsOut("Configuration");
                     // Column 23 of the first Configuration row is read as the last backup date.
@@ -114,13 +114,12 @@ namespace SM.Forms
                 }
                 else
                 {
-                    getSettings.Message_Warning("Please select the destination folder.", "School Magica");
-                    btnBackup.Focus();
+                    e.Result = new object[] { 2, "Please select the destination folder." };
                 }
             }
             catch (Exception ex)
             {
-                getSettings.Message_Error(ex.Message, "School Magica");
+                e.Result = new object[] { 3, ex.Message };
             }
         }
 
@@ -129,6 +128,18 @@ namespace SM.Forms
             // Closing the processing form ends the modal ShowDialog in the click handler and gives
             // control back to the screen.
             process.Close();
+            // The worker leaves its message here, so it is shown on the screen's thread.
+            object[] oResult = e.Result as object[];
+            if (oResult == null) return;
+            if ((int)oResult[0] == 1)
+                getSettings.Message_Success_Info((string)oResult[1], "School Magica");
+            else if ((int)oResult[0] == 2)
+            {
+                getSettings.Message_Warning((string)oResult[1], "School Magica");
+                btnBackup.Focus();
+            }
+            else
+                getSettings.Message_Error((string)oResult[1], "School Magica");
         }
 
         /// <summary>
@@ -246,15 +257,16 @@ namespace SM.Forms
                                 worker = new BackgroundWorker();
                                 worker.DoWork += new DoWorkEventHandler(worker_DoWork);
                                 sourcefile = FilePath1 + "\\" + "SMDB.accdb";
-                                // The chosen folder must contain a file named SMDB.accdb. Only the
-                                // database is restored here, and the image folder is left as it
-                                // is.
+                                // The chosen folder must contain a file named SMDB.accdb. The
+                                // shared connection is closed before the file is replaced, so the
+                                // next GetConnection opens the restored data; the images folder
+                                // of the backup, when there is one, is restored too.
+                                getConn.CloseConnection();
                                 System.IO.File.Copy(sourcefile, dest, true);
+                                if (Directory.Exists(FilePath1 + "\\" + "SMImages"))
+                                    cCopyTable.copyDirectory(FilePath1 + "\\" + "SMImages", dest.Replace("SMDB.accdb", "SMImages"));
                                 getSettings.Message_Success_Info("Data restored successfully.", "School Magica");
                                 GlobalClass.showProcess = false;
-                                // The shared connection is closed after the file is replaced so
-                                // that the next GetConnection reopens against the restored data.
-                                getConn.CloseConnection();
                             }
                             else
                             {

@@ -82,13 +82,11 @@ namespace SM.Forms
             if (cmbBank.SelectedIndex > 0)
             {
                 bankid = Convert.ToInt32(cmbBank.SelectedValue);
-                // Columns are read by position, with 3 as the account number and 2 as the address,
-                // so the BankDetail column order must not change.
                 ds = GetData.getInfo("SELECT * FROM BankDetail WHERE BankId=" + bankid, "TempBank");
                 if (ds.Tables[0].Rows.Count > 0)
                 {
-                    txtAccountNo.Text = ds.Tables[0].Rows[0][3].ToString();
-                    txtBankAddress.Text = ds.Tables[0].Rows[0][2].ToString();
+                    txtAccountNo.Text = ds.Tables[0].Rows[0]["AccountNo"].ToString();
+                    txtBankAddress.Text = ds.Tables[0].Rows[0]["Address"].ToString();
                 }
             }
             else
@@ -313,13 +311,14 @@ namespace SM.Forms
             string strQry = "";
             string statusTEXT = "Deposited";
 
-            // Nothing is written in Save mode. That path only shows the "Add" permission message,
-            // so only Update touches the database.
             if (RequiredField())
             { }
             else if (btnSaveDeposit.Text == "Save")
             {
-                SM.Class.getSettings.Message_UserPermission("Add");
+                if (!SM.Class.getSettings.bIsAdd_UP)
+                    SM.Class.getSettings.Message_UserPermission("Add");
+                else
+                    SaveDeposit();
             }
             else
             {
@@ -345,15 +344,14 @@ namespace SM.Forms
 
                     SM.Class.DataManager.GetConnection();
                     // The row to update comes from idepositid, which is set by a grid
-                    // double-click. It is also reset to the first search row by Go, so a search
-                    // run after opening a row changes which deposit this UPDATE hits.
+                    // double-click.
                     strQry = "UPDATE BankDepositDetails SET DepositDate=@DepositDate, Amount=@Amount, DepositMode=@DepositMode, BankName=@BankName, ChequeNo=@ChequeNo, ChequeDate=@ChequeDate, DepositBankId=@DepositBankId, AccountNo=@AccountNo, BankAddress=@BankAddress, Remark=@Remark,Category=@Category ,Status=@Status,ChequeBounceDate=@ChequeBounceDate,ChequeBounceRemark=@ChequeBounceRemark WHERE DepositID=" + idepositid;
                     OleDbCommand cmd = new OleDbCommand(strQry, dm.Connect());
                     cmd.Parameters.Clear();
                     // OleDb binds parameters by position, not by name, so the Add calls must stay
                     // in the same order as the placeholders in the UPDATE text.
                     cmd.Parameters.Add("@DepositDate", OleDbType.Date).Value = dtDepositDate.Value.Date;
-                    cmd.Parameters.Add("@Amount", OleDbType.Numeric, 100).Value = txtAmount.Text.Trim();
+                    cmd.Parameters.Add("@Amount", OleDbType.Numeric, 100).Value = Convert.ToDouble(txtAmount.Text.Trim());
                     cmd.Parameters.Add("@DepositMode", OleDbType.VarChar, 100).Value = cboPayMode.Text;
                     cmd.Parameters.Add("@BankName", OleDbType.VarChar, 100).Value = txtBankName.Text.Trim();
                     cmd.Parameters.Add("@ChequeNo", OleDbType.VarChar, 100).Value = txtCheqNo.Text.Trim();
@@ -414,9 +412,6 @@ namespace SM.Forms
 
                 lblCount.Text = "Total " + ds.Tables[0].Rows.Count + " records found.";
                 dgvSearchDeposit.DataSource = ds.Tables[0];
-                // This sets the current deposit to the first result, so Delete and Update
-                // afterwards act on that row until another row is double-clicked.
-                idepositid = Convert.ToInt32(ds.Tables[0].Rows[0][0]);
 
                 //Hide unneccessary columns to see those when saved
                 dgvSearchDeposit.Columns[0].Visible = false;
@@ -449,6 +444,38 @@ namespace SM.Forms
             this.Close();
         }
 
+        /// <summary>
+        /// A new deposit, status Deposited (no income behind it).
+        /// </summary>
+        private void SaveDeposit()
+        {
+            int iDepositId = maxID.MaxID("BankDepositDetails", "DepositId");
+            string strQry = "INSERT INTO BankDepositDetails(DepositId, DepositDate, Amount, DepositMode, BankName, ChequeNo, ChequeDate, DepositBankId, AccountNo, BankAddress, Remark, Category, Status, IncomeId) " +
+                            "VALUES(?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, 0)";
+            SM.Class.DataManager.GetConnection();
+            OleDbCommand cmd = new OleDbCommand(strQry, dm.Connect());
+            cmd.Parameters.Add("@DepositId", OleDbType.Numeric).Value = iDepositId;
+            cmd.Parameters.Add("@DepositDate", OleDbType.Date).Value = dtDepositDate.Value.Date;
+            cmd.Parameters.Add("@Amount", OleDbType.Numeric).Value = Convert.ToDouble(txtAmount.Text.Trim());
+            cmd.Parameters.Add("@DepositMode", OleDbType.VarChar, 100).Value = cboPayMode.Text;
+            cmd.Parameters.Add("@BankName", OleDbType.VarChar, 100).Value = txtBankName.Text.Trim();
+            cmd.Parameters.Add("@ChequeNo", OleDbType.VarChar, 100).Value = txtCheqNo.Text.Trim();
+            cmd.Parameters.Add("@ChequeDate", OleDbType.Date).Value = dtchequeDate.Value.Date;
+            cmd.Parameters.Add("@DepositBankId", OleDbType.Numeric).Value = Convert.ToInt32(cmbBank.SelectedValue);
+            cmd.Parameters.Add("@AccountNo", OleDbType.VarChar, 100).Value = txtAccountNo.Text.Trim();
+            cmd.Parameters.Add("@BankAddress", OleDbType.VarChar, 100).Value = txtBankAddress.Text.Trim();
+            cmd.Parameters.Add("@Remark", OleDbType.VarChar, 100).Value = txtRemark.Text.Trim();
+            cmd.Parameters.Add("@Category", OleDbType.VarChar, 100).Value = cboCategory.Text.Trim();
+            cmd.Parameters.Add("@Status", OleDbType.VarChar, 100).Value = "Deposited";
+            int iRows = cmd.ExecuteNonQuery();
+            SM.Class.DataManager.conn.Close();
+            if (iRows == 1)
+            {
+                SM.Class.getSettings.Message_Success_Info("Bank Deposit details saved successfully.", "School Magica");
+                Clear();
+            }
+        }
+
         private void btnPrintDeposit_Click(object sender, EventArgs e)
         {
 
@@ -465,32 +492,28 @@ namespace SM.Forms
                 idepositid = Convert.ToInt32(dgvSearchDeposit.Rows[e.RowIndex].Cells[0].Value);
                 string selectQry = "SELECT * FROM BankDepositDetails WHERE DepositID=" + idepositid;
                 DataSet ds = GetData.getInfo(selectQry, "BankDepositDetails");
-                // The bank lookup reads Rows[0] before the row-count check below, so a deposit ID
-                // with no matching row throws here instead of being skipped.
-                DataSet dstemp = GetData.getInfo("SELECT BankName FROM BankDetail WHERE BankID=" + ds.Tables[0].Rows[0]["DepositBankId"], "TempTable");
-                String strtempStr = dstemp.Tables[0].Rows[0][0].ToString();
                 if (ds.Tables[0].Rows.Count > 0)
                 {
+                    DataSet dstemp = GetData.getInfo("SELECT BankName FROM BankDetail WHERE BankID=" + ds.Tables[0].Rows[0]["DepositBankId"], "TempTable");
+                    String strtempStr = dstemp.Tables[0].Rows.Count > 0 ? dstemp.Tables[0].Rows[0][0].ToString() : "";
                     cboCategory.Text = ds.Tables[0].Rows[0]["Category"].ToString();
-                    // The fields are read by column position from SELECT *. Positions 1 to 10 must
-                    // follow the BankDepositDetails column order: date, amount, mode, bank name,
-                    // cheque no, cheque date, bank id, account no, address, remark.
-                    dtDepositDate.Value = Convert.ToDateTime(ds.Tables[0].Rows[0].ItemArray[1]);
-                    txtAmount.Text = ds.Tables[0].Rows[0].ItemArray[2].ToString();
+                    dtDepositDate.Value = Convert.ToDateTime(ds.Tables[0].Rows[0]["DepositDate"]);
+                    txtAmount.Text = ds.Tables[0].Rows[0]["Amount"].ToString();
                     // Setting the mode raises cboPayMode_SelectedIndexChanged, which rebuilds the
                     // status list for that mode. This must happen before the Status assignment
                     // below, or the stored status would not be in the list.
-                    cboPayMode.Text = ds.Tables[0].Rows[0].ItemArray[3].ToString();
-                    txtBankName.Text = ds.Tables[0].Rows[0].ItemArray[4].ToString();
-                    txtCheqNo.Text = ds.Tables[0].Rows[0].ItemArray[5].ToString();
-                    dtchequeDate.Value = Convert.ToDateTime(ds.Tables[0].Rows[0].ItemArray[6]);
+                    cboPayMode.Text = ds.Tables[0].Rows[0]["DepositMode"].ToString();
+                    txtBankName.Text = ds.Tables[0].Rows[0]["BankName"].ToString();
+                    txtCheqNo.Text = ds.Tables[0].Rows[0]["ChequeNo"].ToString();
+                    if (ds.Tables[0].Rows[0]["ChequeDate"] != DBNull.Value)
+                        dtchequeDate.Value = Convert.ToDateTime(ds.Tables[0].Rows[0]["ChequeDate"]);
                     // Setting SelectedValue raises cmbBank_SelectedIndexChanged, which reloads
                     // account no and address from BankDetail. Those are then overwritten by the
                     // values stored on the deposit in the next two lines.
-                    cmbBank.SelectedValue = Convert.ToInt32(ds.Tables[0].Rows[0].ItemArray[7]);
-                    txtAccountNo.Text = ds.Tables[0].Rows[0].ItemArray[8].ToString();
-                    txtBankAddress.Text = ds.Tables[0].Rows[0].ItemArray[9].ToString();
-                    txtRemark.Text = ds.Tables[0].Rows[0].ItemArray[10].ToString();
+                    cmbBank.SelectedValue = ds.Tables[0].Rows[0]["DepositBankId"].ToString();
+                    txtAccountNo.Text = ds.Tables[0].Rows[0]["AccountNo"].ToString();
+                    txtBankAddress.Text = ds.Tables[0].Rows[0]["BankAddress"].ToString();
+                    txtRemark.Text = ds.Tables[0].Rows[0]["Remark"].ToString();
                     btnSaveDeposit.Text = "Update";
                     // Switching to tab 1 re-applies the date formats and disables the bank name
                     // and cheque number boxes, even for a cheque deposit that was just loaded.
@@ -541,11 +564,11 @@ namespace SM.Forms
                     // Success is judged by Myquery returning exactly 1.
                     if (dbsync.Myquery("DELETE FROM BankDepositDetails WHERE DepositID=" + idepositid) == 1)
                     {
-                        SM.Class.getSettings.Message_Confirmation("Deposit Details Deleted Successfully.", "School Magica (Confirmation)");
+                        SM.Class.getSettings.Message_Success_Info("Deposit Details Deleted Successfully.", "School Magica");
                         Clear();
                     }
                     else
-                        SM.Class.getSettings.Message_Confirmation("Error In Deleting Deposit Details.", "School Magica (Confirmation)");
+                        SM.Class.getSettings.Message_Error("Error In Deleting Deposit Details.", "School Magica");
                 }
             }
 

@@ -67,11 +67,10 @@ namespace SM.Forms
                 {
                     if (txtMaxMarks.Text.Trim() != "")
                     {
-                        // Convert.ToInt16 throws on text that is not a whole number or lies
-                        // outside -32768..32767. The decimal point is therefore rejected first,
-                        // and the length cap of 4 keeps "9999" inside range. A value of 0 is
-                        // refused.
-                        if (txtMaxMarks.Text.Trim().Contains(".") == false && Convert.ToInt16(txtMaxMarks.Text.Trim()) != 0)
+                        // Only a whole number (the length cap of 4 keeps "9999" inside range) is
+                        // taken; a decimal point, other text and 0 are refused.
+                        short iMaxMarks;
+                        if (short.TryParse(txtMaxMarks.Text.Trim(), out iMaxMarks) && iMaxMarks != 0)
                         {
                             // Index 0 is treated as no batch chosen, so only the entries after the
                             // first count as a real selection.
@@ -107,14 +106,16 @@ namespace SM.Forms
                                             vals[2] = txtMaxMarks.Text.Trim();
                                             vals[3] = ddlBatch.SelectedValue;
 
-                                            // A result of 1 is taken as success. Any other value
-                                            // shows no message, and the form is neither cleared
-                                            // nor the grid reloaded after a create.
+                                            // A result of 1 is taken as success: the form is
+                                            // cleared and the grid reloaded.
                                             result = dbsync.SaveData("Tests", fields, vals, 3);
 
                                             if (result == 1)
-
+                                            {
                                                 Class.getSettings.Message_Success_Info("Test '" + txtName.Text.Trim() + "' has been Created.", "School Magica");
+                                                Clear();
+                                                SetGridTest();
+                                            }
 
                                         }
                                         else
@@ -287,9 +288,7 @@ namespace SM.Forms
             if (e.RowIndex != -1)
             {
                 btndel.Enabled = true;
-                // The unboxing cast assumes TestID arrives as a 32-bit int. A different column
-                // type would throw here.
-                m_tid = (int)dgvTestgrid.Rows[e.RowIndex].Cells[0].Value;
+                m_tid = Convert.ToInt32(dgvTestgrid.Rows[e.RowIndex].Cells[0].Value);
                 
                 SetFields();
             }
@@ -323,12 +322,10 @@ namespace SM.Forms
             DialogResult returnValue = Class.getSettings.Message_Confirmation("Are you sure you want to delete this Test?", "School Magica (Confirmation)");
             if (returnValue == DialogResult.Yes)
             {
-                // Tests and testResults are deleted in two separate calls. Only the second call's
-                // result is kept, so the success message reflects just the testResults delete. A
-                // test with no results may therefore show no message even though its row was
-                // removed.
+                // Tests and testResults are deleted in two separate calls. The Tests delete's
+                // result is kept, so a test with no results still shows the message.
                 result_delete = dbsync.Delete("Tests","TestID", (long)m_tid);
-                result_delete = dbsync.Delete("testResults", "TestID", (long)m_tid);
+                dbsync.Delete("testResults", "TestID", (long)m_tid);
 
                 if (result_delete == 1)
                 {

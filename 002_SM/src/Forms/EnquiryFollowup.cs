@@ -24,6 +24,12 @@ namespace SM.Forms
         private void btnSaveStatus_Click(object sender, EventArgs e)
         {
             int result = 0;
+            if (string.IsNullOrEmpty(txtStatus.Text.Trim()))
+            {
+                getSettings.Message_Warning("Status Required.", "School Magica");
+                txtStatus.Focus();
+                return;
+            }
             // Array passed to GetDataAsOut2 with mode 2 to look up an existing row whose Status
             // matches the trimmed text.
             object[] condNames = { "Status", txtStatus.Text.Trim(), "Status" };
@@ -49,6 +55,7 @@ namespace SM.Forms
                 {
                     getSettings.Message_Success_Info("Followup status Information saved Successfully.", "School Magica");
                     txtStatus.Text = "";
+                    PopulateStatusCombo();
                 }
             }
             else
@@ -65,7 +72,7 @@ namespace SM.Forms
 
         private void PopulateStatusCombo()
         {
-
+            GetData.Fillcombo(cmbStatus, "FollowupStatus", "Status", "ID", false, "");
         }
 
         private void EnquiryFollowup_Load(object sender, EventArgs e)

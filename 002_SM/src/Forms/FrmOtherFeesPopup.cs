@@ -57,7 +57,7 @@ namespace SM.Forms
         }
         private void SetMonths()
         {
-            int startMonth = SM.Class.getSettings.s_iAS_StartMonth;
+            int startMonth = SM.Class.getSettings.s_iAS_StartMonth > 0 ? SM.Class.getSettings.s_iAS_StartMonth : 1;
             string[] months = CultureInfo.CurrentCulture.DateTimeFormat.MonthGenitiveNames;
             lvOtherFeesMonths.Items.Clear();
 
@@ -173,6 +173,14 @@ namespace SM.Forms
 
         private void lvOtherFeesMonths_ItemChecked(object sender, ItemCheckedEventArgs e)
         {
+            // Mono does not keep ItemCheck's NewValue, so a paid or excluded month is set back here.
+            if (!ChangedBySystem && ((e.Item.ForeColor == Color.Red && !e.Item.Checked) || (e.Item.ForeColor == Color.Silver && e.Item.Checked)))
+            {
+                ChangedBySystem = true;
+                e.Item.Checked = !e.Item.Checked;
+                ChangedBySystem = false;
+                return;
+            }
             // An empty fee label means the fee row was not found; the running total is then left
             // unchanged.
             if (!String.IsNullOrEmpty(lblFees.Text))
@@ -260,8 +268,8 @@ namespace SM.Forms
                 {
                     ChangedBySystem = true;
                     lvOtherFeesMonths.Items[x].Checked = true;
-                    // Each ticked month adds the full fee from m_dOtherFees, not the item's Tag.
-                    dAmount = dAmount + m_dOtherFees;
+                    // Each ticked month adds its Tag, the saved amount of a restored month.
+                    dAmount = dAmount + amount;
                     ChangedBySystem = false;
                     if (Convert.ToInt32(lvOtherFeesMonths.Items[x].Name) == iCurrentMonth)
                     {

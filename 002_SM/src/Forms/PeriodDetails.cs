@@ -1,11 +1,5 @@
 using System.Windows.Forms;
-using Newtonsoft.Json;
-using Newtonsoft.Json.Linq;
-using SM.BLL;
 using System.Data.SqlClient;
-using SM.Helpers;
-using SM.Helpers.Models.API.OptimizeAPI;
-using SM.Helpers.Models.API;
 using System.Security.Policy;
 
 namespace SM.Forms

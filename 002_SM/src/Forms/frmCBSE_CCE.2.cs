@@ -7,9 +7,6 @@ using System.Management;
 using SM.Class;
 using CrystalDecisions.Shared;
 using CrystalDecisions.CrystalReports.Engine;
-using AForge;
-using AForge.Video.DirectShow;
-using Newtonsoft.Json;
 using System.Web.Services;
 using System.Data.SqlClient;
 
@@ -62,15 +59,15 @@ namespace SM.Forms
 
             oCCE = new cCBSE_CCE();
 
-            oCCE.Height = txtHeight.Text.Trim().Replace("'", "''");
-            oCCE.Weight = txtWeight.Text.Trim().Replace("'", "''");
+            oCCE.Height = txtHeight.Text.Trim();
+            oCCE.Weight = txtWeight.Text.Trim();
             if (cboBloodGroup.SelectedIndex > 0)
                 oCCE.BloodGroup = cboBloodGroup.Text.Trim();
-            oCCE.Vision_L = txtVisionL.Text.Trim().Replace("'", "''");
-            oCCE.Vision_R = txtVisionR.Text.Trim().Replace("'", "''");
-            oCCE.Teeth = txtTeeth.Text.Trim().Replace("'", "''");
-            oCCE.OralHygine = txtOralHygiene.Text.Trim().Replace("'", "''");
-            oCCE.SpecificAilment = txtSpecificAilment.Text.Trim().Replace("'", "''");
+            oCCE.Vision_L = txtVisionL.Text.Trim();
+            oCCE.Vision_R = txtVisionR.Text.Trim();
+            oCCE.Teeth = txtTeeth.Text.Trim();
+            oCCE.OralHygine = txtOralHygiene.Text.Trim();
+            oCCE.SpecificAilment = txtSpecificAilment.Text.Trim();
 
             oCCE.StudId = mStudId;
             oCCE.SectionId = Convert.ToInt32(cboSectionHealthStatus.SelectedValue);
@@ -265,10 +262,10 @@ namespace SM.Forms
                 return;
             }
             oCCE = new cCBSE_CCE();
-            oCCE.Goals = cboGoals_SA.Text.Trim().Replace("'", "''");
-            oCCE.Strength = cboStrength_SA.Text.Trim().Replace("'", "''");
-            oCCE.InterestHobbies = cboInterest_Hobbies_SA.Text.Trim().Replace("'", "''");
-            oCCE.ResposibilitiesAchievements = cboResponsibilities_Achievements_SA.Text.Trim().Replace("'", "''");
+            oCCE.Goals = cboGoals_SA.Text.Trim();
+            oCCE.Strength = cboStrength_SA.Text.Trim();
+            oCCE.InterestHobbies = cboInterest_Hobbies_SA.Text.Trim();
+            oCCE.ResposibilitiesAchievements = cboResponsibilities_Achievements_SA.Text.Trim();
             oCCE.StudId = mStudId;
             oCCE.SectionId = Convert.ToInt32(cboSection_SA.SelectedValue);
 

@@ -11,7 +11,6 @@ using Microsoft.VisualBasic;
 using System.Web;
 using System.Web.Services;
 using System.Net.Sockets;
-using SM_SMS;
 using System.Management;
 
 using CrystalDecisions.Shared;
@@ -123,7 +122,7 @@ namespace SM.Forms
                 oCCE.Grade = sGrade;
                 // Single quotes are doubled so the text survives being placed inside a quoted SQL
                 // literal.
-                oCCE.OnReports = txtOnReports.Text.Replace("'", "''");
+                oCCE.OnReports = txtOnReports.Text;
                 int result;
 
                 // 1 means insert and 2 means update. The button text drives the mode, and it

@@ -5,7 +5,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using SM.Class;
-using SM.Forms.Transaction;
 
 namespace SM.Forms
 {
@@ -71,10 +70,10 @@ namespace SM.Forms
             for (int i = 0; i < dt.Rows.Count; i++)
             {
                 dt.Rows[i]["StudId"] = mStudId;
-                // After the loop, sGrade holds the FA value of the first row, and that value picks
-                // the grade remark.
-                sGrade = dt.Rows[0]["FA"].ToString();
             }
+            // The remark goes by the student's overall grade (the Term I marksheet carries the marks).
+            if (dt.Columns.Contains("MaxMarks"))
+                sGrade = OverallGrade(dt);
             // The columns are renamed to the field names the report expects. A missing source
             // column throws here.
             dt.Columns["TermI"].ColumnName = "TOT1";
@@ -168,17 +167,17 @@ namespace SM.Forms
                  if (float.TryParse(dAttandence.Tables[0].Rows[0]["AttendDaysIII"].ToString(), out PressentDaysIII))
                  { }
 
-                 if (m_iReport == 1) //Quarterly
+                 if (m_iReport == 1 && WorkingDays > 0) //Quarterly
                  {
                      fPercentage = (PressentDays * 100) / WorkingDays;
                  }
-                 else if (m_iReport == 2) //HalfYearly
+                 else if (m_iReport == 2 && WorkingDays + WorkingDaysII > 0) //HalfYearly
                  {
                      // Half-yearly attendance combines the first two terms. For example, (40 + 45)
                      // × 100 / (50 + 50) = 85 percent.
                      fPercentage = ((PressentDays + PressentDaysII) * 100) / (WorkingDays + WorkingDaysII);
                  }
-                 else if (m_iReport == 3) //Yearly
+                 else if (m_iReport == 3 && WorkingDaysIII > 0) //Yearly
                  {
                      // Annual attendance uses only the third set of columns and does not add the
                      // earlier terms.
@@ -202,10 +201,9 @@ namespace SM.Forms
             for (int i = 0; i < dt.Rows.Count; i++)
             {
                 dt.Rows[i]["StudId"] = mStudId;
-                // After the loop, sGrade holds the GradePoint of the first row, and
-                // getRemarksGrade is given that value.
-                sGrade = dt.Rows[0]["GradePoint"].ToString();
             }
+            // getRemarksGrade is given the student's overall grade.
+            sGrade = OverallGrade(dt);
             dt.TableName = "CCE_AcademicPerformance3";
 
             repds.Tables.Add(dt);
@@ -557,7 +555,7 @@ namespace SM.Forms
         }
         private void btnAssignBoardRegNo_Click(object sender, EventArgs e)
         {
-            frmAssignRollNo f = new Forms.Transaction.frmAssignRollNo();
+            frmAssignRollNo f = new frmAssignRollNo();
             f.Text = "Assign Board Reg. No. ";
             f.lblHeading.Text = "Assign Board Reg. No. ";
             f.m_iNavigateFrom = 2;

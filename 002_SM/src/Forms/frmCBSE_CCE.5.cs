@@ -1,9 +1,7 @@
 using System.Windows.Forms;
 using System.Timers;
 
-using SM.Shared;
 using SM.UserComponents;
-using SM.Data_Access;
 
 using CrystalDecisions.Shared;
 using CrystalDecisions.CrystalReports.Engine;

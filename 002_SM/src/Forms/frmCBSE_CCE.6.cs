@@ -1,8 +1,6 @@
 using System.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;
-using SM.Common;
 using SM.Properties;
-using SM.BLL;
 
 namespace SM.Forms
 {

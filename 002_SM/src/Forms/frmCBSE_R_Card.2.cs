@@ -298,7 +298,7 @@ namespace SM.Forms
                 oCCE.AvgMarks = fAvgMarks;
                 oCCE.Grade = sGrade;
                 // Single quotes are doubled here, before the statement reaches SQL text.
-                oCCE.OnReports = txtOnReports.Text.Replace("'", "''");
+                oCCE.OnReports = txtOnReports.Text;
 
                 // 1 means insert and 2 means update. This follows the button text set when the
                 // record was loaded.

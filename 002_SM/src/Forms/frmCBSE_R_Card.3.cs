@@ -56,15 +56,15 @@ namespace SM.Forms
                 // Report 1 uses term one, report 2 pools terms one and two, and report 3 uses term
                 // three only. For example, 80+85 days attended out of 90+95 gives 165*100/185 ≈
                 // 89.2. When the attendance row is missing, fAttendPer stays 0.
-                if (m_iReport == 1)
+                if (m_iReport == 1 && fWorkingDaysI > 0)
                 {
                     fAttendPer = (fAttendDaysI * 100) / fWorkingDaysI;
                 }
-                else if (m_iReport == 2)
+                else if (m_iReport == 2 && fWorkingDaysI + fWorkingDaysII > 0)
                 {
                     fAttendPer = ((fAttendDaysI + fAttendDaysII) * 100) / (fWorkingDaysI + fWorkingDaysII);
                 }
-                else if (m_iReport == 3)
+                else if (m_iReport == 3 && fWorkingDaysIII > 0)
                 {
                     fAttendPer = (fAttendDaysIII * 100) / fWorkingDaysIII;
                 }
@@ -91,8 +91,9 @@ namespace SM.Forms
             for (int i = 0; i < dtAcademic.Rows.Count; i++)
             {
                 dtAcademic.Rows[i]["StudId"] = mStudId;
-                sRemarks_Grade = dtAcademic.Rows[0]["GradePoint"].ToString();
             }
+            // The grade remark goes by the student's overall grade.
+            sRemarks_Grade = OverallGrade(dtAcademic);
 
             // The grid's DataSource is added directly, not as a copy, so it is renamed to the
             // table name the report expects.

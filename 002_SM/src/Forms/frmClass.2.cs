@@ -683,7 +683,7 @@ namespace SM.Forms
         {
             if (e.RowIndex != -1)
             {
-                txtTopicNameSyllabus.Text = dgvTopicDetails.Rows[e.RowIndex].Cells["TopicName"].FormattedValue.ToString();
+                txtTopicNameSyllabus.Text = dgvTopicDetails.Rows[e.RowIndex].Cells["topicname"].FormattedValue.ToString();
                 dgvTopicDetails.Rows.RemoveAt(e.RowIndex);
             }
             int Row = 1;
@@ -872,7 +872,7 @@ namespace SM.Forms
             for (int i = 0; i < dv.Count; i++) dv[i]["SrNo"] = i + 1;
             bindingSource1.DataSource = dv;
             dgvSyllabus.AutoGenerateColumns = false;
-            dgvSyllabus.Columns["Chapter_CH"].AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
+            dgvSyllabus.Columns["chapter_ch"].AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
             dgvSyllabus.DataSource = bindingSource1;
         }
 
@@ -910,14 +910,14 @@ namespace SM.Forms
             if (e.RowIndex != -1)
             {
                 dgvTopicDetails.Rows.Clear();
-                m_ChapterId = Convert.ToInt32(dgvSyllabus.Rows[e.RowIndex].Cells["ChapterId_Ch"].FormattedValue);
+                m_ChapterId = Convert.ToInt32(dgvSyllabus.Rows[e.RowIndex].Cells["chapterid_ch"].FormattedValue);
                 DataTable dtTopic = getTopicDetails();
                 // The topic query is an inner join, so a chapter with no topics returns no rows
                 // and its class, subject and chapter fields are left as they were.
                 if (dtTopic.Rows.Count > 0)
                 {
-                    cboClassSyllabus.SelectedValue = Convert.ToInt32(dtTopic.Rows[0]["ClassId"]);
-                    cboSubjectSyllabus.SelectedValue = Convert.ToInt32(dtTopic.Rows[0]["SubjectId"]);
+                    cboClassSyllabus.SelectedValue = Convert.ToString(dtTopic.Rows[0]["ClassId"]);
+                    cboSubjectSyllabus.SelectedValue = Convert.ToString(dtTopic.Rows[0]["SubjectId"]);
                     txtChapterSyllabus.Text = dtTopic.Rows[0]["Chapter"].ToString();
                     int Row = 1;
                     foreach (DataRow dr in dtTopic.Rows)

@@ -5,7 +5,6 @@ using System.Collections;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Collections.Generic;
-using System.Reflection.Emit;
 using System.IO.Ports;
 
 using SM.Class;
@@ -246,6 +245,7 @@ namespace SM.Forms
         {
             frombatch = fromBatch;
             InitializeComponent();
+            lstbxClass.AllowDrop = true;
         }
         ToolTip tooltip = new ToolTip();
         private System.ComponentModel.IContainer components = null;
@@ -461,12 +461,12 @@ namespace SM.Forms
             txtsubjectname.Text = ds.Tables[0].Rows[0]["Name"].ToString();
             strSubjectName = txtsubjectname.Text;
 
-            cboSubjectGroup.SelectedValue = Convert.ToInt32(ds.Tables[0].Rows[0]["GroupId"]);
+            cboSubjectGroup.SelectedValue = Convert.ToString(ds.Tables[0].Rows[0]["GroupId"]);
             if (Convert.ToBoolean(ds.Tables[0].Rows[0]["IsOptional"])) chkOptionSubject.Checked = true;
             if (Convert.ToBoolean(ds.Tables[0].Rows[0]["IsGradeSubject"])) chkGradingSubject.Checked = true;
             if (Convert.ToBoolean(ds.Tables[0].Rows[0]["IsSequantialPeriod"])) chkSequantialPeriod.Checked = true;
             if (Convert.ToBoolean(ds.Tables[0].Rows[0]["IsCommon"])) chkCommon.Checked = true;
-            cmbCourse.SelectedValue = Convert.ToInt32(ds.Tables[0].Rows[0]["ClassId"]);
+            cmbCourse.SelectedValue = Convert.ToString(ds.Tables[0].Rows[0]["ClassId"]);
             txtSubCode.Text = ds.Tables[0].Rows[0]["SubCode"].ToString();
             txtNoOfPeriods.Text = ds.Tables[0].Rows[0]["NoOfPeriods"].ToString();
             strCourseName = cmbCourse.Text;
@@ -495,7 +495,7 @@ namespace SM.Forms
         {
             DataSet ds = new DataSet();
 
-            ds = GetData.getInfo("SELECT c.ClassId, c.Name, c.ClassGroupId(SELECT ClassGroupType FROM ClassGroup WHERE ClassGroup.ClassGroupID=c.ClassGroupId) AS ClassGroup, cd.MaxSubjects FROM Class AS c INNER JOIN  Class_Details AS cd ON c.ClassID = cd.ClassId WHERE cd.SessionId=" + getSettings.s_iSessionId + " AND cd.ClassId=" + m_ClassId, "Class");
+            ds = GetData.getInfo("SELECT c.ClassId, c.Name, c.ClassGroupId,(SELECT ClassGroupType FROM ClassGroup WHERE ClassGroup.ClassGroupID=c.ClassGroupId) AS ClassGroup, cd.MaxSubjects FROM Class AS c INNER JOIN  Class_Details AS cd ON c.ClassID = cd.ClassId WHERE cd.SessionId=" + getSettings.s_iSessionId + " AND cd.ClassId=" + m_ClassId, "Class");
             if (ds.Tables[0].Rows.Count > 0)
             {
                 txtClass.Text = ds.Tables[0].Rows[0]["Name"].ToString();
@@ -524,7 +524,7 @@ namespace SM.Forms
         {
             DataSet ds = new DataSet();
 
-            ds = GetData.getInfo("SELECT c.ClassId,c.Name AS Class,c.ClassGroupId(SELECT ClassGroupType FROM ClassGroup WHERE ClassGroup.ClassGroupID=c.ClassGroupId) AS [Class Group], cd.MaxSubjects AS [Max Subjects] FROM Class AS c INNER JOIN Class_Details AS cd ON cd.ClassId = c.ClassID WHERE cd.SessionId=" + getSettings.s_iSessionId + " ORDER BY c.SortingOrder", "Class");
+            ds = GetData.getInfo("SELECT c.ClassId,c.Name AS Class,c.ClassGroupId,(SELECT ClassGroupType FROM ClassGroup WHERE ClassGroup.ClassGroupID=c.ClassGroupId) AS [Class Group], cd.MaxSubjects AS [Max Subjects] FROM Class AS c INNER JOIN Class_Details AS cd ON cd.ClassId = c.ClassID WHERE cd.SessionId=" + getSettings.s_iSessionId + " ORDER BY c.SortingOrder", "Class");
             dgvCourseList.DataSource = null;
             dgvCourseList.Rows.Clear();
             dgvCourseList.Refresh();

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using SM.Class;
-using SM.HelpForm;
 using System.Data.OleDb;
 using SM.UserComponents;
 using System.Linq;
@@ -602,10 +601,8 @@ namespace SM.Forms
 
                         var query = dtSN.AsEnumerable().OrderBy(x => rand.Next());
 
-                        // SubjectId is read with Field<string>, so this relies on the column being
-                        // typed as string in dtSN; int.Parse then gives numeric order, so "10"
-                        // sorts after "9".
-                        var query2 = dtSN.Select("PeriodsCount>0").AsEnumerable().OrderBy(f => int.Parse(f.Field<string>("SubjectId")));
+                        // Subjects in numeric SubjectId order, so 10 sorts after 9.
+                        var query2 = dtSN.Select("PeriodsCount>0").AsEnumerable().OrderBy(f => Convert.ToInt32(f["SubjectId"]));
 
                         if (query2.Count() > 0)
                         {

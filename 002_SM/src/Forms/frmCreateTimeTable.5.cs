@@ -241,8 +241,7 @@ namespace SM.Forms
                 // Fields are joined with '&', so any '&' in the message becomes a space to keep
                 // the fields apart.
                 sMessageTrainer = iTrainerId.ToString() + "&" + sContact + "&" + sMessage.Trim().Replace('&', ' ');
-                // Only the ServerString mode sends and fills sUserInfo here. iCount is still
-                // raised for any mode.
+                // Only the ServerString mode sends, fills sUserInfo and counts the message.
                 if (clsSms.smsmode == "ServerString")
                 {
                     SMSText = clsSms.sendsms(iTrainerId.ToString(), sMessage.Trim(), ref SMSCount, true);
@@ -255,9 +254,8 @@ namespace SM.Forms
                         return;
                     }
                     sUserInfo[0] = sMessageTrainer;
+                    ++iCount;
                 }
-
-                ++iCount;
             }
 
             if (iTrainerId == 0) { return; }

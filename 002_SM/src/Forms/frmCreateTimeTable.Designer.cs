@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
+using SM.Class;
 
 namespace SM.Forms
 {
@@ -82,8 +83,6 @@ namespace SM.Forms
             pnlMismatchedList.Controls.Add(splitContainer2);
         }
 
-        Label lbl = new Label();
-        Button btnHide = new Button();
         public void createMismatchedPanel()
         {
             pnlMismatchedList.Controls.Clear();

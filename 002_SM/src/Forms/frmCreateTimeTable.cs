@@ -7,8 +7,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Data.OleDb;
-using AForge.Video;
-using AForge.Video.DirectShow;
 using zkemkeeper;
 using SM.Class;
 using SM.UserComponents;
@@ -406,7 +404,7 @@ namespace SM.Forms
             int Count = 1;
 
            dgvTimeTable.Columns.Add("days", "Days");
-           dgvMinutes.Columns[0].Width = 40;
+           dgvTimeTable.Columns[0].Width = 40;
 
 
            double TotBreakCount = 0;
@@ -436,7 +434,6 @@ namespace SM.Forms
                         Break = 1;
                     }
 
-                    dgvTimeTable.Columns[i].Width = 70;
 
                     drQ = dtTimeTable.NewRow();
                     // The stored times use the 24-hour "HH:mm" format, while the grid headers show
@@ -452,7 +449,8 @@ namespace SM.Forms
 
                     string strTimeFormat = dt.ToString("hh:mm tt") + "- " + dt.AddMinutes(TotalMinutes).ToString("hh:mm tt") ;
                     dgvTimeTable.Columns.Add(Count.ToString(), strTimeFormat);
-                    dgvTimeTable.Columns[i].SortMode = DataGridViewColumnSortMode.NotSortable;
+                    dgvTimeTable.Columns[dgvTimeTable.Columns.Count - 1].Width = 70;
+                    dgvTimeTable.Columns[dgvTimeTable.Columns.Count - 1].SortMode = DataGridViewColumnSortMode.NotSortable;
 
                     dt = dt.AddMinutes(TotalMinutes);
                 }

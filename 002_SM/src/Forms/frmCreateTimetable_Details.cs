@@ -732,6 +732,7 @@ namespace SM.Forms
         #region frmTimetable_Popup
         private void dgvGenerator_CellContentDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (e.RowIndex < 0 || e.ColumnIndex < 0) return;
             string sTrainerName = dgvGenerator.Rows[e.RowIndex].Cells[e.ColumnIndex].FormattedValue.ToString();
             // The "M** " and "F** " prefixes are stripped and only the text before the first "/"
             // is used, so the cell's first name is what gets looked up in dtTrainer.
@@ -762,7 +763,7 @@ namespace SM.Forms
 
         private void dgvGenerator_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            dgvGenerator.CurrentCell.Selected = false;
+            if (dgvGenerator.CurrentCell != null) dgvGenerator.CurrentCell.Selected = false;
         }
         #endregion
     }

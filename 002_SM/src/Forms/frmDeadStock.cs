@@ -107,11 +107,10 @@ namespace SM.Forms
                 return true;
             }
             oDeadStock.RoomId = m_RoomId;
-            // Single quotes are doubled before the values reach cDeadStock. Text like O'Neil is
-            // stored as O''Neil here and then passed to the duplicate check and the save.
-            oDeadStock.Floor = cboFloor.Text.Trim().Replace("'", "''");
-            oDeadStock.RoomNo = txtRoomNo.Text.Trim().Replace("'", "''");
-            oDeadStock.Description = txtDescription.Text.Trim().Replace("'", "''");
+            // cDeadStock doubles single quotes itself, so the text goes as typed.
+            oDeadStock.Floor = cboFloor.Text.Trim();
+            oDeadStock.RoomNo = txtRoomNo.Text.Trim();
+            oDeadStock.Description = txtDescription.Text.Trim();
             // The duplicate check runs only after the required-field checks pass, and only after
             // RoomId is set, so an update can be told apart from an insert.
             if (oDeadStock.IsAlreadyExists_RoomNo())
@@ -298,10 +297,10 @@ namespace SM.Forms
             // An empty or unparsable total value is saved as 0, the same as the quantity above.
             if (double.TryParse(txtTotalValue.Text, out TotalValue)) ;
             oDeadStock.ItemId = m_ItemId;
-            oDeadStock.ItemStock = txtItemStock.Text.Trim().Replace("'", "''");
+            oDeadStock.ItemStock = txtItemStock.Text.Trim();
             oDeadStock.TotalQty = TotalQty;
             oDeadStock.TotalValue = TotalValue;
-            oDeadStock.Description = txtDescription_IS.Text.Trim().Replace("'", "''");
+            oDeadStock.Description = txtDescription_IS.Text.Trim();
             // The ItemId has already been set, so the existence check can exclude the item being
             // edited.
             if (oDeadStock.IsAlreadyExists_ItemStock())

@@ -63,7 +63,7 @@ namespace SM.Forms
                         // from and to days are both included by BETWEEN. The Date column is
                         // formatted dd/MM/yyyy on output. Rows with StudPay of 0 or less are
                         // dropped by the join condition.
-                        query = "SELECT FORMAT(id.PayDate,'dd/MM/yyyy') AS [Date], iif(pd.MultipleCourseIds=-1,sr.FName,sr.FName) &' '& sr.MName &' '& sr.LName AS [Student Name],sr.RegistrationNumber AS [Reg No],id.ReceiptNo AS [Receipt No], (SELECT UserName FROM Users WHERE UserId=id.UserId) AS [User Name],id.PayMode AS [Pay Mode], id.StudPay AS Amount FROM ((StudentReg sr INNER JOIN InstallmentDetails id ON (sr.StudId=id.StudID AND id.StudPay>0)) LEFT JOIN PaymentDetails pd ON id.PayID=pd.PayID) WHERE id.PayDate BETWEEN #" + getSettings.get_set_Date_MMddyyyy(dtFrom.Value.Date) + "# AND #" + getSettings.get_set_Date_MMddyyyy(dtTo.Value.Date) + "# ORDER BY id.PayDate,sr.FName,pd.PaymentMode=2";
+                        query = "SELECT FORMAT(id.PayDate,'dd/MM/yyyy') AS [Date], iif(pd.MultipleCourseIds=-1,sr.FName &' '& sr.MName &' '& sr.LName &' ('& (SELECT Name FROM Course WHERE CourseId=pd.CourseId) &')',sr.FName &' '& sr.MName &' '& sr.LName) AS [Student Name],sr.RegistrationNumber AS [Reg No],id.ReceiptNo AS [Receipt No], (SELECT UserName FROM Users WHERE UserId=id.UserId) AS [User Name],id.PayMode AS [Pay Mode], id.StudPay AS Amount FROM ((StudentReg sr INNER JOIN InstallmentDetails id ON (sr.StudId=id.StudID AND id.StudPay>0)) LEFT JOIN PaymentDetails pd ON id.PayID=pd.PayID) WHERE id.PayDate BETWEEN #" + getSettings.get_set_Date_MMddyyyy(dtFrom.Value.Date) + "# AND #" + getSettings.get_set_Date_MMddyyyy(dtTo.Value.Date) + "# ORDER BY id.PayDate,sr.FName,pd.PaymentMode=2";
                         DataSet ds = GetData.getInfo(query, "StudentDetails");
                         if (ds.Tables[0].Rows.Count > 0)
                         {
@@ -425,7 +425,8 @@ namespace SM.Forms
         {
             try
             {
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(obj);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(obj))
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(obj);
                 obj = null;
             }
             catch (Exception ex)

@@ -2,10 +2,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using SM.Class;
-using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
-using Newtonsoft.Json.Linq;
 using System.Resources;
 namespace SM.Forms
 {

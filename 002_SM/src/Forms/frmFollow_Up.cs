@@ -58,7 +58,7 @@ namespace SM.Forms
             // Lists students with Reg 0 or 1 whose newest follow-up with Remind = -1 has a
             // callback on the chosen date. Remarks come from the newest call by CallDate, then
             // CallId. The date is written as a #MM/dd/yyyy# literal.
-            string sQuery = "SELECT a.FName +\"\"+ a.MName +\"\"+ a.LName AS StudentName,a.Contact AS ContactNo" +
+            string sQuery = "SELECT a.FName &' '& a.MName &' '& a.LName AS StudentName,a.Contact AS ContactNo" +
                             ",(SELECT Top 1 c.Remarks FROM FollowupDetails c WHERE c.StudID = a.StudID ORDER By c.CallDate DESC,c.CallId DESC) AS Remarks," +
                             " a.StudId ,b.CallId FROM StudentReg a INNER JOIN FollowupDetails b ON a.StudID = b.StudID" +
                             " WHERE (a.Reg=0 OR a.Reg=1) AND b.CallBackDateTime=#" + Class.getSettings.get_set_Date_MMddyyyy(dtpDate.Value.Date) + "# " +
@@ -137,7 +137,7 @@ namespace SM.Forms
             {
                 // FormattedValue is read so an unticked or never-touched checkbox converts to
                 // false.
-                if (Convert.ToBoolean(dgvFollowup.Rows[i].Cells["NotRemind"].FormattedValue))
+                if (Convert.ToBoolean(dgvFollowup.Rows[i].Cells["notremind"].FormattedValue))
                     isselect = true;
             }
             if (isselect)
@@ -159,9 +159,9 @@ namespace SM.Forms
                 // the print. It is restored afterwards.
                 dgv = dgvFollowup;
                 oPrint = new cPrintGrid();
-                dgvFollowup.Columns["NotRemind"].Visible = false;
+                dgvFollowup.Columns["notremind"].Visible = false;
                 oPrint.Print_Click(sender, e, "Followup_Reminder", dgv, dtpDate.Value.Date.ToString("dd MMMM") + "'s  Enquiry Followup Reminder");
-                dgvFollowup.Columns["NotRemind"].Visible = true;
+                dgvFollowup.Columns["notremind"].Visible = true;
             }
         }
     }

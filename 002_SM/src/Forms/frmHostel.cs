@@ -19,7 +19,7 @@ namespace SM.Forms
         /// The placeholder picture is read from hostel.png in the startup folder, and a missing
         /// file makes the form fail to construct.
         /// </summary>
-        Bitmap bm = new Bitmap(Application.StartupPath + "\\hostel.png");
+        Bitmap bm = new Bitmap(Application.StartupPath + "\\hostel.png".Replace('\\', '/'));
         bool defaltImage = true;
         string imgSource;
         DataTable dtTemp = null;
@@ -195,7 +195,7 @@ namespace SM.Forms
             cboKMRailway.SelectedIndex = 0;
 
             m_HostelId = 0;
-            pb_snap.Image = new Bitmap(Application.StartupPath + "\\hostel.png");
+            pb_snap.Image = new Bitmap(Application.StartupPath + "\\hostel.png".Replace('\\', '/'));
             label33.Text = "Add Photo";
             btnSave.Text = "Save";
             btnDelete.Enabled = false;
@@ -489,7 +489,7 @@ namespace SM.Forms
                 // release it.
                 pb_snap.Image = null;
                 defaltImage = true;
-                pb_snap.Image = Image.FromFile(Application.StartupPath + "\\hostel.png");
+                pb_snap.Image = Image.FromFile(Application.StartupPath + "\\hostel.png".Replace('\\', '/'));
                 label33.Text = "Add Photo";
                 ofdHostelPhoto.FileName = "";
             }
@@ -518,7 +518,7 @@ namespace SM.Forms
                 cboState.Text = row["State"].ToString();
                 txtPincode.Text = row["Pincode"].ToString();
                 txtContactNo.Text = row["ContactNo"].ToString();
-                cboWardenName.SelectedValue = Convert.ToInt32(row["WardenId"]);
+                cboWardenName.SelectedValue = Convert.ToInt32(row["WardenId"]).ToString();
                 txtTotalRooms.Text = row["TotalRooms"].ToString();
                 
                 // Flags are only ever set to true here. Unchecking depends on Clear running first,
@@ -761,7 +761,7 @@ namespace SM.Forms
                 btnDelete_RM.Enabled = true;
                 // SelectedValue is set after the combo is filled by bindHostel when the tab is
                 // entered. If the id is not in the list, nothing is selected.
-                cboHostelName_RM.SelectedValue = Convert.ToInt32(row["HostelId"]);
+                cboHostelName_RM.SelectedValue = Convert.ToInt32(row["HostelId"]).ToString();
                 txtRoomNo_RM.Text = row["RoomNo"].ToString();
                 txtDescription_RM.Text = row["Description"].ToString();
                 txtCapacity_RM.Text = row["Capacity"].ToString();
@@ -955,7 +955,7 @@ namespace SM.Forms
                 sMsg = "Please Select Name.";
                 txtRegName_HR.Focus();
             }
-            else if (dtpStartDate_HR.Value.Date >= dtpEndDate_HR.Value)
+            else if (dtpStartDate_HR.Value.Date >= dtpEndDate_HR.Value.Date)
             {
                 sMsg = "End Date Should Be Greater Than Start Date.";
                 dtpEndDate_HR.Focus();
@@ -1021,10 +1021,11 @@ namespace SM.Forms
                 oHostel.Status = 0;
             }
 
-            // m_iAllotted and m_iCapacity come from the last cboRoomNo_HR change. They are not
-            // recomputed here, so they describe whatever room was selected last. When editing an
-            // existing allocation, the row being edited is already part of the count.
-            if (m_iAllotted >= m_iCapacity && !chkDiscontinue_HR.Checked)
+            // m_iAllotted and m_iCapacity come from the last cboRoomNo_HR change. An allocation
+            // being edited that already sits in this room is not counted against it.
+            int iOthers = m_iAllotted;
+            if (m_RegisterId > 0 && GetData.IsAlreadyExist("RegisterId", "Hostel_Register", "RegisterId=" + m_RegisterId + " AND RoomId=" + oHostel.RoomId + " AND Status=1")) iOthers--;
+            if (iOthers >= m_iCapacity && !chkDiscontinue_HR.Checked)
             {
                 DialogResult dr;
                 dr = Class.getSettings.Message_Confirmation("Capacity Already Full, Are you sure you want to register?", "MeltaTec (Confirmation)");
@@ -1102,9 +1103,9 @@ namespace SM.Forms
                 btnDelete_HR.Enabled = true;
                 // The room combo is rebound for the saved hostel before its room is selected.
                 // Setting the hostel may already rebind it through SelectedIndexChanged.
-                cboHostelName_HR.SelectedValue = Convert.ToInt32(row["HostelId"]);
+                cboHostelName_HR.SelectedValue = Convert.ToInt32(row["HostelId"]).ToString();
                 bindRoom(cboRoomNo_HR, Convert.ToInt32(row["HostelId"]));
-                cboRoomNo_HR.SelectedValue = Convert.ToInt32(row["RoomId"]);
+                cboRoomNo_HR.SelectedValue = Convert.ToInt32(row["RoomId"]).ToString();
                 txtRegNo_HR.Text = row["RegNo"].ToString();
                 if (Convert.ToInt32(row["RegType"]) == 2) rbtnStaff_HR.Checked = true; else rbtnStudent_HR.Checked = true;
                 m_RegId = Convert.ToInt32(row["RegId"]);

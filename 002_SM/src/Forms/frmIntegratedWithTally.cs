@@ -35,17 +35,25 @@ namespace SM.Forms
 
         private void btnExport_Click(object sender, EventArgs e)
         {
-            // Exports only spreadsheet row 2. A workbook must already be selected, or xlWS is null
-            // here.
-            string strVar = LedgerMasterText(2);
+            // Exports every sheet row from row 2 (row 1 holds the headings): a sheet exported by
+            // frmExportTally (headings Date ... Amount) as vouchers, any other as ledger masters.
+            if (xlWS == null)
+            {
+                getSettings.Message_Warning("Please select the Excel file.", "School Magica");
+                return;
+            }
+            string strVar;
+            if (Convert.ToString(xlWS.Cells[1, 2].Value) == "Date" && Convert.ToString(xlWS.Cells[1, 8].Value) == "Amount")
+                strVar = VoucherText(2);
+            else
+                strVar = LedgerMasterText(2);
             ConnectWithTally(strVar);
 
         }
 
         private void btnExit_Click(object sender, EventArgs e)
         {
-            // The Exit button posts the fixed sample import from importTest.
-            importTest();
+            Close();
         }
 
 
@@ -94,7 +102,12 @@ namespace SM.Forms
                    "</HEADER>" + System.Environment.NewLine +
                    "<BODY>" + System.Environment.NewLine +
                        "<DESC><STATICVARIABLES><SVCURRENTCOMPANY>##SVCurrentCompany</SVCURRENTCOMPANY></STATICVARIABLES></DESC>" +
-                       "<DATA>" + System.Environment.NewLine +
+                       "<DATA>" + System.Environment.NewLine;
+
+            // One TALLYMESSAGE per sheet row, from row intI down to the first row without a ledger name.
+            for (; xlWS.Cells[intI, 2].Value != null; intI++)
+            {
+            sString = sString +
                            "<TALLYMESSAGE>" + System.Environment.NewLine +
                                "<LEDGER>" + System.Environment.NewLine +
                                    "<NAME.LIST>" + System.Environment.NewLine +
@@ -115,9 +128,8 @@ namespace SM.Forms
             if (xlWS.Cells[intI, 4].Value != null)
             {
                 sString = sString + "<ADDRESS.LIST>" + System.Environment.NewLine;
-            }
 
-            // Column 4 is read without a null check, so the first address line must be filled.
+            // Columns 4 to 6 are the address lines; the list is written only when column 4 is filled.
             sString = sString + "<ADDRESS>" + ReplaceXmlText(xlWS.Cells[intI, 4].Value.Trim()) + "</ADDRESS>" + System.Environment.NewLine;
 
             // Columns 5 and 6 are optional extra address lines, appended in column order.
@@ -132,6 +144,7 @@ namespace SM.Forms
             }
 
             sString = sString + "</ADDRESS.LIST>" + System.Environment.NewLine;
+            }
 
             if (xlWS.Cells[intI, 7].Value != null)
             {
@@ -159,57 +172,82 @@ namespace SM.Forms
             strTemp = ReplaceXmlText(xlWS.Cells[intI, 2].Value.Trim());
             sString = sString + "<ADDITIONALNAME>" + strTemp.Trim() + "</ADDITIONALNAME>" + System.Environment.NewLine;
 
-            sString = sString + "</LEDGER>" + System.Environment.NewLine + "</TALLYMESSAGE>" + System.Environment.NewLine + "</DATA>" + System.Environment.NewLine + "</BODY>" + System.Environment.NewLine + "</ENVELOPE>" + System.Environment.NewLine;
+            sString = sString + "</LEDGER>" + System.Environment.NewLine + "</TALLYMESSAGE>" + System.Environment.NewLine;
+            }
+            sString = sString + "</DATA>" + System.Environment.NewLine + "</BODY>" + System.Environment.NewLine + "</ENVELOPE>" + System.Environment.NewLine;
 
             ((Microsoft.Office.Interop.Excel._Workbook)xlWorkBook).Close(Missing.Value, Missing.Value, Missing.Value);
             xlApp.Quit();
 
 
-            sString = "<ENVELOPE>\r\n" +
-    "    <HEADER>\r\n" +
-    "        <TALLYREQUEST>Import Data</TALLYREQUEST>\r\n" +
-    "    </HEADER>\r\n" +
-    "        <BODY>\r\n" +
-    "        <IMPORTDATA>\r\n" +
-    "            <REQUESTDESC>\r\n" +
-    "                <REPORTNAME>Vouchers</REPORTNAME>\r\n" +
-    "                <STATICVARIABLES>\r\n" +
-    "                    <SVCURRENTCOMPANY>Bellaro Solutions</SVCURRENTCOMPANY>\r\n" +
-    "                </STATICVARIABLES>\r\n" +
-    "            </REQUESTDESC>\r\n" +
-    "            <REQUESTDATA>\r\n" +
-    "                <TALLYMESSAGE xmlns:UDF='TallyUDF'>\r\n" +
-    "                     <VOUCHER ID REMOTEID='25ea772d-0bf7-44ae-98d4-08a978f7a464-000000a4' VCHTYPE='Receipt' ACTION='Create' OBJVIEW='Accounting Voucher View'>\r\n" +
-    "                        <DATE>20190710</DATE>\r\n" +
-    "                        <VOUCHERTYPENAME>Receipt</VOUCHERTYPENAME>\r\n" +
-    "                        <VOUCHERNUMBER>2</VOUCHERNUMBER>\r\n" +
-    "                        <PARTYLEDGERNAME>Cash</PARTYLEDGERNAME>\r\n" +
-    "                        <PERSISTEDVIEW>Accounting Voucher View</PERSISTEDVIEW>\r\n" +
-    "                        <ALLLEDGERENTRIES.LIST>\r\n" +
-    "                            <LEDGERNAME>Northwind Stores</LEDGERNAME>\r\n" +
-    "                            <ISDEEMEDPOSITIVE>YES</ISDEEMEDPOSITIVE>\r\n" +
-    "                            <AMOUNT>215</AMOUNT>\r\n" +
-    "                        </ALLLEDGERENTRIES.LIST>\r\n" +
-    "                        <ALLLEDGERENTRIES.LIST>\r\n" +
-    "                            <LEDGERNAME>Cash</LEDGERNAME>\r\n" +
-    "                            <ISDEEMEDPOSITIVE>Yes</ISDEEMEDPOSITIVE>\r\n" +
-    "                            <AMOUNT>-150000.00</AMOUNT>\r\n" +
-    "                        </ALLLEDGERENTRIES.LIST>\r\n" +
-    "                    </VOUCHER>\r\n" +
-    "                </TALLYMESSAGE>\r\n" +
-    "            </REQUESTDATA>\r\n" +
-    "        </IMPORTDATA>\r\n" +
-    "    </BODY>\r\n" +
-    "</ENVELOPE>";
             return (sString);
         }
 
         /// <summary>
-        /// Values pass through unchanged, so cell text lands in the XML exactly as typed.
+        /// Cell text as XML text: &amp;, &lt;, &gt; and quotes are escaped, so a name such as
+        /// "A &amp; B Traders" reaches Tally as typed.
         /// </summary>
         private string ReplaceXmlText(string sString)
         {
-            return sString;
+            return System.Security.SecurityElement.Escape(sString);
+        }
+
+        /// <summary>
+        /// Vouchers of a sheet exported by frmExportTally (Sr.No., Date, name, Reg No, Receipt No, User
+        /// Name, Pay Mode, Amount), from row intI down: student fees become Receipt vouchers, staff
+        /// payments and expenses Payment vouchers, against Cash (pay mode Cash) or the bank. The party
+        /// ledgers and the bank ledger are created first, in the same request.
+        /// </summary>
+        private string VoucherText(int intI)
+        {
+            string sParty = Convert.ToString(xlWS.Cells[1, 3].Value);
+            bool IsReceipt = sParty == "Student Name";
+            string sGroup = IsReceipt ? "Sundry Debtors" : (sParty == "Staff Name" ? "Sundry Creditors" : "Indirect Expenses");
+            string sType = IsReceipt ? "Receipt" : "Payment";
+            string sMasters = LedgerText("Bank Account", "Bank Accounts");
+            string sVouchers = "";
+            System.Collections.Generic.List<string> lParties = new System.Collections.Generic.List<string>();
+            for (; xlWS.Cells[intI, 2].Value != null; intI++)
+            {
+                lblSBExport.Text = intI + ": " + xlWS.Cells[intI, 3].Value;
+                string sName = ReplaceXmlText(xlWS.Cells[intI, 3].Value.Trim());
+                if (!lParties.Contains(sName))
+                {
+                    lParties.Add(sName);
+                    sMasters = sMasters + LedgerText(sName, sGroup);
+                }
+                DateTime dDate = DateTime.ParseExact(xlWS.Cells[intI, 2].Value.Trim(), "dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
+                string sAmount = Convert.ToDecimal(xlWS.Cells[intI, 8].Value.Trim()).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture);
+                string sCash = string.Equals(Convert.ToString(xlWS.Cells[intI, 7].Value).Trim(), "Cash", StringComparison.OrdinalIgnoreCase) ? "Cash" : "Bank Account";
+                sVouchers = sVouchers + "<TALLYMESSAGE xmlns:UDF='TallyUDF'>\r\n" +
+                    "<VOUCHER VCHTYPE='" + sType + "' ACTION='Create'>\r\n" +
+                    "<DATE>" + dDate.ToString("yyyyMMdd") + "</DATE>\r\n" +
+                    "<VOUCHERTYPENAME>" + sType + "</VOUCHERTYPENAME>\r\n" +
+                    "<VOUCHERNUMBER>" + ReplaceXmlText(Convert.ToString(xlWS.Cells[intI, 5].Value)) + "</VOUCHERNUMBER>\r\n" +
+                    "<PARTYLEDGERNAME>" + sName + "</PARTYLEDGERNAME>\r\n" +
+                    LedgerEntryText(sName, IsReceipt ? sAmount : "-" + sAmount) +
+                    LedgerEntryText(sCash, IsReceipt ? "-" + sAmount : sAmount) +
+                    "</VOUCHER>\r\n" +
+                    "</TALLYMESSAGE>\r\n";
+            }
+            return "<ENVELOPE>\r\n<HEADER>\r\n<TALLYREQUEST>Import Data</TALLYREQUEST>\r\n</HEADER>\r\n<BODY>\r\n<IMPORTDATA>\r\n<REQUESTDESC>\r\n" +
+                "<REPORTNAME>Vouchers</REPORTNAME>\r\n<STATICVARIABLES>\r\n<SVCURRENTCOMPANY>##SVCURRENTCOMPANY</SVCURRENTCOMPANY>\r\n</STATICVARIABLES>\r\n" +
+                "</REQUESTDESC>\r\n<REQUESTDATA>\r\n" + sMasters + sVouchers + "</REQUESTDATA>\r\n</IMPORTDATA>\r\n</BODY>\r\n</ENVELOPE>";
+        }
+
+        private string LedgerText(string sName, string sGroup)
+        {
+            return "<TALLYMESSAGE xmlns:UDF='TallyUDF'>\r\n<LEDGER NAME='" + sName + "' ACTION='Create'>\r\n<NAME.LIST>\r\n<NAME>" + sName + "</NAME>\r\n</NAME.LIST>\r\n" +
+                "<PARENT>" + sGroup + "</PARENT>\r\n</LEDGER>\r\n</TALLYMESSAGE>\r\n";
+        }
+
+        /// <summary>
+        /// One ledger line of a voucher; a negative amount is the debit (deemed positive).
+        /// </summary>
+        private string LedgerEntryText(string sLedger, string sAmount)
+        {
+            return "<ALLLEDGERENTRIES.LIST>\r\n<LEDGERNAME>" + sLedger + "</LEDGERNAME>\r\n<ISDEEMEDPOSITIVE>" + (sAmount.StartsWith("-") ? "Yes" : "No") +
+                "</ISDEEMEDPOSITIVE>\r\n<AMOUNT>" + sAmount + "</AMOUNT>\r\n</ALLLEDGERENTRIES.LIST>\r\n";
         }
 
         private void CreateGroup()
@@ -299,12 +337,12 @@ namespace SM.Forms
  "<VERSION>1</VERSION>\r\n\r\n" +
  "<TALLYREQUEST>Import</TALLYREQUEST>\r\n\r\n" +
  "<TYPE>Data</TYPE>\r\n\r\n" +
- "<ID>All Masters</ID\r\n\r\n" +
+ "<ID>All Masters</ID>\r\n\r\n" +
  "</HEADER>\r\n\r\n" +
  "<BODY>\r\n\r\n" +
  "<DESC>\r\n\r\n" +
  "<STATICVARIABLES>" +
-    "< SVCURRENTCOMPANY > ##SVCURRENTCOMPANY </ SVCURRENTCOMPANY > \r\n\r\n" +
+    "<SVCURRENTCOMPANY>##SVCURRENTCOMPANY</SVCURRENTCOMPANY>\r\n\r\n" +
 "</STATICVARIABLES>\r\n\r\n" +
  "    \r\n\r\n" +
  "</DESC>\r\n\r\n" +
@@ -409,7 +447,7 @@ namespace SM.Forms
                 "<VERSION>1</VERSION>\r\n\r\n" +
                 "<TALLYREQUEST>Import</TALLYREQUEST>\r\n\r\n" +
                 "<TYPE>Data</TYPE>\r\n\r\n" +
-                "<ID>All Masters</ID\r\n\r\n" +
+                "<ID>All Masters</ID>\r\n\r\n" +
                 "</HEADER>\r\n\r\n" +
                 "<BODY>\r\n\r\n" +
                 "<DESC>\r\n\r\n" +

@@ -122,7 +122,9 @@ namespace SM.Forms
                         ds1 = GetData.getInfo("select Quantity from IssueMaterial where ID=" + cmbMaterial.SelectedValue, "StudentMaterials");
                         if (ds1.Tables[0].Rows.Count > 0)
                             a = Convert.ToInt32(ds1.Tables[0].Rows[0][0].ToString());
-                        if (a < Convert.ToInt32(txtIssueQuantity.Text))
+                        // An edit may reissue the quantity already issued on the row.
+                        int iAlready = issueupdate ? Convert.ToInt32(GetData.getInfo("Select IssueQuantity from " + (rdbStaff.Checked ? "StaffIssuedMaterials" : "StudentIssuedMaterials") + " where ID =" + issueID, "Issued").Tables[0].Rows[0][0]) : 0;
+                        if (a + iAlready < Convert.ToInt32(txtIssueQuantity.Text))
                         {
                             Class.getSettings.Message_Warning("Issued Quantity cannot be more than the Actual / Remaining Quantity.", "School Magica");
                             txtIssueQuantity.Focus();
@@ -481,7 +483,7 @@ namespace SM.Forms
             if (e.RowIndex >= 0)
             {
                 issueID = Convert.ToInt32(grdStudentIssuedMaterial.Rows[e.RowIndex].Cells[3].Value);
-                cmbMaterial.SelectedValue = Convert.ToInt32(grdStudentIssuedMaterial.Rows[e.RowIndex].Cells[0].Value);
+                cmbMaterial.SelectedValue = Convert.ToInt32(grdStudentIssuedMaterial.Rows[e.RowIndex].Cells[0].Value).ToString();
 
                 try
                 {

@@ -283,7 +283,7 @@ namespace SM.Forms
                     else
                         rdbStudent_IB.Checked = true;
 
-                    cboType_IB.SelectedValue = Convert.ToInt32(ds.Tables[0].Rows[0]["Id"]);
+                    cboType_IB.SelectedValue = Convert.ToInt32(ds.Tables[0].Rows[0]["Id"]).ToString();
                     txtNoOfDays_IB.Text = ds.Tables[0].Rows[0]["NoOfDays"].ToString();
                     txtRemarks_IB.Text = ds.Tables[0].Rows[0]["Remarks"].ToString();
 
@@ -325,7 +325,7 @@ namespace SM.Forms
             if (bDelete)
             {
                 getSettings.Message_Success_Info("Issue Book Details Deleted Successfully.", "School Magica");
-                clearBook();
+                clearIssueBook();
             }
             else
             {
@@ -527,6 +527,7 @@ namespace SM.Forms
 
                 if (getSettings.Message_Confirmation("Are you sure you want to update this record?", "School Magica (Confirmation)") == DialogResult.Yes)
                 {
+                    oLibrary.Return_Id = iReturn_Id;
                     bReturn = oLibrary.Return_Books_IUD(2, lstReturnBooks);
                     sMessage = "Updated";
                     sCaption = "Updating";

@@ -58,7 +58,10 @@ namespace SM
         /// </summary>
         private void AddScreens()
         {
+            AddScreen(mnuClasses, "Timetable", () => new frmCreateTimeTable());
             AddScreen(mnuAdministration, "Institute Profile", () => new frmInstituteProfile());
+            AddScreen(mnuMessaging, "Export to Tally", () => new frmExportTally());
+            AddScreen(mnuMessaging, "Tally Integration", () => new frmIntegratedWithTally());
         }
 
         public ToolStripMenuItem AddScreen(ToolStripMenuItem mnuGroup, string sCaption, Func<Form> newScreen)

@@ -580,7 +580,7 @@ namespace SM.Forms
             // the SQL.
             string dateFormat = getSettings.s_sDateFormat.Replace("'", "");
             // PayId=0 picks out other-fee payments; newest first.
-            sSQL = "SELECT InstId,ReceiptNo,FORMAT([PayDate],'" + dateFormat + "') AS [Paid Date],StudPay AS [Paid Amount], InstallmentAmount,TaxAmount FROM InstallmentDetails WHERE StudId=" + m_Studid + " AND SessionId=" + iSessionId + " AND PayId=0 ORDER BY PayDate DESC";
+            sSQL = "SELECT InstId,ReceiptNo,FORMAT([PayDate],'" + dateFormat + "') AS [Paid Date],StudPay AS [Paid Amount], InstallmentAmount,TaxAmount AS TaxAmount FROM InstallmentDetails WHERE StudId=" + m_Studid + " AND SessionId=" + iSessionId + " AND PayId=0 ORDER BY PayDate DESC";
             DataSet details = GetData.getInfo(sSQL, "Details");
             gbOtherFeesDetails.Text = cboStudNmOtherFees.Text;
             dgvOtherFeesDetails.DataSource = details.Tables[0];

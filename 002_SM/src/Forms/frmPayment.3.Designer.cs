@@ -1,10 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using SM.Classes;
 using System.Net.Mail;
-using SM.Controls;
-using SM.Common;
 using SM.Reports;
 
 namespace SM.Forms

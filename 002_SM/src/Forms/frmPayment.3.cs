@@ -6,7 +6,6 @@ using System.Data;
 using SM.Reports.ReportsForm;
 using System.Globalization;
 using SM.Reports.RptReports;
-using SM.Class.Utility;
 
 namespace SM.Forms
 {
@@ -177,7 +176,7 @@ namespace SM.Forms
             // Monthly fees (FeeFrequency '2') start with Amount and Final Amount of 0, because
             // their amount depends on which months are chosen; other fees start at the full fee
             // amount.
-            string query = "SELECT  DISTINCT of1.FeesID, of1.Discription AS Description,IIF(of1.FeeCategory='2','Student Specific','General') AS Category,IIF(of1.FeeFrequency='1','A',IIF(of1.FeeFrequency='2','M','OT')) AS Frequency, of1.Amount AS Fees, "
+            string query = "SELECT  DISTINCT of1.FeesID AS FeesID, of1.Discription AS Description,IIF(of1.FeeCategory='2','Student Specific','General') AS Category,IIF(of1.FeeFrequency='1','A',IIF(of1.FeeFrequency='2','M','OT')) AS Frequency, of1.Amount AS Fees, "
                           + @" IIF(of1.FeeFrequency='2',0,of1.Amount) AS Amount, '0' AS Discount,  IIF(of1.FeeFrequency='2',0,of1.Amount) AS [Final Amount],of1.FeeFrequency,of1.DisplayName,"
                           + @" of1.FeeCategory,'' AS Months,'' AS MonthIds,of1.IsRequired "
                           + @" FROM OptionalFees of1 LEFT JOIN OptionalFeesClass ofc ON 
@@ -386,7 +385,8 @@ namespace SM.Forms
 
             for (int i = 0; i < dgvOtherFees.Rows.Count; i++)
             {
-                if (Convert.ToBoolean(dgvOtherFees["Select", i].FormattedValue))
+                // Read from Value: under Mono an unset tick cell formats as DBNull, not false.
+                if (dgvOtherFees["Select", i].Value is bool && (bool)dgvOtherFees["Select", i].Value)
                 {
                     if (dgvOtherFees.Rows[i].Cells["Discount"].Value == System.DBNull.Value) num2 = 0;
                     else if (String.IsNullOrEmpty(dgvOtherFees.Rows[i].Cells["Discount"].Value.ToString().Trim())) num2 = 0;
@@ -406,10 +406,10 @@ namespace SM.Forms
                     else
                         num3 = Convert.ToDouble(dgvOtherFees.Rows[i].Cells["Amount"].Value);
 
-                    // A row whose discount exceeds its amount stops the loop entirely, so rows
-                    // after it are left out of every total and keep their old Final Amount.
+                    // A row whose discount exceeds its amount is left out of the totals and keeps
+                    // its old Final Amount; the rows after it still count.
                     if (num2 > num3)
-                        break;
+                        continue;
 
                     Total = Total + (num3 - num2);
                     TotalDis = TotalDis + num2;

@@ -609,9 +609,11 @@ namespace SM.Forms
 
                             int year = getMonthYear(id);
 
-                            // This throws if the due day does not exist in that month (for example
-                            // 31 in April) or if MonthlyDueDay was missing and parsed to 0.
-                            DateTime dtDueDate = new DateTime(year, id, iDueDay);
+                            // A due day the month lacks (31 in April) falls on its last day; with no
+                            // due day set there is no late fee.
+                            if (iDueDay < 1)
+                                continue;
+                            DateTime dtDueDate = new DateTime(year, id, Math.Min(iDueDay, DateTime.DaysInMonth(year, id)));
 
                             DateTime dtDueDateWithGrace = dtDueDate.AddDays(iGracePeriod).Date;
 
@@ -621,7 +623,7 @@ namespace SM.Forms
                             // 9 days × per-day fee + one-time fee.
                             if (dtDueDate.AddDays(iGracePeriod).Date < dtMonthlyPayDate.Value.Date)
                             {
-                                double TotalDaysAfterDue = (dtMonthlyPayDate.Value - dtDueDate.Date).TotalDays - 1;
+                                double TotalDaysAfterDue = (dtMonthlyPayDate.Value.Date - dtDueDate.Date).TotalDays - 1;
 
                                 dLateFee += Convert.ToDouble((TotalDaysAfterDue * dPerDayFee) + dOneTimeFee);
 

@@ -2,11 +2,9 @@ using System;
 using System.Collections.Generic;
 namespace SM.Forms
 {
-    using AForge.Video;
     using CrystalDecisions.CrystalReports.Engine;
     using CrystalDecisions.Shared;
     using Microsoft.CSharp;
-    using Newtonsoft.Json;
     using SM.Class;
     using SM.UserComponents;
     using System.Data;

@@ -286,7 +286,7 @@ namespace SM.Forms
                 clsAlphaNumTbx txtreceipt = new clsAlphaNumTbx();
                 CheckBox chkDNCF = new CheckBox();
                 clsAlphaNumTbx txtlocationlink = txtreceipt;
-                ClsNumbers txtpaidfrominst = txt;
+                ClsNumbers txtpaidfrominst = new ClsNumbers(); //paid amount textbox
 
                 txtpaidfrominst.Enabled = txtlocationlink.Enabled = txtLF.Enabled = dtPaydate.Enabled = false;
                 // now configure the datetimepicker
@@ -600,7 +600,7 @@ namespace SM.Forms
                     PictureBox pb = new PictureBox();
                     pb.Size = new System.Drawing.Size(20, 24);
                     imagepath = ControlClass.getImagesPath + "images.png";
-                    pb.Image = Image.FromFile(imagepath);
+                    pb.Image = Image.FromFile(imagepath.Replace('\\', '/'));
                     pb.Location = new Point(10, (i * 25));
                     pb.SizeMode = PictureBoxSizeMode.StretchImage;
                     pnlSIInstallments.Controls.Add(pb);
@@ -610,7 +610,7 @@ namespace SM.Forms
                     PictureBox pb = new PictureBox();
                     pb.Size = new System.Drawing.Size(24, 24);
                     imagepath = ControlClass.getImagesPath + "arrow.gif";
-                    pb.Image = Image.FromFile(imagepath);
+                    pb.Image = Image.FromFile(imagepath.Replace('\\', '/'));
                     pb.Location = new Point(10, (i * 25));
                     pb.SizeMode = PictureBoxSizeMode.StretchImage;
                     pnlSIInstallments.Controls.Add(pb);

@@ -5,16 +5,11 @@ using System.Linq;
 using System.Windows.Forms;
 using SM.Class;
 using System.Data.OleDb;
-using Zen.Barcode;
 using System.Data.SqlTypes;
 using System.Globalization;
 using Microsoft.VisualBasic;
 using System.Data.SqlClient;
-using Newtonsoft.Json;
-using Newtonsoft.Json.Linq;
 using System.Runtime;
-using AForge.Video.DirectShow;
-using AForge.Video;
 
 namespace SM.Forms
 {

@@ -9,13 +9,6 @@ namespace SM.Forms
 {
     public partial class frmPayment : Form
     {
-		/// <summary>
-		/// Static, so the last class, fee and institution found are shared by every frmPayment
-		/// instance and stay set after the form closes.
-		/// </summary>
-		public static int m_ClassId = 0;
-		public static int m_ClassFeeId = 0;
-		public static int m_InstId = 0;
 
 		private void PreviousOutstandigDetails(ComboBox cbo, TabPage tpName)
 		{

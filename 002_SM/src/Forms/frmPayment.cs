@@ -2,9 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using SMDataAccessLayer;
 using System.IO;
-using SMBusinessLayer;
 using SM.Class;
 using SM.UserComponents;
 namespace SM.Forms

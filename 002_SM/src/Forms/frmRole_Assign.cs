@@ -82,11 +82,11 @@ namespace SM.Forms
             }
             if (bCheckState == true)
             {
-                dgv.Columns["View"].ReadOnly = dgv.Columns["Print"].ReadOnly = dgv.Columns["Delete"].ReadOnly = dgv.Columns["Edit"].ReadOnly = dgv.Columns["Add"].ReadOnly = false;
+                dgv.Columns["view"].ReadOnly = dgv.Columns["print"].ReadOnly = dgv.Columns["delete"].ReadOnly = dgv.Columns["edit"].ReadOnly = dgv.Columns["add"].ReadOnly = false;
             }
             else
             {
-                dgv.Columns["View"].ReadOnly = dgv.Columns["Print"].ReadOnly = dgv.Columns["Delete"].ReadOnly = dgv.Columns["Edit"].ReadOnly = dgv.Columns["Add"].ReadOnly = true;
+                dgv.Columns["view"].ReadOnly = dgv.Columns["print"].ReadOnly = dgv.Columns["delete"].ReadOnly = dgv.Columns["edit"].ReadOnly = dgv.Columns["add"].ReadOnly = true;
             }
         }
 
@@ -112,13 +112,12 @@ namespace SM.Forms
                 string sWhere = "";
                 if (od.Tables[0].Rows.Count > 0)
                 {
-                    sWhere = " WHERE ra.Status=0 AND ra.Role_Id=" + Convert.ToInt32(cboRoleAP.SelectedValue);
+                    sWhere = " AND ra.Status=0 AND ra.Role_Id=" + Convert.ToInt32(cboRoleAP.SelectedValue);
                     btnSaveAP.Text = "Update";
-                    // The role filter sits in the WHERE clause on the right-hand table, so modules
-                    // with no Role_Assign row for this role are dropped and only assigned modules
-                    // are listed.
+                    // The role filter sits in the join, so modules with no Role_Assign row for
+                    // this role are listed too (unticked) and can be added to it.
                     od = GetData.getInfo("SELECT mm.Module_Id, (mm.[Module]&' :- '& mm.[Name])AS Module_Name,ra.[IsModule],ra.[IsView],ra.[IsAdd],ra.[IsEdit],ra.[IsDelete],ra.[IsPrint] " +
-                                                "FROM Module_Master mm LEFT JOIN Role_Assign ra ON ra.Module_Id=mm.Module_Id " + sWhere, "Role_Assign");
+                                                "FROM Module_Master mm LEFT JOIN Role_Assign ra ON (ra.Module_Id=mm.Module_Id" + sWhere + ")", "Role_Assign");
                 }
                 else
                 {
@@ -126,30 +125,30 @@ namespace SM.Forms
                     // right columns start locked until a module is ticked.
                     od = GetData.getInfo("SELECT Module_Id, ([Module] &' :- '& [Name]) AS Module_Name,False AS [IsModule],False AS [IsView],False AS [IsAdd],False AS [IsEdit],False AS [IsDelete],False AS [IsPrint] " +
                                                  "FROM Module_Master", "Module_Master");
-                    dgvCheckList.Columns["Print"].ReadOnly = dgvCheckList.Columns["Delete"].ReadOnly = dgvCheckList.Columns["Edit"].ReadOnly = dgvCheckList.Columns["Add"].ReadOnly = true;
+                    dgvCheckList.Columns["print"].ReadOnly = dgvCheckList.Columns["delete"].ReadOnly = dgvCheckList.Columns["edit"].ReadOnly = dgvCheckList.Columns["add"].ReadOnly = true;
                 }
                 // Columns are bound by name on every load because the else branch clears the
                 // bindings when no role is chosen.
-                dgvCheckList.Columns["Module_Id"].DataPropertyName = "Module_Id";
+                dgvCheckList.Columns["module_id"].DataPropertyName = "Module_Id";
                 dgvCheckList.Columns["module"].DataPropertyName = "IsModule";
-                dgvCheckList.Columns["Module_Name"].DataPropertyName = "Module_Name";
-                dgvCheckList.Columns["View"].DataPropertyName = "IsView";
-                dgvCheckList.Columns["Add"].DataPropertyName = "IsAdd";
-                dgvCheckList.Columns["Edit"].DataPropertyName = "IsEdit";
-                dgvCheckList.Columns["Delete"].DataPropertyName = "IsDelete";
-                dgvCheckList.Columns["Print"].DataPropertyName = "IsPrint";
+                dgvCheckList.Columns["module_name"].DataPropertyName = "Module_Name";
+                dgvCheckList.Columns["view"].DataPropertyName = "IsView";
+                dgvCheckList.Columns["add"].DataPropertyName = "IsAdd";
+                dgvCheckList.Columns["edit"].DataPropertyName = "IsEdit";
+                dgvCheckList.Columns["delete"].DataPropertyName = "IsDelete";
+                dgvCheckList.Columns["print"].DataPropertyName = "IsPrint";
                 dgvCheckList.DataSource = od.Tables[0];
             }
             else
             {
-                dgvCheckList.Columns["Module_Id"].DataPropertyName = "";
+                dgvCheckList.Columns["module_id"].DataPropertyName = "";
                 dgvCheckList.Columns["module"].DataPropertyName = "";
-                dgvCheckList.Columns["Module_Name"].DataPropertyName = "";
-                dgvCheckList.Columns["View"].DataPropertyName = "";
-                dgvCheckList.Columns["Add"].DataPropertyName = "";
-                dgvCheckList.Columns["Edit"].DataPropertyName = "";
-                dgvCheckList.Columns["Delete"].DataPropertyName = "";
-                dgvCheckList.Columns["Print"].DataPropertyName = "";
+                dgvCheckList.Columns["module_name"].DataPropertyName = "";
+                dgvCheckList.Columns["view"].DataPropertyName = "";
+                dgvCheckList.Columns["add"].DataPropertyName = "";
+                dgvCheckList.Columns["edit"].DataPropertyName = "";
+                dgvCheckList.Columns["delete"].DataPropertyName = "";
+                dgvCheckList.Columns["print"].DataPropertyName = "";
                 dgvCheckList.DataSource = null;
             }
         }
@@ -159,7 +158,7 @@ namespace SM.Forms
             if (!bBySystem)
             {
                 bBySystem = true;
-                Check_Uncheck_GridColumn(dgvCheckList, "Module", Convert.ToBoolean(((CheckBox)sender).CheckState));
+                Check_Uncheck_GridColumn(dgvCheckList, "module", Convert.ToBoolean(((CheckBox)sender).CheckState));
                 bBySystem = false;
             }
         }

@@ -1,5 +1,3 @@
-using SM.Controls;
-using SM.Source;
 namespace SM.Forms
 {
     partial class frmSetting
@@ -205,7 +203,7 @@ namespace SM.Forms
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.White;
             this.ClientSize = new System.Drawing.Size(626, 540);
-            this.Controls.Add(this.TabSetting);
+            this.Controls.Add(this.t);
             this.Controls.Add(this.btnSaveDtFormat);
             this.Controls.Add(this.cmdCancel);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
@@ -221,7 +219,7 @@ namespace SM.Forms
             this.groupBox14.PerformLayout();
             this.groupBox20.ResumeLayout(false);
             this.groupBox20.PerformLayout();
-            this.TabSetting.ResumeLayout(false);
+            this.t.ResumeLayout(false);
             this.tbGeneral.ResumeLayout(false);
             this.gbAutoBackupPath.ResumeLayout(false);
             this.gbAutoBackupPath.PerformLayout();

@@ -122,9 +122,9 @@ namespace SM.Forms
             }
             else if (t.SelectedTab.Name == "tbEmail")
             {
-                // Throws if EmailPortNo is empty or non-numeric; the same value is also shown in
-                // the text box.
-                emailPortNo = Convert.ToInt32(dsConfig.Tables[0].Rows[0]["EmailPortNo"].ToString());
+                // An empty or non-numeric EmailPortNo (nothing saved yet) reads as 0; the same
+                // value is also shown in the text box.
+                int.TryParse(dsConfig.Tables[0].Rows[0]["EmailPortNo"].ToString(), out emailPortNo);
                 txtEmailPortNo.Text = dsConfig.Tables[0].Rows[0]["EmailPortNo"].ToString();
                 txtSMTPServer.Text = dsConfig.Tables[0].Rows[0]["EmailServer"].ToString();
                 txtSMTPUserID.Text = dsConfig.Tables[0].Rows[0]["EmailUserID"].ToString();

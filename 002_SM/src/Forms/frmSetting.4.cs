@@ -5,7 +5,6 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using MySql.Data.MySqlClient;
 using SM.Class;
 
 namespace SM.Forms
@@ -26,8 +25,8 @@ namespace SM.Forms
             }
             // The escaped text is also used in the duplicate check and in the SQL built below, so
             // quotes typed by the user cannot end the string literal.
-            string Sett_ExmTyp = MySqlHelper.EscapeString(txtExamType.Text);
-            string Dis_names = MySqlHelper.EscapeString(txtExamDisplayName.Text);
+            string Sett_ExmTyp = txtExamType.Text.Replace("'", "''");
+            string Dis_names = txtExamDisplayName.Text.Replace("'", "''");
             // Check for user permissions
             if (btnSave_ExamType.Text == "Save" && ExamId == 0)
             {
@@ -273,7 +272,7 @@ namespace SM.Forms
             {
                 // The bool is put into the SQL as True or False, which MySQL reads as boolean
                 // literals. The WHERE 1=1 updates every Configuration row.
-                dbsync.Myquery("UPDATE Configuration SET AutoBackupPath='" + MySqlHelper.EscapeString(txtBackupPath.Text.Trim()) + "',IsImagesFolder="+ IsImagesFolder +" WHERE 1=1 ");
+                dbsync.Myquery("UPDATE Configuration SET AutoBackupPath='" + txtBackupPath.Text.Trim().Replace("'", "''") + "',IsImagesFolder="+ IsImagesFolder +" WHERE 1=1 ");
                 getSettings.Message_Success_Info("Auto Bakup Path Updated Successfully.", "School Belrerex");
             }
         }
@@ -314,7 +313,7 @@ namespace SM.Forms
                 return;
             }
 
-            string TemplateName = MySqlHelper.EscapeString(txtNoticeTemplateName.Text);
+            string TemplateName = txtNoticeTemplateName.Text.Replace("'", "''");
             // Check for user permissions
             if (btnSaveNotice.Text == "Save" && NoticeTeplateId == 0)
             {
@@ -348,8 +347,8 @@ namespace SM.Forms
                 if (getSettings.Message_Confirmation("Are you sure you want to update this notice template?", "School Belrerex (Confirmation)") == DialogResult.Yes)
                 {
                     iStatus = dbsync.Myquery("UPDATE NoticeTemplate SET TemplateName='" + TemplateName + "' ,NoticeHeader='" +
-                        MySqlHelper.EscapeString(txtNoticeHeader.Text.Trim()) + "' ,NoticeBody='" + MySqlHelper.EscapeString(txtNoticeBody.Text.Trim())+ 
-                        "', NoticeFooter='" + MySqlHelper.EscapeString(txtNoticeFooter.Text.Trim()) + "', DOLU=NOW(),UserId=" 
+                        txtNoticeHeader.Text.Trim().Replace("'", "''") + "' ,NoticeBody='" + txtNoticeBody.Text.Trim().Replace("'", "''")+ 
+                        "', NoticeFooter='" + txtNoticeFooter.Text.Trim().Replace("'", "''") + "', DOLU=NOW(),UserId=" 
                         + getSettings.currentuserID + " WHERE TemplateId=" + NoticeTeplateId);
                     msg = "Updated";
                     words = "Updating";
@@ -363,8 +362,8 @@ namespace SM.Forms
                 // moment could get the same id.
                 NoticeTeplateId = maxID.MaxID("NoticeTemplate", "TemplateId");
                 iStatus = dbsync.Myquery("INSERT INTO NoticeTemplate(TemplateId,TemplateName,NoticeHeader,NoticeBody,NoticeFooter,UserId) VALUES(" 
-                    + NoticeTeplateId + ",'" + TemplateName + "','" + MySqlHelper.EscapeString(txtNoticeHeader.Text.Trim()) + "','" + 
-                    MySqlHelper.EscapeString(txtNoticeBody.Text.Trim()) + "','" + MySqlHelper.EscapeString(txtNoticeFooter.Text.Trim()) + "'," + getSettings.currentuserID + ")");
+                    + NoticeTeplateId + ",'" + TemplateName + "','" + txtNoticeHeader.Text.Trim().Replace("'", "''") + "','" + 
+                    txtNoticeBody.Text.Trim().Replace("'", "''") + "','" + txtNoticeFooter.Text.Trim().Replace("'", "''") + "'," + getSettings.currentuserID + ")");
             }
             // Check the result of the database operation
             if (iStatus == 1)

@@ -6,20 +6,15 @@ using System.Windows.Forms;
 using System.Drawing.Drawing2D;
 using System.IO.Ports;
 using System.Runtime.CompilerServices;
-using AForge.Video.DirectShow;
 using System.Runtime.Remoting.Messaging;
 using System.Data.Sql;
 using System.Data.SqlClient;
 using System.Web;
 using System.Windows.Forms.VisualStyles;
-using AForge.Video;
 using System.Drawing.Imaging;
-using Zen.Barcode;
-using Ini_namespace;
 using System.Security.AccessControl;
 using System.Security.Principal;
 using System.Security.Cryptography;
-using SM.BLL;
 using System.IO.Compression;
 
 namespace SM.Forms

@@ -1,4 +1,3 @@
-using SM.Common;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 

@@ -4,9 +4,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using AForge;
-using AForge.Video;
-using AForge.Video.DirectShow;
 using SM.Class;
 
 namespace SM.Forms

@@ -11,7 +11,6 @@ using SM.Reports.ReportsForm;
 using SM.Class;
 using SM.UserComponents;
 using SM.Reports.RptReports;
-using Zen.Barcode;
 using System.Drawing.Imaging;
 using System.Drawing.Drawing2D;
 
@@ -21,10 +20,6 @@ namespace SM.Forms
     {
         #region global Variables
 
-        public static int ID;
-        public static double fees = 0;
-        public static double totalamt_M = 0;
-        public static double fees_M = 0;
         #endregion
 
         #region Validating fields

@@ -194,8 +194,6 @@ namespace SM.Forms
             rpt.SetDataSource(repds);
             obj.studReceipt.crystalReport = rpt;
         }
-        public static int ID;
-        public static float tax;
 
         private void btnDetails_Click(object sender, EventArgs e)
         {

@@ -12,8 +12,6 @@ using CrystalDecisions.CrystalReports.Engine;
 using System.Xml.XPath;
 using System.Xml.XmlConfiguration;
 using System.Drawing;
-using Newtonsoft.Json.Linq;
-using Newtonsoft.Json.Bson;
 
 namespace SM.Forms
 {

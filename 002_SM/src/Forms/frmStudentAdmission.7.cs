@@ -6,7 +6,6 @@ using SM.Class;
 using System.Drawing.Imaging;
 using System.Drawing.Printing;
 using System.Data.OleDb;
-using Newtonsoft.Json;
 using System.IO;
 
 namespace SM.Forms

@@ -1,5 +1,4 @@
 using Microsoft.CSharp;
-using Newtonsoft.Json;
 using System;
 using System.Collections;
 using System.ComponentModel;

@@ -1,8 +1,6 @@
 using System.Data.OleDb;
 using System.Management;
 using System.Windows.Forms;
-using SM.Language;
-using SM.Library;
 
 namespace SM.Forms
 {

@@ -50,10 +50,6 @@ namespace SM.Forms
         /// numeric throws at that point.
         /// </summary>
         double taxrate = System.Convert.ToDouble(Class.getSettings.stax);
-        /// <summary>
-        /// The student id is static, so every instance of this form shares it.
-        /// </summary>
-        public static int m_studentid;
         public int StudentID
         {
             get
@@ -77,11 +73,6 @@ namespace SM.Forms
         DataSet dsClass = new DataSet();
         string sql = String.Empty;
         int i1 = 0, i2 = 0;
-        public static int ID;
-        public static double totalamt = 0;
-        public static double fees = 0;
-        public static float tax = 0;
-        public static double fees_M = 0;
         string courseID = "";
         int iClassID = 0;
         int EnquiryOrRegisterOrUpdate = 0;

@@ -424,7 +424,7 @@ namespace SM.Forms
             dgvListOfTest.Rows.Clear();
             dgvListOfTest.Refresh();
             dgvListOfTest.DataSource = ds.Tables[0];
-            dgvListOfTest.Columns["TestId"].Visible = false;
+            dgvListOfTest.Columns["TestID"].Visible = false;
             dgvListOfTest.Refresh();
         }
         /// <summary>
@@ -482,7 +482,7 @@ namespace SM.Forms
 
                 // CSng(0) gives Marks a numeric type that matches the edit query, and Absent and
                 // TestID start at 0.
-                sSQL = "SELECT  sr.StudId,(sr.FName &' '& sr.MName &' '& sr.LName) AS [Student Name], '' as Grade, ss.RollNo AS [Roll No],ssu.SubjectID, ss.SectionID, ss.Status,CSng(0) AS Marks,' ' as Grading,0 AS Absent,0 AS TestID FROM (StudentSubject AS ssu INNER JOIN StudentSection AS ss ON (ssu.StudID = ss.StudID AND ssu.SessionId=ss.SessionId)) INNER JOIN StudentReg AS sr ON ss.StudID = sr.StudID WHERE ss.Status=0 AND ssu.SubjectId=" + oTestFilter.SubjectId + " AND ss.SessionId=" + SM.Class.getSettings.s_iSessionId + " AND ss.SectionID=" + oTestFilter.SectionId + " AND sr.StudStatus=1 ORDER BY  IIf(ISNULL(ss.RollNo) OR ss.RollNo='','',iif(Val([ss.RollNo]) > 0, Right('00000' & [ss.RollNo], 5), [ss.RollNo]))";
+                sSQL = "SELECT  sr.StudId,(sr.FName &' '& sr.MName &' '& sr.LName) AS [Student Name], '' as Grade, ss.RollNo AS [Roll No],ssu.SubjectID, ss.SectionID, ss.Status,CSng(0) AS Marks,' ' as Grading,0 AS Absent,0 AS TestId FROM (StudentSubject AS ssu INNER JOIN StudentSection AS ss ON (ssu.StudID = ss.StudID AND ssu.SessionId=ss.SessionId)) INNER JOIN StudentReg AS sr ON ss.StudID = sr.StudID WHERE ss.Status=0 AND ssu.SubjectId=" + oTestFilter.SubjectId + " AND ss.SessionId=" + SM.Class.getSettings.s_iSessionId + " AND ss.SectionID=" + oTestFilter.SectionId + " AND sr.StudStatus=1 ORDER BY  IIf(ISNULL(ss.RollNo) OR ss.RollNo='','',iif(Val([ss.RollNo]) > 0, Right('00000' & [ss.RollNo], 5), [ss.RollNo]))";
 
             }
 
@@ -491,8 +491,8 @@ namespace SM.Forms
             studds = GetData.getInfo(sSQL,"StudentSubject");
 
             dgvStudentList.DataSource = studds.Tables[0];
-            dgvStudentList.Columns["SubjectID"].Visible = false;
-            dgvStudentList.Columns["SectionID"].Visible = false;
+            dgvStudentList.Columns["SubjectId"].Visible = false;
+            dgvStudentList.Columns["SectionId"].Visible = false;
             dgvStudentList.Columns["Status"].Visible = false;
             dgvStudentList.Columns["TestId"].Visible = false;
             dgvStudentList.Columns["Mark"].Visible = true;

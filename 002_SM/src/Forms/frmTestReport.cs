@@ -2,7 +2,6 @@ using System;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 using System.Windows.Forms;
-using Zen.Barcode;
 namespace SM.Forms
 {
 	/// <summary>

@@ -501,32 +501,17 @@ namespace SM.Forms
 
             if (bContinue)
             {
-                // First pass over the grid. A row whose duration cell holds an empty string is
-                // inserted straight away under iAttendanceID with zero hours. Its duration cell is
-                // then set to 0 so the checks that follow can parse it.
+                // First pass over the grid. A row whose duration cell holds an empty string gets
+                // 0 hours, so the checks that follow can parse it; the rows themselves are written
+                // below, once the user confirms, under the master row of the date.
                 for (int i = 0; i < gdvTrainerAttendance.Rows.Count; i++)
                 {
-                    if (gdvTrainerAttendance.Columns.Contains("tDuration"))
+                    if (gdvTrainerAttendance.Columns.Contains("tduration"))
                     {
                         if (gdvTrainerAttendance.Rows[i].Cells["tDuration"].Value != System.DBNull.Value)
                         {
                             if (gdvTrainerAttendance.Rows[i].Cells["tDuration"].Value.ToString() == "")
                             {
-                                Present = (Boolean)gdvTrainerAttendance.Rows[i].Cells["tPresent"].Value;
-                                TrainerID = Convert.ToInt32(gdvTrainerAttendance.Rows[i].Cells["tID"].Value);
-                                if (Present)
-                                {
-                                    strSql = "Insert into TrainerAttendanceTransaction(tAttendanceID,TrainerID,Duration,Present) values(" + iAttendanceID + "," + TrainerID + "," + TrainerDuration + "," + 1 + ")";
-                                    TrainerDuration = 0;
-                                    ret = dbsync.Myquery(strSql);
-                                }
-                                else
-                                {
-                                    strSql = "Insert into TrainerAttendanceTransaction(tAttendanceID,TrainerID,Duration,Present) values(" + iAttendanceID + "," + TrainerID + "," + TrainerDuration + "," + 0 + ")";
-                                    TrainerDuration = 0;
-                                    ret = dbsync.Myquery(strSql);
-                                }
-
                                 gdvTrainerAttendance.Rows[i].Cells["attendanceid"].Value = 0;
                                 gdvTrainerAttendance.Rows[i].Cells["tDuration"].Value = 0;
                             }
@@ -1008,8 +993,7 @@ namespace SM.Forms
         }
 
         /// <summary>
-        /// Reloads the list for the date. funFillPresentTraiList then replaces the grid with all
-        /// active staff marked present, overwriting any saved rows just loaded.
+        /// Reloads the list for the date, with the saved rows when attendance was taken.
         /// </summary>
         private void ddlBatch_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -1029,8 +1013,6 @@ namespace SM.Forms
                 this.lblAttendanceFlag.Text = "Attendance Not Taken";
                 this.chkAllPresent.Checked = true;
             }
-
-            funFillPresentTraiList();
         }
 
         private void gdvTrainerAttendance_CellContentClick(object sender, DataGridViewCellEventArgs e)
@@ -1100,9 +1082,7 @@ namespace SM.Forms
             }
             else
             {
-                // Every section row is inserted, including an empty one. Such a row reuses the
-                // duration left from the previous row, or from the validation total if it is the
-                // first row, while the grid total counts only the parsed cells.
+                // Every section row is inserted, an empty one with 0 hours.
                 for (int i = 0; i < dgvBatchWiseDur.Rows.Count; i++)
                 {
                     batchId = Convert.ToInt32(dgvBatchWiseDur.Rows[i].Cells[1].Value);
@@ -1118,6 +1098,8 @@ namespace SM.Forms
                             duration = 0;
                         }
                     }
+                    else
+                        duration = 0;
                     ret = dbsync.Myquery("Insert into TrainerAttendanceDuration(TrainerID,BatchID,AttendanceDate,Duration)values(" + TrainerID + "," + batchId + ",#" + getSettings.get_set_Date_MMddyyyy(dtTrainerAttendance.Value.Date) + "#," + duration + ")");
                     gdvTrainerAttendance.Rows[selectedRow].Cells["tduration"].Value = TrainerDuration;
                 }

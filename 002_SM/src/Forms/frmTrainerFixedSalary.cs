@@ -83,13 +83,13 @@ namespace SM.Forms
             DataSet dsAm = new DataSet();
             DataSet dsCurrentMonth = new DataSet();
             dstPaymentTypeFixed = GetData.getInfo("SELECT * FROM PaymentTypeWise_Fixed WHERE TrainerID=" + trainerID + " AND months=" + monthNo + " AND PayId=" + iPayId, "PaymentTypeWise_Fixed");     
-            // This counts the attendance days held for the month number in any year. The year is
-            // not part of the filter.
-            dsCurrentMonth = GetData.getInfo("SELECT month(AttendanceDate) FROM TrainerAttendanceMaster WHERE month(AttendanceDate)=" + monthNo, "TrainerAttendanceMaster");
+            // This counts the attendance days held in the month and year paid.
+            dsCurrentMonth = GetData.getInfo("SELECT month(AttendanceDate) FROM TrainerAttendanceMaster WHERE month(AttendanceDate)=" + monthNo + " AND DatePart('yyyy',AttendanceDate)=" + yearNo, "TrainerAttendanceMaster");
             TotalAttendance = dsCurrentMonth.Tables[0].Rows.Count;
-            dsAbsentDays = GetData.getInfo("SELECT TrainerAttendanceTransaction.Present,month(TrainerAttendanceMaster.AttendanceDate), * FROM TrainerAttendanceTransaction INNER JOIN TrainerAttendanceMaster ON TrainerAttendanceTransaction.tAttendanceID = TrainerAttendanceMaster.TAttendanceID WHERE month(TrainerAttendanceMaster.AttendanceDate)=" + monthNo + " AND TrainerAttendanceTransaction.trainerID=" + trainerID + "", "TrainerAttendanceTransaction");
-            // Present and absent days accumulate in fields that are never reset, so each call adds
-            // to the counts from earlier calls.
+            dsAbsentDays = GetData.getInfo("SELECT TrainerAttendanceTransaction.Present,month(TrainerAttendanceMaster.AttendanceDate), * FROM TrainerAttendanceTransaction INNER JOIN TrainerAttendanceMaster ON TrainerAttendanceTransaction.tAttendanceID = TrainerAttendanceMaster.TAttendanceID WHERE month(TrainerAttendanceMaster.AttendanceDate)=" + monthNo + " AND DatePart('yyyy',TrainerAttendanceMaster.AttendanceDate)=" + yearNo + " AND TrainerAttendanceTransaction.trainerID=" + trainerID + "", "TrainerAttendanceTransaction");
+            // Present and absent days are counted afresh on each call.
+            PresentDays = 0;
+            AbsentDays = 0;
             for (int i = 0; i < dsAbsentDays.Tables[0].Rows.Count; i++)
             {
                 if (Convert.ToBoolean(dsAbsentDays.Tables[0].Rows[i][0]))

@@ -1308,9 +1308,9 @@ namespace SM.Forms
                 li.Checked = false;
             }
 
-            // The default photo path uses a backslash here, while SetFields uses a forward slash.
-            // Windows accepts both.
-            pb_snap.Image = new Bitmap(Application.StartupPath + "\\DefaultPhoto.jpg");
+            // The default photo path uses a backslash here, while SetFields uses a forward slash;
+            // Mono's image loader takes only the forward one.
+            pb_snap.Image = new Bitmap((Application.StartupPath + "\\DefaultPhoto.jpg").Replace('\\', '/'));
             pbBarcode.Image = null;
             lblBarcodeNo.Text = string.Empty;
             label33.Text = "Add Photo";
@@ -1439,7 +1439,7 @@ namespace SM.Forms
             else
             {
                 pb_snap.Image = null;
-                pb_snap.Image = System.Drawing.Image.FromFile(Application.StartupPath + "\\DefaultPhoto.jpg");
+                pb_snap.Image = System.Drawing.Image.FromFile((Application.StartupPath + "\\DefaultPhoto.jpg").Replace('\\', '/'));
                 label33.Text = "Add Photo";
                 openStaffPhoto.FileName = "";
                 tDefaultPhoto = true;
@@ -1813,11 +1813,10 @@ namespace SM.Forms
                     if (getSettings.Message_Confirmation("This Document Image has already been uploaded.\nAre you sure you want to add it again?"
                     , "School Magica (Confirmation)") == DialogResult.No) return;
                 }
-                // At most 15 document rows are allowed per staff member. The warning message says
-                // "student".
+                // At most 15 document rows are allowed per staff member.
                 if (dgvAttachment.Rows.Count >= 15)
                 {
-                    getSettings.Message_Warning("Cannot add more than 15 documents for one student.", "School Magica");
+                    getSettings.Message_Warning("Cannot add more than 15 documents for one staff member.", "School Magica");
                     Clear_Add();
                     btnSave.Focus();
                     return;
@@ -2213,7 +2212,10 @@ namespace SM.Forms
         private void worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             this.process.Close();
-            this.obj.studReceipt.Show();
+            if (this.obj.studReceipt.crystalReport != null)
+                this.obj.studReceipt.Show();
+            else
+                getSettings.Message_Warning("Staff details not found.", "School Magica");
         }
 
         /// <summary>

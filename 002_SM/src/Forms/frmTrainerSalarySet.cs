@@ -307,20 +307,14 @@ namespace SM.Forms
                 }
                 else
                 {
-                    // The trainer is marked 'Fixed' before the Add permission is checked and
-                    // before the salary row is inserted. If the check fails or the insert returns
-                    // something other than 1, TrainerDetails still says Fixed. On the next
-                    // selection, funSetFixedSal then reports that no salary is set.
-                    Result = dbsync.Myquery("Update TrainerDetails set SalaryType='Fixed' where TrainerID=" + Convert.ToInt32(ddlTrainerNameSal.SelectedValue));
-                    // Myquery must report exactly one affected row. Otherwise nothing is saved and
-                    // no message is shown.
-                    if (Result == 1)
+                    // The Add permission is checked first; the trainer is marked 'Fixed' only
+                    // once the salary row is inserted.
+                    if (!Class.getSettings.bIsAdd_UP)
                     {
-                        if (!Class.getSettings.bIsAdd_UP)
-                        {
-                            Class.getSettings.Message_UserPermission("Add");
-                            return;
-                        }
+                        Class.getSettings.Message_UserPermission("Add");
+                        return;
+                    }
+                    {
                         object[] strColumns = new object[9];
                         object[] strValues = new object[9];
 
@@ -358,6 +352,8 @@ namespace SM.Forms
                         // update path stores it as 0 or 1.
                         Result = dbsync.SaveData("TrainerFixedSalary", strColumns, strValues,8);
                         if (Result == 1)
+                            Result = dbsync.Myquery("Update TrainerDetails set SalaryType='Fixed' where TrainerID=" + Convert.ToInt32(ddlTrainerNameSal.SelectedValue));
+                        if (Result == 1)
                         {
                             SM.Class.getSettings.Message_Success_Info("Staff salary setup saved successfully.", "School Magica");
                             btnInstSalSave.Enabled = false;
@@ -368,8 +364,6 @@ namespace SM.Forms
                         else
                         { }
                     }
-                    else
-                    { }
                 }
             }      
         }

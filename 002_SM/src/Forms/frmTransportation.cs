@@ -176,7 +176,7 @@ namespace SM.Forms
                     if (Class.getSettings.bIsAdd_UP == false)
                     { Class.getSettings.Message_UserPermission("Add"); return; }
                     ocbus.Password = encryptpassword.encrypt(txtpassword.Text.Trim());
-                    bool busexisted = ocGetData.IsAlreadyExist("BusRTO", "BusDetails", "BusRTO='" + ocbus.BusRTO + "' AND BusId<>" + busId);
+                    bool busexisted = ocGetData.IsAlreadyExist("BusRTO", "BusDetails", "BusRTO='" + ocbus.BusRTO + "' And SessionId=" + Class.getSettings.s_iSessionId);
                     if (busexisted == true)
                     {
                         Class.getSettings.Message_Warning("Bus RTO Registration Already Exist!", "School Magica");
@@ -782,7 +782,7 @@ namespace SM.Forms
             string strClass = "";
             if (cmbClassASB.SelectedIndex > 0)
                 strClass = " AND sc.ClassId=" + Convert.ToInt32(cmbClassASB.SelectedValue) + "";
-            strqry = @"SELECT sr.StudId, FName&' '&MName+''+LName AS StudentName, sr.RegistrationNumber AS RegistrationNo, sr.Contact AS ContactNumber
+            strqry = @"SELECT sr.StudId, FName&' '&MName&' '&LName AS StudentName, sr.RegistrationNumber AS RegistrationNo, sr.Contact AS ContactNumber
                    FROM StudentReg AS sr INNER JOIN StudentClass AS sc ON sr.StudID = sc.StudID
                    WHERE (((sr.[Reg])=1) AND ((sr.[StudStatus])=1) AND ((sc.[SessionId])=" + Class.getSettings.s_iSessionId + ") AND ((sr.[StudId]) Not In (Select StudId " +
                    "From BusStudent WHERE SessionId=" + Class.getSettings.s_iSessionId + "))) " + strClass + " ORDER BY sr.FName";

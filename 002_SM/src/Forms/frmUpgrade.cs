@@ -94,7 +94,7 @@ namespace SM.Forms
             string TableIgnoreDestination = "";
             string TableIgnoreDestinationNonEmpty = "";
 
-            if (System.IO.File.Exists(ControlClass.s_getDBPath + @"SM_Temp.accdb"))
+            if (!System.IO.File.Exists(ControlClass.s_getDBPath + @"/SMDB_Temp.accdb"))
             {
                 getSettings.Message_Warning("Blank Database Not Found,\n Please Click on 'Create Blank Database' Button", getSettings.title_sm);
                 lblWaitMsg.Visible = false;
@@ -620,7 +620,7 @@ namespace SM.Forms
         {
             // Repainting of the form is frozen for the whole operation. It is released with
             // IntPtr.Zero at the end on both the success and failure paths.
-            LockWindowUpdate(this.Handle);
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT) LockWindowUpdate(this.Handle);
             bool blnSuccess = false;
             string startpath = ControlClass.s_getDBPath;
             string temppath = startpath + "\\SMDB_Temp.accdb";
@@ -663,7 +663,7 @@ namespace SM.Forms
             {
                 getSettings.Message_Warning("Problem in compact and repair database", getSettings.title_sm);
             }
-            LockWindowUpdate(IntPtr.Zero);
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT) LockWindowUpdate(IntPtr.Zero);
         }
 
         /// <summary>
@@ -788,7 +788,7 @@ namespace SM.Forms
             string TableIgnoreDestination = "";
             string TableIgnoreDestinationNonEmpty = "";
 
-            if (System.IO.File.Exists(ControlClass.s_getDBPath + @"SM_Temp.accdb"))
+            if (!System.IO.File.Exists(ControlClass.s_getDBPath + @"/SMDB_Temp.accdb"))
             {
                 getSettings.Message_Warning("Blank Database Not Found,\n Please Click on 'Create Blank Database' Button", getSettings.title_sm);
                 lblWaitMsg.Visible = false;

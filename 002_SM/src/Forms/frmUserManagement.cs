@@ -48,6 +48,7 @@ namespace SM.Forms
             string s = "SELECT u.UserId,u.UserName AS [User Name],u.Password1,admin AS Admin,u.Role_Id,IIF(ISNULL(r.Role) AND u.Admin=true,'Admin',r.Role)AS Role " +
                     "FROM Users u LEFT JOIN Role_Master r ON r.Role_Id=u.Role_Id " ;
             ds = GetData.getInfo(s, "Users");
+            dgvUser.DataSource = null;
             dgvUser.DataSource = ds;
             dgvUser.DataMember = ds.Tables[0].ToString();
             dgvUser.Columns[0].Visible = false;
@@ -400,19 +401,19 @@ namespace SM.Forms
             }
             if (bCheckState)
             {
-                dgv.Columns["View"].ReadOnly = false;
-                dgv.Columns["Add"].ReadOnly = false;
-                dgv.Columns["Edit"].ReadOnly = false;
-                dgv.Columns["Delete"].ReadOnly = false;
-                dgv.Columns["Print"].ReadOnly = false;
+                dgv.Columns["view"].ReadOnly = false;
+                dgv.Columns["add"].ReadOnly = false;
+                dgv.Columns["edit"].ReadOnly = false;
+                dgv.Columns["delete"].ReadOnly = false;
+                dgv.Columns["print"].ReadOnly = false;
             }
             else
             {
-                dgv.Columns["View"].ReadOnly = true;
-                dgv.Columns["Add"].ReadOnly = true;
-                dgv.Columns["Edit"].ReadOnly = true;
-                dgv.Columns["Delete"].ReadOnly = true;
-                dgv.Columns["Print"].ReadOnly = true;
+                dgv.Columns["view"].ReadOnly = true;
+                dgv.Columns["add"].ReadOnly = true;
+                dgv.Columns["edit"].ReadOnly = true;
+                dgv.Columns["delete"].ReadOnly = true;
+                dgv.Columns["print"].ReadOnly = true;
             }
             chkModuleAll.Text = "(Module Selected " + iModuleCount + ")";
         }
@@ -493,24 +494,24 @@ namespace SM.Forms
                 else                
                 { 
                     ds = GetData.getInfo("SELECT Module_Id, ([Module] &'  '& [Name]) AS Module_Name, False AS [IsModule],False AS [IsView],False AS [IsAdd],False AS [IsEdit],False AS [IsDelete],False AS [IsPrint],[Module] FROM Module_Master ORDER BY [Module],Module_Id", "Module_Master");      
-                    dgvCheckList.Columns["View"].ReadOnly = true;
-                    dgvCheckList.Columns["Add"].ReadOnly = true;
-                    dgvCheckList.Columns["Edit"].ReadOnly = true;
-                    dgvCheckList.Columns["Delete"].ReadOnly = true;
-                    dgvCheckList.Columns["Print"].ReadOnly = true; 
+                    dgvCheckList.Columns["view"].ReadOnly = true;
+                    dgvCheckList.Columns["add"].ReadOnly = true;
+                    dgvCheckList.Columns["edit"].ReadOnly = true;
+                    dgvCheckList.Columns["delete"].ReadOnly = true;
+                    dgvCheckList.Columns["print"].ReadOnly = true; 
                 
                 }
                 
                 //bind values to grid
 
-                dgvCheckList.Columns["Module_Id"].DataPropertyName = "Module_Id";
+                dgvCheckList.Columns["module_id"].DataPropertyName = "Module_Id";
                 dgvCheckList.Columns["ismodule"].DataPropertyName = "IsModule";
-                dgvCheckList.Columns["Module_Name"].DataPropertyName = "Module_Name";
-                dgvCheckList.Columns["View"].DataPropertyName = "IsView";
-                dgvCheckList.Columns["Add"].DataPropertyName = "IsAdd";
-                dgvCheckList.Columns["Edit"].DataPropertyName = "IsEdit";
-                dgvCheckList.Columns["Delete"].DataPropertyName = "IsDelete";
-                dgvCheckList.Columns["Print"].DataPropertyName = "IsPrint";
+                dgvCheckList.Columns["module_name"].DataPropertyName = "Module_Name";
+                dgvCheckList.Columns["view"].DataPropertyName = "IsView";
+                dgvCheckList.Columns["add"].DataPropertyName = "IsAdd";
+                dgvCheckList.Columns["edit"].DataPropertyName = "IsEdit";
+                dgvCheckList.Columns["delete"].DataPropertyName = "IsDelete";
+                dgvCheckList.Columns["print"].DataPropertyName = "IsPrint";
                 dgvCheckList.Columns["module"].DataPropertyName = "Module"; 
                
                 dgvCheckList.DataSource = ds.Tables[0];
@@ -532,7 +533,7 @@ namespace SM.Forms
                     {
                         sModule = dgvCheckList.Rows[i].Cells["Module"].FormattedValue.ToString();
                         alModule.Add(sModule);
-                        bgColor = Color.FromName(arrModule[arrCount].ToString());
+                        bgColor = Color.FromName(arrModule[arrCount % arrModule.Length].ToString());
                         arrCount++;
                     }
 
@@ -579,14 +580,14 @@ namespace SM.Forms
                 txtRoleRM.Enabled = true;
                 txtRoleRM.Clear();
                 //clear all values from grid
-                dgvCheckList.Columns["Module_Id"].DataPropertyName = "";
+                dgvCheckList.Columns["module_id"].DataPropertyName = "";
                 dgvCheckList.Columns["ismodule"].DataPropertyName = "";
-                dgvCheckList.Columns["Module_Name"].DataPropertyName = "";
-                dgvCheckList.Columns["View"].DataPropertyName = "";
-                dgvCheckList.Columns["Add"].DataPropertyName = "";
-                dgvCheckList.Columns["Edit"].DataPropertyName = "";
-                dgvCheckList.Columns["Delete"].DataPropertyName = "";
-                dgvCheckList.Columns["Print"].DataPropertyName = "";
+                dgvCheckList.Columns["module_name"].DataPropertyName = "";
+                dgvCheckList.Columns["view"].DataPropertyName = "";
+                dgvCheckList.Columns["add"].DataPropertyName = "";
+                dgvCheckList.Columns["edit"].DataPropertyName = "";
+                dgvCheckList.Columns["delete"].DataPropertyName = "";
+                dgvCheckList.Columns["print"].DataPropertyName = "";
                 dgvCheckList.Columns["module"].DataPropertyName = "";
                 dgvCheckList.DataSource = null;                
             }             
@@ -598,7 +599,7 @@ namespace SM.Forms
         private void chkModuleAll_CheckedChanged(object sender, EventArgs e)
         {
             if (!bBySystem)
-                { bBySystem = true; Check_Uncheck_GridColumn(dgvCheckList, "IsModule", Convert.ToBoolean(((CheckBox)sender).CheckState)); bBySystem = false; }
+                { bBySystem = true; Check_Uncheck_GridColumn(dgvCheckList, "ismodule", Convert.ToBoolean(((CheckBox)sender).CheckState)); bBySystem = false; }
         }
         //----------------------------------------------------------------------------
         //                              Grid - Cell Value Changed

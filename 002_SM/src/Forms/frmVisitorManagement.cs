@@ -9,10 +9,7 @@ using CrystalDecisions.CrystalReports.Engine;
 using SM.Reports.ReportsForm;
 using SM.Reports.RptReports;
 using SM.UserComponents;
-using AForge.Video;
-using AForge.Video.DirectShow;
 using System.Drawing.Imaging;
-using Zen.Barcode;
 
 namespace SM.Forms
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 
-namespace BRITEVEX.Forms
+namespace SM.Forms
 {
 	/// <summary>
 	/// Summary description for IssueReports.
@@ -12,9 +12,9 @@ namespace BRITEVEX.Forms
         private System.Windows.Forms.RadioButton rdbStudentWiseItemsIssuedReport;
         private System.Windows.Forms.RadioButton rdbDateWiseItemIssuedReport;
         private System.Windows.Forms.RadioButton rdItemWiseIssuedReport;
-		private BRITEVEX.UserComponents.ComButton btnClose;
-		private BRITEVEX.UserComponents.ComButton btnShow;
-		private BRITEVEX.Class .Validation val = new BRITEVEX.Class .Validation();
+		private SM.UserComponents.ComButton btnClose;
+		private SM.UserComponents.ComButton btnShow;
+		private SM.Class .Validation val = new SM.Class .Validation();
 
 		private System.ComponentModel.Container components = null;
         private System.Windows.Forms.RadioButton rdbSectionwiseIssue;
@@ -105,8 +105,8 @@ namespace BRITEVEX.Forms
             this.rdbStudentWiseItemsIssuedReport = new System.Windows.Forms.RadioButton();
             this.rdbDateWiseItemIssuedReport = new System.Windows.Forms.RadioButton();
             this.rdItemWiseIssuedReport = new System.Windows.Forms.RadioButton();
-            this.btnClose = new BRITEVEX.UserComponents.ComButton(this.components);
-            this.btnShow = new BRITEVEX.UserComponents.ComButton(this.components);
+            this.btnClose = new SM.UserComponents.ComButton(this.components);
+            this.btnShow = new SM.UserComponents.ComButton(this.components);
             this.lblHeading = new System.Windows.Forms.Label();
             this.groupBox1.SuspendLayout();
             this.SuspendLayout();

@@ -4,13 +4,11 @@ using System.Data.OleDb;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
-using BRITEVEX.Reports;
-using BRITEVEX.Utilities;
-using BRITEVEX.UserComponents;
-using BRITEVEX.Class;
+using SM.UserComponents;
+using SM.Class;
 
 
-namespace BRITEVEX.Forms
+namespace SM.Forms
 {
     public partial class frmPayment : Form
     {
@@ -289,7 +287,6 @@ namespace BRITEVEX.Forms
         {
             if (e.RowIndex == -1 && e.ColumnIndex == 0)
                 ResetHeaderCheckBoxLocation(e.ColumnIndex, e.RowIndex);
-            val.SetFrmSize(this);
         }
 
         /// <summary>
@@ -491,8 +488,8 @@ namespace BRITEVEX.Forms
                  INNER JOIN StudentReg AS sr ON id.StudID = sr.StudID) INNER JOIN BankDetail AS bd ON bfdd.DepositBankId = bd.BankID
                  WHERE 1=1 AND bfdd.DepositDate BETWEEN  #" + getSettings.get_set_Date_MMddyyyy(dtpFromDtDeposit.Value.Date) + @"# AND #" + getSettings.get_set_Date_MMddyyyy(dtpToDateDeposit.Value.Date) + @"# ";
             dsSearchDeposit = GetData.getInfo(sql, "BankFeeDepositDetails");
-            dgvDepositGrid.DataSource = dsSearchDeposit;
-            dgvDepositGrid.DataMember = dsSearchDeposit.Tables[0].ToString();
+            // Bound to the table itself: Mono's grid loses its columns with a DataSet plus DataMember.
+            dgvDepositGrid.DataSource = dsSearchDeposit.Tables[0];
 
             // Hides InstID, PayID and FeeDepositID, in the SELECT order. FeeDepositID is still
             // read on double-click.
@@ -590,10 +587,8 @@ namespace BRITEVEX.Forms
 
                 if (dsGetBankName.Tables[0].Rows.Count > 0)
                 {
-                    // Columns are read by index (3 for the account number, 2 for the address), so
-                    // this depends on the column order of BankDetail.
-                    txtProcessingAccNo.Text = dsGetBankName.Tables[0].Rows[0][3].ToString();
-                    txtBranchAddress.Text = dsGetBankName.Tables[0].Rows[0][2].ToString();
+                    txtProcessingAccNo.Text = dsGetBankName.Tables[0].Rows[0]["AccountNo"].ToString();
+                    txtBranchAddress.Text = dsGetBankName.Tables[0].Rows[0]["Address"].ToString();
                 }
             }
             else

@@ -3,10 +3,10 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
-using BRITEVEX.Class;
-using BRITEVEX.UserComponents;
+using SM.Class;
+using SM.UserComponents;
 
-namespace BRITEVEX.Forms
+namespace SM.Forms
 {
     public partial class frmSection : Form
     {
@@ -33,7 +33,7 @@ namespace BRITEVEX.Forms
         
         DataSync dbsync = new DataSync();
 
-        private BRITEVEX.Class.clsID maxID = new BRITEVEX.Class.clsID();
+        private SM.Class.clsID maxID = new SM.Class.clsID();
         public static int iTrainerId = 0;
         
         clsGetData GetData = new clsGetData();

@@ -1,4 +1,4 @@
-namespace BRITEVEX.Forms
+namespace SM.Forms
 {
     public partial class frmTrainerSalarySearch
     {
@@ -30,17 +30,17 @@ namespace BRITEVEX.Forms
         {
             this.components = new System.ComponentModel.Container();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
-            this.dgvTrainerList = new BRITEVEX.UserComponents.ClsGridControl(this.components);
+            this.dgvTrainerList = new SM.UserComponents.ClsGridControl(this.components);
             this.grbTrainerSearch = new System.Windows.Forms.GroupBox();
             this.dtToDate = new System.Windows.Forms.DateTimePicker();
             this.lblToDate = new System.Windows.Forms.Label();
             this.dtFromDate = new System.Windows.Forms.DateTimePicker();
             this.lblFromDate = new System.Windows.Forms.Label();
-            this.btnClose = new BRITEVEX.UserComponents.ComButton(this.components);
-            this.btnClear = new BRITEVEX.UserComponents.ComButton(this.components);
-            this.btnGo = new BRITEVEX.UserComponents.ComButton(this.components);
-            this.txtTLName = new BRITEVEX.UserComponents.clsChar(this.components);
-            this.txtTFName = new BRITEVEX.UserComponents.clsChar(this.components);
+            this.btnClose = new SM.UserComponents.ComButton(this.components);
+            this.btnClear = new SM.UserComponents.ComButton(this.components);
+            this.btnGo = new SM.UserComponents.ComButton(this.components);
+            this.txtTLName = new SM.UserComponents.clsChar(this.components);
+            this.txtTFName = new SM.UserComponents.clsChar(this.components);
             this.lblTLName = new System.Windows.Forms.Label();
             this.lblTFName = new System.Windows.Forms.Label();
             this.lblTrainerSalSearch = new System.Windows.Forms.Label();
@@ -224,13 +224,13 @@ namespace BRITEVEX.Forms
         #endregion
 
         private System.Windows.Forms.GroupBox groupBox1;
-        private BRITEVEX.UserComponents.ClsGridControl dgvTrainerList;
+        private SM.UserComponents.ClsGridControl dgvTrainerList;
         private System.Windows.Forms.GroupBox grbTrainerSearch;
-        private BRITEVEX.UserComponents.ComButton btnClose;
-        private BRITEVEX.UserComponents.ComButton btnClear;
-        public BRITEVEX.UserComponents.ComButton btnGo;
-        private BRITEVEX.UserComponents.clsChar txtTLName;
-        private BRITEVEX.UserComponents.clsChar txtTFName;
+        private SM.UserComponents.ComButton btnClose;
+        private SM.UserComponents.ComButton btnClear;
+        public SM.UserComponents.ComButton btnGo;
+        private SM.UserComponents.clsChar txtTLName;
+        private SM.UserComponents.clsChar txtTFName;
         private System.Windows.Forms.Label lblTLName;
         private System.Windows.Forms.Label lblTFName;
         private System.Windows.Forms.Label lblTrainerSalSearch;

@@ -5,7 +5,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Windows.Forms;
-namespace BRITEVEX.Forms
+namespace SM.Forms
 {
     public partial class frmTrainerSalarySearch : Form
     {

@@ -1,12 +1,12 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using BRITEVEX.Class;
-using BRITEVEX.Reports.ReportsForm;
-using BRITEVEX.Reports.RptReports;
+using SM.Class;
+using SM.Reports.ReportsForm;
+using SM.Reports.RptReports;
 using System.Data;
 
-namespace BRITEVEX.Forms
+namespace SM.Forms
 {
 	/// <summary>
 	/// Summary description for ItemWiseIssuesReport.
@@ -25,12 +25,12 @@ namespace BRITEVEX.Forms
         private string SQL = "";
         private processing process;
         private System.Windows.Forms.GroupBox groupBox1;
-        private BRITEVEX.UserComponents.ClsComboBox cmbItems;
+        private SM.UserComponents.ClsComboBox cmbItems;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.DateTimePicker dtFrom;
-        private BRITEVEX.UserComponents.ComButton cmdShow;
+        private SM.UserComponents.ComButton cmdShow;
         private System.Windows.Forms.Label label38;
-        private BRITEVEX.UserComponents.ComButton btnCancel;
+        private SM.UserComponents.ComButton btnCancel;
         private System.Windows.Forms.DateTimePicker dtTo;
         private System.Windows.Forms.Label label39;
         private System.Windows.Forms.CheckBox chkStaff;
@@ -102,7 +102,7 @@ namespace BRITEVEX.Forms
             {
                 ds = GetData.getInfo("select InstituteName,Phone,logo,address,logoimg,Tax,DateFormat from Configuration", "Configuration");
                 repds.Tables.Add(ds.Tables[0].Copy());
-                this.SQL = "SELECT TrainerDetails.F_Name AS StringCol1, 'Staff' AS StringCol2, StaffIssuedMaterials.IssueDate AS StringCol3, StaffIssuedMaterials.IssueQuantity AS Int32Col1, StaffIssuedMaterials.Remarks AS StringCol4 FROM IssueMaterial INNER JOIN (StaffIssuedMaterials INNER JOIN TrainerDetails ON StaffIssuedMaterials.TrainerID = TrainerDetails.TrainerID) ON IssueMaterial.ID = StaffIssuedMaterials.MaterialID where StaffIssuedMaterials.MaterialID=" + this.id + " AND StaffIssuedMaterials.IssueDate between #" + getSettings.get_set_Date_MMddyyyy(dtFrom.Value.Date) + " # AND #" +getSettings.get_set_Date_MMddyyyy(dtTo.Value.Date) + " # UNION SELECT StudentReg.FName AS StringCol1, 'Student' AS StringCol2, StudentIssuedMaterials.IssueDate AS StringCol3, StudentIssuedMaterials.IssueQuantity AS Int32Col1, StudentIssuedMaterials.Remarks AS StringCol4 FROM IssueMaterial INNER JOIN (StudentIssuedMaterials INNER JOIN StudentReg ON StudentIssuedMaterials.StudID = StudentReg.StudID) ON IssueMaterial.ID = StudentIssuedMaterials.MaterialID where StudentIssuedMaterials.MaterialID=" + this.id + " AND StudentIssuedMaterials.IssueDate between #" +getSettings.get_set_Date_MMddyyyy(dtFrom.Value.Date) + "# and #" +getSettings.get_set_Date_MMddyyyy(dtTo.Value.Date) + "#";
+                this.SQL = "SELECT TrainerDetails.F_Name AS StringCol1, 'Staff' AS StringCol2, StaffIssuedMaterials.IssueDate AS StringCol3, StaffIssuedMaterials.IssueQuantity AS Int32Col1, StaffIssuedMaterials.Remarks AS StringCol4 FROM IssueMaterial INNER JOIN (StaffIssuedMaterials INNER JOIN TrainerDetails ON StaffIssuedMaterials.TrainerID = TrainerDetails.TrainerID) ON IssueMaterial.ID = StaffIssuedMaterials.MaterialID where StaffIssuedMaterials.MaterialID=" + this.id + " AND StaffIssuedMaterials.IssueDate between #" + getSettings.get_set_Date_MMddyyyy(dtFrom.Value.Date) + "# AND #" +getSettings.get_set_Date_MMddyyyy(dtTo.Value.Date) + "# UNION SELECT StudentReg.FName AS StringCol1, 'Student' AS StringCol2, StudentIssuedMaterials.IssueDate AS StringCol3, StudentIssuedMaterials.IssueQuantity AS Int32Col1, StudentIssuedMaterials.Remarks AS StringCol4 FROM IssueMaterial INNER JOIN (StudentIssuedMaterials INNER JOIN StudentReg ON StudentIssuedMaterials.StudID = StudentReg.StudID) ON IssueMaterial.ID = StudentIssuedMaterials.MaterialID where StudentIssuedMaterials.MaterialID=" + this.id + " AND StudentIssuedMaterials.IssueDate between #" +getSettings.get_set_Date_MMddyyyy(dtFrom.Value.Date) + "# and #" +getSettings.get_set_Date_MMddyyyy(dtTo.Value.Date) + "#";
                 ds = GetData.getInfo(this.SQL, "CommonDt");
                 if (ds.Tables[0].Rows.Count > 0)
                 {
@@ -240,6 +240,7 @@ namespace BRITEVEX.Forms
                 }
              
             }
+            else return;
             obj.studReceipt.Show();
         }
 
@@ -272,13 +273,13 @@ namespace BRITEVEX.Forms
             this.components = new System.ComponentModel.Container();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.chkStaff = new System.Windows.Forms.CheckBox();
-            this.cmbItems = new BRITEVEX.UserComponents.ClsComboBox(this.components);
+            this.cmbItems = new SM.UserComponents.ClsComboBox(this.components);
             this.chkStudent = new System.Windows.Forms.CheckBox();
             this.label1 = new System.Windows.Forms.Label();
             this.dtFrom = new System.Windows.Forms.DateTimePicker();
-            this.cmdShow = new BRITEVEX.UserComponents.ComButton(this.components);
+            this.cmdShow = new SM.UserComponents.ComButton(this.components);
             this.label38 = new System.Windows.Forms.Label();
-            this.btnCancel = new BRITEVEX.UserComponents.ComButton(this.components);
+            this.btnCancel = new SM.UserComponents.ComButton(this.components);
             this.dtTo = new System.Windows.Forms.DateTimePicker();
             this.label39 = new System.Windows.Forms.Label();
             this.lblHeading = new System.Windows.Forms.Label();

@@ -1,0 +1,61 @@
+using System.ComponentModel;
+using CrystalDecisions.CrystalReports.Engine;
+using CrystalDecisions.Shared;
+namespace SM.Reports.RptReports
+{
+	/// <summary>
+	/// Typed wrapper over the embedded rptCBSE_CCE_MainStatement.rpt layout: the main (whole year) statement of the three term scheme. Tables: Images, Configuration, CCE_StudentProfile, CCE_Attendance, CCE_HealthStatus, CCE_AcademicPerformance3, CCE_CoScholastic, CCE_SelfAwareness.
+	/// </summary>
+	public class rptCBSE_CCE_MainStatement : ReportClass
+	{
+		public rptCBSE_CCE_MainStatement()
+		{
+		}
+		public override string ResourceName
+		{
+			get
+			{
+				return "rptCBSE_CCE_MainStatement.rpt";
+			}
+			set
+			{
+			}
+		}
+		public override bool NewGenerator
+		{
+			get
+			{
+				return true;
+			}
+			set
+			{
+			}
+		}
+		public override string FullResourceName
+		{
+			get
+			{
+				return "SM.Reports.RptReports.rptCBSE_CCE_MainStatement.rpt";
+			}
+			set
+			{
+			}
+		}
+		[Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		public Section Section1
+		{
+			get
+			{
+				return base.ReportDefinition.Sections[0];
+			}
+		}
+		[Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		public Section Section3
+		{
+			get
+			{
+				return base.ReportDefinition.Sections[2];
+			}
+		}
+	}
+}

@@ -1,0 +1,70 @@
+using System.ComponentModel;
+using CrystalDecisions.CrystalReports.Engine;
+using CrystalDecisions.Shared;
+namespace SM.Reports.RptReports
+{
+	/// <summary>
+	/// Typed wrapper over the embedded rptHallTicketSP.rpt layout. Hall tickets, one to a page; the exam's subjects are tables of the main report.
+	/// Tables: Images, Configuration, CCE_StudentProfile, StudentSubject, CommonDt.
+	/// </summary>
+	public class rptHallTicketSP : ReportClass
+	{
+		public rptHallTicketSP()
+		{
+		}
+		public override string ResourceName
+		{
+			get
+			{
+				return "rptHallTicketSP.rpt";
+			}
+			set
+			{
+			}
+		}
+		public override bool NewGenerator
+		{
+			get
+			{
+				return true;
+			}
+			set
+			{
+			}
+		}
+		public override string FullResourceName
+		{
+			get
+			{
+				return "SM.Reports.RptReports.rptHallTicketSP.rpt";
+			}
+			set
+			{
+			}
+		}
+		[Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		public Section Section1
+		{
+			get
+			{
+				return base.ReportDefinition.Sections[0];
+			}
+		}
+		[Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		public Section Section2
+		{
+			get
+			{
+				return base.ReportDefinition.Sections[1];
+			}
+		}
+		[Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		public Section Section3
+		{
+			get
+			{
+				return base.ReportDefinition.Sections[2];
+			}
+		}
+	}
+}

@@ -1,0 +1,102 @@
+using System.ComponentModel;
+using CrystalDecisions.CrystalReports.Engine;
+using CrystalDecisions.Shared;
+namespace SM.Reports.RptReports
+{
+	/// <summary>
+	/// Typed wrapper over the embedded rptStudentListPrint.rpt layout: the students of one section.
+	/// Sections and parameters are reached by position, in the order of the .rpt layout.
+	/// </summary>
+	public class rptStudentListPrint : ReportClass
+	{
+		public rptStudentListPrint()
+		{
+		}
+		public override string ResourceName
+		{
+			get
+			{
+				return "rptStudentListPrint.rpt";
+			}
+			set
+			{
+			}
+		}
+		public override bool NewGenerator
+		{
+			get
+			{
+				return true;
+			}
+			set
+			{
+			}
+		}
+		public override string FullResourceName
+		{
+			get
+			{
+				return "SM.Reports.RptReports.rptStudentListPrint.rpt";
+			}
+			set
+			{
+			}
+		}
+		[Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		public Section Section1
+		{
+			get
+			{
+				return base.ReportDefinition.Sections[0];
+			}
+		}
+		[Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		public Section Section2
+		{
+			get
+			{
+				return base.ReportDefinition.Sections[1];
+			}
+		}
+		[Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		public Section Section3
+		{
+			get
+			{
+				return base.ReportDefinition.Sections[2];
+			}
+		}
+		[Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		public Section Section4
+		{
+			get
+			{
+				return base.ReportDefinition.Sections[3];
+			}
+		}
+		[Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		public Section Section5
+		{
+			get
+			{
+				return base.ReportDefinition.Sections[4];
+			}
+		}
+		[Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		public IParameterField Parameter_reportHeader
+		{
+			get
+			{
+				return base.DataDefinition.ParameterFields[0];
+			}
+		}
+		[Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		public IParameterField Parameter_current_session
+		{
+			get
+			{
+				return base.DataDefinition.ParameterFields[1];
+			}
+		}
+	}
+}

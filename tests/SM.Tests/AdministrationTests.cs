@@ -1,0 +1,401 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using SM.Class;
+using SM.Forms;
+using Xunit;
+using static SM.Tests.TestSession;
+
+namespace SM.Tests
+{
+    /// <summary>
+    /// Administration behind the licence: users, roles and their module rights, the administrator
+    /// check, SMS server strings and compact and repair.
+    /// </summary>
+    public class AdministrationTests
+    {
+        public AdministrationTests()
+        {
+            BehindLicence();
+        }
+
+        static void Run(string sql)
+        {
+            new DataSync().Myquery(sql);
+        }
+
+        /// <summary>The screen opened from the Administration menu as frmMainMDI opens it.</summary>
+        static T FromMenu<T>(frmMainMDI mdi, string sCaption, Func<T> newScreen) where T : Form
+        {
+            mdi.AddScreen(mdi.mnuAdministration, sCaption, () => newScreen());
+            Assert.True(mdi.OpenMenuScreen(mdi.mnuAdministration, sCaption));
+            return mdi.MdiChildren.OfType<T>().Last();
+        }
+
+        /// <summary>
+        /// As Answering, but a message box that asks is answered Yes.
+        /// </summary>
+        static List<string> AnsweringYes(Action action)
+        {
+            List<string> texts = new List<string>();
+            Timer tmr = new Timer();
+            tmr.Interval = 100;
+            tmr.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    System.Reflection.FieldInfo fi = f.GetType().GetField("msgbox_text", Own);
+                    if (fi != null)
+                    {
+                        texts.Add((string)fi.GetValue(f));
+                        f.DialogResult = DialogResult.Yes;
+                        f.Close();
+                    }
+                }
+            };
+            tmr.Start();
+            try { action(); }
+            finally { tmr.Dispose(); }
+            return texts;
+        }
+
+        static void Pick(ComboBox cbo, string sText)
+        {
+            for (int i = 0; i < cbo.Items.Count; i++)
+                if (cbo.GetItemText(cbo.Items[i]) == sText)
+                    cbo.SelectedIndex = i;
+            Assert.Equal(sText, cbo.Text);
+        }
+
+        /// <summary>PasswordEncrypt's rule: the characters reversed, each moved up by 6.</summary>
+        static string Encrypted(string sPassword)
+        {
+            return string.Concat(sPassword.Reverse().Select(c => (char)(c + 6)));
+        }
+
+        static frmRole_Master RoleMaster()
+        {
+            frmRole_Master frm = new frmRole_Master();
+            frm.Show();
+            return frm;
+        }
+
+        static void AddRole(string sRole)
+        {
+            frmRole_Master frm = RoleMaster();
+            Field<TextBox>(frm, "txtRole").Text = sRole;
+            Assert.Equal(new[] { "Role Saved Successfully." }, Answering(() => Click(frm, "btnSave_Click")));
+            frm.Close();
+        }
+
+        [Fact]
+        public void UserManagement_AddsUserWithEncryptedPasswordFromTheMenu()
+        {
+            LogInAsAdmin();
+            AddRole("Clerk");
+            using (frmMainMDI mdi = new frmMainMDI())
+            {
+                mdi.Show();
+                frmUserManagement frm = FromMenu(mdi, "User Management", () => new frmUserManagement());
+                ComboBox cboRole = Field<ComboBox>(frm, "cboRole");
+                Field<TextBox>(frm, "txtusername").Text = "clerk1";
+                // A harmless mistake first: no role chosen.
+                Assert.Equal(new[] { "Please Select Role." }, Answering(() => Click(frm, "btnSave_Click")));
+                Pick(cboRole, "Clerk");
+                Field<TextBox>(frm, "txtpassword").Text = "secret1";
+                Field<TextBox>(frm, "txtconfirmpass").Text = "secret1";
+                Assert.Equal(new[] { "User Saved Successfully." }, Answering(() => Click(frm, "btnSave_Click")));
+                Assert.Equal(Encrypted("secret1"), Scalar("SELECT Password1 FROM Users WHERE UserName='clerk1'"));
+                Assert.Equal(Scalar("SELECT Role_Id FROM Role_Master WHERE Role='Clerk'"), Scalar("SELECT Role_Id FROM Users WHERE UserName='clerk1'"));
+                Assert.Equal("False", Scalar("SELECT admin FROM Users WHERE UserName='clerk1'"));
+                frmMainMDI.boolForceToClose = true;
+                try { mdi.Close(); }
+                finally { frmMainMDI.boolForceToClose = false; }
+            }
+        }
+
+        [Fact]
+        public void UserManagement_RefusesShortPasswordDuplicateNameAndDeletingTheLastAdmin()
+        {
+            LogInAsAdmin();
+            frmUserManagement frm = new frmUserManagement();
+            frm.Show();
+            Pick(Field<ComboBox>(frm, "cboRole"), "Admin");
+            Field<TextBox>(frm, "txtusername").Text = "boss";
+            Field<TextBox>(frm, "txtpassword").Text = "abc";
+            Field<TextBox>(frm, "txtconfirmpass").Text = "abc";
+            Assert.Equal(new[] { "Password must be atleast 6 characters long." }, Answering(() => Click(frm, "btnSave_Click")));
+            Field<TextBox>(frm, "txtusername").Text = AdminName();
+            Assert.Equal(new[] { "This username is already exists." }, Answering(() => Click(frm, "btnSave_Click")));
+
+            // The only admin is picked in the grid and cannot be deleted.
+            DataGridView dgvUser = Field<DataGridView>(frm, "dgvUser");
+            frm.GetType().GetMethod("dgvUser_CellClick", Own).Invoke(frm, new object[] { dgvUser, new DataGridViewCellEventArgs(1, 0) });
+            Assert.Equal(AdminName(), Field<TextBox>(frm, "txtusername").Text);
+            Assert.Equal("admin", Field<TextBox>(frm, "txtpassword").Text);
+            Assert.Equal(new[] { "Can't delete last admin user." }, Answering(() => Click(frm, "btnDelete_Click")));
+            Assert.Equal("1", Scalar("SELECT COUNT(*) FROM Users WHERE admin=True"));
+            frm.Close();
+        }
+
+        [Fact]
+        public void RoleMaster_AddsRenamesAndDeletesRolesButKeepsAdmin()
+        {
+            LogInAsAdmin();
+            frmRole_Master frm = RoleMaster();
+            Assert.Equal(new[] { "Please enter the role." }, Answering(() => Click(frm, "btnSave_Click")));
+            Field<TextBox>(frm, "txtRole").Text = "Teacher";
+            Assert.Equal(new[] { "Role Saved Successfully." }, Answering(() => Click(frm, "btnSave_Click")));
+            Field<TextBox>(frm, "txtRole").Text = "teacher";
+            Assert.Equal(new[] { "This role is already exists." }, Answering(() => Click(frm, "btnSave_Click")));
+
+            DataGridView dgvRole = Field<DataGridView>(frm, "dgvRole");
+            int iTeacher = dgvRole.Rows.Cast<DataGridViewRow>().First(r => r.Cells["Role"].Value.ToString() == "Teacher").Index;
+            frm.GetType().GetMethod("dgvRole_CellClick", Own).Invoke(frm, new object[] { dgvRole, new DataGridViewCellEventArgs(1, iTeacher) });
+            Field<TextBox>(frm, "txtRole").Text = "Class Teacher";
+            Assert.Equal(new[] { "Role Updated Successfully." }, Answering(() => Click(frm, "btnSave_Click")));
+            string sId = Scalar("SELECT Role_Id FROM Role_Master WHERE Role='Class Teacher'");
+            Assert.NotEqual("", sId);
+
+            int iAdmin = dgvRole.Rows.Cast<DataGridViewRow>().First(r => r.Cells["Role"].Value.ToString() == "Admin").Index;
+            frm.GetType().GetMethod("dgvRole_CellClick", Own).Invoke(frm, new object[] { dgvRole, new DataGridViewCellEventArgs(1, iAdmin) });
+            Assert.Equal(new[] { "System-defined roles cannot be deleted." }, Answering(() => Click(frm, "btnDelete_Click")));
+
+            int iClassTeacher = dgvRole.Rows.Cast<DataGridViewRow>().First(r => r.Cells["Role"].Value.ToString() == "Class Teacher").Index;
+            frm.GetType().GetMethod("dgvRole_CellClick", Own).Invoke(frm, new object[] { dgvRole, new DataGridViewCellEventArgs(1, iClassTeacher) });
+            Run("INSERT INTO Role_Assign(Module_Id,Role_Id,IsModule,Status) VALUES(1," + sId + ",-1,0)");
+            Assert.Equal(new[] { "Are you sure you want to delete this role?", "Role And Associated Permissions Deleted Successfully." },
+                Answering(() => Click(frm, "btnDelete_Click")));
+            Assert.Equal("0", Scalar("SELECT COUNT(*) FROM Role_Master WHERE Role_Id=" + sId));
+            Assert.Equal("0", Scalar("SELECT COUNT(*) FROM Role_Assign WHERE Role_Id=" + sId));
+            frm.Close();
+        }
+
+        [Fact]
+        public void RoleAssign_SavesRightsAndListsModulesAddedLater()
+        {
+            LogInAsAdmin();
+            AddRole("Accountant");
+            string sRole = Scalar("SELECT Role_Id FROM Role_Master WHERE Role='Accountant'");
+            Run("INSERT INTO Module_Master(Module_Id,Module,Name,Status) VALUES(5,'Fees','Payment',0)");
+            Run("INSERT INTO Module_Master(Module_Id,Module,Name,Status) VALUES(23,'Administration','Setting',0)");
+
+            frmRole_Assign frm = new frmRole_Assign();
+            frm.Show();
+            ComboBox cboRoleAP = Field<ComboBox>(frm, "cboRoleAP");
+            Assert.Equal(new[] { "Please Select Role." }, Answering(() => Click(frm, "btnSaveAP_Click")));
+            Pick(cboRoleAP, "Accountant");
+            DataGridView dgv = Field<DataGridView>(frm, "dgvCheckList");
+            Assert.Equal(2, dgv.Rows.Count);
+            Assert.Equal(new[] { "Please Select At Least One Module. " }, Answering(() => Click(frm, "btnSaveAP_Click")));
+            // Ticking a module gives it all five rights; one is then taken back.
+            dgv.CurrentCell = dgv.Rows[0].Cells["module"];
+            dgv.Rows[0].Cells["module"].Value = true;
+            dgv.CurrentCell = dgv.Rows[0].Cells["edit"];
+            dgv.Rows[0].Cells["edit"].Value = false;
+            Assert.Equal(new[] { "Permission Saved Successfully." }, Answering(() => Click(frm, "btnSaveAP_Click")));
+            Assert.Equal("-1|-1|-1|0|-1", Scalar("SELECT IsModule&'|'&IsView&'|'&IsAdd&'|'&IsEdit&'|'&IsPrint FROM Role_Assign WHERE Module_Id=5 AND Role_Id=" + sRole));
+
+            // A module added after the first save is listed too and can be given to the role.
+            Run("INSERT INTO Module_Master(Module_Id,Module,Name,Status) VALUES(30,'Students','Promote',0)");
+            Pick(cboRoleAP, "Accountant");
+            Assert.Equal("Update", Field<Button>(frm, "btnSaveAP").Text);
+            Assert.Equal(3, dgv.Rows.Count);
+            DataGridViewRow rowNew = dgv.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["module_id"].Value) == 30);
+            rowNew.Cells["module"].Value = true;
+            rowNew.Cells["print"].Value = true;
+            Assert.Equal(new[] { "Are You Sure You Want To Update Permission?", "Permission Updated Successfully." },
+                Answering(() => Click(frm, "btnSaveAP_Click")));
+            Assert.Equal("3", Scalar("SELECT COUNT(*) FROM Role_Assign WHERE Role_Id=" + sRole));
+            Assert.Equal("True", Scalar("SELECT IsPrint FROM Role_Assign WHERE Module_Id=30 AND Role_Id=" + sRole));
+            frm.Close();
+        }
+
+        [Fact]
+        public void UserManagement_PermissionTabListsModulesOnMono()
+        {
+            LogInAsAdmin();
+            AddRole("Librarian");
+            Run("INSERT INTO Module_Master(Module_Id,Module,Name,Status) VALUES(19,'Campus','Issue Items',0)");
+            frmUserManagement frm = new frmUserManagement();
+            frm.Show();
+            ComboBox cboRoleAP = Field<ComboBox>(frm, "cboRoleAP");
+            Pick(cboRoleAP, "Librarian");
+            DataGridView dgv = Field<DataGridView>(frm, "dgvCheckList");
+            Assert.Equal(1, dgv.Rows.Count);
+            Assert.True(dgv.Columns["view"].ReadOnly);
+            Field<CheckBox>(frm, "chkModuleAll").Checked = true;
+            Assert.True(Convert.ToBoolean(dgv.Rows[0].Cells["ismodule"].Value));
+            Assert.Equal(new[] { "Permission Saved Successfully." }, Answering(() => Click(frm, "btnSaveAP_Click")));
+            Assert.Equal("True", Scalar("SELECT IsDelete FROM Role_Assign WHERE Module_Id=19"));
+            frm.Close();
+        }
+
+        [Fact]
+        public void Administrator_AcceptsOnlyAnAdminsPassword()
+        {
+            Administrator frm = new Administrator();
+            frm.Show();
+            Assert.Equal(new[] { "Please enter username." }, Answering(() => Click(frm, "btnOK_Click")));
+            Field<TextBox>(frm, "txtUserName").Text = AdminName();
+            Field<TextBox>(frm, "txtPassword").Text = "wrong";
+            Assert.Equal(new[] { "Invalid administrator username or password." }, Answering(() => Click(frm, "btnOK_Click")));
+            Assert.NotEqual(DialogResult.OK, frm.DialogResult);
+            Field<TextBox>(frm, "txtPassword").Text = "admin";
+            Assert.Empty(Answering(() => Click(frm, "btnOK_Click")));
+            Assert.Equal(DialogResult.OK, frm.DialogResult);
+        }
+
+        [Fact]
+        public void Setting_SMSStringsKeepOneDefaultAndRefuseADuplicateType()
+        {
+            cSetting oFirst = new cSetting { SMSServerType = "Gateway", SMSString = "http://127.0.0.1/send?to=[mobileno]", SMSUserId = "u", SMSPassword = "p", SMSSender = "SCHOOL", IsDefault = true };
+            Assert.Equal(new[] { "SMS String Saved Successfully." }, Answering(() => Assert.True(oFirst.SMSString_IUD(1))));
+            cSetting oSecond = new cSetting { SMSServerType = "Other's", SMSString = "x", SMSUserId = "u", SMSPassword = "p", SMSSender = "S", IsDefault = true };
+            Answering(() => oSecond.SMSString_IUD(1));
+            DataTable dt = oFirst.getSMSStrings(0);
+            Assert.Equal(2, dt.Rows.Count);
+            Assert.Equal("Other's", dt.Rows[1]["SMSServerType"]);
+            Assert.Equal("1", Scalar("SELECT COUNT(*) FROM SMSServerSetting WHERE IsDefault=True"));
+            Assert.Equal("Other's", Scalar("SELECT SMSServerType FROM SMSServerSetting WHERE IsDefault=True"));
+            Assert.True(new cSetting { SMSServerType = "gateway" }.IsAlreadyExist_SMSString());
+            oFirst.SMSServerId = Convert.ToInt32(dt.Rows[0]["SMSServerId"]);
+            Assert.False(oFirst.IsAlreadyExist_SMSString());
+            Assert.Single(oFirst.getSMSStrings(oFirst.SMSServerId).Rows);
+        }
+
+        [Fact]
+        public void CopyTable_CompactWritesACompactedCopyAndRefusesAnExistingTarget()
+        {
+            string sFolder = ControlClass.s_getDBPath;
+            string sSource = Path.Combine(sFolder, "SMDB_Temp.accdb");
+            string sTarget = Path.Combine(sFolder, "Temp.accdb");
+            File.Copy(Path.Combine(sFolder, "SMDB.accdb"), sSource);
+            Assert.True(cCopyTable.CompactAccessDB("Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + sSource, sSource, sTarget));
+            // The compacted copy takes the source's name, and keeps its rows.
+            Assert.False(File.Exists(sTarget));
+            using (Mono.Data.Sqlite.SqliteConnection conn = new Mono.Data.Sqlite.SqliteConnection("Data Source=" + sSource))
+            {
+                conn.Open();
+                Mono.Data.Sqlite.SqliteCommand cmd = new Mono.Data.Sqlite.SqliteCommand("SELECT UserName FROM Users", conn);
+                Assert.Equal(AdminName(), cmd.ExecuteScalar());
+            }
+            File.Copy(sSource, sTarget);
+            Assert.False(cCopyTable.CompactAccessDB("Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + sSource, sSource, sTarget));
+            Assert.True(File.Exists(sSource));
+        }
+
+        [Fact]
+        public void Backup_CopiesDatabaseAndImagesFromTheMenuAndRestoresThem()
+        {
+            LogInAsAdmin();
+            string sDB = ControlClass.s_getDBPath;
+            Directory.CreateDirectory(Path.Combine(sDB, "SMImages"));
+            File.WriteAllText(Path.Combine(sDB, "SMImages", "photo.jpg"), "picture");
+            string sTarget = Path.Combine(Path.GetTempPath(), "SMBackup_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(sTarget);
+            using (frmMainMDI mdi = new frmMainMDI())
+            {
+                mdi.Show();
+                Backup frm = FromMenu(mdi, "Backup", () => new Backup());
+                // A harmless mistake first: no folder chosen.
+                Assert.Equal(new[] { "Please select the destination folder." }, Answering(() => Click(frm, "btnGoBackup_Click")));
+                Field<FolderBrowserDialog>(frm, "folderBrowserDialog1").SelectedPath = sTarget;
+                Assert.Equal(new[] { "Backup completed successfully." }, Answering(() => Click(frm, "btnGoBackup_Click")));
+                string sFolder = Directory.GetDirectories(sTarget).Single();
+                Assert.StartsWith("SM_", Path.GetFileName(sFolder));
+                Assert.True(File.Exists(Path.Combine(sFolder, "SMDB.accdb")));
+                Assert.Equal("picture", File.ReadAllText(Path.Combine(sFolder, "SMImages", "photo.jpg")));
+                Assert.Equal(DateTime.Today.ToString("yyyy-MM-dd"), Scalar("SELECT Format(BckRemSetDate,'yyyy-mm-dd') FROM Configuration"));
+
+                // Restore: what changed since the backup goes, the images come back.
+                Run("INSERT INTO Users(UserID,UserName,Password1,admin,Role_Id) VALUES(9,'later','x',0,1)");
+                File.Delete(Path.Combine(sDB, "SMImages", "photo.jpg"));
+                frm.FilePath1 = sFolder;
+                Assert.Equal(new[] { "Are you sure to restore data?", "Restoring may cause the loss of current data. Do you still want to proceed?", "Data restored successfully." },
+                    AnsweringYes(() => Click(frm, "btnRestoreDone_Click")));
+                Assert.Equal("0", Scalar("SELECT COUNT(*) FROM Users WHERE UserName='later'"));
+                Assert.True(File.Exists(Path.Combine(sDB, "SMImages", "photo.jpg")));
+                frmMainMDI.boolForceToClose = true;
+                try { mdi.Close(); }
+                finally { frmMainMDI.boolForceToClose = false; }
+            }
+        }
+
+        [Fact]
+        public void Backup_RestoreAsksForAFolderAndCanBeCancelled()
+        {
+            LogInAsAdmin();
+            Backup frm = new Backup();
+            frm.Show();
+            Assert.Equal(new[] { "Please select the folder from which you want to restore data." }, Answering(() => Click(frm, "btnRestoreDone_Click")));
+            frm.FilePath1 = Path.GetTempPath();
+            Assert.Equal(new[] { "Are you sure to restore data?", "Restoring cancelled." }, Answering(() => Click(frm, "btnRestoreDone_Click")));
+            Assert.Equal(AdminName(), Scalar("SELECT UserName FROM Users WHERE admin=True"));
+            frm.Close();
+        }
+
+        [Fact]
+        public void Upgrade_CompactAndRepairKeepsTheDataAndChecksTheSourceAndBlankDatabase()
+        {
+            LogInAsAdmin();
+            Run("INSERT INTO Users(UserID,UserName,Password1,admin,Role_Id) VALUES(7,'kept','x',0,1)");
+            frmUpgrade frm = new frmUpgrade();
+            frm.Show();
+            Assert.Equal(new[] { "Database compact and repair successfully." }, Answering(() => Click(frm, "btnCompactAndRepair_Click")));
+            Assert.Equal("kept", Scalar("SELECT UserName FROM Users WHERE UserID=7"));
+            Assert.True(File.Exists(Path.Combine(ControlClass.s_getDBPath, "SMDB_BKUP.accdb")));
+            Assert.False(File.Exists(Path.Combine(ControlClass.s_getDBPath, "SMDB_Temp.accdb")));
+
+            TextBox txtSource = Field<TextBox>(frm, "txtSourcePath");
+            Assert.Equal(new[] { "Source Database Path Required...!\nClick on Browse to select database." }, Answering(() => Click(frm, "btnUpgrade_Click")));
+            txtSource.Text = Path.Combine(ControlClass.s_getDBPath, "Other.accdb");
+            Assert.Equal(new[] { "You select wrong database, Please select correct database." }, Answering(() => Click(frm, "btnUpgrade_Click")));
+            // Without the blank template nothing is copied.
+            txtSource.Text = Path.Combine(ControlClass.s_getDBPath, "SMDB_BKUP.accdb").Replace("SMDB_BKUP", "SMDB");
+            Assert.Equal(new[] { "Destination Database Not Found.\nPlease contact School Magica support." }, Answering(() => Click(frm, "btnUpgrade_Click")));
+            frm.Close();
+        }
+
+        [Fact]
+        public void CopyTable_CopiesTheRowsOfAnOlderDatabase()
+        {
+            string sOld = TestDb.Create();
+            using (Mono.Data.Sqlite.SqliteConnection conn = TestDb.Open(sOld))
+                new Mono.Data.Sqlite.SqliteCommand("INSERT INTO Role_Master(Role_Id,Role,Predefined,Status) VALUES(2,'Old Role',0,0)", conn).ExecuteNonQuery();
+            using (System.Data.OleDb.OleDbConnection source = new System.Data.OleDb.OleDbConnection("Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + Path.Combine(sOld, "SMDB.accdb")))
+            using (System.Data.OleDb.OleDbConnection destination = new System.Data.OleDb.OleDbConnection("Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + Path.Combine(ControlClass.s_getDBPath, "SMDB.accdb")))
+            {
+                Assert.Equal(1, cCopyTable.CopyTable(source, destination, "SELECT * FROM Role_Master WHERE Role_Id=2", "Role_Master"));
+            }
+            Assert.Equal("Old Role", Scalar("SELECT Role FROM Role_Master WHERE Role_Id=2"));
+        }
+
+
+        [Fact]
+        public void InstituteProfile_SavesNameAddressPhoneAndLogoThatTheLoginShows()
+        {
+            LogInAsAdmin();
+            frmInstituteProfile frm = new frmInstituteProfile();
+            frm.Show();
+            Field<TextBox>(frm, "txtInstituteName").Text = "  ";
+            Assert.Equal(new[] { "Please enter institute name." }, Answering(() => Click(frm, "btnSave_Click")));
+            Field<TextBox>(frm, "txtInstituteName").Text = "St. Mary's School";
+            Field<TextBox>(frm, "txtAddress").Text = "1 Hill Road";
+            Field<TextBox>(frm, "txtPhone").Text = "0123 456789";
+            Field<PictureBox>(frm, "picLogo").Image = new System.Drawing.Bitmap(8, 6);
+            Assert.Equal(new[] { "Institute profile saved successfully." }, Answering(() => Click(frm, "btnSave_Click")));
+            Assert.Equal("1 Hill Road|0123 456789", Scalar("SELECT address&'|'&Phone FROM Configuration"));
+            frm.Close();
+
+            // What the login screen reads.
+            frmInstituteProfile profile = new frmInstituteProfile();
+            Assert.Equal("St. Mary's School", profile.getInstituteName());
+            using (System.Drawing.Image logo = System.Drawing.Image.FromStream(new MemoryStream(profile.funRetriveLogo())))
+                Assert.Equal(new System.Drawing.Size(8, 6), logo.Size);
+        }
+    }
+}

@@ -1,0 +1,346 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using SM.Class;
+using SM.Forms;
+using Xunit;
+using static SM.Tests.TestSession;
+
+namespace SM.Tests
+{
+    /// <summary>
+    /// Staff: attendance (by hand and from the fingerprint device stand-in), salary set-up, salary
+    /// payments and the staff register, behind the licence.
+    /// </summary>
+    public class StaffTests : IDisposable
+    {
+        static readonly DateTime Day = new DateTime(2024, 3, 4); // a Monday
+        string sPunchFile;
+
+        public StaffTests()
+        {
+            BehindLicence();
+            LogInAsAdmin();
+            Exec("INSERT INTO TrainerDetails(TrainerID,F_Name,M_Name,L_Name,DOJ,Status,AttendanceId,Teaching,Contact) VALUES(1,'Asha','','Rao','2020-01-01 00:00:00',1,101,-1,'9000000001')");
+            Exec("INSERT INTO TrainerDetails(TrainerID,F_Name,M_Name,L_Name,DOJ,Status,AttendanceId,Teaching,Contact) VALUES(2,'Ravi','','Kumar','2020-01-01 00:00:00',1,102,0,'9000000002')");
+            // The device library stand-in sits next to SM.exe; the runner may load SM.exe from a shadow copy.
+            string sLib = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "libSB100PC.so");
+            string sShadow = Path.Combine(Path.GetDirectoryName(typeof(cEsslMachine).Assembly.Location), "libSB100PC.so");
+            if (File.Exists(sLib) && !File.Exists(sShadow)) File.Copy(sLib, sShadow);
+            sPunchFile = Path.Combine(ControlClass.s_getDBPath, "punches.txt");
+            Environment.SetEnvironmentVariable("SM_FINGERPRINT_PUNCHES", sPunchFile);
+        }
+
+        public void Dispose()
+        {
+            Environment.SetEnvironmentVariable("SM_FINGERPRINT_PUNCHES", null);
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                if (!(f is frmLogin)) f.Dispose();
+        }
+
+        static void Exec(string sql)
+        {
+            using (var conn = TestDb.Open(ControlClass.s_getDBPath))
+            using (var cmd = conn.CreateCommand())
+            {
+                cmd.CommandText = sql;
+                cmd.ExecuteNonQuery();
+            }
+        }
+
+        static string Q(string sql)
+        {
+            using (var conn = TestDb.Open(ControlClass.s_getDBPath))
+            using (var cmd = conn.CreateCommand())
+            {
+                cmd.CommandText = sql;
+                return Convert.ToString(cmd.ExecuteScalar());
+            }
+        }
+
+        /// <summary>
+        /// Runs the action; each message box it shows is answered with the next of the answers
+        /// ("Yes", "No", "OK"), or closed when none is left. Returns the texts shown.
+        /// </summary>
+        static List<string> Replying(Action action, params string[] answers)
+        {
+            List<string> texts = new List<string>();
+            Queue<string> queue = new Queue<string>(answers);
+            Timer tmr = new Timer();
+            tmr.Interval = 100;
+            tmr.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    var fi = f.GetType().GetField("msgbox_text", Own);
+                    if (fi == null || !f.Visible) continue;
+                    texts.Add((string)fi.GetValue(f));
+                    Button btn = null;
+                    if (queue.Count > 0)
+                    {
+                        string sAnswer = queue.Dequeue();
+                        btn = AllControls(f).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == sAnswer);
+                    }
+                    if (btn != null) btn.PerformClick(); else f.Close();
+                }
+            };
+            tmr.Start();
+            try { action(); }
+            finally { tmr.Dispose(); }
+            return texts;
+        }
+
+        static IEnumerable<Control> AllControls(Control c)
+        {
+            foreach (Control child in c.Controls)
+            {
+                yield return child;
+                foreach (Control grand in AllControls(child)) yield return grand;
+            }
+        }
+
+        #region Attendance
+
+        static frmTrainerAttendance AttendanceScreen()
+        {
+            frmTrainerAttendance frm = new frmTrainerAttendance();
+            frm.Show();
+            Field<DateTimePicker>(frm, "dtTrainerAttendance").Value = Day;
+            return frm;
+        }
+
+        static DataGridViewRow StaffRow(frmTrainerAttendance frm, string sFirstName)
+        {
+            return Field<DataGridView>(frm, "gdvTrainerAttendance").Rows.Cast<DataGridViewRow>()
+                .Single(r => Convert.ToString(r.Cells["firstName"].Value) == sFirstName);
+        }
+
+        static string DayRows()
+        {
+            return Q("SELECT GROUP_CONCAT(r, ' ') FROM (SELECT t.trainerID || ':' || t.Present || ':' || printf('%g', t.Duration) AS r FROM TrainerAttendanceTransaction t " +
+                     "INNER JOIN TrainerAttendanceMaster m ON m.tAttendanceID = t.tAttendanceID WHERE m.AttendanceDate = '2024-03-04 00:00:00' ORDER BY t.trainerID)");
+        }
+
+        [Fact]
+        public void Attendance_MarkADayAndSaveIt()
+        {
+            frmTrainerAttendance frm = AttendanceScreen();
+            Assert.Equal("Attendance Not Taken", Field<Label>(frm, "lblAttendanceFlag").Text);
+            StaffRow(frm, "Asha").Cells["tduration"].Value = "7.5";
+            StaffRow(frm, "Ravi").Cells["tPresent"].Value = false;
+
+            List<string> msgs = Replying(() => Click(frm, "btnAttSave_Click_1"), "Yes");
+            Assert.Equal(new[] { "Do You Want To save the attendance? ", "Staff attendance saved successfully." }, msgs);
+            Assert.Equal("1:-1:7.5 2:0:0", DayRows());
+            Assert.Equal("1", Q("SELECT COUNT(*) FROM TrainerAttendanceMaster"));
+
+            // Opened again on that day, the saved marks come back.
+            frm = AttendanceScreen();
+            Assert.Equal("Attendance Taken", Field<Label>(frm, "lblAttendanceFlag").Text);
+            Assert.True((bool)StaffRow(frm, "Asha").Cells["tPresent"].Value);
+            Assert.False((bool)StaffRow(frm, "Ravi").Cells["tPresent"].Value);
+        }
+
+        [Fact]
+        public void Attendance_RowsAreWrittenOnlyAfterTheUserConfirms_AndAnUpdateReplacesThem()
+        {
+            frmTrainerAttendance frm = AttendanceScreen();
+            // An emptied hours cell counts as 0 hours; nothing is written while the user says No.
+            StaffRow(frm, "Ravi").Cells["tduration"].Value = "";
+            Assert.Equal(new[] { "Do You Want To save the attendance? " }, Replying(() => Click(frm, "btnAttSave_Click_1"), "No"));
+            Assert.Equal("0", Q("SELECT COUNT(*) FROM TrainerAttendanceTransaction"));
+            Assert.Equal("0", Q("SELECT COUNT(*) FROM TrainerAttendanceMaster"));
+
+            Replying(() => Click(frm, "btnAttSave_Click_1"), "Yes");
+            Assert.Equal("1:-1:0 2:-1:0", DayRows());
+
+            frm = AttendanceScreen();
+            StaffRow(frm, "Asha").Cells["tPresent"].Value = false;
+            Replying(() => Click(frm, "btnAttSave_Click_1"), "Yes");
+            Assert.Equal("1:0:0 2:-1:0", DayRows());
+            Assert.Equal("1", Q("SELECT COUNT(*) FROM TrainerAttendanceMaster"));
+            Assert.Equal("2", Q("SELECT COUNT(*) FROM TrainerAttendanceTransaction"));
+        }
+
+        [Fact]
+        public void Attendance_HoursAreCheckedBeforeAnythingIsAsked()
+        {
+            frmTrainerAttendance frm = AttendanceScreen();
+            StaffRow(frm, "Asha").Cells["tduration"].Value = "25";
+            Assert.Equal(new[] { "Duration (Hours) Value cannot be greater than 24 hrs." }, Replying(() => Click(frm, "btnAttSave_Click_1")));
+            StaffRow(frm, "Asha").Cells["tduration"].Value = "6";
+            StaffRow(frm, "Asha").Cells["tPresent"].Value = false;
+            Assert.Equal(new[] { "Duration(Hours) value not allowed if trainer is absent." }, Replying(() => Click(frm, "btnAttSave_Click_1")));
+            Assert.Equal("0", Q("SELECT COUNT(*) FROM TrainerAttendanceTransaction"));
+        }
+
+        [Fact]
+        public void Attendance_OnAHolidayTheUserIsAskedFirst()
+        {
+            Exec("INSERT INTO Holidays(Fromdate,Todate,Remark,SessionId) VALUES('2024-03-01 00:00:00','2024-03-05 00:00:00','Spring break',1)");
+            frmTrainerAttendance frm = AttendanceScreen();
+            Assert.Equal("Selected date is a holiday(Spring break).", Field<Label>(frm, "lblHolidaychk").Text);
+            Assert.Equal(new[] { "Selected date is a holiday(Spring break).\nDo you want to continue?" }, Replying(() => Click(frm, "btnAttSave_Click_1"), "No"));
+            Assert.Equal("0", Q("SELECT COUNT(*) FROM TrainerAttendanceMaster"));
+        }
+
+        #endregion
+
+        #region Fingerprint device
+
+        static void Machine(string sIp, string sPassword = "0")
+        {
+            Exec("INSERT INTO FingerPrintMachine(ConnectType,MachineIP,MachineName,MachinePort,Passwd) VALUES(2,'" + sIp + "','Gate','4370','" + sPassword + "')");
+        }
+
+        static void TickMachine(frmTrainerAttendance frm)
+        {
+            DataGridView gdv = Field<DataGridView>(frm, "gdvFngrPrntSttng");
+            gdv.Rows[0].Cells[0].Value = true;
+        }
+
+        // A machine without a password is read through zkemkeeper, one with a password through SB100PC.
+        [Theory]
+        [InlineData("0")]
+        [InlineData("1234")]
+        public void Device_DownloadsTheDaysPunchesIntoAttendance(string sPassword)
+        {
+            Machine("127.0.0.1", sPassword);
+            File.WriteAllLines(sPunchFile, new[] {
+                "# enroll number, time",
+                "101,2024-03-04 09:00:00",
+                "101,2024-03-04 09:03:00",
+                "101,2024-03-04 17:30:00",
+                "999,2024-03-04 10:00:00",
+                "102,2024-03-05 09:00:00" });
+            frmTrainerAttendance frm = AttendanceScreen();
+            TickMachine(frm);
+            Assert.Empty(Replying(() => Click(frm, "btnFromDevice_Click")));
+            Assert.Equal("Attendance Taken", Field<Label>(frm, "lblAttendanceFlag").Text);
+            Assert.True((bool)StaffRow(frm, "Asha").Cells["tPresent"].Value);
+            Assert.False((bool)StaffRow(frm, "Ravi").Cells["tPresent"].Value);
+
+            Replying(() => Click(frm, "btnAttSave_Click_1"), "Yes");
+            Assert.Equal("1:-1:0 2:0:0", DayRows());
+            // The punch 3 minutes after the first is dropped; the others make an in/out pair.
+            Assert.Equal("1|101|2024-03-04 09:00:00|2024-03-04 17:30:00",
+                Q("SELECT TrainerId || '|' || staffid || '|' || InTime || '|' || OutTime FROM TrainerAttendanceTime"));
+        }
+
+        [Fact]
+        public void Device_NothingFoundOrNoMachineAtThatAddress()
+        {
+            frmTrainerAttendance frm;
+            Machine("10.255.255.1");
+            File.WriteAllLines(sPunchFile, new[] { "101,2024-03-04 09:00:00" });
+            frm = AttendanceScreen();
+            Assert.Equal(new[] { "Please select Finger print machine for taking attendance." }, Replying(() => Click(frm, "btnFromDevice_Click")));
+            TickMachine(frm);
+            Assert.Equal(new[] { "No attendance found in device for given criteria." }, Replying(() => Click(frm, "btnFromDevice_Click")));
+
+            Exec("UPDATE FingerPrintMachine SET MachineIP='127.0.0.1'");
+            File.WriteAllLines(sPunchFile, new[] { "101,2024-03-05 09:00:00" });
+            frm = AttendanceScreen();
+            TickMachine(frm);
+            Assert.Equal(new[] { "No attendance found in device for given criteria." }, Replying(() => Click(frm, "btnFromDevice_Click")));
+        }
+
+        #endregion
+
+        #region Section attendance (cAttendance)
+
+        static ListView Students(params int[] ids)
+        {
+            ListView lv = new ListView();
+            foreach (int id in ids) lv.Items.Add(new ListViewItem { Name = id.ToString(), Text = "S" + id });
+            return lv;
+        }
+
+        static System.Collections.Hashtable Times()
+        {
+            // in and out times of each student (the stand-in refuses the year-1 "no time" literal)
+            System.Collections.Hashtable hs = new System.Collections.Hashtable();
+            foreach (int id in new[] { 11, 12, 13 }) hs[id.ToString()] = "2024-03-04 09:00:00#2024-03-04 13:00:00";
+            return hs;
+        }
+
+        [Fact]
+        public void SectionAttendance_SavedUpdatedAndDeleted()
+        {
+            cAttendance oAtt = new cAttendance { SectionId = 5, AttendDate = Day };
+            Assert.Equal(new[] { "Attendance Details Saved Successfully." },
+                Replying(() => Assert.True(oAtt.Attendance_Details_IUD(1, Students(11, 12), Students(13), Times()))));
+            int iAttendId = oAtt.AttendId;
+            Assert.Equal("5|2024-03-04 00:00:00", Q("SELECT SectionId || '|' || AttendDate FROM Attendance WHERE AttendId=" + iAttendId));
+            Assert.Equal("2024-03-04 09:00:00|2024-03-04 13:00:00", Q("SELECT InTime || '|' || OutTime FROM StudentAttendance WHERE StudId=13"));
+            Assert.Equal("11:-1 12:-1 13:0", Q("SELECT GROUP_CONCAT(r, ' ') FROM (SELECT StudId || ':' || IsPresent AS r FROM StudentAttendance WHERE AttendId=" + iAttendId + " ORDER BY StudId)"));
+
+            // 12 turns absent and 13 leaves the section: 13 is kept, marked Status=1.
+            Replying(() => Assert.True(oAtt.Attendance_Details_IUD(2, Students(11), Students(12), Times())));
+            Assert.Equal("11:-1:0 12:0:0 13:0:1", Q("SELECT GROUP_CONCAT(r, ' ') FROM (SELECT StudId || ':' || IsPresent || ':' || IFNULL(Status,0) AS r FROM StudentAttendance WHERE AttendId=" + iAttendId + " ORDER BY StudId)"));
+
+            Assert.Equal(new[] { "Attendance Details Deleted Successfully." },
+                Replying(() => Assert.True(oAtt.Attendance_Details_IUD(3, Students(), Students(), new System.Collections.Hashtable()))));
+            Assert.Equal("0", Q("SELECT COUNT(*) FROM StudentAttendance"));
+            Assert.Equal("Attendance", Q("SELECT DeleteType FROM DeleteDetails WHERE DeleteId=" + iAttendId));
+        }
+
+        #endregion
+
+        #region Salary set-up
+
+        static frmTrainerSalarySet SalarySetScreen(string sStaff)
+        {
+            frmTrainerSalarySet frm = new frmTrainerSalarySet();
+            frm.Show();
+            ComboBox cbo = Field<ComboBox>(frm, "ddlTrainerNameSal");
+            cbo.SelectedIndex = cbo.FindStringExact(sStaff);
+            return frm;
+        }
+
+        static void SalaryHeads(Form frm, string sBasic, string sHRA)
+        {
+            Field<TextBox>(frm, "txtBasicSal").Text = sBasic;
+            Field<TextBox>(frm, "txtHRA").Text = sHRA;
+        }
+
+        [Fact]
+        public void SalarySet_HeadsAreSavedThenUpdated()
+        {
+            frmTrainerSalarySet frm = SalarySetScreen("Asha  Rao");
+            SalaryHeads(frm, "20000", "8000");
+            Assert.Equal(new[] { "Staff salary setup saved successfully." }, Replying(() => Click(frm, "btnInstSalSave_Click_1")));
+            Assert.Equal("20000|8000|0|28000|0|-1", Q("SELECT printf('%g|%g|%g|%g|%d|%d', basicsalary, HRA, CCA, TotalPayment, IsGrossSalary, IsPFApplicable) FROM TrainerFixedSalary WHERE trainerid=1"));
+            Assert.Equal("Fixed", Q("SELECT SalaryType FROM TrainerDetails WHERE TrainerID=1"));
+
+            frm = SalarySetScreen("Asha  Rao");
+            Assert.Equal("20000", Field<TextBox>(frm, "txtBasicSal").Text);
+            Field<RadioButton>(frm, "rdbGrossSalary").Checked = true;
+            SalaryHeads(frm, "21000", "8000");
+            Assert.Equal(new[] { "Staff Salary Setup Updated Successfully" }, Replying(() => Click(frm, "btnInstSalSave_Click_1")));
+            Assert.Equal("21000|29000|-1|1", Q("SELECT printf('%g|%g|%d|%d', basicsalary, TotalPayment, IsGrossSalary, COUNT(*)) FROM TrainerFixedSalary"));
+        }
+
+        [Fact]
+        public void SalarySet_MissingFieldsAndNoRightLeaveTheStaffUntouched()
+        {
+            frmTrainerSalarySet frm = SalarySetScreen("Select");
+            Assert.Equal(new[] { "Please select trainer name." }, Replying(() => Click(frm, "btnInstSalSave_Click_1")));
+            frm = SalarySetScreen("Ravi  Kumar");
+            Assert.Equal(new[] { "Please enter basic salary." }, Replying(() => Click(frm, "btnInstSalSave_Click_1")));
+            SalaryHeads(frm, "0", "");
+            Assert.Equal(new[] { "'0' is not allowed in basic salary." }, Replying(() => Click(frm, "btnInstSalSave_Click_1")));
+
+            SalaryHeads(frm, "15000", "");
+            getSettings.bIsAdd_UP = false;
+            try { Assert.Single(Replying(() => Click(frm, "btnInstSalSave_Click_1"))); }
+            finally { getSettings.bIsAdd_UP = true; }
+            Assert.Equal("", Q("SELECT SalaryType FROM TrainerDetails WHERE TrainerID=2"));
+            Assert.Equal("0", Q("SELECT COUNT(*) FROM TrainerFixedSalary"));
+        }
+
+        #endregion
+    }
+}
