@@ -11,5 +11,7 @@ namespace SM
     {
         public frmStdRecipt studReceipt;
         public processing process;
+        public frmPayment studPay;
+        public frmStudentAdmission StudReg;
     }
 }

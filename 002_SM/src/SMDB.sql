@@ -20,7 +20,7 @@ CREATE TABLE [Attendance] (
     AttendId INTEGER,
     AttendDate DATETIME,
     ByApplication INTEGER,
-    DataSync BIT,
+    DataSync BIT DEFAULT 0,
     DOLU DATETIME,
     SectionId INTEGER,
     SessionId INTEGER
@@ -52,10 +52,10 @@ CREATE TABLE [BankDetail] (
     AccountType INTEGER,
     Address TEXT COLLATE NOCASE,
     BankName TEXT COLLATE NOCASE,
-    DataSync BIT,
+    DataSync BIT DEFAULT 0,
     DOLU DATETIME,
     IFSCCode TEXT COLLATE NOCASE,
-    IsBeneficiary BIT,
+    IsBeneficiary BIT DEFAULT 0,
     Remark TEXT COLLATE NOCASE,
     StartBalance DOUBLE
 );
@@ -215,7 +215,7 @@ CREATE TABLE [Class] (
 CREATE TABLE [Class_Details] (
     Class_D_Id INTEGER,
     ClassId INTEGER,
-    DataSync BIT,
+    DataSync BIT DEFAULT 0,
     DOLU DATETIME,
     MaxSubjects INTEGER,
     SessionId INTEGER
@@ -225,7 +225,7 @@ CREATE TABLE [Class_Section] (
     SectionID INTEGER,
     BatchName TEXT COLLATE NOCASE,
     ClassId INTEGER,
-    DataSync BIT,
+    DataSync BIT DEFAULT 0,
     DOLU DATETIME,
     InstructorId INTEGER,
     nBatchID INTEGER,
@@ -242,7 +242,7 @@ CREATE TABLE [Class_Section] (
 CREATE TABLE [ClassFees] (
     ClassFeeID INTEGER,
     ClassID INTEGER,
-    DataSync BIT,
+    DataSync BIT DEFAULT 0,
     DOLU DATETIME,
     Duration TEXT COLLATE NOCASE,
     DurationType TEXT COLLATE NOCASE,
@@ -323,24 +323,24 @@ CREATE TABLE [Configuration] (
     FractionalUnit TEXT COLLATE NOCASE,
     SchoolSubName TEXT COLLATE NOCASE,
     CashInHand DOUBLE,
-    deleteStudent BIT,
-    deleteCourse BIT,
+    deleteStudent BIT DEFAULT 0,
+    deleteCourse BIT DEFAULT 0,
     WorkingDays_I INTEGER,
     WorkingDays_II INTEGER,
     WorkingDays_III INTEGER,
     CalendarWorkingDays INTEGER,
-    SetBackUpReminder BIT,
+    SetBackUpReminder BIT DEFAULT 0,
     BackUpReminder INTEGER,
     BckRemSetDate DATETIME,
-    StudentBirthdayReminder BIT,
-    StaffBirthdayReminder BIT,
-    PreAdmissionFollowupReminder BIT,
-    DuePaymentReminder BIT,
-    IsDuplicateReceiptNo BIT,
-    IsUpper BIT,
-    IsGenerateBarcode BIT,
-    IsMandatoryFields BIT,
-    IsRoundOff BIT,
+    StudentBirthdayReminder BIT DEFAULT 0,
+    StaffBirthdayReminder BIT DEFAULT 0,
+    PreAdmissionFollowupReminder BIT DEFAULT 0,
+    DuePaymentReminder BIT DEFAULT 0,
+    IsDuplicateReceiptNo BIT DEFAULT 0,
+    IsUpper BIT DEFAULT 0,
+    IsGenerateBarcode BIT DEFAULT 0,
+    IsMandatoryFields BIT DEFAULT 0,
+    IsRoundOff BIT DEFAULT 0,
     Default_Curriculum INTEGER,
     Default_Medium INTEGER,
     Default_FeeCategory INTEGER,
@@ -355,11 +355,11 @@ CREATE TABLE [Configuration] (
     EmailPortNo INTEGER,
     EmailUserID TEXT COLLATE NOCASE,
     EmailPassword TEXT COLLATE NOCASE,
-    SSL BIT,
-    SetMonthDueReminder BIT,
+    SSL BIT DEFAULT 0,
+    SetMonthDueReminder BIT DEFAULT 0,
     MonthDueReminder INTEGER,
     LastMDRDate DATETIME,
-    SetOtherDueReminder BIT,
+    SetOtherDueReminder BIT DEFAULT 0,
     OtherDueReminder INTEGER,
     LastOFDRDate DATETIME,
     AutoBackupPath TEXT COLLATE NOCASE,
@@ -367,7 +367,7 @@ CREATE TABLE [Configuration] (
     CBSELogoN TEXT COLLATE NOCASE,
     icardfrontimg BLOB,
     ICardimg BLOB,
-    IsImagesFolder BIT,
+    IsImagesFolder BIT DEFAULT 0,
     LIC TEXT COLLATE NOCASE,
     psignimg BLOB,
     WatermarkImg BLOB,
@@ -401,7 +401,7 @@ CREATE TABLE [CurriculumFollowed] (
 );
 
 CREATE TABLE [DeleteDetails] (
-    DataSync BIT,
+    DataSync BIT DEFAULT 0,
     DeleteId INTEGER,
     DeleteType TEXT COLLATE NOCASE,
     DOLU DATETIME,
@@ -454,7 +454,7 @@ CREATE TABLE [EventStudent] (
 
 CREATE TABLE [ExamTimeTable_M] (
     ETT_Id INTEGER,
-    DataSync BIT,
+    DataSync BIT DEFAULT 0,
     DOLU DATETIME,
     ExamDate DATETIME,
     ExamId INTEGER,
@@ -473,7 +473,7 @@ CREATE TABLE [ExamTimeTable_T] (
 
 CREATE TABLE [ExamType] (
     ExamId INTEGER,
-    DataSync BIT,
+    DataSync BIT DEFAULT 0,
     DisplayName TEXT COLLATE NOCASE,
     DOLU DATETIME,
     ExamType TEXT COLLATE NOCASE,
@@ -525,15 +525,15 @@ CREATE TABLE [FollowupDetails] (
     CallDate DATETIME,
     CalledBy INTEGER,
     Remarks TEXT COLLATE NOCASE,
-    Remind BIT,
+    Remind BIT DEFAULT 0,
     Status INTEGER,
     StudID INTEGER,
-    Interested BIT
+    Interested BIT DEFAULT 0
 );
 
 CREATE TABLE [FollowupStatus] (
     ID INTEGER PRIMARY KEY AUTOINCREMENT,
-    Productive BIT,
+    Productive BIT DEFAULT 0,
     Status TEXT COLLATE NOCASE
 );
 
@@ -554,29 +554,29 @@ CREATE TABLE [HealthInformation] (
     Height TEXT COLLATE NOCASE,
     Weight TEXT COLLATE NOCASE,
     SightPower TEXT COLLATE NOCASE,
-    Handicap BIT,
-    O1_VisualBlindness BIT,
-    O1_VisualLowVision BIT,
-    O1_Hearing BIT,
-    O1_Speech BIT,
-    O1_Locomotor BIT,
-    O1_MentalRetardation BIT,
-    O1_CerebralPalsy BIT,
-    O1_LearningDisabilities BIT,
-    O1_Autism BIT,
-    O1_MultipleDisabilities BIT,
-    O1_Orthopedic BIT,
-    O1_Others BIT,
-    O2_BrailleBooks BIT,
-    O2_BrailleKit BIT,
-    O2_LowVisionKit BIT,
-    O2_HearingAid BIT,
-    O2_Braces BIT,
-    O2_Crutches BIT,
-    O2_WheelChair BIT,
-    O2_TriCycle BIT,
-    O2_Caliper BIT,
-    O2_Others BIT,
+    Handicap BIT DEFAULT 0,
+    O1_VisualBlindness BIT DEFAULT 0,
+    O1_VisualLowVision BIT DEFAULT 0,
+    O1_Hearing BIT DEFAULT 0,
+    O1_Speech BIT DEFAULT 0,
+    O1_Locomotor BIT DEFAULT 0,
+    O1_MentalRetardation BIT DEFAULT 0,
+    O1_CerebralPalsy BIT DEFAULT 0,
+    O1_LearningDisabilities BIT DEFAULT 0,
+    O1_Autism BIT DEFAULT 0,
+    O1_MultipleDisabilities BIT DEFAULT 0,
+    O1_Orthopedic BIT DEFAULT 0,
+    O1_Others BIT DEFAULT 0,
+    O2_BrailleBooks BIT DEFAULT 0,
+    O2_BrailleKit BIT DEFAULT 0,
+    O2_LowVisionKit BIT DEFAULT 0,
+    O2_HearingAid BIT DEFAULT 0,
+    O2_Braces BIT DEFAULT 0,
+    O2_Crutches BIT DEFAULT 0,
+    O2_WheelChair BIT DEFAULT 0,
+    O2_TriCycle BIT DEFAULT 0,
+    O2_Caliper BIT DEFAULT 0,
+    O2_Others BIT DEFAULT 0,
     Allergy TEXT COLLATE NOCASE,
     Heart TEXT COLLATE NOCASE,
     Ear TEXT COLLATE NOCASE,
@@ -621,17 +621,17 @@ CREATE TABLE [Hostel_Details] (
     DistanceFromBus TEXT COLLATE NOCASE,
     DistanceFromRailway TEXT COLLATE NOCASE,
     Photo BLOB,
-    Mess BIT,
-    AC BIT,
-    TV BIT,
-    AttachedBathrooms BIT,
-    CleaningServices BIT,
-    Gym BIT,
-    Library BIT,
-    AirCooler BIT,
-    Internet BIT,
-    Cooking BIT,
-    Bus BIT
+    Mess BIT DEFAULT 0,
+    AC BIT DEFAULT 0,
+    TV BIT DEFAULT 0,
+    AttachedBathrooms BIT DEFAULT 0,
+    CleaningServices BIT DEFAULT 0,
+    Gym BIT DEFAULT 0,
+    Library BIT DEFAULT 0,
+    AirCooler BIT DEFAULT 0,
+    Internet BIT DEFAULT 0,
+    Cooking BIT DEFAULT 0,
+    Bus BIT DEFAULT 0
 );
 
 CREATE TABLE [Hostel_Register] (
@@ -657,12 +657,12 @@ CREATE TABLE [Hostel_RoomDetails] (
     HostelId INTEGER,
     RoomNo TEXT COLLATE NOCASE,
     Description TEXT COLLATE NOCASE,
-    AC BIT,
-    TV BIT,
-    AttachedBathrooms BIT,
-    AirCooler BIT,
-    Internet BIT,
-    Cooking BIT
+    AC BIT DEFAULT 0,
+    TV BIT DEFAULT 0,
+    AttachedBathrooms BIT DEFAULT 0,
+    AirCooler BIT DEFAULT 0,
+    Internet BIT DEFAULT 0,
+    Cooking BIT DEFAULT 0
 );
 
 CREATE TABLE [House] (
@@ -681,7 +681,7 @@ CREATE TABLE [Incomes] (
     ChequeNo TEXT COLLATE NOCASE,
     DOLU DATETIME,
     IncomeTypeId INTEGER,
-    IsDepositToBank BIT,
+    IsDepositToBank BIT DEFAULT 0,
     PayDate DATETIME,
     Paymode TEXT COLLATE NOCASE,
     ProvReceipt TEXT COLLATE NOCASE,
@@ -739,8 +739,8 @@ CREATE TABLE [InstallmentDetails] (
 CREATE TABLE [InstituteMapping] (
     InstituteMappingId INTEGER PRIMARY KEY AUTOINCREMENT,
     AutoDataSyncMinutes INTEGER,
-    IsSendCredentialSMS BIT,
-    IsSendOnlineMessages BIT,
+    IsSendCredentialSMS BIT DEFAULT 0,
+    IsSendOnlineMessages BIT DEFAULT 0,
     ReferenceNo TEXT COLLATE NOCASE,
     URL TEXT COLLATE NOCASE,
     Password TEXT COLLATE NOCASE,
@@ -756,7 +756,7 @@ CREATE TABLE [TallyIntegration] (
     VoucherDate DATETIME,
     LedgerName TEXT COLLATE NOCASE,
     Narration TEXT COLLATE NOCASE,
-    IsSynced BIT,
+    IsSynced BIT DEFAULT 0,
     DOLU DATETIME
 );
 
@@ -878,7 +878,7 @@ CREATE TABLE [OptionalFees] (
     FeeCategory TEXT COLLATE NOCASE,
     FeeFrequency TEXT COLLATE NOCASE,
     IsClassId INTEGER,
-    IsRequired BIT,
+    IsRequired BIT DEFAULT 0,
     ExcludedMonthsIds TEXT COLLATE NOCASE
 );
 
@@ -924,7 +924,7 @@ CREATE TABLE [P_StudentTest_S] (
 );
 
 CREATE TABLE [ParentDetails] (
-    DataSync BIT,
+    DataSync BIT DEFAULT 0,
     F_FName TEXT COLLATE NOCASE,
     F_LName TEXT COLLATE NOCASE,
     F_MName TEXT COLLATE NOCASE,
@@ -994,7 +994,7 @@ CREATE TABLE [PaymentTypeWise_Fixed] (
 CREATE TABLE [PP_Category] (
     PP_CategoryId INTEGER PRIMARY KEY AUTOINCREMENT,
     Category TEXT COLLATE NOCASE,
-    IsSymbol BIT,
+    IsSymbol BIT DEFAULT 0,
     Status INTEGER,
     Type INTEGER
 );
@@ -1030,10 +1030,10 @@ CREATE TABLE [Refund] (
     BankAddress TEXT COLLATE NOCASE,
     BankId INTEGER,
     BankName TEXT COLLATE NOCASE,
-    ByCheque BIT,
+    ByCheque BIT DEFAULT 0,
     ChequeDate DATETIME,
     ChequeNo TEXT COLLATE NOCASE,
-    DataSync BIT,
+    DataSync BIT DEFAULT 0,
     DOLU DATETIME,
     PayMode TEXT COLLATE NOCASE,
     ProvReceipt TEXT COLLATE NOCASE,
@@ -1054,12 +1054,12 @@ CREATE TABLE [Religion] (
 
 CREATE TABLE [Role_Assign] (
     Role_Assign_Id INTEGER PRIMARY KEY AUTOINCREMENT,
-    IsAdd BIT,
-    IsDelete BIT,
-    IsEdit BIT,
-    IsModule BIT,
-    IsPrint BIT,
-    IsView BIT,
+    IsAdd BIT DEFAULT 0,
+    IsDelete BIT DEFAULT 0,
+    IsEdit BIT DEFAULT 0,
+    IsModule BIT DEFAULT 0,
+    IsPrint BIT DEFAULT 0,
+    IsView BIT DEFAULT 0,
     Module_Id INTEGER,
     Role_Id INTEGER,
     Status INTEGER DEFAULT 0
@@ -1067,16 +1067,16 @@ CREATE TABLE [Role_Assign] (
 
 CREATE TABLE [Role_Master] (
     Role_Id INTEGER,
-    DuePaymentReminder BIT,
-    PreAdmissionFollowupReminder BIT,
+    DuePaymentReminder BIT DEFAULT 0,
+    PreAdmissionFollowupReminder BIT DEFAULT 0,
     Predefined INTEGER DEFAULT 0,
     Role TEXT COLLATE NOCASE,
-    SetBackUpReminder BIT,
-    SetMonthDueReminder BIT,
-    SetOtherDueReminder BIT,
-    StaffBirthdayReminder BIT,
+    SetBackUpReminder BIT DEFAULT 0,
+    SetMonthDueReminder BIT DEFAULT 0,
+    SetOtherDueReminder BIT DEFAULT 0,
+    StaffBirthdayReminder BIT DEFAULT 0,
     Status INTEGER DEFAULT 0,
-    StudentBirthdayReminder BIT,
+    StudentBirthdayReminder BIT DEFAULT 0,
     UserId INTEGER
 );
 
@@ -1141,7 +1141,7 @@ CREATE TABLE [SMSServerSetting] (
     SMSServerId INTEGER PRIMARY KEY AUTOINCREMENT,
     BaudRate INTEGER,
     ComPort INTEGER,
-    IsDefault BIT,
+    IsDefault BIT DEFAULT 0,
     SmsPassword TEXT COLLATE NOCASE,
     SmsSender TEXT COLLATE NOCASE,
     SmsString TEXT COLLATE NOCASE,
@@ -1194,10 +1194,10 @@ CREATE TABLE [StaffPaymentTable] (
 CREATE TABLE [StudentAttendance] (
     StudAttendId INTEGER PRIMARY KEY AUTOINCREMENT,
     AttendId INTEGER,
-    DataSync BIT,
+    DataSync BIT DEFAULT 0,
     DOLU DATETIME,
     InTime DATETIME,
-    IsPresent BIT,
+    IsPresent BIT DEFAULT 0,
     OutTime DATETIME,
     SessionId INTEGER,
     Status INTEGER,
@@ -1217,7 +1217,7 @@ CREATE TABLE [StudentCategory] (
 CREATE TABLE [StudentClass] (
     ClassFeeID INTEGER,
     ClassId INTEGER,
-    DataSync BIT,
+    DataSync BIT DEFAULT 0,
     DOLU DATETIME,
     FeeCategoryID INTEGER,
     SessionId INTEGER,
@@ -1275,7 +1275,7 @@ CREATE TABLE [StudentReg] (
     Country TEXT COLLATE NOCASE,
     CurrentAddress TEXT COLLATE NOCASE,
     CurriculumId INTEGER,
-    DataSync BIT,
+    DataSync BIT DEFAULT 0,
     District TEXT COLLATE NOCASE,
     DOB DATETIME,
     DOLU DATETIME,
@@ -1290,12 +1290,12 @@ CREATE TABLE [StudentReg] (
     Gender INTEGER,
     GuardianMobile TEXT COLLATE NOCASE,
     GuardianName TEXT COLLATE NOCASE,
-    Handicap BIT,
+    Handicap BIT DEFAULT 0,
     HearFrom TEXT COLLATE NOCASE,
     Home TEXT COLLATE NOCASE,
-    Hostel BIT,
+    Hostel BIT DEFAULT 0,
     HostelName TEXT COLLATE NOCASE,
-    HostelServicesPayment BIT,
+    HostelServicesPayment BIT DEFAULT 0,
     HouseId INTEGER,
     IFSCCode TEXT COLLATE NOCASE,
     JoinDate DATETIME,
@@ -1308,13 +1308,13 @@ CREATE TABLE [StudentReg] (
     M_LName TEXT COLLATE NOCASE,
     M_MName TEXT COLLATE NOCASE,
     MediumId INTEGER,
-    Minority BIT,
+    Minority BIT DEFAULT 0,
     MMob TEXT COLLATE NOCASE,
     MName TEXT COLLATE NOCASE,
     MotherPhoto BLOB,
     MotherTongue TEXT COLLATE NOCASE,
     Nationality TEXT COLLATE NOCASE,
-    Onlychild BIT,
+    Onlychild BIT DEFAULT 0,
     ParentId INTEGER,
     PhotoPath TEXT COLLATE NOCASE,
     Picture TEXT COLLATE NOCASE,
@@ -1326,7 +1326,7 @@ CREATE TABLE [StudentReg] (
     RegistrationNumber TEXT COLLATE NOCASE,
     Religion TEXT COLLATE NOCASE,
     Remarks TEXT COLLATE NOCASE,
-    RTE BIT,
+    RTE BIT DEFAULT 0,
     SchoolID INTEGER,
     SessionId INTEGER,
     SSSMID TEXT COLLATE NOCASE,
@@ -1341,7 +1341,7 @@ CREATE TABLE [StudentReg] (
     WardenMobile TEXT COLLATE NOCASE,
     WardenName TEXT COLLATE NOCASE,
     WithdrwClas TEXT COLLATE NOCASE,
-    WithParents BIT,
+    WithParents BIT DEFAULT 0,
     Class TEXT COLLATE NOCASE,
     CollegeId INTEGER,
     Semester TEXT COLLATE NOCASE,
@@ -1352,7 +1352,7 @@ CREATE TABLE [StudentReg] (
 CREATE TABLE [StudentSection] (
     Allotment_Date DATETIME,
     BoardRegNo TEXT COLLATE NOCASE,
-    DataSync BIT,
+    DataSync BIT DEFAULT 0,
     DOLU DATETIME,
     HallTicketNo TEXT COLLATE NOCASE,
     RollNo TEXT COLLATE NOCASE,
@@ -1406,7 +1406,7 @@ CREATE TABLE [StudentSpecific] (
 
 CREATE TABLE [StudentSubject] (
     CourseId INTEGER,
-    DataSync BIT,
+    DataSync BIT DEFAULT 0,
     DOLU DATETIME,
     SessionId INTEGER,
     StudId INTEGER,
@@ -1415,14 +1415,14 @@ CREATE TABLE [StudentSubject] (
 
 CREATE TABLE [StudentTest] (
     StudTestId INTEGER PRIMARY KEY AUTOINCREMENT,
-    DataSync BIT,
+    DataSync BIT DEFAULT 0,
     DOLU DATETIME,
     Grade TEXT COLLATE NOCASE,
     HallTicketNo TEXT COLLATE NOCASE,
     MarksObtained DOUBLE,
     SessionId INTEGER,
     Status INTEGER,
-    StudAbsent BIT,
+    StudAbsent BIT DEFAULT 0,
     StudID INTEGER,
     TestId INTEGER
 );
@@ -1441,10 +1441,10 @@ CREATE TABLE [Subject] (
     ClassId INTEGER,
     GroupId INTEGER,
     IsAbsentStudent TEXT COLLATE NOCASE,
-    IsCommon BIT,
-    IsGradeSubject BIT,
-    IsOptional BIT,
-    IsSequantialPeriod BIT,
+    IsCommon BIT DEFAULT 0,
+    IsGradeSubject BIT DEFAULT 0,
+    IsOptional BIT DEFAULT 0,
+    IsSequantialPeriod BIT DEFAULT 0,
     Name TEXT COLLATE NOCASE,
     NoOfPeriods INTEGER,
     SubCode TEXT COLLATE NOCASE
@@ -1486,10 +1486,10 @@ CREATE TABLE [SyllabusTopic] (
 );
 
 CREATE TABLE [TermConfig] (
-    DataSync BIT,
+    DataSync BIT DEFAULT 0,
     DOLU DATETIME,
     ExcludedMonthsIds TEXT COLLATE NOCASE,
-    IsTerm BIT,
+    IsTerm BIT DEFAULT 0,
     NoOfTerms INTEGER,
     SessionId INTEGER
 );
@@ -1498,7 +1498,7 @@ CREATE TABLE [Tests] (
     TestID INTEGER,
     BatchID INTEGER,
     ByApplication INTEGER,
-    DataSync BIT,
+    DataSync BIT DEFAULT 0,
     DOLU DATETIME,
     ExamId INTEGER,
     MaximumMarks DOUBLE,
@@ -1646,7 +1646,7 @@ CREATE TABLE [TTDetails] (
 
 CREATE TABLE [TTMaster] (
     TTM_Id INTEGER PRIMARY KEY AUTOINCREMENT,
-    DefaultSet BIT,
+    DefaultSet BIT DEFAULT 0,
     SessionId INTEGER,
     VersionName TEXT COLLATE NOCASE
 );
@@ -1660,7 +1660,7 @@ CREATE TABLE [TTRecess] (
 );
 
 CREATE TABLE [TTTrainerUnavailability] (
-    DayOff BIT,
+    DayOff BIT DEFAULT 0,
     Days INTEGER,
     Period TEXT COLLATE NOCASE,
     SessionId INTEGER,
@@ -1681,7 +1681,7 @@ CREATE TABLE [Users] (
     UserID INTEGER,
     UserName TEXT COLLATE NOCASE,
     Password1 TEXT COLLATE NOCASE,
-    admin BIT,
+    admin BIT DEFAULT 0,
     Role_Id INTEGER
 );
 

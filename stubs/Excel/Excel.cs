@@ -1,6 +1,7 @@
 // Stand-in for Excel over COM (Microsoft.Office.Interop.Excel; Excel itself is not to be had here).
 // A workbook keeps the text of its cells; SaveAs writes each sheet as tab-separated text, as
-// Class_export_xls does, and Workbooks.Open reads such a file back. Formatting (fonts, borders,
+// Class_export_xls does, and Workbooks.Open reads such a file back (a real .xls/.xlsx workbook is
+// read with ExcelDataReader, as the OleDb stand-in reads one). Formatting (fonts, borders,
 // alignment, merges, widths) is accepted and kept, but not written. Only the members that the
 // code of 002_SM/src calls. See README, "Stand-ins".
 using System;
@@ -55,13 +56,18 @@ namespace Microsoft.Office.Interop.Excel
             return wb;
         }
 
-        /// <summary>Reads a tab-separated text file (as SaveAs writes it) into Sheet1.</summary>
+        /// <summary>
+        /// Reads a workbook (its sheets by name) or a tab-separated text file (as SaveAs writes it)
+        /// into Sheet1.
+        /// </summary>
         public Workbook Open(string Filename, object UpdateLinks = null, object ReadOnly = null, object Format = null,
             object Password = null, object WriteResPassword = null, object IgnoreReadOnlyRecommended = null,
             object Origin = null, object Delimiter = null, object Editable = null, object Notify = null,
             object Converter = null, object AddToMru = null, object Local = null, object CorruptLoad = null)
         {
             Workbook wb = Add();
+            if (ReadWorkbook(Filename, wb))
+                return wb;
             Worksheet ws = wb.Worksheets[1];
             int iRow = 1;
             foreach (List<string> fields in TabText.Read(File.ReadAllText(Filename, Encoding.UTF8)))
@@ -72,6 +78,41 @@ namespace Microsoft.Office.Interop.Excel
                 iRow++;
             }
             return wb;
+        }
+
+        private static bool ReadWorkbook(string sFile, Workbook wb)
+        {
+            try
+            {
+                using (FileStream stream = File.Open(sFile, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+                using (ExcelDataReader.IExcelDataReader reader = ExcelDataReader.ExcelReaderFactory.CreateReader(stream))
+                {
+                    List<Worksheet> lstSheets = new List<Worksheet>();
+                    do
+                    {
+                        Worksheet ws = new Worksheet(wb.Application, reader.Name);
+                        int iRow = 1;
+                        while (reader.Read())
+                        {
+                            for (int iCol = 0; iCol < reader.FieldCount; iCol++)
+                            {
+                                object o = reader.GetValue(iCol);
+                                if (o != null)
+                                    ws.SetText(iRow, iCol + 1, Convert.ToString(o, System.Globalization.CultureInfo.InvariantCulture));
+                            }
+                            iRow++;
+                        }
+                        lstSheets.Add(ws);
+                    }
+                    while (reader.NextResult());
+                    wb.Worksheets.Replace(lstSheets);
+                }
+                return true;
+            }
+            catch (ExcelDataReader.Exceptions.HeaderException)
+            {
+                return false;
+            }
         }
     }
 
@@ -119,6 +160,11 @@ namespace Microsoft.Office.Interop.Excel
             sheets.Add(new Worksheet(app, "Sheet1"));
         }
         public int Count { get { return sheets.Count; } }
+        internal void Replace(List<Worksheet> lstSheets)
+        {
+            sheets.Clear();
+            sheets.AddRange(lstSheets);
+        }
 
         /// <summary>A sheet by its 1-based position or by its name.</summary>
         [System.Runtime.CompilerServices.IndexerName("Sheet")]

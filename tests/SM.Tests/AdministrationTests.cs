@@ -13,7 +13,7 @@ namespace SM.Tests
 {
     /// <summary>
     /// Administration behind the licence: users, roles and their module rights, the administrator
-    /// check, SMS server strings and compact and repair.
+    /// check, the settings screen, backup, upgrade and compact and repair.
     /// </summary>
     public class AdministrationTests
     {
@@ -396,6 +396,210 @@ namespace SM.Tests
             Assert.Equal("St. Mary's School", profile.getInstituteName());
             using (System.Drawing.Image logo = System.Drawing.Image.FromStream(new MemoryStream(profile.funRetriveLogo())))
                 Assert.Equal(new System.Drawing.Size(8, 6), logo.Size);
+        }
+
+        /// <summary>The settings screen, logged in as admin, on the tab sTab.</summary>
+        static frmSetting SettingOn(string sTab)
+        {
+            LogInAsAdmin();
+            frmSetting frm = new frmSetting();
+            frm.Show();
+            TabControl t = Field<TabControl>(frm, "t");
+            t.SelectedTab = t.TabPages[sTab];
+            return frm;
+        }
+
+        [Fact]
+        public void Setting_OpensFromTheMenuWithEveryTab()
+        {
+            LogInAsAdmin();
+            using (frmMainMDI mdi = new frmMainMDI())
+            {
+                mdi.Show();
+                mdi.AddScreen(mdi.mnuAdministration, "Settings", () => new frmSetting());
+                Assert.True(mdi.OpenMenuScreen(mdi.mnuAdministration, "Settings"));
+                frmSetting frm = mdi.MdiChildren.OfType<frmSetting>().Single();
+                TabControl t = Field<TabControl>(frm, "t");
+                Assert.Same(frm, t.Parent);
+                Assert.Equal(21, t.TabPages.Count);
+                foreach (TabPage tp in t.TabPages)
+                    Assert.Empty(Answering(() => t.SelectedTab = tp));
+                frmMainMDI.boolForceToClose = true;
+                try { mdi.Close(); }
+                finally { frmMainMDI.boolForceToClose = false; }
+            }
+        }
+
+        [Fact]
+        public void Setting_GradesRunFromZeroToHundred()
+        {
+            frmSetting frm = SettingOn("tabGrade");
+            Field<TextBox>(frm, "txtGP2").Text = "59";
+            Assert.Equal("60", Field<TextBox>(frm, "txtGP3").Text);
+            Assert.True(Field<TextBox>(frm, "txtGP4").Enabled);
+            Field<TextBox>(frm, "txtGrade1").Text = "B";
+            Field<TextBox>(frm, "txtGP4").Text = "90";
+            Field<TextBox>(frm, "txtGrade2").Text = "A";
+            // A harmless mistake: the grades stop at 90.
+            Assert.Equal(new[] { "Grades Must Cover 0 To 100 Percent." }, Answering(() => Click(frm, "btnGradeSave_Click")));
+            Field<TextBox>(frm, "txtGP4").Text = "100";
+            Assert.False(Field<TextBox>(frm, "txtGP6").Enabled);
+            Assert.Equal(new[] { "Grades Saved Successfully." }, Answering(() => Click(frm, "btnGradeSave_Click")));
+            Assert.Equal("B:0-59|A:60-100", Scalar("SELECT GROUP_CONCAT(GradeName||':'||percentfrom||'-'||percentto,'|') FROM (SELECT * FROM Grade ORDER BY Sequence)").Replace(".0", ""));
+            // The saved grades come back in the rows.
+            Assert.Equal("A", Field<TextBox>(frm, "txtGrade2").Text);
+            Assert.Equal(2, Field<DataGridView>(frm, "dgvGrade").Rows.Count);
+        }
+
+        [Fact]
+        public void Setting_CalendarKeepsHolidaysAndWorkingDays()
+        {
+            frmSetting frm = SettingOn("tabCalendar");
+            Assert.True(Field<CheckBox>(frm, "chkSat").Checked);
+            Assert.False(Field<CheckBox>(frm, "chkSun").Checked);
+            Assert.Equal(new[] { "Please Enter Holiday Description." }, Answering(() => Click(frm, "btnCalendarSave_Click")));
+            Field<DateTimePicker>(frm, "dtpCalendarFromDate").Value = new DateTime(2026, 10, 20);
+            Field<DateTimePicker>(frm, "dtpCalendarToDate").Value = new DateTime(2026, 10, 24);
+            Field<TextBox>(frm, "txtCalendarRemarks").Text = "Diwali";
+            Assert.Equal(new[] { "Holiday Saved Successfully." }, Answering(() => Click(frm, "btnCalendarSave_Click")));
+            Assert.Equal("2026-10-20|2026-10-24", Scalar("SELECT Format(Fromdate,'yyyy-mm-dd')&'|'&Format(Todate,'yyyy-mm-dd') FROM Holidays WHERE Remark='Diwali'"));
+            DataGridView dgv = Field<DataGridView>(frm, "dgvCalendarHolidays");
+            Assert.Equal(1, dgv.Rows.Count);
+            frm.GetType().GetMethod("dgvCalendarHolidays_CellDoubleClick", Own).Invoke(frm, new object[] { dgv, new DataGridViewCellEventArgs(1, 0) });
+            Assert.Equal(new[] { "Are you sure you want to delete this holiday?", "Holiday Deleted Successfully." },
+                AnsweringYes(() => Click(frm, "btnCalendarDelete_Click")));
+            Assert.Equal("0", Scalar("SELECT COUNT(*) FROM Holidays"));
+            Assert.Equal(0, dgv.Rows.Count);
+
+            Field<CheckBox>(frm, "chkSat").Checked = false;
+            Assert.Equal(new[] { "Working Days Updated Successfully." }, Answering(() => Click(frm, "btnWrkdUpdate_Click")));
+            Assert.Equal("31", Scalar("SELECT CalendarWorkingDays FROM Configuration"));
+        }
+
+        [Fact]
+        public void Setting_FeeCategoriesAreSavedOnceAndKeptWhileInUse()
+        {
+            frmSetting frm = SettingOn("tabFeeCategory");
+            Assert.Equal(new[] { "Please Enter Fee Category." }, Answering(() => Click(frm, "btnFeeSave_Click")));
+            Field<TextBox>(frm, "txtFeeCategory").Text = "Staff Ward";
+            Assert.Equal(new[] { "Fee Category Saved Successfully." }, Answering(() => Click(frm, "btnFeeSave_Click")));
+            Field<TextBox>(frm, "txtFeeCategory").Text = "staff ward";
+            Assert.Equal(new[] { "Fee Category Already Exists." }, Answering(() => Click(frm, "btnFeeSave_Click")));
+            string sId = Scalar("SELECT FeeCategoryID FROM FeeCategory WHERE FeeCategoryType='Staff Ward'");
+            Assert.Equal("0", Scalar("SELECT Status FROM FeeCategory WHERE FeeCategoryID=" + sId));
+
+            DataGridView dgv = Field<DataGridView>(frm, "dgvFeeCategory");
+            int iRow = dgv.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Fee Category"].Value.ToString() == "Staff Ward").Index;
+            frm.GetType().GetMethod("dgvFeeCategory_CellDoubleClick", Own).Invoke(frm, new object[] { dgv, new DataGridViewCellEventArgs(1, iRow) });
+            Run("INSERT INTO StudentClass(StudID,FeeCategoryID,SessionId) VALUES(1," + sId + ",1)");
+            Assert.Equal(new[] { "This Fee Category Is In Use, It Can Not Be Deleted." }, Answering(() => Click(frm, "btnFeeDelete_Click")));
+            Run("DELETE FROM StudentClass");
+            // Nor is the default category of the general settings deleted; this one is not it.
+            getSettings.s_iDefultFeeCat = 0;
+            Assert.Equal(new[] { "Are you sure you want to delete this fee category?", "Fee Category Deleted Successfully." },
+                AnsweringYes(() => Click(frm, "btnFeeDelete_Click")));
+            Assert.Equal("0", Scalar("SELECT COUNT(*) FROM FeeCategory WHERE FeeCategoryType='Staff Ward'"));
+        }
+
+        [Fact]
+        public void Setting_CashOpeningIsSavedAndShownInTheStatus()
+        {
+            frmSetting frm = SettingOn("tabCashOpenings");
+            TextBox txtCash = Field<TextBox>(frm, "txtCashInHand");
+            txtCash.Text = "";
+            Assert.Equal(new[] { "Please Enter Cash In Hand." }, Answering(() => Click(frm, "btnSave_CashOpeing_Click")));
+            txtCash.Text = "2500.5";
+            Assert.Equal(new[] { "Cash Opening Saved Successfully." }, Answering(() => Click(frm, "btnSave_CashOpeing_Click")));
+            Assert.Equal("2500.5", Scalar("SELECT CashInHand FROM Configuration"));
+            Assert.Equal("Cash In Hand : 2500.50", Field<Label>(frm, "lblCurrentStatusInHand").Text);
+        }
+
+        [Fact]
+        public void Setting_AutoSMSTemplateIsWhatThePaymentSends()
+        {
+            frmSetting frm = SettingOn("tabAutoSMS");
+            ComboBox cbo = Field<ComboBox>(frm, "cboAutoSMSFor");
+            Assert.Equal(new[] { "Please Select Auto SMS For." }, Answering(() => Click(frm, "btnSave_AutoSMS_Click")));
+            cbo.SelectedItem = "Payment";
+            Assert.Equal(4, Field<ListView>(frm, "lstAutoSMSParameters").Items.Count);
+            Field<TextBox>(frm, "txtAutoSMSMessage").Text = "Received [Amount] from [Name].";
+            Assert.Equal(new[] { "Auto SMS Saved Successfully." }, Answering(() => Click(frm, "btnSave_AutoSMS_Click")));
+            Assert.True(cEntity.IsAutoSMS("Payment"));
+            Assert.False(cEntity.IsAutoSMS("Admission"));
+            cbo.SelectedItem = "Payment";
+            Assert.Equal("Update", Field<Button>(frm, "btnSave_AutoSMS").Text);
+            Assert.Equal(new[] { "Are you sure you want to delete this auto SMS?", "Auto SMS Deleted Successfully." },
+                AnsweringYes(() => Click(frm, "btnDelete_AutoSMS_Click")));
+            Assert.False(cEntity.IsAutoSMS("Payment"));
+        }
+
+        [Fact]
+        public void Setting_SMSServerStringFromTheScreenIsStoredWithItsPasswordEncrypted()
+        {
+            frmSetting frm = SettingOn("tbSms");
+            Assert.Equal(new[] { "SMS Server Type Required." }, Answering(() => Click(frm, "btnSaveSMS_Click")));
+            Field<TextBox>(frm, "txtSmsServerType").Text = "Local gateway";
+            Field<TextBox>(frm, "txtSmsServerString").Text = "http://127.0.0.1:9090/send?to=[mobileno]&from=[Senderid]";
+            Field<TextBox>(frm, "txtSmsUserID").Text = "school";
+            Field<TextBox>(frm, "txtSmsPassword").Text = "secret";
+            Field<TextBox>(frm, "txtSender").Text = "SCHOOL";
+            Field<CheckBox>(frm, "chkIsDefaultSMSString").Checked = true;
+            Assert.Equal(new[] { "SMS String Saved Successfully." }, Answering(() => Click(frm, "btnSaveSMS_Click")));
+            Assert.Equal("http://127.0.0.1:9090/send?to=[mobileno]&from=[senderid]", Scalar("SELECT SmsString FROM SMSServerSetting WHERE IsDefault=True"));
+            Assert.NotEqual("secret", Scalar("SELECT SmsPassword FROM SMSServerSetting"));
+            Assert.Equal(1, Field<DataGridView>(frm, "dgvSMSString").Rows.Count);
+        }
+
+        [Fact]
+        public void Setting_ClassWorkingDaysAreSavedPerClass()
+        {
+            Run("INSERT INTO Class(ClassId,Name,SortingOrder) VALUES(1,'First',1)");
+            Run("INSERT INTO Class(ClassId,Name,SortingOrder) VALUES(2,'Second',2)");
+            frmSetting frm = SettingOn("tpWorkingDays");
+            Panel pnl = Field<Panel>(frm, "pnlWorkingDaysStructure");
+            pnl.Controls["txtCWD1_1"].Text = "200";
+            pnl.Controls["txtCWD1_2"].Text = "200";
+            Assert.Equal(new[] { "Working Days Of First Are More Than 365 Days." }, Answering(() => Click(frm, "btnSaveCWD_Click")));
+            pnl.Controls["txtCWD1_2"].Text = "100";
+            pnl.Controls["txtCWD2_3"].Text = "60";
+            Assert.Equal(new[] { "Working Days Saved Successfully." }, Answering(() => Click(frm, "btnSaveCWD_Click")));
+            Assert.Equal("200|100|0", Scalar("SELECT WorkingDays_I&'|'&WorkingDays_II&'|'&WorkingDays_III FROM WorkingDays WHERE ClassId=1"));
+            Assert.Equal("60", Scalar("SELECT WorkingDays_III FROM WorkingDays WHERE ClassId=2"));
+            Assert.Equal("200", pnl.Controls["txtCWD1_1"].Text);
+        }
+
+        [Fact]
+        public void Setting_ReceiptOptionsAreSavedWithTheGeneralSettings()
+        {
+            Run("INSERT INTO CurriculumFollowed(CurriculumId,Curriculum) VALUES(1,'State Board')");
+            Run("INSERT INTO Medium(MediumId,Medium) VALUES(1,'English')");
+            Run("INSERT INTO FeeCategory(FeeCategoryID,FeeCategoryType,Status) VALUES(1,'General',0)");
+            frmSetting frm = SettingOn("tbGeneral");
+            Field<TextBox>(frm, "txtTax").Text = "120";
+            Assert.Equal(new[] { "Tax Percent Should Be 0 To 99 Percent...!" }, Answering(() => Click(frm, "cmdSave_Click")));
+            Field<TextBox>(frm, "txtTax").Text = "5";
+            Field<ComboBox>(frm, "cboCurriculumFollowed").SelectedIndex = 1;
+            Field<ComboBox>(frm, "cboMediumDefault").SelectedIndex = 1;
+            Field<ComboBox>(frm, "cboFeeCategory").SelectedIndex = 1;
+            Field<CheckBox>(frm, "chkAllowDuplicateReceiptNo").Checked = true;
+            Field<CheckBox>(frm, "chkFinalAmountRoundOff").Checked = false;
+            Assert.Equal(new[] { "General Settings Saved Successfully." }, Answering(() => Click(frm, "cmdSave_Click")));
+            Assert.Equal("5|True|False", Scalar("SELECT Tax&'|'&IIF(IsDuplicateReceiptNo,'True','False')&'|'&IIF(IsRoundOff,'True','False') FROM Configuration"));
+            Assert.True(getSettings.s_bIsDuplicateReceiptNo);
+        }
+
+        [Fact]
+        public void Setting_EmailServerIsSaved()
+        {
+            frmSetting frm = SettingOn("tbEmail");
+            Field<TextBox>(frm, "txtSMTPServer").Text = "";
+            Assert.Equal(new[] { "Please enter SMTP server. " }, Answering(() => Click(frm, "btnSMTPSave_Click")));
+            Field<TextBox>(frm, "txtSMTPServer").Text = "localhost";
+            Field<TextBox>(frm, "txtEmailPortNo").Text = "2526";
+            Field<TextBox>(frm, "txtSMTPUserID").Text = "office@school.test";
+            Field<TextBox>(frm, "txtSMTPPassword").Text = "mailpass";
+            Assert.Equal(new[] { "SMTP details saved successfully." }, Answering(() => Click(frm, "btnSMTPSave_Click")));
+            Assert.Equal("localhost|2526|office@school.test", Scalar("SELECT EmailServer&'|'&EmailPortNo&'|'&EmailUserID FROM Configuration"));
         }
     }
 }

@@ -170,7 +170,7 @@ namespace SM.Tests
         }
 
         [Fact]
-        public void Deposit_ThenChequeClearedInProcessing()
+        public void Deposit_ThenStatusSetInProcessing()
         {
             PayTwoMonths();
             frmPayment frm = Desk("tabFeeDeposits");

@@ -342,5 +342,111 @@ namespace SM.Tests
         }
 
         #endregion
+
+        #region Salary payments
+
+        static readonly int Year = DateTime.Today.Year - 1;
+
+        void FixedSalaryOfAsha()
+        {
+            Exec("INSERT INTO TrainerFixedSalary(trainerid,basicsalary,HRA,CCA,Conveyance,splAllowance,TotalPayment,IsGrossSalary,IsPFApplicable) VALUES(1,20000,8000,0,0,0,28000,0,-1)");
+            Exec("UPDATE TrainerDetails SET SalaryType='Fixed' WHERE TrainerID=1");
+            Exec("INSERT INTO ProfessionalTax(StartAmount,EndAmount,PTPerMonth) VALUES(0,1000000,200)");
+            Exec("UPDATE Configuration SET PF=12, ESIC=0, MobileExpenses=0");
+            // March: two working days, Asha absent on one; a March of another year does not count.
+            Exec("INSERT INTO TrainerAttendanceMaster VALUES(1,'" + Year + "-03-04 00:00:00'),(2,'" + Year + "-03-05 00:00:00'),(3,'" + (Year - 1) + "-03-04 00:00:00')");
+            Exec("INSERT INTO TrainerAttendanceTransaction(tAttendanceID,trainerID,Duration,Present) VALUES(1,1,0,-1),(2,1,0,0),(3,1,0,0)");
+        }
+
+        static frmTrainerSalary SalaryScreen(int iMonth)
+        {
+            frmTrainerSalary frm = new frmTrainerSalary(null);
+            frm.Show();
+            ComboBox cbo = Field<ComboBox>(frm, "cboStaffName");
+            cbo.SelectedIndex = cbo.FindStringExact("Asha Rao");
+            Field<ComboBox>(frm, "cboMonth").SelectedIndex = iMonth;
+            Field<ComboBox>(frm, "cboYear").SelectedItem = Year.ToString();
+            return frm;
+        }
+
+        /// <summary>
+        /// Opens the salary slip of the month and saves it as shown; returns its attendance counts.
+        /// </summary>
+        static string SaveSlip(frmTrainerSalary frm)
+        {
+            string sCounts = "";
+            Timer tmr = new Timer { Interval = 100 };
+            tmr.Tick += delegate
+            {
+                frmTrainerFixedSalary slip = Application.OpenForms.OfType<frmTrainerFixedSalary>().FirstOrDefault();
+                if (slip == null || !slip.Visible) return;
+                tmr.Stop();
+                sCounts = Field<TextBox>(slip, "txtTotalAttendance").Text + "/" + Field<TextBox>(slip, "txtPresentDays").Text + "/" + Field<TextBox>(slip, "txtAbsentDays").Text;
+                Click(slip, "btnSave_Click");
+            };
+            tmr.Start();
+            try { Assert.Empty(Replying(() => Click(frm, "btnSalaryDetails_Click"))); }
+            finally { tmr.Dispose(); }
+            return sCounts;
+        }
+
+        [Fact]
+        public void Salary_PayAMonthFromItsSlip()
+        {
+            FixedSalaryOfAsha();
+            frmTrainerSalary frm = SalaryScreen(3);
+            Assert.Equal(new[] { "Please enter the salary details." }, Replying(() => Click(frm, "btnSave_Click")));
+            Assert.Equal("2/1/1", SaveSlip(frm));
+            // 28000 payable less P.T. 200 and P.F. 12% of the 20000 basic.
+            Assert.Equal("25400", Field<TextBox>(frm, "txtAmount").Text);
+            Field<TextBox>(frm, "txtTDS").Text = "400";
+            Assert.Equal("25000.00", Field<Label>(frm, "lblShowNetPayment").Text);
+            Assert.Equal(new[] { "Payment Details Saved Successfully." }, Replying(() => Click(frm, "btnSave_Click")));
+            Assert.Equal("25400|400|25000|0", Q("SELECT printf('%g|%g|%g|%d', TotalAmount, TDS, NetPayment, IFNULL(IsAdvance,0)) FROM StaffPaymentTable"));
+            Assert.Equal("1|3|" + Year + "|200|2400|25400", Q("SELECT printf('%d|%d|%d|%g|%g|%g', pf.TrainerID, Months, Years, PT, PF, NetTotal) FROM PaymentTypeWise_Fixed pf INNER JOIN StaffPaymentTable sp ON sp.PayId = pf.PayId"));
+
+            // The same month cannot be paid twice.
+            frm = SalaryScreen(3);
+            Assert.Equal(new[] { "Salary of March " + Year + " is already paid to 'Asha Rao'." }, Replying(() => Click(frm, "btnSave_Click")));
+        }
+
+        [Fact]
+        public void Salary_AnAdvanceIsRecoveredAndGivenBackWhenTheSalaryIsDeleted()
+        {
+            FixedSalaryOfAsha();
+            frmTrainerSalary frm = SalaryScreen(3);
+            Field<RadioButton>(frm, "rdbAdvance").Checked = true;
+            Field<TextBox>(frm, "txtAmount").Text = "5000";
+            Assert.Single(Replying(() => Click(frm, "btnSave_Click")));
+            Field<TextBox>(frm, "txtDeductAmount").Text = "1000";
+            Assert.Equal(new[] { "Advance Payment Details Saved Successfully." }, Replying(() => Click(frm, "btnSave_Click")));
+            string sAdvance = Q("SELECT PayId FROM StaffPaymentTable WHERE IsAdvance=-1");
+            Assert.Equal("5000|1000", Q("SELECT printf('%g|%g', Balance, DeductAmount) FROM StaffPaymentTable WHERE PayId=" + sAdvance));
+
+            frm = SalaryScreen(3);
+            SaveSlip(frm);
+            Assert.Equal("24400", Field<TextBox>(frm, "txtAmount").Text);
+            Replying(() => Click(frm, "btnSave_Click"));
+            Assert.Equal("4000", Q("SELECT printf('%g', Balance) FROM StaffPaymentTable WHERE PayId=" + sAdvance));
+
+            // Found through the search screen and deleted there.
+            frmTrainerSalarySearch search = new frmTrainerSalarySearch();
+            search.Show();
+            Field<DateTimePicker>(search, "dtFromDate").Value = DateTime.Today.AddYears(-1);
+            Replying(() => Click(search, "btnGo_Click"));
+            DataGridView dgv = Field<DataGridView>(search, "dgvTrainerList");
+            Assert.Equal(2, dgv.Rows.Count);
+
+            DataGridViewRow row = dgv.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["Is Advance"].Value) == "No");
+            search.GetType().GetMethod("dgvTrainerList_CellDoubleClick", Own).Invoke(search, new object[] { dgv, new DataGridViewCellEventArgs(2, row.Index) });
+            frm = Application.OpenForms.OfType<frmTrainerSalary>().Single(f => f.isupdate);
+            Assert.Equal("24400", Field<TextBox>(frm, "txtAmount").Text);
+            Assert.Equal(new[] { "Do you want to delete this payment?", "Payment Details Deleted Successfully." }, Replying(() => Click(frm, "btnDelete_Click"), "Yes"));
+            Assert.Equal("5000|1", Q("SELECT printf('%g|%d', Balance, COUNT(*)) FROM StaffPaymentTable"));
+            Assert.Equal("0", Q("SELECT COUNT(*) FROM PaymentTypeWise_Fixed WHERE IFNULL(PayId_Advance,0) > 0"));
+            Assert.Equal(1, dgv.Rows.Count);
+        }
+
+        #endregion
     }
 }

@@ -115,7 +115,10 @@ namespace SM.Tests
                 foreach (ToolStripMenuItem mnuScreen in screens)
                 {
                     int iOpen = mdi.MdiChildren.Length;
-                    mnuScreen.PerformClick();
+                    Answering(() => mnuScreen.PerformClick());
+                    // A dialog (the dues reminders) is owned, not a child, and closes itself when nothing is due.
+                    if ((bool)mnuScreen.Tag)
+                        continue;
                     Assert.Equal(iOpen + 1, mdi.MdiChildren.Length);
                     Assert.True(mdi.MdiChildren.Last().Visible, mnuScreen.Text);
                 }
@@ -188,8 +191,6 @@ namespace SM.Tests
             LogInAsAdmin();
             using (frmMainMDI mdi = new frmMainMDI())
             {
-                Form frmBackup = null;
-                mdi.AddScreen(mdi.mnuAdministration, "Backup", () => frmBackup = new Form());
                 Timer tmr = new Timer();
                 tmr.Interval = 100;
                 tmr.Tick += delegate
@@ -201,8 +202,7 @@ namespace SM.Tests
                 tmr.Start();
                 mdi.ShowBackUpReminder();
                 tmr.Dispose();
-                Assert.NotNull(frmBackup);
-                Assert.Same(mdi, frmBackup.MdiParent);
+                Assert.Single(mdi.MdiChildren.OfType<Backup>());
             }
         }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
@@ -19,6 +20,10 @@ namespace SM.Tests
         {
             BehindLicence();
             LogInAsAdmin();
+            // the admission screen reads its blank photo from the start folder when it is built
+            string sPhoto = System.IO.Path.Combine(Application.StartupPath, "DefaultPhoto.jpg");
+            if (!System.IO.File.Exists(sPhoto))
+                System.IO.File.Copy(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DefaultPhoto.jpg"), sPhoto);
         }
 
         public void Dispose()
@@ -50,6 +55,33 @@ namespace SM.Tests
         static void Call(object o, string method, params object[] args)
         {
             o.GetType().GetMethod(method, Own).Invoke(o, args);
+        }
+
+        /// <summary>
+        /// Runs the action; each message box is answered with the next answer ("Yes", "No") or
+        /// closed. Returns the message texts.
+        /// </summary>
+        static List<string> Replying(Action action, params string[] answers)
+        {
+            List<string> texts = new List<string>();
+            Queue<string> queue = new Queue<string>(answers);
+            Timer tmr = new Timer { Interval = 100 };
+            tmr.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    var fi = f.GetType().GetField("msgbox_text", Own);
+                    if (fi == null || !f.Visible) continue;
+                    texts.Add((string)fi.GetValue(f));
+                    string sAnswer = queue.Count > 0 ? queue.Dequeue() : null;
+                    Button btn = f.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == sAnswer);
+                    if (btn != null) btn.PerformClick(); else f.Close();
+                }
+            };
+            tmr.Start();
+            try { action(); }
+            finally { tmr.Dispose(); }
+            return texts;
         }
 
         static int Session { get { return getSettings.s_iSessionId; } }
@@ -200,7 +232,7 @@ namespace SM.Tests
             frmAssignRollNo frm = new frmAssignRollNo();
             frm.m_iNavigateFrom = iNavigateFrom;
             Call(frm, "frmAssignRollNo_Load", null, EventArgs.Empty);
-            Field<ComboBox>(frm, "cboClass").SelectedValue = "1";
+            Field<ComboBox>(frm, "cboClass").SelectedIndex = 1;
             Field<ComboBox>(frm, "cboSection").SelectedValue = "1";
             return frm;
         }
@@ -263,7 +295,7 @@ namespace SM.Tests
             Assert.Equal(2, dgv.Rows.Count);
             Field<TextBox>(frm, "txtNameSearch_HR").Text = "Rav";
             Call(frm, "FillGrid");
-            Assert.Equal(1, dgv.Rows.Count);
+            Assert.Single(dgv.Rows.Cast<DataGridViewRow>());
             // the callers open it modally; the choice is read once the dialog is closed
             Timer tmr = new Timer { Interval = 100 };
             tmr.Tick += delegate
@@ -301,7 +333,8 @@ namespace SM.Tests
             Exec("INSERT INTO ClassFees(ClassFeeID,ClassID,FeeAmount,FeeCategoryID,FeesType,SessionId) VALUES(5,2,900,1,'1'," + Session + ")");
             Exec("INSERT INTO Class_Details(Class_D_Id,ClassId,MaxSubjects,SessionId) VALUES(2,2,1," + Session + ")");
             Assert.Contains("Fees Set Successfully For New Session.", Answering(() => Click(frm, "btnSetNewFees_Click")));
-            Assert.True(new cSection().SetNewSession_Fees(iNew) == false);
+            // a second copy finds nothing more to copy
+            Assert.Contains("There is no fees found", Answering(() => Assert.False(new cSection().SetNewSession_Fees(iNew))));
             cboNew.SelectedIndex = 0;
             cboNew.SelectedValue = "2";
             string sPromoted = lst.Items[0].Name;
@@ -311,7 +344,86 @@ namespace SM.Tests
             Assert.Equal("3", Q("SELECT SubjectId FROM StudentSubject WHERE StudId=" + sPromoted + " AND SessionId=" + iNew));
             // the promoted student is no longer offered
             Field<ComboBox>(frm, "cboSectionCurrent").SelectedValue = "1";
-            Assert.Equal(1, lst.Items.Count);
+            Assert.Single(lst.Items.Cast<ListViewItem>());
+        }
+
+        /// <summary>The admission screen as the menu opens it (its Load checks no licence).</summary>
+        static frmStudentAdmission AdmissionScreen()
+        {
+            frmStudentAdmission frm = new frmStudentAdmission();
+            Answering(() => Call(frm, "frmStudentAdmission_Load", null, EventArgs.Empty));
+            return frm;
+        }
+
+        static void FillNewStudent(frmStudentAdmission frm, string sFName)
+        {
+            Field<TextBox>(frm, "txtFName").Text = sFName;
+            Field<TextBox>(frm, "txtMName").Text = "K";
+            Field<TextBox>(frm, "txtLName").Text = "Rao";
+            Field<DateTimePicker>(frm, "dtpDOB").Value = new DateTime(2015, 6, 1);
+            Field<TextBox>(frm, "txtFMob").Text = "9800000001";
+            Field<TextBox>(frm, "txtAddress").Text = "12 Main Road";
+            Field<ComboBox>(frm, "cboFeeCategory").SelectedIndex = 1;
+            Field<ComboBox>(frm, "cboClass").SelectedIndex = 1;
+        }
+
+        [Fact]
+        public void AdmissionScreenSavesANewStudentAndRefusesWithoutLicence()
+        {
+            OneClass();
+            Exec("INSERT INTO FeeCategory(FeeCategoryID,FeeCategoryType,Status) VALUES(1,'General',1)");
+            frmStudentAdmission frm = AdmissionScreen();
+            FillNewStudent(frm, "Asha");
+            ListView lstO = Field<ListView>(frm, "lstSubjectO");
+            Assert.Single(lstO.Items.Cast<ListViewItem>());
+            lstO.Items[0].Checked = true;
+            // a new admission is counted against the licence; there is none here
+            Answering(() => Click(frm, "btnSave_Click"));
+            Assert.Equal("0", Q("SELECT COUNT(*) FROM StudentReg"));
+            // what the save does once the licence allows it
+            bool bSaved = false;
+            Answering(() => bSaved = (bool)frm.GetType().GetMethod("Save_Update_Registration", Own).Invoke(frm, new object[] { 1, 0 }));
+            Assert.True(bSaved);
+            Assert.Equal("Asha", Q("SELECT FName FROM StudentReg"));
+            Assert.Equal("1", Q("SELECT ClassFeeID FROM StudentClass"));
+            Assert.Equal("2", Q("SELECT COUNT(*) FROM StudentSubject"));
+        }
+
+        [Fact]
+        public void AdmissionScreenEditsAndDeletesAStudent()
+        {
+            OneClass();
+            Exec("INSERT INTO FeeCategory(FeeCategoryID,FeeCategoryType,Status) VALUES(1,'General',1)");
+            Exec("INSERT INTO CurriculumFollowed(CurriculumId,Curriculum) VALUES(1,'CBSE')");
+            Exec("INSERT INTO Medium(MediumId,Medium) VALUES(1,'English')");
+            Admit(1, "Asha", "Rao");
+            frmStudentAdmission.ID = 1;
+            frmStudentAdmission.isreg = true;
+            frmStudentAdmission frm = new frmStudentAdmission();
+            frm.isupdate = true;
+            Answering(() => Call(frm, "frmStudentAdmission_Load", null, EventArgs.Empty));
+            Assert.Equal("Asha", Field<TextBox>(frm, "txtFName").Text);
+            Field<TextBox>(frm, "txtLName").Text = "Rao-Shah";
+            // the curriculum was never given: the screen asks for it and saves nothing
+            Assert.Equal(new[] { "Please Select CurriculumFollowed." }, Replying(() => Click(frm, "btnSave_Click")));
+            Assert.Equal("Rao", Q("SELECT LName FROM StudentReg WHERE StudId=1"));
+            Field<ComboBox>(frm, "cboCurriculumFollowed").SelectedIndex = 1;
+            Field<ComboBox>(frm, "cboMedium").SelectedIndex = 1;
+            Assert.Contains("Student Details Updated Successfully.", Replying(() => Click(frm, "btnSave_Click"), "Yes", "OK"));
+            Assert.Equal("Rao-Shah", Q("SELECT LName FROM StudentReg WHERE StudId=1"));
+            Assert.Equal("1", Q("SELECT COUNT(*) FROM StudentClass WHERE StudID=1"));
+
+            // fees paid: the student stays
+            Exec("INSERT INTO InstallmentDetails(InstID,StudID,StudPay,SessionId) VALUES(1,1,500," + Session + ")");
+            frm = new frmStudentAdmission();
+            frm.isupdate = true;
+            Answering(() => Call(frm, "frmStudentAdmission_Load", null, EventArgs.Empty));
+            Assert.Contains("The student has paid fees, so the student cannot be deleted.\nMake the student inactive instead.", Replying(() => Click(frm, "btnDelete_Click"), "Yes"));
+            Assert.Equal("1", Q("SELECT COUNT(*) FROM StudentReg"));
+            Exec("DELETE FROM InstallmentDetails");
+            Assert.Contains("The student information deleted successfully.", Replying(() => Click(frm, "btnDelete_Click"), "Yes", "OK"));
+            Assert.Equal("0", Q("SELECT COUNT(*) FROM StudentReg"));
+            Assert.Equal("0", Q("SELECT COUNT(*) FROM StudentSubject"));
         }
     }
 }

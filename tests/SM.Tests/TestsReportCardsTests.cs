@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using SM.Class;
 using SM.Forms;
 using SM.Reports.ReportsForm;
+using SM.StandIns;
 using Xunit;
 using static SM.Tests.TestSession;
 
@@ -149,6 +150,18 @@ namespace SM.Tests
 
         #region CreateTest
         [Fact]
+        public void TheScreensOpenAsTheMenuOpensThem()
+        {
+            ClassWithStudents();
+            foreach (Form frm in new Form[] { new CreateTest(), new frmTest(), new frmCBSE_CCE(), new frmCBSE_R_Card() })
+            {
+                Assert.Empty(Replying(() => frm.Show()));
+                Assert.True(frm.Visible);
+                frm.Close();
+            }
+        }
+
+        [Fact]
         public void CreatesEditsAndDeletesATestOfABatch()
         {
             Exec("INSERT INTO Batch(nBatchID,BatchName) VALUES(1,'Morning')");
@@ -217,7 +230,7 @@ namespace SM.Tests
             string sTestId = Q("SELECT TestID FROM Tests WHERE ExamId=1 AND SectionId=1 AND SubjectId=1 AND TestType='T'");
             Assert.Equal("20", Q("SELECT MaxMarks FROM Tests WHERE TestID=" + sTestId));
             Assert.Equal("18", Q("SELECT MarksObtained FROM StudentTest WHERE TestId=" + sTestId + " AND StudID=1"));
-            Assert.Equal("-1", Q("SELECT StudAbsent FROM StudentTest WHERE TestId=" + sTestId + " AND StudID=2"));
+            Assert.Equal("1", Q("SELECT COUNT(*) FROM StudentTest WHERE StudAbsent=-1 AND TestId=" + sTestId + " AND StudID=2"));
 
             // picking the same exam, section and subject again opens the saved test for editing
             Pick(Field<ComboBox>(frm, "cboSubject"), "Maths");
@@ -289,6 +302,93 @@ namespace SM.Tests
             Assert.Single(shown);
             Assert.Contains("select", shown[0].ToLower());
         }
+
+        [Fact]
+        public void SendsResultsBySmsThroughTheGateway()
+        {
+            SmsGateway gateway = new SmsGateway(0, null);
+            gateway.Start();
+            try
+            {
+                ClassWithStudents();
+                MarksOf(1, 1, 1, 20, 18, 9);
+                Exec("INSERT INTO SMSServerSetting(SmsString,SmsUserID,SmsPassword,SmsSender,IsDefault) VALUES('http://127.0.0.1:" + gateway.Port +
+                     "/sms?user=[userid]&password=[password]&sender=[senderid]&mobile=[mobile]&message=[message]','school','" + new PasswordEncrypt().encrypt("secret") + "','SCHOOL',-1)");
+                frmTest frm = TestScreen();
+                Call(frm, "tabControl1_Selected", null, new TabControlEventArgs(Field<TabPage>(frm, "tabSendMessages"), 1, TabControlAction.Selected));
+                Pick(Field<ComboBox>(frm, "cmbExamMS"), "FA-I");
+                Field<DataGridView>(frm, "dgvSMStudentList").Rows[0].Cells["Select"].Value = true;
+                Click(frm, "btnDefaultMessage_Click");
+                Assert.Equal(new[] { "Message sent successfully" }, Replying(() => Click(frm, "btnSendSms_Click")));
+                string sRecord = gateway.Messages.Items.Last();
+                Assert.Contains("mobile=9100000001", sRecord);
+                Assert.Contains("Anu Rao performance in FA-I 01/07/2024 Maths-18/20", sRecord);
+                Assert.Equal("Test", Q("SELECT SmsType FROM SmsLog WHERE StudId=1"));
+            }
+            finally
+            {
+                gateway.Stop();
+            }
+        }
+        #endregion
+
+        #region Test reports
+        [Fact]
+        public void TheTestReportsScreenOpensEachReport()
+        {
+            ClassWithStudents();
+            frmTestReport frm = new frmTestReport();
+            foreach (var kv in new[] { Tuple.Create("rptTestResult", typeof(frmrptTestResult)), Tuple.Create("rdbStudReport", typeof(frmrptStudentReportCard)),
+                                       Tuple.Create("rdbTestReportList", typeof(frmrptTestReportList)) })
+            {
+                Field<RadioButton>(frm, kv.Item1).Checked = true;
+                Replying(() => Click(frm, "btnGo_Click"));
+                Form opened = Application.OpenForms.Cast<Form>().Last(f => f.GetType() == kv.Item2);
+                Assert.True(opened.Visible);
+                opened.Close();
+            }
+        }
+
+        [Fact]
+        public void ShowsAStudentReportCardWithRank()
+        {
+            ClassWithStudents();
+            MarksOf(1, 1, 1, 20, 9, 18);
+            frmrptStudentReportCard frm = new frmrptStudentReportCard();
+            frm.BindingContext = new BindingContext();
+            Call(frm, "frmrptStudentReportCard_Load", null, EventArgs.Empty);
+            Assert.Equal(new[] { "Please Select Section." }, Replying(() => Click(frm, "btnShow_Click")));
+            Pick(Field<ComboBox>(frm, "cboSection"), "Std 1-A");
+            Pick(Field<ComboBox>(frm, "cboStudent"), "Bala  Rao");
+            Replying(() => Click(frm, "btnShow_Click"));
+            frmStdRecipt viewer = Application.OpenForms.OfType<frmStdRecipt>().Last();
+            Assert.IsType<SM.Reports.RptReports.rptStudentReportCard>(viewer.crystalReport);
+            Assert.Equal(new object[] { "1", "2", getSettings.s_Session }, viewer.paramValues);
+            viewer.Close();
+        }
+
+        [Fact]
+        public void ExportsTheTestReportListThroughExcel()
+        {
+            ClassWithStudents();
+            MarksOf(1, 1, 1, 20, 18, 9);
+            Exec("INSERT INTO Tests(TestID,ExamId,SectionId,SubjectId,MaxMarks,MinMarks,TestDate,SessionId,TestType) VALUES(2,1,1,2,0,0,'2024-07-01 00:00:00'," + Session + ",'T')");
+            Exec("INSERT INTO StudentTest(TestId,StudID,MarksObtained,StudAbsent,SessionId,Grade,Status) VALUES(2,1,0,0," + Session + ",'A',0)");
+            Exec("INSERT INTO StudentTest(TestId,StudID,MarksObtained,StudAbsent,SessionId,Grade,Status) VALUES(2,2,0,-1," + Session + ",'',0)");
+            frmrptTestReportList frm = new frmrptTestReportList();
+            frm.BindingContext = new BindingContext();
+            Call(frm, "frmrptTestReportList_Load", null, EventArgs.Empty);
+            Pick(Field<ComboBox>(frm, "cboSection"), "Std 1-A");
+            Assert.Equal(new[] { "Please Select Exam." }, Replying(() => Click(frm, "btnExport_Click")));
+            Pick(Field<ComboBox>(frm, "cboExam"), "FA-I");
+            string sFile = System.IO.Path.GetTempFileName();
+            Assert.Equal(new[] { "Test Report List Exported Successfully." }, Replying(() => Call(frm, "ExportList", sFile)));
+            string[] aLines = System.IO.File.ReadAllLines(sFile);
+            Assert.Equal("Roll No\tStudent Name\tMaths\tArt\tTotal\tPercentage", aLines[3]);
+            Assert.Equal("1\tAnu Rao\t18\tA\t18 / 20\t90", aLines[4]);
+            Assert.Equal("2\tBala Rao\t9\tAB\t9 / 20\t45", aLines[5]);
+            System.IO.File.Delete(sFile);
+        }
         #endregion
 
         #region frmCBSE_CCE
@@ -326,6 +426,24 @@ namespace SM.Tests
             Assert.Equal("Good. Try to get A1 in all the subjects.", viewer.paramValues[1]);
             viewer.Close();
         }
+        [Fact]
+        public void SavesHealthStatusOnceQuotedAndAsksForAStudent()
+        {
+            ClassWithStudents();
+            frmCBSE_CCE frm = new frmCBSE_CCE();
+            frm.BindingContext = new BindingContext();
+            TabControl tab = Field<TabControl>(frm, "tabCBSC_CCE");
+            tab.SelectedTab = Field<TabPage>(frm, "tabHealthStatus");
+            Call(frm, "tabCBSC_CCE_SelectedIndexChanged", null, EventArgs.Empty);
+            Pick(Field<ComboBox>(frm, "cboSectionHealthStatus"), "Std 1-A");
+            Assert.Equal(new[] { "Please select student !" }, Replying(() => Click(frm, "btnSaveHealthStatus_Click")));
+            Call(frm, "dgvHealthStatus_CellDoubleClick", null, new DataGridViewCellEventArgs(1, 0));
+            Field<TextBox>(frm, "txtHeight").Text = "120";
+            Field<TextBox>(frm, "txtSpecificAilment").Text = "Hay fever (O'Neil's test)";
+            Replying(() => Click(frm, "btnSaveHealthStatus_Click"), "OK");
+            Assert.Equal("Hay fever (O'Neil's test)", Q("SELECT SpecificAilment FROM CCE_HealthStatus WHERE StudId=1 AND SessionId=" + Session));
+            Assert.Equal("120", Q("SELECT Height FROM CCE_HealthStatus WHERE StudId=1"));
+        }
         #endregion
 
         #region frmCBSE_R_Card
@@ -359,6 +477,9 @@ namespace SM.Tests
             DataGridView dgv = Field<DataGridView>(frm, "dgvAttendance");
             Assert.Equal(2, dgv.Rows.Count);
             dgv.Rows[0].Cells["WDI"].Value = 100;
+            dgv.Rows[0].Cells["ADI"].Value = 101;
+            Assert.Equal(new[] { "Working Days should be greater or equal to Attend Days!" }, Replying(() => Click(frm, "btnSave_A_Click")));
+            Assert.Equal("0", Q("SELECT COUNT(*) FROM CCE_Attendance"));
             dgv.Rows[0].Cells["ADI"].Value = 90;
             Replying(() => Click(frm, "btnSave_A_Click"), "Yes", "OK");
             Assert.Equal("90", Q("SELECT AttendDaysI FROM CCE_Attendance WHERE StudId=1 AND SessionId=" + Session));

@@ -11,7 +11,7 @@ using System.IO;
 
 namespace SM.Class
 {
-    public class clsGetData
+    public partial class clsGetData
     {
         OleDbCommand cmd;
         OleDbDataAdapter ad;

@@ -496,7 +496,7 @@ namespace SM.Forms
             }
             else
             {
-                if (string.IsNullOrEmpty(txtAttendDays_I.Text.Trim()) && string.IsNullOrEmpty(txtAttendDays_II.Text.Trim()))
+                if (string.IsNullOrEmpty(txtAttendDays_I.Text.Trim()) && string.IsNullOrEmpty(txtAttendDays_II.Text.Trim()) && string.IsNullOrEmpty(txtAttendDays_III.Text.Trim()))
                     if (System.Windows.Forms.DialogResult.No == getSettings.Message_Confirmation("You have not entered attended days in  term for the selected student. \n Do you still want to continue?", "School Magica (Confirmation)"))
                         return;
                 oCCE = new cCBSE_CCE();

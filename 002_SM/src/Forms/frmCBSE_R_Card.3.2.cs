@@ -199,8 +199,11 @@ namespace SM.Forms
                     if (int.TryParse(row.Cells["AutoId"].FormattedValue.ToString(), out iid))
                     {
                     }
-                    if (iADI > iWDI) iADI = 0;
-                    if (iADII > iWDII) iADII = 0;
+                    if (iADI > iWDI || iADII > iWDII)
+                    {
+                        SM.Class.getSettings.Message_Warning("Working Days should be greater or equal to Attend Days!", "School Magica");
+                        return;
+                    }
 
                     dr = dt.NewRow();
                     dr["StudId"] = iStudId;

@@ -402,7 +402,7 @@ namespace SM.Forms
             // 
             this.label5.Name = "label5";
             this.label5.Location = new System.Drawing.Point(5, 112);
-            this.label5.Text = "Health & Physical Education";
+            this.label5.Text = "Health && Physical Education";
             this.label5.AutoSize = true;
             // 
             // txtHPE_I
@@ -602,7 +602,7 @@ namespace SM.Forms
             this.rdb5PointScale.Name = "rdb5PointScale";
             this.rdb5PointScale.Location = new System.Drawing.Point(3, 5);
             this.rdb5PointScale.Text = "5 Point Scale";
-            this.rdb5PointScale.AutoSize = true;
+            this.rdb5PointScale.Size = new System.Drawing.Size(116, 20);
             this.rdb5PointScale.Checked = true;
             this.rdb5PointScale.CheckedChanged += new System.EventHandler(this.rdb5PointScale_CheckedChanged);
             // 
@@ -611,7 +611,7 @@ namespace SM.Forms
             this.rdb3PointScale.Name = "rdb3PointScale";
             this.rdb3PointScale.Location = new System.Drawing.Point(130, 5);
             this.rdb3PointScale.Text = "3 Point Scale";
-            this.rdb3PointScale.AutoSize = true;
+            this.rdb3PointScale.Size = new System.Drawing.Size(116, 20);
             this.rdb3PointScale.CheckedChanged += new System.EventHandler(this.rdb5PointScale_CheckedChanged);
             // 
             // tabAttendanceDirect
@@ -1005,7 +1005,7 @@ namespace SM.Forms
             this.rdbCBSEStandard.Name = "rdbCBSEStandard";
             this.rdbCBSEStandard.Location = new System.Drawing.Point(60, 5);
             this.rdbCBSEStandard.Text = "CBSE Standard";
-            this.rdbCBSEStandard.AutoSize = true;
+            this.rdbCBSEStandard.Size = new System.Drawing.Size(116, 20);
             this.rdbCBSEStandard.CheckedChanged += new System.EventHandler(this.rdbCBSE_Custom_CheckedChanged);
             // 
             // rdbCBSECustom
@@ -1013,7 +1013,7 @@ namespace SM.Forms
             this.rdbCBSECustom.Name = "rdbCBSECustom";
             this.rdbCBSECustom.Location = new System.Drawing.Point(190, 5);
             this.rdbCBSECustom.Text = "CBSE Custom";
-            this.rdbCBSECustom.AutoSize = true;
+            this.rdbCBSECustom.Size = new System.Drawing.Size(102, 20);
             this.rdbCBSECustom.Checked = true;
             this.rdbCBSECustom.CheckedChanged += new System.EventHandler(this.rdbCBSE_Custom_CheckedChanged);
             // 
@@ -1033,7 +1033,7 @@ namespace SM.Forms
             this.rdbVI_VIII.Name = "rdbVI_VIII";
             this.rdbVI_VIII.Location = new System.Drawing.Point(8, 22);
             this.rdbVI_VIII.Text = "VI - VIII";
-            this.rdbVI_VIII.AutoSize = true;
+            this.rdbVI_VIII.Size = new System.Drawing.Size(88, 20);
             this.rdbVI_VIII.Checked = true;
             this.rdbVI_VIII.CheckedChanged += new System.EventHandler(this.rbtPrint_CheckedChanged);
             // 
@@ -1042,7 +1042,7 @@ namespace SM.Forms
             this.rdbIX.Name = "rdbIX";
             this.rdbIX.Location = new System.Drawing.Point(100, 22);
             this.rdbIX.Text = "IX";
-            this.rdbIX.AutoSize = true;
+            this.rdbIX.Size = new System.Drawing.Size(39, 20);
             this.rdbIX.CheckedChanged += new System.EventHandler(this.rbtPrint_CheckedChanged);
             // 
             // rbtnTermI
@@ -1050,7 +1050,7 @@ namespace SM.Forms
             this.rbtnTermI.Name = "rbtnTermI";
             this.rbtnTermI.Location = new System.Drawing.Point(170, 22);
             this.rbtnTermI.Text = "Term-I";
-            this.rbtnTermI.AutoSize = true;
+            this.rbtnTermI.Size = new System.Drawing.Size(67, 20);
             this.rbtnTermI.CheckedChanged += new System.EventHandler(this.rbtPrint_CheckedChanged);
             // 
             // gbCBSE_Custom
@@ -1068,7 +1068,7 @@ namespace SM.Forms
             this.rdbTermI_Custom.Name = "rdbTermI_Custom";
             this.rdbTermI_Custom.Location = new System.Drawing.Point(8, 22);
             this.rdbTermI_Custom.Text = "Term I";
-            this.rdbTermI_Custom.AutoSize = true;
+            this.rdbTermI_Custom.Size = new System.Drawing.Size(67, 20);
             this.rdbTermI_Custom.Checked = true;
             // 
             // rdbTermII_Custom
@@ -1076,14 +1076,14 @@ namespace SM.Forms
             this.rdbTermII_Custom.Name = "rdbTermII_Custom";
             this.rdbTermII_Custom.Location = new System.Drawing.Point(90, 22);
             this.rdbTermII_Custom.Text = "Term II";
-            this.rdbTermII_Custom.AutoSize = true;
+            this.rdbTermII_Custom.Size = new System.Drawing.Size(74, 20);
             // 
             // rdbBoth_Custom
             // 
             this.rdbBoth_Custom.Name = "rdbBoth_Custom";
             this.rdbBoth_Custom.Location = new System.Drawing.Point(180, 22);
             this.rdbBoth_Custom.Text = "Both Terms";
-            this.rdbBoth_Custom.AutoSize = true;
+            this.rdbBoth_Custom.Size = new System.Drawing.Size(95, 20);
             // 
             // panel3
             // 
@@ -1098,7 +1098,7 @@ namespace SM.Forms
             this.rdb5Point_Custom.Name = "rdb5Point_Custom";
             this.rdb5Point_Custom.Location = new System.Drawing.Point(3, 5);
             this.rdb5Point_Custom.Text = "5 Point Scale";
-            this.rdb5Point_Custom.AutoSize = true;
+            this.rdb5Point_Custom.Size = new System.Drawing.Size(116, 20);
             this.rdb5Point_Custom.Checked = true;
             // 
             // rdb3Point_Custom
@@ -1106,14 +1106,14 @@ namespace SM.Forms
             this.rdb3Point_Custom.Name = "rdb3Point_Custom";
             this.rdb3Point_Custom.Location = new System.Drawing.Point(130, 5);
             this.rdb3Point_Custom.Text = "3 Point Scale";
-            this.rdb3Point_Custom.AutoSize = true;
+            this.rdb3Point_Custom.Size = new System.Drawing.Size(116, 20);
             // 
             // chkGrade
             // 
             this.chkGrade.Name = "chkGrade";
             this.chkGrade.Location = new System.Drawing.Point(320, 105);
             this.chkGrade.Text = "Grade";
-            this.chkGrade.AutoSize = true;
+            this.chkGrade.Size = new System.Drawing.Size(60, 20);
             this.chkGrade.Checked = true;
             // 
             // pnlRemarks
@@ -1153,7 +1153,7 @@ namespace SM.Forms
             this.radioButton1.Name = "radioButton1";
             this.radioButton1.Location = new System.Drawing.Point(3, 25);
             this.radioButton1.Text = "A4";
-            this.radioButton1.AutoSize = true;
+            this.radioButton1.Size = new System.Drawing.Size(39, 20);
             this.radioButton1.Checked = true;
             // 
             // radioButton2
@@ -1161,7 +1161,7 @@ namespace SM.Forms
             this.radioButton2.Name = "radioButton2";
             this.radioButton2.Location = new System.Drawing.Point(80, 25);
             this.radioButton2.Text = "A3";
-            this.radioButton2.AutoSize = true;
+            this.radioButton2.Size = new System.Drawing.Size(39, 20);
             // 
             // btnPrintCCE
             // 
@@ -1793,7 +1793,7 @@ namespace SM.Forms
             this.rdbP_Term1.Name = "rdbP_Term1";
             this.rdbP_Term1.Location = new System.Drawing.Point(8, 8);
             this.rdbP_Term1.Text = "Term I";
-            this.rdbP_Term1.AutoSize = true;
+            this.rdbP_Term1.Size = new System.Drawing.Size(67, 20);
             this.rdbP_Term1.Checked = true;
             // 
             // rdbP_Term2
@@ -1801,14 +1801,14 @@ namespace SM.Forms
             this.rdbP_Term2.Name = "rdbP_Term2";
             this.rdbP_Term2.Location = new System.Drawing.Point(90, 8);
             this.rdbP_Term2.Text = "Term II";
-            this.rdbP_Term2.AutoSize = true;
+            this.rdbP_Term2.Size = new System.Drawing.Size(74, 20);
             // 
             // chkAddTotalMarksAndRank
             // 
             this.chkAddTotalMarksAndRank.Name = "chkAddTotalMarksAndRank";
             this.chkAddTotalMarksAndRank.Location = new System.Drawing.Point(180, 8);
             this.chkAddTotalMarksAndRank.Text = "Add Total Marks And Rank";
-            this.chkAddTotalMarksAndRank.AutoSize = true;
+            this.chkAddTotalMarksAndRank.Size = new System.Drawing.Size(193, 20);
             // 
             // btnPrintP_S
             // 

@@ -2,9 +2,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using SM.Class;
-using Newtonsoft.Json;
 using System;
-using Newtonsoft.Json.Linq;
 using System.Resources;
 namespace SM.Forms
 {

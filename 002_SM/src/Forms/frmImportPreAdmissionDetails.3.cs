@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using SM.UserComponents;
 using SM.Class;
-using SM.Educa;
 
 namespace SM.Forms
 {

@@ -58,17 +58,42 @@ namespace SM
         /// </summary>
         private void AddScreens()
         {
+            AddScreen(mnuFees, "Fee Payment", () => new frmPayment());
+            AddScreen(mnuFees, "Bank Deposits", () => new BankDepositDetails());
+            AddScreen(mnuFees, "Due Payments Reminder", () => new PaymentReminder(null), true);
+            AddScreen(mnuFees, "Monthly Dues Reminder", () => new MonthlyPaymentReminder(null), true);
+            AddScreen(mnuFees, "Other Fee Dues Reminder", () => new OtherFeePaymentReminder(null), true);
             AddScreen(mnuClasses, "Timetable", () => new frmCreateTimeTable());
             AddScreen(mnuAdministration, "Institute Profile", () => new frmInstituteProfile());
+            AddScreen(mnuAdministration, "Settings", () => new frmSetting());
+            AddScreen(mnuAdministration, "User Management", () => new frmUserManagement());
+            AddScreen(mnuAdministration, "Role Rights", () => new frmRole_Assign());
+            AddScreen(mnuAdministration, "Backup", () => new Backup());
+            AddScreen(mnuAdministration, "Upgrade Database", () => new frmUpgrade());
             AddScreen(mnuMessaging, "Export to Tally", () => new frmExportTally());
             AddScreen(mnuMessaging, "Tally Integration", () => new frmIntegratedWithTally());
         }
 
-        public ToolStripMenuItem AddScreen(ToolStripMenuItem mnuGroup, string sCaption, Func<Form> newScreen)
+        /// <summary>
+        /// bDialog: the screen is a dialog owned by the main window, not a child in it (the dues
+        /// reminders close themselves on Load when nothing is due).
+        /// </summary>
+        public ToolStripMenuItem AddScreen(ToolStripMenuItem mnuGroup, string sCaption, Func<Form> newScreen, bool bDialog = false)
         {
             ToolStripMenuItem mnuScreen = new ToolStripMenuItem(sCaption);
             mnuScreen.Name = "mnu" + sCaption.Replace(" ", "");
-            mnuScreen.Click += delegate { OpenScreen(newScreen()); };
+            mnuScreen.Tag = bDialog;
+            mnuScreen.Click += delegate
+            {
+                Form frmScreen = newScreen();
+                if (bDialog)
+                {
+                    frmScreen.Owner = this;
+                    frmScreen.Show();
+                }
+                else
+                    OpenScreen(frmScreen);
+            };
             mnuGroup.DropDownItems.Add(mnuScreen);
             return mnuScreen;
         }

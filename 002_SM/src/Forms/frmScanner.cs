@@ -4,8 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using Zen.Barcode;
-using AForge.Video.DirectShow;
 using System.IO;
 
 using SM.Class;

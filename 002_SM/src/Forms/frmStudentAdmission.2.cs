@@ -46,7 +46,7 @@ namespace SM.Forms
                 txtMMob.Text = ds.Tables[0].Rows[0]["MMob"].ToString();
                 txtHomeNo.Text = ds.Tables[0].Rows[0]["Home"].ToString();
                 txtEMail.Text = ds.Tables[0].Rows[0]["EmailId"].ToString();
-                cmbCollege.SelectedValue = Convert.ToInt32(ds.Tables[0].Rows[0]["SchoolId"]);
+                SelectValue(cmbCollege, Convert.ToInt32(ds.Tables[0].Rows[0]["SchoolId"]));
                 txtClass.Text = ds.Tables[0].Rows[0]["Class"].ToString();
                 if (ds.Tables[0].Rows[0]["JoinDate"].ToString() != "")
                     dtJoining.Value = Convert.ToDateTime(ds.Tables[0].Rows[0]["JoinDate"]);
@@ -68,14 +68,14 @@ namespace SM.Forms
                 cboBirthPlace.Text = ds.Tables[0].Rows[0]["BirthPlace"].ToString();
                 cboNationality.Text = ds.Tables[0].Rows[0]["Nationality"].ToString();
 
-                cboCurriculumFollowed.SelectedValue = Convert.ToInt16(ds.Tables[0].Rows[0]["CurriculumId"]);
+                SelectValue(cboCurriculumFollowed, Convert.ToInt16(ds.Tables[0].Rows[0]["CurriculumId"]));
 
                 if (String.IsNullOrEmpty(ds.Tables[0].Rows[0]["MediumId"].ToString()))
-                    cboMedium.SelectedValue = getSettings.s_iDefultMedium;
+                    SelectValue(cboMedium, getSettings.s_iDefultMedium);
                 else
-                    cboMedium.SelectedValue = Convert.ToInt16(ds.Tables[0].Rows[0]["MediumId"]);
+                    SelectValue(cboMedium, Convert.ToInt16(ds.Tables[0].Rows[0]["MediumId"]));
 
-                cboHouse.SelectedValue = Convert.ToInt16(ds.Tables[0].Rows[0]["HouseId"]);
+                SelectValue(cboHouse, Convert.ToInt16(ds.Tables[0].Rows[0]["HouseId"]));
                 txtPreRemarks.Text = ds.Tables[0].Rows[0]["Remarks"].ToString();
                 txtAttendanceId.Text = ds.Tables[0].Rows[0]["AttendanceId"].ToString();
                 cboCaste.Text = ds.Tables[0].Rows[0]["Caste"].ToString();
@@ -98,7 +98,7 @@ namespace SM.Forms
                 txtACNo.Text = ds.Tables[0].Rows[0]["ACNo"].ToString();
                 txtACHolder.Text = ds.Tables[0].Rows[0]["ACHolder"].ToString();
                 txtIFSCCode.Text = ds.Tables[0].Rows[0]["IFSCCode"].ToString();
-                cboBranch.SelectedValue = Convert.ToInt32(ds.Tables[0].Rows[0]["BranchId"]);
+                SelectValue(cboBranch, Convert.ToInt32(ds.Tables[0].Rows[0]["BranchId"]));
                 if (Convert.ToBoolean(ds.Tables[0].Rows[0]["WithParents"])) rdbWithParents.Checked = true; else rdbWithoutParents.Checked = true;
                 txtBPLNo.Text = ds.Tables[0].Rows[0]["BPLNo"].ToString();
                 txtGuardianName.Text = ds.Tables[0].Rows[0]["GuardianName"].ToString();
@@ -267,24 +267,24 @@ namespace SM.Forms
                     if (dt1.Rows.Count > 0)
                     {
                         iClassID = Convert.ToInt32(dt1.Rows[0]["ClassId"]);
-                        cboClass.SelectedValue = iClassID;
+                        SelectValue(cboClass, iClassID);
                         iFeeCatId = Convert.ToInt32(dt1.Rows[0]["FeeCategoryId"]);
 
                         iStartMonth = Convert.ToInt16(dt1.Rows[0]["StartMonth"]);
                         if (cboAS_StartMonth.Items.Count > 0)
-                            cboAS_StartMonth.SelectedValue = iStartMonth;
+                            SelectValue(cboAS_StartMonth, iStartMonth);
                     }
                 }
                 else
                 {
                     fillFeeCategory(1);
                     iClassID = GetData.getIntergerValue("TOP 1 ClassId", "StudentEnquiryClass", "StudId=" + ID + " AND SessionId=" + getSettings.s_iSessionId + " ORDER BY CLASSID DESC");
-                    cboClass.SelectedValue = iClassID;
+                    SelectValue(cboClass, iClassID);
                     iFeeCatId = GetData.getIntergerValue("TOP 1 FeeCategoryId", "StudentEnquiryClass", "StudId=" + ID + " AND SessionId=" + getSettings.s_iSessionId + " ORDER BY CLASSID DESC");
                 }
 
 
-                cboFeeCategory.SelectedValue = iFeeCatId;
+                SelectValue(cboFeeCategory, iFeeCatId);
                 if (Convert.ToBoolean(ds.Tables[0].Rows[0]["RTE"])) chkRTE.Checked = true;
                 else chkRTE.Checked = false;
 
@@ -406,6 +406,8 @@ namespace SM.Forms
             m_ParentId = 0;
             cboClass.SelectedIndex = 0;
             isupdate = false;
+            // the enquiry list is refilled without its handler, as at Load (Mono raises it on every refill)
+            is_ddl_populated = false;
             fillenquirycombo();
             fillState_City_BirthPlace_Nationality();
             DateTime dt = DateTime.Parse("1-1-1900");
@@ -416,6 +418,7 @@ namespace SM.Forms
                 cmbCollege.SelectedIndex = 0;
             if (ddlStudent.Items.Count > 0)
                 ddlStudent.SelectedIndex = 0;
+            is_ddl_populated = true;
             if (ddlCategory.Items.Count > 0)
                 ddlCategory.SelectedIndex = 0;
             if (ddlHearFrom.Items.Count > 0)
@@ -428,13 +431,13 @@ namespace SM.Forms
             cEntity.ClearAllRadioButton(gbHandicapO1);
             cEntity.ClearAllRadioButton(gbHandicapO2);
             if (cboCurriculumFollowed.SelectedIndex >= 0)
-                cboCurriculumFollowed.SelectedValue = getSettings.s_iDefultCF;
+                SelectValue(cboCurriculumFollowed, getSettings.s_iDefultCF);
             if (cboMedium.SelectedIndex >= 0)
-                cboMedium.SelectedValue = getSettings.s_iDefultMedium;
+                SelectValue(cboMedium, getSettings.s_iDefultMedium);
             if (cboFeeCategory.SelectedIndex >= 0)
-                cboFeeCategory.SelectedValue = getSettings.s_iDefultFeeCat;
+                SelectValue(cboFeeCategory, getSettings.s_iDefultFeeCat);
             if (cboReligion.SelectedIndex >= 0)
-                cboReligion.SelectedValue = getSettings.s_iDefultRel;
+                SelectValue(cboReligion, getSettings.s_iDefultRel);
 
 
             rdbHeartN.Checked = true;
@@ -468,7 +471,7 @@ namespace SM.Forms
             btnDelete.Enabled = false;
             btnDetails.Enabled = false;
             btnPrintAdmission.Enabled = false;
-            pb_snap.Image = new Bitmap(Application.StartupPath + @"\DefaultPhoto.jpg");
+            pb_snap.Image = new Bitmap((Application.StartupPath + @"\DefaultPhoto.jpg").Replace('\\', '/'));
             pbBarcode.Image = null;
             lblBarcodeNo.Text = String.Empty;
             label33.Text = "Add Photo";

@@ -379,8 +379,8 @@ namespace SM.Forms
                     ID = Convert.ToInt32(ddlStudent.SelectedValue.ToString());
                     SetFields();
                     dtJoining.Value = DateTime.Now;
-                    if (cboCurriculumFollowed.SelectedIndex >= 0) cboCurriculumFollowed.SelectedValue = getSettings.s_iDefultCF;
-                    if (cboMedium.SelectedIndex >= 0) cboMedium.SelectedValue = getSettings.s_iDefultMedium;
+                    if (cboCurriculumFollowed.SelectedIndex >= 0) SelectValue(cboCurriculumFollowed, getSettings.s_iDefultCF);
+                    if (cboMedium.SelectedIndex >= 0) SelectValue(cboMedium, getSettings.s_iDefultMedium);
                 }
                 else
                     Clear();
@@ -449,7 +449,7 @@ namespace SM.Forms
             {
                 pb_snap.Image = null;
                 defaltImage = true;
-                pb_snap.Image = System.Drawing.Image.FromFile(Application.StartupPath + @"\DefaultPhoto.jpg");
+                pb_snap.Image = System.Drawing.Image.FromFile((Application.StartupPath + @"\DefaultPhoto.jpg").Replace('\\', '/'));
                 this.label33.Text = "Add Photo";
                 openStudPhoto.FileName = "";
             }
@@ -507,7 +507,7 @@ namespace SM.Forms
                 // registered student.
                 if (m_Isupdate == true && isreg == true)
                 {
-                    cmbStudentForIcard.SelectedValue = ID;
+                    SelectValue(cmbStudentForIcard, ID);
                 }
 
             }
@@ -530,7 +530,7 @@ namespace SM.Forms
                 GetData.Fillcombo_Distinct(cboDocumentType, sSQL, "Doc_Type", "Doc_Id", true);
                 if (m_Isupdate == true && isreg == true)
                 {
-                    cboStudentName.SelectedValue = ID;
+                    SelectValue(cboStudentName, ID);
                 }
             }
             else if (tcStudentAdmission.SelectedTab.Name == "tabTCDetails")
@@ -539,7 +539,7 @@ namespace SM.Forms
                 Class.cEntity.LoadAlldtp(gbTCDetails, 0);
                 if (m_Isupdate == true && isreg == true)
                 {
-                    cboStudentTC.SelectedValue = ID;
+                    SelectValue(cboStudentTC, ID);
                 }
             }
             else if (tcStudentAdmission.SelectedTab.Name == "tabStudSpecific")
@@ -551,7 +551,7 @@ namespace SM.Forms
                 StudentOtherFeeCategory();
                 if (m_Isupdate == true && isreg == true)
                 {
-                    cboStudNmSpecific.SelectedValue = ID;
+                    SelectValue(cboStudNmSpecific, ID);
                 }
             }
             else if (tcStudentAdmission.SelectedTab.Name == "tabScholarshipDetails")
@@ -563,7 +563,7 @@ namespace SM.Forms
                 dtpScholarshipDate.CustomFormat = getSettings.s_sDateFormat;
                 if (m_Isupdate == true && isreg == true)
                 {
-                    cboStudentNameSD.SelectedValue = ID;
+                    SelectValue(cboStudentNameSD, ID);
                 }
             }
         }

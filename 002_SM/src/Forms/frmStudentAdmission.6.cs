@@ -684,7 +684,7 @@ namespace SM.Forms
         }
         private void CBSEReg()
         {
-            string InqStudSec = "(SELECT BoardRegNo FROM StudentSection WHERE StudID=" + studID + ")";
+            string InqStudSec = "SELECT BoardRegNo FROM StudentSection WHERE StudID=" + studID;
             DataSet dsbrdreg = GetData.getInfo(InqStudSec, "BoardRegNo");
 
             if (dsbrdreg.Tables[0].Rows.Count > 0)

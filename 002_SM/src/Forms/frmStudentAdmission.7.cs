@@ -364,7 +364,7 @@ namespace SM.Forms
                         string spath = ControlClass.s_getDBPath + ds.Tables[0].Rows[n]["DocumentPath"].ToString();
                         if (File.Exists(spath))
                         {
-                            bImgDoc = imageToByteArray(Image.FromFile(spath));
+                            bImgDoc = imageToByteArray(Image.FromFile(spath.Replace('\\', '/')));
                         }
                         else
                             bImgDoc = null;

@@ -284,10 +284,9 @@ namespace SM.Forms
                         for (int i = 0; i < ds1.Tables[0].Rows.Count; i++)
                             for (int j = 0; j < dgvOtherFee.Rows.Count; j++)
                             {
-                                sName = ds1.Tables[0].Rows[i][1].ToString();
-                                // Stored fees are matched to grid rows by fee name in column 1,
-                                // not by id.
-                                if (sName == dgvOtherFee.Rows[j].Cells[1].FormattedValue.ToString())
+                                sName = ds1.Tables[0].Rows[i][0].ToString();
+                                // Stored fees are matched to grid rows by fee id in column 2.
+                                if (sName == dgvOtherFee.Rows[j].Cells[2].FormattedValue.ToString())
                                 {
                                     dgvOtherFee.Rows[j].Cells[0].Value = true;
                                     dgvOtherFee.Rows[j].Cells["cboStartMonthSP"].Value = ds1.Tables[0].Rows[i]["StartMonth"].ToString();
@@ -603,7 +602,7 @@ namespace SM.Forms
                 // Setting the student raises its SelectedIndexChanged, which runs SetMonths(0).
                 // The SetMonths call below must therefore come after it, so the edited
                 // scholarship's months end up green rather than red.
-                cboStudentNameSD.SelectedValue = Convert.ToInt32(dr["StudId"]);
+                SelectValue(cboStudentNameSD, Convert.ToInt32(dr["StudId"]));
                 dtpScholarshipDate.Value = Convert.ToDateTime(dr["DateSD"]);
                 SetMonths(m_ScholarshipId);
                 txtAmountSD.Text = dr["Amount"].ToString();
@@ -841,7 +840,7 @@ namespace SM.Forms
             oStudStaffSearch.m_RegType = 1; // For Student Search
             oStudStaffSearch.m_NavigationFrom = 0; // For Student Admission
             oStudStaffSearch.ShowDialog();
-            cbo.SelectedValue = oStudStaffSearch.iRegId;
+            SelectValue(cbo, oStudStaffSearch.iRegId);
             if (cbo.SelectedIndex == -1 && cbo.Items.Count > 0)
                 cbo.SelectedIndex = 0;
             return oStudStaffSearch.iRegId;

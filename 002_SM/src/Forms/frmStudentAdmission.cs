@@ -65,7 +65,7 @@ namespace SM.Forms
         /// This bitmap is read from the startup folder when the form is built, so a missing
         /// DefaultPhoto.jpg throws before the form can open.
         /// </summary>
-        Bitmap bm = new Bitmap(Application.StartupPath + "\\DefaultPhoto.jpg");
+        Bitmap bm = new Bitmap((Application.StartupPath + "\\DefaultPhoto.jpg").Replace('\\', '/'));
         private SM.Class.CheckLicenseExpiry checkLic = new SM.Class.CheckLicenseExpiry();
 
         string strCBSE = "";
@@ -313,16 +313,16 @@ namespace SM.Forms
             this.GetData.FillCombo_FromDataTable(this.cboClass, dtCopied, "Name", "ClassId", true);
 
             if (cboCurriculumFollowed.SelectedIndex >= 0)
-                cboCurriculumFollowed.SelectedValue = Class.getSettings.s_iDefultCF;
+                SelectValue(cboCurriculumFollowed, Class.getSettings.s_iDefultCF);
 
             if (cboMedium.SelectedIndex >= 0)
-                cboMedium.SelectedValue = Class.getSettings.s_iDefultMedium;
+                SelectValue(cboMedium, Class.getSettings.s_iDefultMedium);
 
             // The default fee category is applied only when the list has items. If the default id
             // is not in the list, SelectedValue stays null and the first entry is chosen instead.
             if (cboFeeCategory.SelectedIndex >= 0)
             {
-                cboFeeCategory.SelectedValue = Class.getSettings.s_iDefultFeeCat;
+                SelectValue(cboFeeCategory, Class.getSettings.s_iDefultFeeCat);
 
                 if (cboFeeCategory.SelectedValue == null)
                     cboFeeCategory.SelectedIndex = 0;

@@ -36,7 +36,7 @@ namespace SM.Forms
                 if (txtEmailSubject.Text.Trim() == "")
                 {
                     getSettings.Message_Warning("Please enter subject.", "School Magica");
-                    txtSubject.Focus();
+                    txtEmailSubject.Focus();
                     return;
                 }
             }

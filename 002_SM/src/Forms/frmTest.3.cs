@@ -31,7 +31,7 @@ namespace SM.Forms
             // SQL string literal; the report reads it through the MotherName column and the hall
             // ticket number through FatherName.
             sSQL = @"SELECT DISTINCT sr.StudId, (sr.FName & ' ' & sr.MName & ' ' & sr.LName) AS StudName, '" + sExamNameSql + @"' AS MotherName,
-                   st.HallTicketNo AS FatherName,c.Name AS Class,c.ClassId
+                   st.HallTicketNo AS FatherName,c.Name AS Class,c.ClassId AS ClassId
                    FROM ((Tests AS t INNER JOIN StudentTest AS st ON t.TestID = st.TestId) LEFT  JOIN StudentReg AS sr ON st.StudID = sr.StudID) 
                    LEFT JOIN (Class_Section AS cs left JOIN Class c ON cs.ClassID = c.ClassID) ON t.SectionId = cs.SectionID
                    WHERE st.HallTicketNo<>'0' AND st.HallTicketNo<>'' AND t.SectionId=" + iSectionId + " AND st.StudId IN(" + sStudIds + ") AND t.SessionId=" + getSettings.s_iSessionId + " AND t.ExamId=" + m_ExamId + " ORDER BY (sr.FName & ' ' & sr.MName & ' ' & sr.LName)";
@@ -42,7 +42,7 @@ namespace SM.Forms
             if (dt.Tables[0].Rows.Count == 0)
             {
                 sSQL = @"SELECT DISTINCT sr.StudId, (sr.FName & ' ' & sr.MName & ' ' & sr.LName) AS StudName, '" + sExamNameSql + @"' AS MotherName,
-                     ss.HallTicketNo AS FatherName,c.Name AS Class,c.ClassId
+                     ss.HallTicketNo AS FatherName,c.Name AS Class,c.ClassId AS ClassId
                      FROM (studentsection AS ss LEFT JOIN StudentReg AS sr ON ss.StudID = sr.StudID) INNER JOIN (Class_Section AS cs INNER JOIN Class 
                      AS c ON cs.ClassID = c.ClassID) ON ss.SectionID = cs.SectionID
                      WHERE  cs.SectionId=" + iSectionId + " AND ss.StudId IN(" + sStudIds + ") AND cs.SessionId= " + getSettings.s_iSessionId + " ORDER BY (sr.FName & ' ' & sr.MName & ' ' & sr.LName)";

@@ -444,13 +444,13 @@ namespace SM.Forms
                 {
                     // Section and exam are set before the subject, since choosing a section
                     // refills the subject list.
-                    cboSection.SelectedValue = Convert.ToInt32(ds.Tables[0].Rows[0]["SectionId"]);
-                    cboExam.SelectedValue = Convert.ToInt32(ds.Tables[0].Rows[0]["ExamId"]);
+                    cboSection.SelectedValue = ds.Tables[0].Rows[0]["SectionId"].ToString();
+                    cboExam.SelectedValue = ds.Tables[0].Rows[0]["ExamId"].ToString();
                     // The flag is raised while the form sets these combos itself, so the change
                     // can be told apart from a user pick.
                     bIsBySystem = true;
                     cboTestType.SelectedValue = ds.Tables[0].Rows[0]["TestType"].ToString();
-                    cboSubject.SelectedValue = Convert.ToInt32(ds.Tables[0].Rows[0]["SubjectId"]);
+                    cboSubject.SelectedValue = ds.Tables[0].Rows[0]["SubjectId"].ToString();
                     bIsBySystem = false;
                     txtMxMark.Text = ds.Tables[0].Rows[0]["MaxMarks"].ToString();
                     txtMinMarks.Text = ds.Tables[0].Rows[0]["MinMarks"].ToString();
@@ -721,12 +721,11 @@ namespace SM.Forms
         }
         /// <summary>
         /// Returns the TestId for this exam, section, subject, test type and session, or 0 when
-        /// none exists. The ids in the query come from oCT, not from the parameters, and the result
-        /// is also left in ds.
+        /// none exists. The result is also left in ds.
         /// </summary>
         private int getTestId(int SubjectId, int SectionId, int ExamId,string sTestType)
         {            
-            ds = GetData.getInfo("SELECT * FROM Tests WHERE ExamId=" + oCT.ExamId + "AND SectionId=" + oCT.SectionId + " AND SubjectId=" + oCT.SubjectId + " AND TestType='" + sTestType + "' AND SessionId="+ SM.Class.getSettings.s_iSessionId, "Temp");
+            ds = GetData.getInfo("SELECT * FROM Tests WHERE ExamId=" + ExamId + " AND SectionId=" + SectionId + " AND SubjectId=" + SubjectId + " AND TestType='" + sTestType.Replace("'", "''") + "' AND SessionId="+ SM.Class.getSettings.s_iSessionId, "Temp");
             if (ds.Tables[0].Rows.Count > 0)
                 return Convert.ToInt32(ds.Tables[0].Rows[0]["TestId"]);
             else

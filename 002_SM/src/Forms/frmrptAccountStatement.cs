@@ -158,11 +158,11 @@ namespace SM.Forms
             // The opening balance is summed only when the financial-year start comes on or before
             // the day before the From date. Otherwise the query yields zero, and the opening
             // balance is just the initial cash in hand plus cash in bank.
-            if (time.Date <= this.dtFromDate.Value.AddDays(-1).Date)
+            if (time2.Date <= this.dtFromDate.Value.AddDays(-1).Date)
             {
-                query = "Select ((iif(ISNULL(SUM(StudPay)),0,SUM(StudPay)+(Select iif(ISNULL(sum(Amount) ),0,sum(Amount) )  from Incomes where PayDate " + openRange +
+                query = "Select ((iif(ISNULL(SUM(StudPay)),0,SUM(StudPay))+(Select iif(ISNULL(sum(Amount) ),0,sum(Amount) )  from Incomes where PayDate " + openRange +
                     " )+(Select iif(ISNULL(sum(Amount) ),0,sum(Amount) )  from BankDepositDetails where IncomeId=0 AND DepositDate  " + openRange +
-                    " ) ))-((Select iif(ISNULL(sum(Amount)),0,SUM(Amount)) from Expenses where ExpenseDate " + openRange +
+                    " ) )-((Select iif(ISNULL(sum(Amount)),0,SUM(Amount)) from Expenses where ExpenseDate " + openRange +
                     " )+(Select iif(ISNULL(sum(TotalAmount) ),0,sum(TotalAmount) )  from StaffPaymentTable where PaymentDate  " + openRange +
                     ")+ (Select iif(ISNULL(sum(RefundAmount) ),0,sum(RefundAmount) )  from Refund where RefundDate " + openRange +
                     "))) AS OpeningBalance from InstallmentDetails where PayDate " + openRange;

@@ -71,7 +71,7 @@ namespace SM.Forms
             sCond = "";
             sReportHeader = "<Center><h3>Class Wise Other Fees</h3></Center><br>";
             ClassName = "";
-            // If the list has no items, the class check is skipped and ClassName stays empty.
+            // With no class ticked (or no class at all), ClassName stays empty and nothing runs.
             if (lstClasses.Items.Count > 0)
             {
                 foreach (ListViewItem itm in lstClasses.Items)
@@ -87,11 +87,11 @@ namespace SM.Forms
                 }
                 // Removes only the trailing comma. For checked IDs 3 and 7 the list becomes "3,7".
                 ClassName = ClassName.TrimEnd(',');
-                if (ClassName == "")
-                {
-                    Class.getSettings.Message_Warning("Pleaes select atleast one class to view the report.", "School Magica");
-                    return;
-                }
+            }
+            if (ClassName == "")
+            {
+                Class.getSettings.Message_Warning("Pleaes select atleast one class to view the report.", "School Magica");
+                return;
             }
             if (dtpFromDt.Value.Date > dtpToDt.Value.Date)
             {

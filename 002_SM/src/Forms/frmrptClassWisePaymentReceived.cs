@@ -85,7 +85,7 @@ namespace SM.Forms
             sReportHeader = "<Center><h3>Class / Section Wise Payment Received</h3></Center><br>";
             ClassName = "";
 
-            // With an empty list, ClassName stays "" and the query has no class or section filter.
+            // With no class or section ticked (or none listed), ClassName stays "" and nothing runs.
             if (lstClasses.Items.Count > 0)
             {
                 foreach (ListViewItem item in lstClasses.Items)
@@ -96,12 +96,12 @@ namespace SM.Forms
                     }
                 }
                 ClassName = ClassName.TrimEnd(',');
+            }
 
-                if (ClassName == "")
-                {
-                    Class.getSettings.Message_Warning("Pleaes select atleast one class to view the report.", "School Magica");
-                    return;
-                }
+            if (ClassName == "")
+            {
+                Class.getSettings.Message_Warning("Pleaes select atleast one class to view the report.", "School Magica");
+                return;
             }
 
             if (rdbClass.Checked)

@@ -67,13 +67,14 @@ namespace SM.Forms
             DataSet repds = new DataSet();
             strStatus = "";
             // Status codes are 1 for active, 2 for inactive and 3 for archive. With all three
-            // ticked, strStatus is "1,2,3"; with only active ticked, it is "1,".
+            // ticked, strStatus is "1,2,3"; with only active ticked, it is "1".
             if (chkActive.Checked)
                 strStatus = 1 + ",";
             if (chkInactive.Checked)
                 strStatus = strStatus + 2 + ",";
             if (chkArchive.Checked)
                 strStatus = strStatus + 3;
+            strStatus = strStatus.TrimEnd(',');
 
             // Only refunds from the current session (getSettings.s_iSessionId) are selected. The
             // date range includes both ends and is written in MMddyyyy form.

@@ -60,7 +60,7 @@ namespace SM.Forms
 
         private void btnView_Click(object sender, EventArgs e)
         {
-            process = new SM.processing();
+            process = new SM.Forms.processing();
 
             // Only the date parts are compared, so a same-day range with different times is
             // accepted.

@@ -75,7 +75,7 @@ namespace SM.Forms
             {
                 for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
                 {
-                    statusids = statusids + ds.Tables[0].Rows[i][0].ToString() + ",";
+                    statusids = statusids + "," + ds.Tables[0].Rows[i][0].ToString();
                 }
             }
             #endregion
@@ -94,8 +94,8 @@ namespace SM.Forms
 
             for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
             {
-                studIds = studIds + ds.Tables[0].Rows[i][1].ToString() + ",";
-                callerids = callerids + ds.Tables[0].Rows[i][4].ToString() + ",";
+                studIds = studIds + "," + ds.Tables[0].Rows[i][1].ToString();
+                callerids = callerids + "," + ds.Tables[0].Rows[i][4].ToString();
             }
 
             int totalCalls;
@@ -178,7 +178,7 @@ namespace SM.Forms
 
             studIds = "0";
             statusids = "0";
-            callerids = "";
+            callerids = "0";
             repds = new DataSet();
             obj.studReceipt = new SM.Reports.ReportsForm.frmStdRecipt();
             obj.studReceipt.MdiParent = this.MdiParent;

@@ -6,7 +6,6 @@ using CrystalDecisions.CrystalReports.Engine;
 using SM.Reports.ReportsForm;
 using SM.Reports.RptReports;
 using SM.UserComponents;
-using Zen.Barcode;
 using System.Drawing;
 using System.Drawing.Imaging;
 

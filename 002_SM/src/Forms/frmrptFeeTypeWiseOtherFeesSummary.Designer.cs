@@ -80,14 +80,13 @@ namespace SM.Forms
             sDateCond = "sof.PayDate BETWEEN #" + Class.getSettings.get_set_Date_MMddyyyy(dtpFromDt.Value.Date) + "#  AND #" + Class.getSettings.get_set_Date_MMddyyyy(dtpToDt.Value.Date) + "# ";
             sReportHeader += "<p align=right><b> From : </b>" + dtpFromDt.Text + "     <b> To : </b> " + dtpToDt.Text + "</p>";
 
-            sCond += sDateCond;
+            sCond = sDateCond + sCond;
 
             sSQL = "SELECT opfees.Discription AS StringCol4,SUM(sof.Amount) AS Int32Col1, SUM(sof.Discount) AS Int32Col2,\r\n                 SUM(sof.TaxAmount) AS Int32Col3, SUM(((sof.Amount-sof.Discount)+sof.taxAmount)) AS Int32Col4 FROM StudentsOtherFees sof INNER JOIN OptionalFees opfees ON sof.OtherFeesID = opfees.FeesID WHERE " + sCond + " AND ((sof.Amount-sof.Discount)+sof.taxAmount)>0 GROUP BY opfees.Discription ORDER BY opfees.Discription";
 
 
             ds = GetData.getInfo(sSQL, "CommonDt");
-            if (ds.Tables[0].Rows.Count > 0)
-                paymentfound = true;
+            paymentfound = ds.Tables[0].Rows.Count > 0;
 
 
             obj.studReceipt.paramNames = new object[1];

@@ -5,8 +5,6 @@ using System;
 using System.Data;
 using System.ComponentModel;
 using System.Windows.Forms;
-using SM.Reports.RptReports.Library.XSD;
-using SM.Reports.RptReports.School.XSD;
 using CrystalDecisions.CrystalReports.Engine;
 
 namespace SM.Forms

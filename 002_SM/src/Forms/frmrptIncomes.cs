@@ -117,7 +117,7 @@ namespace SM.Forms
             if (iXWise != 3)
             {
                 if (chkIncludeBounced.Checked == false)
-                    strsql2 += " AND IIF(i.IsDepositToBank=False,'',bdd.Status<>'Bounced')";
+                    strsql2 += " AND (i.IsDepositToBank=False OR bdd.Status<>'Bounced')";
             }
             strsql2 += " ORDER BY i.PayDate";
 

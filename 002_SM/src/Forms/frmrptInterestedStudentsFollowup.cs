@@ -116,9 +116,8 @@ namespace SM.Forms
             qry += "FollowupDetails c WHERE c.StudId=a.StudId) GROUP BY b.StudId,a.StudId,";
             qry += "a.FName, a.LName,a.Contact,b.CallDate,b.Interested,u.UserName,b.CallId";
             ds = GetData.getInfo(qry, "FollowupDetails");
-            // Seeded with "0" so the IN list below is never empty; each row then adds "id," giving
-            // e.g. "0,12,15," before the trailing comma is closed by nothing but the list is still
-            // parsed with the seed first.
+            // Seeded with "0" so the IN list below is never empty; each row then adds ",id", giving
+            // e.g. "0,12,15".
             studIds = "0";
             if (ds.Tables[0].Rows.Count == 0)
             {
@@ -132,7 +131,7 @@ namespace SM.Forms
 				{
                     // Column 1 of the query is StudId; the same id order feeds both the IN list
                     // and the grid rows.
-                    studIds = studIds + ds.Tables[0].Rows[i][1].ToString() + ",";
+                    studIds = studIds + "," + ds.Tables[0].Rows[i][1].ToString();
                     Contacts = Contacts + ds.Tables[0].Rows[i][4].ToString()+",";
     			}
                 repds.Tables.Add(ds.Tables[0].Copy());
@@ -404,7 +403,10 @@ namespace SM.Forms
                 else getSettings.Message_Error("Could not send emails. Please check your internet connection or verify that you are using valid smtp settings or Invalid Email Id.", "School Magica");
             }
             else
+            {
+                process.Close();
                 obj.studReceipt.Show();
+            }
         }
 
 

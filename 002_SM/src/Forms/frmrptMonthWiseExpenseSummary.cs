@@ -214,10 +214,9 @@ namespace SM.Forms
                 this.obj.studReceipt.paramValues = new object[2];
                 this.obj.studReceipt.paramNames[0] = "todate";
                 this.obj.studReceipt.paramNames[1] = "FromDate";
-                // The report receives the raw picker values, the 1st of each month, not the
-                // widened fromdate and todate used in the query.
-                this.obj.studReceipt.paramValues[0] = this.dtTo.Value;
-                this.obj.studReceipt.paramValues[1] = this.dtFrom.Value;
+                // The report receives the widened fromdate and todate used in the query.
+                this.obj.studReceipt.paramValues[0] = this.todate;
+                this.obj.studReceipt.paramValues[1] = this.fromdate;
                 rptMonthWiseExpenseSummary crystalReport = new rptMonthWiseExpenseSummary();
                 crystalReport.Database.Tables["Images"].SetDataSource(GetLogo.ImageTable());
                 crystalReport.SetDataSource(this.repds);

@@ -145,6 +145,9 @@ namespace SM.Forms
                     // is not found, the trainer lookup runs with an empty id.
                     InstructorID = ds.Tables[0].Rows[0][1].ToString();
                 }
+                // A section without a class teacher looks up trainer 0, so the condition is never empty.
+                if (InstructorID == "")
+                    InstructorID = "0";
 
                 object[] _fieldNames1 = { "TrainerID", "F_Name", "L_Name" };
                 object[] _aliasNames1 = {  "TrainerID", "F_Name", "L_Name" };
@@ -288,8 +291,8 @@ namespace SM.Forms
             cEntity.LoadAlldtp(this, 0);
 
             GetData.Fillcombo_Distinct(ddlBatch, "SELECT cs.SectionID,cs.SectionName FROM Class_Section cs INNER JOIN Class c ON cs.ClassId=c.ClassId\r\n                                      WHERE cs.SessionId=" + getSettings.s_iSessionId + " ORDER BY c.SortingOrder,cs.SectionName", "SectionName", "SectionId", true);
-            // s_iAS_StartMonth is used as a zero-based index into the January..December list.
-            ddlMonth.SelectedIndex = getSettings.s_iAS_StartMonth;
+            // The current month is shown first; ddlMonth lists January..December from index 0.
+            ddlMonth.SelectedIndex = DateTime.Now.Month - 1;
             ddlYear.Text = DateTime.Now.Year.ToString();
         }
 

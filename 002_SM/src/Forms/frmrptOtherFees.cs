@@ -286,14 +286,15 @@ namespace SM.Forms
             string sQry = "";
             string studstatus = string.Empty;
 
-            // The status codes are 1 active, 2 inactive and 3 archive. The trailing comma is left
-            // on the list passed into the query's IN.
+            // The status codes are 1 active, 2 inactive and 3 archive. The trailing comma is
+            // trimmed before the list goes into the query's IN.
             if (chkActive.Checked)
                 studstatus += "1,";
             if (chkInactive.Checked)
                 studstatus += "2,";
             if (chkArchive.Checked)
                 studstatus += "3,";
+            studstatus = studstatus.TrimEnd(',');
 
 
             DataSet dsCommon = new DataSet();

@@ -6,8 +6,6 @@ using System.Windows.Forms;
 using SM.Class;
 using System.Collections;
 using SM.Reports.RptReports;
-using AForge.Video.DirectShow;
-using AForge.Video;
 
 namespace SM.Forms
 {
@@ -98,6 +96,7 @@ namespace SM.Forms
 
                 if (chkArchive.Checked)
                     strStatus = strStatus + "3";
+                strStatus = strStatus.TrimEnd(',');
 
                 sSection = " AND SectionId=" + Convert.ToInt32(cboSection.SelectedValue) + " AND StudStatus IN (" + strStatus + ")";
                    
@@ -106,8 +105,8 @@ namespace SM.Forms
                 String sDateFormat = getSettings.s_sDateFormat.Replace("'", "");
                 // Only unpaid installments (StudPay=0) with a positive amount due on or before the
                 // as-of date are listed. The date literal uses # delimiters and month-first order.
-                // InstDate comes back as text in the configured date format, and the send loops
-                // later parse it as dd/MM/yyyy.
+                // InstDate comes back as text in the configured date format; getSumOfOutstanding
+                // reads it back in that format.
                 string sQuery1 = "SELECT StudId,StudName ,RollNo , Contact,InstAmt,FORMAT(InstDate,'" + sDateFormat + "')  AS InstDate,SectionName  ,IIF(StudStatus=2,'Inactive',IIF(studStatus=3,'Archive','Active')) AS Status FROM V_Payment WHERE InstDate<=#" + getSettings.get_set_Date_MMddyyyy(dtAsOfDate.Value.Date) + "# AND StudPay=0 AND InstAmt>0 AND SessionId=" + getSettings.s_iSessionId + sSection + sSortBy;
 
                 //get all the installments queue
@@ -296,8 +295,7 @@ namespace SM.Forms
                 for (int i = 0; i < dtOutstanding.Rows.Count; i++)//loop for total number of outstanding installments type
                 {
 
-                    // ParseExact throws unless InstDate text is exactly dd/MM/yyyy. The date
-                    // format setting used in the query therefore has to produce that layout.
+                    // getSumOfOutstanding keeps each Date as dd/MM/yyyy text.
                     date = System.DateTime.ParseExact(dtOutstanding.Rows[i]["Date"].ToString(), "dd/MM/yyyy", null);
                     strmessage = txtMessage.Text.Trim();
 
@@ -396,9 +394,9 @@ namespace SM.Forms
 
             int samt = 0;
 
-            // Rows are ordered by StudId, then InstDate descending. The first row seen for a
-            // student supplies the Date and name kept for that student.
-            DataRow[] ro = payment.Select("", "StudId,StudName,[InstDate] DESC");
+            // Rows are ordered by StudId. The first row seen for a student supplies the name; the
+            // Date kept is the latest of the student's installment dates, as dd/MM/yyyy text.
+            DataRow[] ro = payment.Select("", "StudId,StudName");
 
             DataRow row = null;
 
@@ -414,7 +412,14 @@ namespace SM.Forms
                     samt = Convert.ToInt32(result);                    
 
                     row["StudId"] = Convert.ToInt32(ro[i]["StudId"].ToString());
-                    row["Date"] = ro[i]["InstDate"].ToString();
+                    DateTime dLast = DateTime.MinValue;
+                    foreach (DataRow drInst in payment.Select("[StudId]=" + Convert.ToInt32(ro[i]["StudId"].ToString())))
+                    {
+                        DateTime dInst = DateTime.ParseExact(drInst["InstDate"].ToString(), getSettings.s_sDateFormat.Replace("'", ""), null);
+                        if (dInst > dLast)
+                            dLast = dInst;
+                    }
+                    row["Date"] = dLast.ToString("dd/MM/yyyy");
                     row["Outstanding"] = samt;
                     row["StudentName"] = ro[i]["StudName"].ToString();
                     dt.Rows.Add(row);

@@ -13,7 +13,6 @@ using System.IO;
 using System.Linq;
 using System.Drawing;
 using System.Text.RegularExpressions;
-using Newtonsoft.Json;
 
 #endregion
 

@@ -325,7 +325,7 @@ namespace SM.Forms
                         }
                         drNew["PaidMonth"] = strMonthName.Trim().Trim(',');
                         drNew["UnPaidMonth"] =
-                            cEntity.getMonths(strMonthId.Trim().Trim(','), this.iStudId, false, 0);
+                            cEntity.getMonths(strMonthId.Trim().Trim(','), iStudId, false, 0);
 
                         // Splitting an empty string still gives one empty element. The check below
                         // turns that case into zero installments, not one.

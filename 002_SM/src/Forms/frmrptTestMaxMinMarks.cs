@@ -180,7 +180,7 @@ namespace SM.Forms
         private void frmrptTestMaxMinMarks_Load(object sender, EventArgs e)
         {
             SM.Class.cEntity.LoadAlldtp(this, (int)SM.Modules.ModuleName.Report);
-            GetData.Fillcombo(cboExam, "ExamType", "ExamType", "ExamID", false);
+            GetData.Fillcombo(cboExam, "ExamType", "ExamType", "ExamID", false, "");
             GetData.Fillcombo(cboClass, "Class", "Name", "ClassId", true, "SortingOrder");
             GetData.Fillcombo_Distinct(cboSection, @"SELECT cs.SectionID,cs.SectionName FROM Class_Section cs INNER JOIN Class c ON cs.ClassId=c.ClassId
                                       WHERE cs.SessionId=" + SM.Class.getSettings.s_iSessionId + " ORDER BY c.SortingOrder,cs.SectionName", "SectionName", "SectionId", true);

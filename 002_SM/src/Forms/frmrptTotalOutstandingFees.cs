@@ -10,7 +10,6 @@ using SM.Class;
 using SM.UserComponents;
 using CrystalDecisions.CrystalReports.Engine;
 using SM.Reports.RptReports;
-using SM.Reports.RptReports.Classes;
 
 #endregion
 namespace SM.Forms

@@ -1,0 +1,44 @@
+using System.ComponentModel;
+using CrystalDecisions.CrystalReports.Engine;
+namespace SM.Reports.RptReports
+{
+	/// <summary>
+	/// Typed wrapper over the embedded rptC_P_Theme3.rpt layout (completion certificates in portrait, theme 3).
+	/// </summary>
+	public class rptC_P_Theme3 : ReportClass
+	{
+		public rptC_P_Theme3()
+		{
+		}
+		public override string ResourceName
+		{
+			get
+			{
+				return "rptC_P_Theme3.rpt";
+			}
+			set
+			{
+			}
+		}
+		public override bool NewGenerator
+		{
+			get
+			{
+				return true;
+			}
+			set
+			{
+			}
+		}
+		public override string FullResourceName
+		{
+			get
+			{
+				return "SM.Reports.RptReports.rptC_P_Theme3.rpt";
+			}
+			set
+			{
+			}
+		}
+	}
+}

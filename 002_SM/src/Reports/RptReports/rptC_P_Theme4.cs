@@ -1,0 +1,44 @@
+using System.ComponentModel;
+using CrystalDecisions.CrystalReports.Engine;
+namespace SM.Reports.RptReports
+{
+	/// <summary>
+	/// Typed wrapper over the embedded rptC_P_Theme4.rpt layout (completion certificates in portrait, theme 4).
+	/// </summary>
+	public class rptC_P_Theme4 : ReportClass
+	{
+		public rptC_P_Theme4()
+		{
+		}
+		public override string ResourceName
+		{
+			get
+			{
+				return "rptC_P_Theme4.rpt";
+			}
+			set
+			{
+			}
+		}
+		public override bool NewGenerator
+		{
+			get
+			{
+				return true;
+			}
+			set
+			{
+			}
+		}
+		public override string FullResourceName
+		{
+			get
+			{
+				return "SM.Reports.RptReports.rptC_P_Theme4.rpt";
+			}
+			set
+			{
+			}
+		}
+	}
+}

@@ -1,0 +1,46 @@
+using System.ComponentModel;
+using CrystalDecisions.CrystalReports.Engine;
+using CrystalDecisions.Shared;
+namespace SM.Reports.RptReports
+{
+	/// <summary>
+	/// Typed wrapper over the embedded rptSummaryOtherFees_OutStanding.rpt layout: other fees still unpaid per student (parameter reportHeader; tables Images, CommonDt and Configuration).
+	/// </summary>
+	public class rptSummaryOtherFees_OutStanding : ReportClass
+	{
+		public rptSummaryOtherFees_OutStanding()
+		{
+		}
+		public override string ResourceName
+		{
+			get
+			{
+				return "rptSummaryOtherFees_OutStanding.rpt";
+			}
+			set
+			{
+			}
+		}
+		public override bool NewGenerator
+		{
+			get
+			{
+				return true;
+			}
+			set
+			{
+			}
+		}
+		public override string FullResourceName
+		{
+			get
+			{
+				// Must match the embedded resource name exactly, or loading fails.
+				return "SM.Reports.RptReports.rptSummaryOtherFees_OutStanding.rpt";
+			}
+			set
+			{
+			}
+		}
+	}
+}

@@ -1,0 +1,62 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using SM.Class;
+using SM.Forms;
+using Xunit;
+using static SM.Tests.TestSession;
+
+namespace SM.Tests
+{
+    /// <summary>
+    /// Stock items issued from the campus menu (the rest of CampusTests).
+    /// </summary>
+    public partial class CampusTests
+    {
+        [Fact]
+        public void IssueItems_IssuesToAStudentAndAnEditPassesTheStockCheck()
+        {
+            AddStudent(1, "Asha", new DateTime(2010, 5, 6));
+            Run("INSERT INTO IssueMaterial(ID,Name,Quantity) VALUES(1,'Tie',3)");
+            using (frmMainMDI mdi = new frmMainMDI())
+            {
+                mdi.Show();
+                frmIssueItems frm = FromMenu(mdi, "Issue Items", () => new frmIssueItems());
+                Pick(Field<ComboBox>(frm, "cmbStudent"), "Asha K Rao (R1)");
+                Pick(Field<ComboBox>(frm, "cmbMaterial"), "Tie");
+                Assert.Equal(new[] { "Please enter valid issue quantity." }, Answering(() => Click(frm, "btnIssue_Click")));
+                Field<TextBox>(frm, "txtIssueQuantity").Text = "3";
+                Answering(() => Click(frm, "btnIssue_Click"));
+                Assert.Equal("0", Scalar("SELECT Quantity FROM IssueMaterial"));
+                Assert.Equal("3", Scalar("SELECT IssueQuantity FROM StudentIssuedMaterials WHERE StudID=1"));
+
+                // Nothing is left in stock, yet the issue of 3 can be cut down to 2.
+                Pick(Field<ComboBox>(frm, "cmbStudent"), "Asha K Rao (R1)");
+                DataGridView grid = Field<DataGridView>(frm, "grdStudentIssuedMaterial");
+                frm.GetType().GetMethod("grdStudentIssuedMaterial_CellClick", Own).Invoke(frm, new object[] { grid, new DataGridViewCellEventArgs(1, 0) });
+                Field<TextBox>(frm, "txtIssueQuantity").Text = "2";
+                Assert.Equal(new[] { "Item issued information updated successfully." }, Answering(() => Click(frm, "btnIssue_Click")));
+                Assert.Equal("1", Scalar("SELECT Quantity FROM IssueMaterial"));
+                Assert.Equal("2", Scalar("SELECT IssueQuantity FROM StudentIssuedMaterials WHERE StudID=1"));
+                // More than is left plus what was issued is still refused.
+                Pick(Field<ComboBox>(frm, "cmbStudent"), "Asha K Rao (R1)");
+                frm.GetType().GetMethod("grdStudentIssuedMaterial_CellClick", Own).Invoke(frm, new object[] { grid, new DataGridViewCellEventArgs(1, 0) });
+                Field<TextBox>(frm, "txtIssueQuantity").Text = "4";
+                Assert.Equal(new[] { "Issued Quantity cannot be more than the Actual / Remaining Quantity." }, Answering(() => Click(frm, "btnIssue_Click")));
+                CloseMdi(mdi);
+            }
+        }
+        [Fact]
+        public void IssueReports_OpensTheChosenReport()
+        {
+            frmIssueReports frm = new frmIssueReports();
+            frm.Show();
+            Field<RadioButton>(frm, "rdbStudentWiseItemsIssuedReport").Checked = true;
+            Click(frm, "btnShow_Click");
+            frmrptStudentWiseItemsIssued frmReport = Application.OpenForms.OfType<frmrptStudentWiseItemsIssued>().Last();
+            Assert.Equal("Student Wise Item Issued Report", frmReport.lblHeading.Text);
+            frmReport.Close();
+            frm.Close();
+        }
+    }
+}
