@@ -13,5 +13,6 @@ namespace SM
         public processing process;
         public frmPayment studPay;
         public frmStudentAdmission StudReg;
+        public frmSection Batch;
     }
 }

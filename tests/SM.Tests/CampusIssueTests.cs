@@ -58,5 +58,23 @@ namespace SM.Tests
             frmReport.Close();
             frm.Close();
         }
+    
+
+        [Fact]
+        public void FollowUp_ListsTheDaysCallBacksAndStopsReminding()
+        {
+            Run("INSERT INTO StudentReg(StudId,FName,MName,LName,Contact,Reg) VALUES(1,'Asha',NULL,'Rao','98450',0)");
+            Run("INSERT INTO FollowupDetails(StudID,CallDate,CallBackDateTime,Remarks,Remind) VALUES(1,#" + DateTime.Today.AddDays(-1).ToString("MM/dd/yyyy") + "#,#" + DateTime.Today.ToString("MM/dd/yyyy") + "#,'call again',True)");
+            frmFollow_Up frm = new frmFollow_Up(null);
+            frm.Show();
+            DataGridView dgv = Field<DataGridView>(frm, "dgvFollowup");
+            Assert.Equal("Asha  Rao", dgv.Rows[0].Cells["StudentName"].Value);
+            Assert.Equal(new[] { "Please Select At Least One" }, Answering(() => Click(frm, "btnNotRemind_Click")));
+            dgv.Rows[0].Cells["notremind"].Value = true;
+            Answering(() => Click(frm, "btnNotRemind_Click"));
+            Assert.Equal("0", Scalar("SELECT Count(*) FROM FollowupDetails WHERE Remind=True"));
+            Assert.Equal(0, dgv.Rows.Count);
+            frm.Close();
+        }
     }
 }

@@ -18,7 +18,7 @@ namespace SM.Tests
     /// log, follow-ups, tests and certificates, each shown through frmStdRecipt and the Crystal
     /// stand-in with the rows its SQL computes.
     /// </summary>
-    public class ReportsIITests : IDisposable
+    public partial class ReportsIITests : IDisposable
     {
         public ReportsIITests()
         {
@@ -134,6 +134,39 @@ namespace SM.Tests
             Assert.True(i >= 0, name);
             return viewer.paramValues[i];
         }
+
+        #region Menu
+        [Fact]
+        public void FromTheMenu_TheHubsOpenReportsThatShowInTheViewer()
+        {
+            Attendance();
+            using (frmMainMDI mdi = new frmMainMDI())
+            {
+                mdi.Show();
+                mdi.AddScreen(mdi.mnuReports, "Attendance Reports", () => new frmAttendanceReports());
+                mdi.AddScreen(mdi.mnuReports, "Follow-up Reports", () => new frmFollowUpReports());
+                mdi.AddScreen(mdi.mnuReports, "Other Reports", () => new frmOtherReports());
+                mdi.AddScreen(mdi.mnuReports, "Certificates", () => new frmrptStudentCertificate());
+                Assert.True(mdi.OpenMenuScreen(mdi.mnuReports, "Attendance Reports"));
+                frmAttendanceReports hub = mdi.MdiChildren.OfType<frmAttendanceReports>().Single();
+                Field<RadioButton>(hub, "rdbSummary").Checked = true;
+                Click(hub, "btnGo_Click");
+                frmrptAttendance summary = Assert.IsType<frmrptAttendance>(mdi.ActiveMdiChild);
+                frmStdRecipt viewer = Report(summary, "btnView_Click");
+                Assert.Same(mdi, viewer.MdiParent);
+                Assert.Contains("Bala  Rao", Text(viewer.crystalReport));
+                Assert.True(mdi.OpenMenuScreen(mdi.mnuReports, "Follow-up Reports"));
+                Assert.IsType<frmFollowUpReports>(mdi.ActiveMdiChild);
+                Assert.True(mdi.OpenMenuScreen(mdi.mnuReports, "Other Reports"));
+                Assert.IsType<frmOtherReports>(mdi.ActiveMdiChild);
+                Assert.True(mdi.OpenMenuScreen(mdi.mnuReports, "Certificates"));
+                Assert.IsType<frmrptStudentCertificate>(mdi.ActiveMdiChild);
+                frmMainMDI.boolForceToClose = true;
+                try { mdi.Close(); }
+                finally { frmMainMDI.boolForceToClose = false; }
+            }
+        }
+        #endregion
 
         #region Follow-ups
         /// <summary>
@@ -267,6 +300,45 @@ namespace SM.Tests
             Assert.Equal("Anu  Rao", grd.Rows[0].Cells["StudentName"].Value);
             frmStdRecipt viewer = Report(frm, "btnPrint_Click");
             Assert.Contains("Keen", Text(viewer.crystalReport));
+        }
+
+        static readonly Lazy<SM.StandIns.SmsGateway> s_Gateway = new Lazy<SM.StandIns.SmsGateway>(() => { var g = new SM.StandIns.SmsGateway(0, null); g.Start(); return g; });
+        static readonly Lazy<SM.StandIns.SmtpStandIn> s_Smtp = new Lazy<SM.StandIns.SmtpStandIn>(() => { var m = new SM.StandIns.SmtpStandIn(0, null); m.Start(); return m; });
+
+        [Fact]
+        public void InterestedStudents_GetAnSmsAndAnEmail_ThroughTheStandIns()
+        {
+            Enquiries();
+            PasswordEncrypt pe = new PasswordEncrypt();
+            Exec("UPDATE StudentReg SET EmailID='anu@school.test' WHERE StudId=1");
+            Exec("INSERT INTO SMSServerSetting(SmsString,SmsUserID,SmsPassword,SmsSender,IsDefault) VALUES('http://127.0.0.1:" + s_Gateway.Value.Port +
+                 "/sms?user=[userid]&password=[password]&sender=[senderid]&mobile=[mobile]&message=[message]','school','" + pe.encrypt("secret") + "','SCHOOL',-1)");
+            Exec("UPDATE Configuration SET InstituteName='Green School',EmailServer='127.0.0.1',EmailPortNo=" + s_Smtp.Value.Port + ",EmailUserID='office@school.test',EmailPassword='" + pe.encrypt("mailpass") + "',SSL=0");
+            frmrptInterestedStudentsFollowup frm = Opened(new frmrptInterestedStudentsFollowup());
+            Field<DateTimePicker>(frm, "dtEnquiryFrom").Value = DateTime.Today.AddDays(-30);
+            Assert.Empty(Replying(() => Click(frm, "cmdShow_Click")));
+            Field<RadioButton>(frm, "rdbBySms").Checked = true;
+            Field<TextBox>(frm, "txtMessage").Text = "Classes start soon at [School]";
+            Assert.Equal(new[] { "Message sent successfully" }, Replying(() => Click(frm, "btnSendSms_Click")));
+            Assert.Contains("mobile=9000000001\tmessage=Classes start soon at Green School", s_Gateway.Value.Messages.Items.Last());
+            Assert.Equal("1", Scalar("SELECT COUNT(*) FROM SmsLog WHERE StudId=1 AND SmsType='Followup'"));
+
+            Field<RadioButton>(frm, "rdbByEmail").Checked = true;
+            Field<TextBox>(frm, "txtMessage").Text = "Visit [School]";
+            Field<TextBox>(frm, "txtSubject").Text = "Admissions";
+            int iMails = s_Smtp.Value.Mails.Items.Count;
+            List<string> shown = Replying(() =>
+            {
+                Click(frm, "btnSendSms_Click");
+                for (int i = 0; i < 40 && Application.OpenForms.Cast<Form>().All(f => f.GetType().GetField("msgbox_text", Own) == null); i++)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(50);
+                }
+            });
+            Assert.Equal(new[] { "Total Recipents 1 , Sent Emails 1, Unsent Emails 0" }, shown);
+            Assert.Equal(iMails + 1, s_Smtp.Value.Mails.Items.Count);
+            Assert.Contains("Visit Green School", s_Smtp.Value.Mails.Items.Last());
         }
         #endregion
 
@@ -431,8 +503,8 @@ namespace SM.Tests
             Range(frm, "dtFromDate", "dtToDate");
             frmStdRecipt viewer = Report(frm, "btnView_Click");
             string sText = Text(viewer.crystalReport);
-            Assert.Contains("Anu", sText);
-            Assert.Contains("270", sText);
+            Assert.Contains("Anu,Rao,R1,4:30 hrs", sText);
+            Assert.Equal("9:00 hrs", Param(viewer, "totalhours"));
         }
 
         [Fact]

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -39,7 +40,7 @@ namespace SM.Tests
             }
             // Anu: 1100 in cash with 100 tax and 50 late fee, entered two days late; Bala: 2000 by cheque.
             Inst(1, 1, D.AddDays(9), 1100, "0", "R-1", D.AddDays(11), "taxAmount,LateFee", "100,50");
-            Inst(2, 2, D.AddDays(9), 2000, "-1", "R-2", D.AddDays(9), "ChequeNo,BankName", "'555','HDFC'");
+            Inst(2, 2, D.AddDays(9), 2000, "-1", "R-2", D.AddDays(9), "ChequeNo,BankName,ChequeDate", "'555','HDFC','" + Day(D.AddDays(9)) + "'");
             Inst(3, 1, D.AddDays(32), 500, "0", "R-3", D.AddDays(32), "taxAmount,LateFee", "0,0");
             Exec("INSERT INTO ExpenseTypes(ID,Type) VALUES(1,'Stationery')");
             Exec("INSERT INTO ExpenseTypes(ID,Type) VALUES(2,'Repairs')");
@@ -49,7 +50,7 @@ namespace SM.Tests
             Exec("INSERT INTO Incomes(IncomeId,IncomeTypeId,PayDate,Amount,Paymode,IsDepositToBank,ReceiptNo,SessionId) VALUES(1,1,'" + Day(D.AddDays(14)) + "',1000,'Cash',0,'I-1'," + s + ")");
             Exec("INSERT INTO BankDetail(BankID,BankName,AccountNo,StartBalance) VALUES(1,'State Bank','12345678',0)");
             Exec("INSERT INTO BankDepositDetails(DepositId,DepositBankId,DepositDate,Amount,IncomeId,DepositMode,Status) VALUES(1,1,'" + Day(D.AddDays(15)) + "',1500,0,'Cash','Cleared')");
-            Exec("INSERT INTO BouncedChequeHistory(StudId,DepositedBankId,BouncedChequeDate,Amount,ChequeNo,BankName,SessionId) VALUES(2,1,'" + Day(D.AddDays(17)) + "',2000,'555','HDFC'," + s + ")");
+            Exec("INSERT INTO BouncedChequeHistory(StudId,DepositedBankId,DepositedDate,ChequeDate,BouncedChequeDate,Amount,ChequeNo,BankName,SessionId) VALUES(2,1,'" + Day(D.AddDays(12)) + "','" + Day(D.AddDays(9)) + "','" + Day(D.AddDays(17)) + "',2000,'555','HDFC'," + s + ")");
             Exec("INSERT INTO Refund(RefundId,StudId,RefundAmount,RefundDate,ReceiptNo,SessionId) VALUES(1,1,200,'" + Day(D.AddDays(19)) + "','F-1'," + s + ")");
             Exec("INSERT INTO OptionalFees(FeesId,Discription,Amount,FeeCategory,FeeFrequency) VALUES(1,'Bus',300,'1','2')");
             Exec("INSERT INTO StudentsOtherFees(StudId,OtherFeesId,ClassId,MonthId,MonthName,PayDate,Amount,Discount,TaxAmount,SessionId,InstId) VALUES(1,1,1,4,'April','" + Day(D.AddDays(9)) + "',300,0,0," + s + ",1)");
@@ -107,6 +108,17 @@ namespace SM.Tests
             throw new ArgumentException(sText + " is not in " + cbo.Name);
         }
 
+        static void PickLike(ComboBox cbo, string sPart)
+        {
+            for (int i = 0; i < cbo.Items.Count; i++)
+                if (cbo.GetItemText(cbo.Items[i]).Contains(sPart))
+                {
+                    cbo.SelectedIndex = i;
+                    return;
+                }
+            throw new ArgumentException(sPart + " is not in " + cbo.Name);
+        }
+
         /// <summary>
         /// Clicks the View handler; returns the messages shown, and the report handed to the viewer as
         /// the stand-in exports it (comma separated), or null when none was shown.
@@ -121,7 +133,6 @@ namespace SM.Tests
             obj.studReceipt.crystalReport.ExportToDisk(ExportFormatType.CharacterSeparatedValues, sPath);
             string sText = File.ReadAllText(sPath);
             File.Delete(sPath);
-            File.WriteAllText("/tmp/rptdbg_" + obj.studReceipt.crystalReport.GetType().Name + ".txt", sText); //DBG
             return sText;
         }
 
@@ -129,7 +140,7 @@ namespace SM.Tests
         {
             List<string> messages;
             string sText = View(frm, out messages, sHandler);
-            Assert.Empty(messages);
+            Assert.Equal("", string.Join("|", messages));
             Assert.NotNull(sText);
             return sText;
         }
@@ -335,6 +346,445 @@ namespace SM.Tests
                 Assert.StartsWith("1,Anu  Shah," + sStart + ",1000,", sAnu);
                 Assert.DoesNotContain("\"" + iStart + ",", sAnu);
                 Assert.Contains(",0,\"" + iStart + ",", sBala);
+                CloseMdi(mdi);
+            }
+        }
+
+        [Fact]
+        public void PaymentReceivedReports_TotalByClassAndInstallmentOutstanding()
+        {
+            Exec("INSERT INTO InstallmentDetails(InstId,StudID,InstallmentNo,InstallmentAmount,InstallmentDate,StudPay,SessionId,ReceiptNo) VALUES(4,2,2,3000,'" + Day(D.AddDays(60)) + "',0," + getSettings.s_iSessionId + ",'')");
+            using (frmMainMDI mdi = new frmMainMDI())
+            {
+                mdi.Show();
+                frmrptPaymentRecieved_Outstanding frm = Open(mdi, new frmrptPaymentRecieved_Outstanding());
+                frm.iReport = 1;
+                string sText = Report(frm, "btnPaymentReceicedView_Click");
+                Assert.Contains("R-1", sText);
+                Assert.Contains("R-3", sText);
+
+                frmrptClassWisePaymentReceived byClass = Open(mdi, new frmrptClassWisePaymentReceived());
+                Field<RadioButton>(byClass, "rdbClass").Checked = true;
+                Dates(byClass, D, D.AddDays(40), "dtpFromDt", "dtpToDt");
+                sText = Report(byClass, "cmdShow_Click");
+                Assert.Contains("groupName,", sText);
+                Assert.Contains("R-2", sText);
+
+                frmrptPaymentRecieved_Outstanding due = Open(mdi, new frmrptPaymentRecieved_Outstanding());
+                due.iReport = 2;
+                Field<RadioButton>(due, "rdbOutstanding").Checked = true;
+                sText = Report(due, "btnPaymentReceicedView_Click");
+                Assert.Contains("Bala  Iyer", sText);
+                Assert.DoesNotContain("R-1", sText);
+                CloseMdi(mdi);
+            }
+        }
+
+        [Fact]
+        public void PaymentSummaryForAllStudents_RunsItsUnionForTheTickedStatuses()
+        {
+            Exec("INSERT INTO PaymentDetails(PayID,StudId,ClassId,Fees,RemainingAmount,PaymentMode,SessionId) VALUES(1,1,1,2000,400,1," + getSettings.s_iSessionId + ")");
+            Exec("UPDATE InstallmentDetails SET PayId=1 WHERE StudID=1");
+            using (frmMainMDI mdi = new frmMainMDI())
+            {
+                mdi.Show();
+                frmrptPaymentSummaryForAllStudents frm = Open(mdi, new frmrptPaymentSummaryForAllStudents());
+                Field<CheckBox>(frm, "chkAllStudent").Checked = true;
+                Field<CheckBox>(frm, "chkActive").Checked = true;
+                Field<CheckBox>(frm, "chkInactive").Checked = false;
+                Field<CheckBox>(frm, "chkArchive").Checked = false;
+                string sText = Report(frm);
+                // Anu: fees 2000 (+300 bus fee), 1600 paid, 200 refunded, 400 outstanding.
+                Assert.Contains("1,Anu  Shah,R1,1,2300,100,", sText);
+                Assert.Contains(",1600,200,400,50,", sText);
+                CloseMdi(mdi);
+            }
+        }
+
+        [Fact]
+        public void SectionWiseOutstanding_GridThenPrintedReport()
+        {
+            Exec("INSERT INTO InstallmentDetails(InstId,StudID,InstallmentNo,InstallmentAmount,InstallmentDate,StudPay,SessionId,ReceiptNo) VALUES(4,2,2,3000,'" + Day(D.AddDays(60)) + "',0," + getSettings.s_iSessionId + ",'')");
+            Exec("INSERT INTO InstallmentDetails(InstId,StudID,InstallmentNo,InstallmentAmount,InstallmentDate,StudPay,SessionId,ReceiptNo) VALUES(5,2,3,1000,'" + Day(D.AddDays(2)) + "',0," + getSettings.s_iSessionId + ",'')");
+            // The section is offered when its class pays by installments.
+            Exec("UPDATE ClassFees SET FeesType='1'");
+            using (frmMainMDI mdi = new frmMainMDI())
+            {
+                mdi.Show();
+                frmrptSectionWiseOutstandingMSG frm = Open(mdi, new frmrptSectionWiseOutstandingMSG());
+                Assert.Equal(new[] { "Please select section." }, Answering(() => Click(frm, "btnPrint_Click")));
+                Pick(Field<ComboBox>(frm, "cboSection"), "First A");
+                Field<DateTimePicker>(frm, "dtAsOfDate").Value = D.AddDays(90);
+                Field<CheckBox>(frm, "chkActive").Checked = true;
+                Assert.Empty(Answering(() => Click(frm, "viewOutStandingBath_Click")));
+                Assert.Equal(2, Field<DataGridView>(frm, "dgvOutstanding").Rows.Count);
+                // One row per student: the sum, and the latest installment date.
+                DataTable dtSum = (DataTable)frm.GetType().GetMethod("getSumOfOutstanding", Own).Invoke(frm, null);
+                Assert.Equal(4000, dtSum.Rows[0]["Outstanding"]);
+                Assert.Equal(D.AddDays(60).ToString("dd/MM/yyyy"), dtSum.Rows[0]["Date"]);
+                string sText = Report(frm, "btnPrint_Click");
+                Assert.Contains("Bala  Iyer", sText);
+                Assert.Contains(",3000,", sText);
+                CloseMdi(mdi);
+            }
+        }
+
+        [Fact]
+        public void Ledgers_StudentAndBank()
+        {
+            using (frmMainMDI mdi = new frmMainMDI())
+            {
+                mdi.Show();
+                frmrptStudentLedger frm = Open(mdi, new frmrptStudentLedger());
+                frm.iLedger = 1;
+                PickLike(Field<ComboBox>(frm, "cboClass"), "First");
+                PickLike(Field<ComboBox>(frm, "cboSection"), "First A");
+                PickLike(Field<ComboBox>(frm, "cboStudentName"), "Anu");
+                string sText = Report(frm, "btnPaymentReceicedView_Click");
+                Assert.Contains("Student Name :</b>  Anu", sText);
+                Assert.Contains("1100", sText);
+
+                frmrptStudentLedger bank = new frmrptStudentLedger();
+                bank.iLedger = 2;
+                Open(mdi, bank);
+                PickLike(Field<ComboBox>(bank, "cboBankName"), "State Bank");
+                sText = Report(bank, "btnPaymentReceicedView_Click");
+                Assert.Contains("rptBankLedger", sText);
+                Assert.Contains("1500", sText);
+                CloseMdi(mdi);
+            }
+        }
+
+        [Fact]
+        public void TotalOutstandingFees_ClassIsRequired_ThenReportWithTotal()
+        {
+            using (frmMainMDI mdi = new frmMainMDI())
+            {
+                mdi.Show();
+                frmrptTotalOutstandingFees frm = new frmrptTotalOutstandingFees();
+                frm.iReport = 2;
+                Open(mdi, frm);
+                Assert.Equal(new[] { "Please select Class" }, Answering(() => Click(frm, "btnShow_Click")));
+                PickLike(Field<ComboBox>(frm, "cboClass"), "First");
+                string sText = Report(frm, "btnShow_Click");
+                Assert.Contains("ptotalbalance,", sText);
+                Assert.Contains("Anu", sText);
+                CloseMdi(mdi);
+            }
+        }
+
+        [Fact]
+        public void Scholarship_ListsScholarshipsWithTheirMonths()
+        {
+            Exec("INSERT INTO ScholarshipDetails(ScholarshipId,StudId,Amount,DateSD,SessionId) VALUES(1,1,500,'" + Day(D.AddDays(5)) + "'," + getSettings.s_iSessionId + ")");
+            Exec("INSERT INTO ScholarshipMonths(ScholarshipId,MonthId,MonthName) VALUES(1,4,'April')");
+            Exec("INSERT INTO ScholarshipMonths(ScholarshipId,MonthId,MonthName) VALUES(1,5,'May')");
+            using (frmMainMDI mdi = new frmMainMDI())
+            {
+                mdi.Show();
+                frmrptScholarship frm = Open(mdi, new frmrptScholarship());
+                Dates(frm, D, D.AddDays(40), "dtpFromDate", "dtpToDate");
+                string sText = Report(frm);
+                Assert.Contains("Anu  Shah", sText);
+                Assert.Contains("\"April,May\"", sText);
+                CloseMdi(mdi);
+            }
+        }
+
+        [Fact]
+        public void ExpenseReports_ByDateByTypeByMonthAndLedger()
+        {
+            DateTime dFiscal = getSettings.dS_Fiscal;
+            Exec("INSERT INTO Expenses(Id,ExpenseDate,ExpenseTypeID,PaidTo,Amount,PayMode) VALUES(3,'" + Day(dFiscal.AddDays(4)) + "',1,'Book Shop',150,'Cash')");
+            using (frmMainMDI mdi = new frmMainMDI())
+            {
+                mdi.Show();
+                frmrptDateWiseExpenses frm = Open(mdi, new frmrptDateWiseExpenses());
+                Dates(frm, D.AddDays(40), D);
+                List<string> messages;
+                Assert.Null(View(frm, out messages));
+                Assert.Equal(new[] { "'From' date should not be greater than 'To' date." }, messages);
+                Dates(frm, D, D.AddDays(40));
+                string sText = Report(frm);
+                Assert.Contains("Stationery,Book Shop", sText);
+                Assert.Contains("Repairs,Plumber", sText);
+
+                frmrptCategoryWiseExpense types = Open(mdi, new frmrptCategoryWiseExpense());
+                Pick(Field<ComboBox>(types, "cboExpenseType"), "Repairs");
+                Dates(types, D, D.AddDays(40));
+                sText = Report(types);
+                Assert.Contains("Repairs,", sText);
+                Assert.DoesNotContain("Stationery,", sText);
+
+                frmrptMonthWiseExpenseSummary months = Open(mdi, new frmrptMonthWiseExpenseSummary());
+                Field<DateTimePicker>(months, "dtFrom").Value = dFiscal;
+                Field<DateTimePicker>(months, "dtTo").Value = dFiscal;
+                sText = Report(months, "cmdShow_Click");
+                Assert.Contains("\n150,", sText);
+                // The report's end date is the month's last day, as the query's.
+                Assert.Contains("todate," + new DateTime(dFiscal.Year, dFiscal.Month, DateTime.DaysInMonth(dFiscal.Year, dFiscal.Month)).ToString(), sText);
+
+                MonthWiseCategoryExpenseSummaryReport category = Open(mdi, new MonthWiseCategoryExpenseSummaryReport());
+                Field<DateTimePicker>(category, "dt").Value = dFiscal;
+                Assert.Contains("Stationery", Report(category, "cmdShow_Click"));
+
+                frmrptStatement_IncomeExpense_ ledger = new frmrptStatement_IncomeExpense_();
+                ledger.iReportType = 2;
+                Open(mdi, ledger);
+                Assert.Equal("Income Type :", Field<Label>(ledger, "lblType").Text);
+                Dates(ledger, D, D.AddDays(40));
+                Assert.Contains("Donation,,Cash,,I-1,1000,1000", Report(ledger));
+                CloseMdi(mdi);
+            }
+        }
+
+        [Fact]
+        public void FeeCollectionReports_DailyAndMonthly_CashAndCheque()
+        {
+            using (frmMainMDI mdi = new frmMainMDI())
+            {
+                mdi.Show();
+                frmrptDailyFeeCollection daily = Open(mdi, new frmrptDailyFeeCollection());
+                Dates(daily, D, D.AddDays(40));
+                string sText = Report(daily);
+                Assert.Contains(",2,1100,2000,3100", sText);
+                Assert.Contains(",1,500,0,500", sText);
+
+                frmrptMonthlyFeeCollection monthly = Open(mdi, new frmrptMonthlyFeeCollection());
+                Dates(monthly, D, D.AddDays(40));
+                sText = Report(monthly);
+                Assert.Contains(D.ToString("MMMM yyyy") + ",", sText);
+                Assert.Contains(",2,1100,2000,3100", sText);
+                Assert.Contains(",1,500,0,500", sText);
+                CloseMdi(mdi);
+            }
+        }
+
+        [Fact]
+        public void ReceiptReports_TaxLateFeeBackDatedAndCheques()
+        {
+            using (frmMainMDI mdi = new frmMainMDI())
+            {
+                mdi.Show();
+                frmrptTaxLiability tax = Open(mdi, new frmrptTaxLiability());
+                Dates(tax, D, D.AddDays(40));
+                string sText = Report(tax);
+                Assert.Contains("R-1,Anu  Shah,R1,1100,,100", sText);
+                Assert.DoesNotContain("R-3", sText);
+
+                frmrptLateFees late = Open(mdi, new frmrptLateFees());
+                Dates(late, D, D.AddDays(40));
+                sText = Report(late);
+                Assert.Contains("current_session," + getSettings.s_Session, sText);
+                Assert.Contains(",1100,50", sText);
+
+                frmrptPreviousPaymentReceipt back = Open(mdi, new frmrptPreviousPaymentReceipt());
+                Dates(back, D, D.AddDays(40));
+                sText = Report(back);
+                Assert.Contains("R-1", sText);
+                Assert.DoesNotContain("R-2", sText);
+
+                frmrptBankReports cheques = new frmrptBankReports();
+                cheques.iReportType = 4;
+                Open(mdi, cheques);
+                Assert.Equal("Cheque Payment Details", cheques.lblHeading.Text);
+                Dates(cheques, D, D.AddDays(40));
+                sText = Report(cheques);
+                Assert.Contains("R-2,Bala  Iyer,R2,,555," + D.AddDays(9) + ",HDFC,2000", sText);
+                Assert.DoesNotContain("R-1", sText);
+                CloseMdi(mdi);
+            }
+        }
+
+        [Fact]
+        public void BankReports_DepositsAndBouncedChequesOfOneBank()
+        {
+            Exec("INSERT INTO BankDetail(BankID,BankName,AccountNo,StartBalance) VALUES(2,'City Bank','999',0)");
+            using (frmMainMDI mdi = new frmMainMDI())
+            {
+                mdi.Show();
+                frmrptBankReports deposits = new frmrptBankReports();
+                deposits.iReportType = 2;
+                Open(mdi, deposits);
+                Dates(deposits, D, D.AddDays(40));
+                Pick(Field<ComboBox>(deposits, "cboBank"), "State Bank");
+                Assert.Contains("State Bank,12345678,Cash,,,,Cleared,,1500", Report(deposits));
+                Pick(Field<ComboBox>(deposits, "cboBank"), "City Bank");
+                List<string> messages;
+                Assert.Null(View(deposits, out messages));
+                Assert.Equal(new[] { "No records found for the selected criteria." }, messages);
+
+                frmrptBankReports bounced = new frmrptBankReports();
+                bounced.iReportType = 3;
+                Open(mdi, bounced);
+                Dates(bounced, D, D.AddDays(40));
+                string sText = Report(bounced);
+                Assert.Contains("rptBankwiseChequeBounce", sText);
+                Assert.Contains("State Bank,Bala  Iyer,R2,555," + D.AddDays(9) + ",HDFC,,2000", sText);
+                CloseMdi(mdi);
+            }
+        }
+
+        [Fact]
+        public void IncomeExpenseStatement_RunsTheBalanceByDate()
+        {
+            using (frmMainMDI mdi = new frmMainMDI())
+            {
+                mdi.Show();
+                frmrptIncomeExpenseStatement frm = Open(mdi, new frmrptIncomeExpenseStatement());
+                Dates(frm, D, D.AddDays(40));
+                string[] lines = Report(frm).Split('\n');
+                Assert.Contains(lines, l => l.EndsWith(",Fees Received,3100,0,3100"));
+                Assert.Contains(lines, l => l.EndsWith(",Stationery,0,300,2800"));
+                Assert.Contains(lines, l => l.EndsWith(",Donation,1000,0,3800"));
+                Assert.Contains(lines, l => l.EndsWith(",Fees Received,500,0,3600"));
+                CloseMdi(mdi);
+            }
+        }
+
+        [Fact]
+        public void ClassGroupWise_OtherFeesOfTheGroupsClasses()
+        {
+            using (frmMainMDI mdi = new frmMainMDI())
+            {
+                mdi.Show();
+                frmrptClassGroupWise frm = Open(mdi, new frmrptClassGroupWise());
+                Dates(frm, D, D.AddDays(40));
+                List<string> messages;
+                Assert.Null(View(frm, out messages));
+                Assert.Equal(new[] { "Please select class group." }, messages);
+                Pick(Field<ComboBox>(frm, "cboClassGroup"), "Primary");
+                Assert.Contains("First,Anu  Shah,R1,Bus,April,", Report(frm));
+                CloseMdi(mdi);
+            }
+        }
+
+        [Fact]
+        public void OutstandingMessages_MonthlyAndOtherFees_GridAndSmsChecks()
+        {
+            Exec("INSERT INTO StudentsMonthFees(StudID,MonthId,MonthName,Amount,Remaining,InstId,SessionId,ClassId) VALUES(1," + getSettings.s_iAS_StartMonth + ",'First',1000,250,1," + getSettings.s_iSessionId + ",1)");
+            using (frmMainMDI mdi = new frmMainMDI())
+            {
+                mdi.Show();
+                frmrptMonthlyOutstandingMSG frm = Open(mdi, new frmrptMonthlyOutstandingMSG());
+                Assert.Equal(new[] { "Please select section." }, Answering(() => Click(frm, "btnView_Click")));
+                Pick(Field<ComboBox>(frm, "cboSection"), "First A");
+                Assert.Empty(Answering(() => Click(frm, "btnView_Click")));
+                DataGridView dgv = Field<DataGridView>(frm, "dgvOutstanding");
+                Assert.Equal(2, dgv.Rows.Count);
+                Assert.False(dgv.Columns["StudId"].Visible);
+                // Anu paid the first month but 250 of it remains; Bala owes every month so far.
+                string sAnuMonths = (string)dgv.Rows[0].Cells["UnPaidMonths"].Value;
+                int iMonths = sAnuMonths.Split(',').Length - 1;
+                Assert.Equal(250 + 1000.0 * iMonths, dgv.Rows[0].Cells["Outstanding"].Value);
+                Assert.Equal(1000.0 * (iMonths + 1), dgv.Rows[1].Cells["Outstanding"].Value);
+                Assert.Equal(new[] { "Please select at least one sms 'send to' option." }, Answering(() => Click(frm, "btnSendSms_Click")));
+                Field<CheckBox>(frm, "chkStudent").Checked = true;
+                Click(frm, "btnDefaultMessage_Click");
+                Assert.Contains("[Months]", Field<TextBox>(frm, "txtMessage").Text);
+
+                frmrptOtherFeesOutstandingMSG other = Open(mdi, new frmrptOtherFeesOutstandingMSG());
+                Pick(Field<ComboBox>(other, "cboSection"), "First A");
+                Assert.Equal(new[] { "Please select other fee." }, Answering(() => Click(other, "btnView_Click")));
+                Pick(Field<ComboBox>(other, "cboOtherFees"), "Bus");
+                Assert.Empty(Answering(() => Click(other, "btnView_Click")));
+                dgv = Field<DataGridView>(other, "dgvOutstanding");
+                Assert.Equal(300.0 * iMonths, dgv.Rows[0].Cells["Outstanding"].Value);
+                Assert.Equal(300.0 * (iMonths + 1), dgv.Rows[1].Cells["Outstanding"].Value);
+                CloseMdi(mdi);
+            }
+        }
+
+        [Fact]
+        public void TotalOutstandingFees_BalanceGrid_ExportedAndPrinted()
+        {
+            using (frmMainMDI mdi = new frmMainMDI())
+            {
+                mdi.Show();
+                frmrptTotalOutstandingFees frm = new frmrptTotalOutstandingFees();
+                frm.iReport = 1;
+                Open(mdi, frm);
+                PickLike(Field<ComboBox>(frm, "cboClass"), "First");
+                Assert.Empty(Answering(() => Click(frm, "btnShow_Click")));
+                DataGridView dgv = Field<DataGridView>(frm, "dgvListOfStudents");
+                Assert.Equal(2, dgv.Rows.Count);
+                // The export asks where to save: the dialog is answered with a file in the temp folder.
+                string sFile = Path.Combine(Path.GetTempPath(), "ReportsI_Balance.xls");
+                File.Delete(sFile);
+                List<string> messages = Saving(sFile, () => Click(frm, "btnExport_Click"));
+                Assert.Equal(new[] { "Data exported to " + sFile }, messages);
+                string[] lines = File.ReadAllLines(sFile);
+                Assert.Equal("Class Wise Fee Paid Balance", lines[0]);
+                Assert.Equal(4, lines.Length);
+                File.Delete(sFile);
+                // Printing goes to the default printer, or says there is none.
+                messages = Answering(() => Click(frm, "btnPrint_Click"));
+                Assert.True(messages.Count == 0 || messages.SequenceEqual(new[] { "No printer found. Please install a printer to print." }));
+                CloseMdi(mdi);
+            }
+        }
+
+        /// <summary>Runs the action; a save dialog it opens gets sFile and is confirmed, message boxes are closed.</summary>
+        static List<string> Saving(string sFile, Action action)
+        {
+            List<string> texts = new List<string>();
+            Timer tmr = new Timer();
+            tmr.Interval = 100;
+            tmr.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (!f.Visible) continue;
+                    var fi = f.GetType().GetField("msgbox_text", Own);
+                    if (fi != null)
+                    {
+                        texts.Add((string)fi.GetValue(f));
+                        f.Close();
+                    }
+                    else if (f.GetType().Name.Contains("FileDialog"))
+                    {
+                        List<Control> all = new List<Control>();
+                        Stack<Control> stack = new Stack<Control>(f.Controls.Cast<Control>());
+                        while (stack.Count > 0)
+                        {
+                            Control c = stack.Pop();
+                            all.Add(c);
+                            foreach (Control child in c.Controls) stack.Push(child);
+                        }
+                        all.OfType<ComboBox>().First(c => c.Name.IndexOf("name", StringComparison.OrdinalIgnoreCase) >= 0 || c.DropDownStyle == ComboBoxStyle.DropDown).Text = sFile;
+                        all.OfType<Button>().First(b => b.Text.Replace("&", "") == "Save").PerformClick();
+                    }
+                }
+            };
+            tmr.Start();
+            try { action(); }
+            finally { tmr.Dispose(); }
+            return texts;
+        }
+
+        [Fact]
+        public void SummaryOtherFees_PaidAndUnpaid()
+        {
+            using (frmMainMDI mdi = new frmMainMDI())
+            {
+                mdi.Show();
+                frmrptOtherFees frm = Open(mdi, new frmrptOtherFees());
+                Field<RadioButton>(frm, "rdbReceived").Checked = true;
+                foreach (ListViewItem item in Field<ListView>(frm, "lstOtherFees").Items)
+                    item.Checked = item.Text == "Bus";
+                foreach (string sBox in new[] { "chkActive", "chkInactive", "chkArchive" })
+                    Field<CheckBox>(frm, sBox).Checked = sBox == "chkActive";
+                string sText = Report(frm, "cmdShow_Click");
+                Assert.Contains("rptSummaryOtherFees\n", sText);
+                Assert.Contains("Anu  Shah", sText);
+                Assert.DoesNotContain("Bala", sText);
+
+                Field<RadioButton>(frm, "rdbOutstanding").Checked = true;
+                foreach (ListViewItem item in Field<ListView>(frm, "lstOtherFees").Items)
+                    item.Checked = item.Text == "Bus";
+                sText = Report(frm, "cmdShow_Click");
+                Assert.Contains("rptSummaryOtherFees_OutStanding", sText);
+                Assert.Contains("Bala  Iyer", sText);
                 CloseMdi(mdi);
             }
         }

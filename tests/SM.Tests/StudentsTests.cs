@@ -28,6 +28,9 @@ namespace SM.Tests
 
         public void Dispose()
         {
+            // the admission screen keeps these in statics
+            frmStudentAdmission.isreg = false;
+            frmStudentAdmission.ID = 0;
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                 if (!(f is frmLogin)) f.Dispose();
         }
@@ -424,6 +427,153 @@ namespace SM.Tests
             Assert.Contains("The student information deleted successfully.", Replying(() => Click(frm, "btnDelete_Click"), "Yes", "OK"));
             Assert.Equal("0", Q("SELECT COUNT(*) FROM StudentReg"));
             Assert.Equal("0", Q("SELECT COUNT(*) FROM StudentSubject"));
+        }
+
+        static IEnumerable<Control> AllControls(Control c)
+        {
+            foreach (Control child in c.Controls)
+            {
+                yield return child;
+                foreach (Control grand in AllControls(child))
+                    yield return grand;
+            }
+        }
+
+        /// <summary>Runs the action; a file dialog it opens is given sFile and its Save pressed.</summary>
+        static List<string> SavingAs(Action action, string sFile)
+        {
+            List<string> texts = new List<string>();
+            Timer tmr = new Timer { Interval = 200 };
+            tmr.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (!f.Visible || !f.Modal || f is processing) continue;
+                    var fi = f.GetType().GetField("msgbox_text", Own);
+                    if (fi != null) { texts.Add((string)fi.GetValue(f)); f.Close(); continue; }
+                    // Mono's file dialog: its second plain combo box holds the file name
+                    ComboBox cbo = AllControls(f).Where(c => c.GetType() == typeof(ComboBox)).Cast<ComboBox>().Skip(1).FirstOrDefault();
+                    Button btn = AllControls(f).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Save");
+                    if (cbo == null || btn == null) continue;
+                    cbo.Text = sFile;
+                    btn.PerformClick();
+                }
+            };
+            tmr.Start();
+            try { action(); }
+            finally { tmr.Dispose(); }
+            return texts;
+        }
+
+        [Fact]
+        public void ExportWritesThePaymentsAfterTheStudentColumns()
+        {
+            OneClass();
+            Admit(1, "Asha", "Rao");
+            Exec("INSERT INTO StudentSection(SectionId,SessionId,Status,StudID) VALUES(1," + Session + ",0,1)");
+            Exec("INSERT INTO PaymentDetails(PayID,StudId,SessionId,Remark) VALUES(1,1," + Session + ",'first')");
+            Exec("INSERT INTO InstallmentDetails(InstId,PayId,StudID,StudPay,InstallmentAmount,Discount,taxAmount,ReceiptNo,SessionId) VALUES(1,1,1,1000,1000,0,0,'R-7'," + Session + ")");
+            Exec("INSERT INTO StudentsMonthFees(StudID,payDate,MonthName,PayYear,Amount,InstId,PayId,SessionId) VALUES(1,'2024-06-10 00:00:00','June',2024,1000,1,1," + Session + ")");
+            frmStudentDetailsExport frm = new frmStudentDetailsExport();
+            Call(frm, "frmStudentDetailsExport_Load", null, EventArgs.Empty);
+            string sFile = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "StudentsExport" + Guid.NewGuid().ToString("N") + ".xls");
+            SavingAs(() => Click(frm, "btnShow_Click"), sFile);
+            string[] lines = System.IO.File.ReadAllLines(sFile);
+            string[] head = lines[0].Split('\t');
+            string[] row = lines[1].Split('\t');
+            int iPay = Array.IndexOf(head, "PAYDATE1");
+            Assert.True(iPay > Array.IndexOf(head, "SUBJECT"));
+            Assert.Equal("10/06/2024", row[iPay]);
+            Assert.Equal("R-7", row[Array.IndexOf(head, "RECEIPTNUMBER1")]);
+            Assert.Equal("Asha", row[Array.IndexOf(head, "FIRSTNAME")]);
+            Assert.Equal("", row[Array.IndexOf(head, "EMAIL_ID")]);
+            System.IO.File.Delete(sFile);
+
+            // nothing ticked: a warning, no file
+            Field<CheckBox>(frm, "chkActive").Checked = false;
+            Assert.Contains("Please select at least one option to view the student.", Answering(() => Click(frm, "btnShow_Click")));
+        }
+
+        [Fact]
+        public void ScannerShowsTheFirstPageOfTheScannerFolder()
+        {
+            frmScanner frm = new frmScanner();
+            PictureBox pb = Field<PictureBox>(frm, "pictureBox1");
+            string sDir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "Scanner" + Guid.NewGuid().ToString("N"));
+            Environment.SetEnvironmentVariable("SM_SCANNER_DIR", sDir);
+            try
+            {
+                // no scanner: the picture stays empty
+                Click(frm, "btnScan_Click");
+                Assert.Null(pb.Image);
+                System.IO.Directory.CreateDirectory(sDir);
+                using (System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(40, 30))
+                    bmp.Save(System.IO.Path.Combine(sDir, "page1.png"), System.Drawing.Imaging.ImageFormat.Png);
+                Click(frm, "btnScan_Click");
+                Assert.Equal(40, pb.Image.Width);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("SM_SCANNER_DIR", null);
+                System.IO.Directory.Delete(sDir, true);
+            }
+        }
+
+        [Fact]
+        public void PreAdmissionRecordsAnEnquiryAndItsFollowUp()
+        {
+            OneClass();
+            frmStudentPreAdmission frm = new frmStudentPreAdmission();
+            Call(frm, "frmStudentPreAdmission_Load", null, EventArgs.Empty);
+            Field<TextBox>(frm, "txtContact").Text = "9800000002";
+            Field<ComboBox>(frm, "cboClass").SelectedIndex = 1;
+            Assert.Equal(new[] { "Please enter first name." }, Answering(() => Click(frm, "btnSave_Click")));
+            Field<TextBox>(frm, "txtFName").Text = "Kiran";
+            Answering(() => Click(frm, "btnSave_Click"));
+            Assert.Equal("0", Q("SELECT Reg FROM StudentReg WHERE FName='Kiran'"));
+            Assert.Equal("1", Q("SELECT ClassId FROM StudentEnquiryClass"));
+
+            frm.dtEnquiryFrom.Value = DateTime.Today.AddDays(-1);
+            frm.btnshow_Click_1(null, EventArgs.Empty);
+            DataGridView dgv = Field<DataGridView>(frm, "dgvEnquiry");
+            Assert.Single(dgv.Rows.Cast<DataGridViewRow>());
+            dgv.CurrentCell = dgv.Rows[0].Cells["Student Name"];
+            Field<TextBox>(frm, "txtCallRemarks").Text = "Call after exams";
+            Assert.Contains("Follow-up Saved Successfully.", Answering(() => Click(frm, "btnSaveFollowup_Click")));
+            Assert.Equal("Call after exams", dgv.Rows[0].Cells["Last Remark"].Value.ToString());
+            Assert.Equal("-1", Q("SELECT Remind+0 FROM FollowupDetails"));
+        }
+
+        [Fact]
+        public void SectionAllotmentTakesSuggestedStudentsAndReleasesRemovedOnes()
+        {
+            OneClass();
+            Admit(1, "Zara", "Rao");
+            Admit(2, "Asha", "Rao");
+            ListView lstSuggested = new ListView(), lstAllotted = new ListView();
+            cSection oSection = new cSection();
+            oSection.GetStudent_Details(lstSuggested, lstAllotted, 1, 0);
+            Assert.Equal(2, lstSuggested.Items.Count);
+            // a new section with both students
+            oSection.ClassId = 1;
+            oSection.SectionName = "Std 1-B";
+            oSection.StudentCapacity = 30;
+            oSection.Allotment_Date = DateTime.Today;
+            foreach (ListViewItem itm in lstSuggested.Items.Cast<ListViewItem>().ToList())
+            {
+                lstSuggested.Items.Remove(itm);
+                lstAllotted.Items.Add(itm);
+            }
+            Answering(() => Assert.True(oSection.Section_Details_IU(1, lstAllotted)));
+            string sSection = Q("SELECT SectionId FROM Class_Section WHERE SectionName='Std 1-B'");
+            Assert.Equal("2", Q("SELECT COUNT(*) FROM StudentSection WHERE Status=0 AND SectionId=" + sSection));
+            // Zara taken out again: released, and suggested once more
+            lstAllotted.Items.RemoveByKey("1");
+            Answering(() => Assert.True(oSection.Section_Details_IU(2, lstAllotted)));
+            Assert.Equal("1", Q("SELECT Status FROM StudentSection WHERE StudID=1"));
+            oSection.GetStudent_Details(lstSuggested, lstAllotted, 1, Convert.ToInt32(sSection));
+            Assert.Equal(new[] { "1" }, lstSuggested.Items.Cast<ListViewItem>().Select(i => i.Name));
+            Assert.Equal(new[] { "2" }, lstAllotted.Items.Cast<ListViewItem>().Select(i => i.Name));
         }
     }
 }

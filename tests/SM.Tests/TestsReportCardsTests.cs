@@ -327,7 +327,7 @@ namespace SM.Tests
             }
             finally
             {
-                gateway.Stop();
+                gateway.Dispose();
             }
         }
         #endregion

@@ -223,7 +223,12 @@ namespace SM.Class
                     + "ACNo,ACHolder,IFSCCode,BranchId,Caste,SubCaste,Tehsil,District,Country,WithParents,Hostel,HostelName,HostelServicesPayment,WardenName,WardenMobile,"
                     + "BPLNo,GuardianName,GuardianMobile,SSSMID,FamilyId,SessionId,DOLU";
                 if (iOType == 1)
+                {
                     Execute(myTrans, "INSERT INTO StudentReg(" + sColumns + ",StudId,DataSync) VALUES(" + new string('?', oValues.Length).Replace("?", "?,") + "1)", oValues);
+                    // an enquiry is dated by its pre-admission date
+                    if (iFrom == 1)
+                        Execute(myTrans, "UPDATE StudentReg SET PreAdmDate=? WHERE StudId=?", Join_Date.Date, Stud_ID);
+                }
                 else
                 {
                     // the session the student was admitted in stays as it was

@@ -58,18 +58,46 @@ namespace SM
         /// </summary>
         private void AddScreens()
         {
+            AddScreen(mnuStudents, "Student Admission", () => new frmStudentAdmission());
+            AddScreen(mnuStudents, "Pre-Admission Enquiry", () => new frmStudentPreAdmission());
+            AddScreen(mnuStudents, "Parent Details", () => new frmParentDetails());
+            AddScreen(mnuStudents, "Sections", () => new frmSectionSearch());
+            AddScreen(mnuStudents, "Assign Roll No.", () => new frmAssignRollNo());
+            AddScreen(mnuStudents, "Promote Students", () => new frmPromoteStudents());
+            AddScreen(mnuStudents, "Import Student Details", () => new frmImportStudentDetails());
+            AddScreen(mnuStudents, "Scan Document", () => new frmScanner());
+            AddScreen(mnuStudents, "Export Student Details", () => new frmStudentDetailsExport());
             AddScreen(mnuFees, "Fee Payment", () => new frmPayment());
             AddScreen(mnuFees, "Bank Deposits", () => new BankDepositDetails());
             AddScreen(mnuFees, "Due Payments Reminder", () => new PaymentReminder(null), true);
             AddScreen(mnuFees, "Monthly Dues Reminder", () => new MonthlyPaymentReminder(null), true);
             AddScreen(mnuFees, "Other Fee Dues Reminder", () => new OtherFeePaymentReminder(null), true);
+            AddScreen(mnuClasses, "Classes and Subjects", () => new frmClass());
             AddScreen(mnuClasses, "Timetable", () => new frmCreateTimeTable());
+            AddScreen(mnuTests, "Create Test", () => new CreateTest());
+            AddScreen(mnuTests, "Tests and Marks", () => new frmTest());
+            AddScreen(mnuTests, "CBSE CCE", () => new frmCBSE_CCE());
+            AddScreen(mnuTests, "CBSE Report Card", () => new frmCBSE_R_Card());
+            AddScreen(mnuCampus, "Library", () => new frmLibrary());
+            AddScreen(mnuCampus, "Dead Stock", () => new frmDeadStock());
+            AddScreen(mnuCampus, "Issue Items", () => new frmIssueItems());
+            AddScreen(mnuCampus, "Hostel", () => new frmHostel());
+            AddScreen(mnuCampus, "Transportation", () => new frmTransportation());
+            AddScreen(mnuCampus, "Visitors", () => new frmVisitorManagement());
+            AddScreen(mnuCampus, "Follow-up Statuses", () => new EnquiryFollowup());
             AddScreen(mnuAdministration, "Institute Profile", () => new frmInstituteProfile());
             AddScreen(mnuAdministration, "Settings", () => new frmSetting());
             AddScreen(mnuAdministration, "User Management", () => new frmUserManagement());
             AddScreen(mnuAdministration, "Role Rights", () => new frmRole_Assign());
             AddScreen(mnuAdministration, "Backup", () => new Backup());
             AddScreen(mnuAdministration, "Upgrade Database", () => new frmUpgrade());
+            AddScreen(mnuReports, "Attendance Reports", () => new frmAttendanceReports());
+            AddScreen(mnuReports, "Follow-up Reports", () => new frmFollowUpReports());
+            AddScreen(mnuReports, "Other Reports", () => new frmOtherReports());
+            AddScreen(mnuReports, "Certificates", () => new frmrptStudentCertificate());
+            AddScreen(mnuReports, "Test Reports", () => new frmTestReport());
+            AddScreen(mnuReports, "Item Issue Reports", () => new frmIssueReports());
+            AddScreen(mnuMessaging, "Announcement", () => new frmAnnouncement());
             AddScreen(mnuMessaging, "Export to Tally", () => new frmExportTally());
             AddScreen(mnuMessaging, "Tally Integration", () => new frmIntegratedWithTally());
         }
@@ -131,6 +159,8 @@ namespace SM
         {
             if (getSettings.IsBackUpReminder)
                 ShowBackUpReminder();
+            if (getSettings.IsEnquiryFollowupReminder)
+                new frmFollow_Up(null).ShowDialog(this);
         }
 
         public void ShowBackUpReminder()

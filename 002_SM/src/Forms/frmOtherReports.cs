@@ -989,7 +989,7 @@ count( iif( sr.Category in ('GENERAL' ,'SC','ST','NT','OBC','VJ','MINORITY','OTH
         {
             try
             {
-                Marshal.ReleaseComObject(obj);
+                if (Marshal.IsComObject(obj)) Marshal.ReleaseComObject(obj);
                 obj = null;
             }
             catch (Exception ex)

@@ -123,9 +123,9 @@ namespace SM.Forms
                     sr.Nationality AS NATIONALITY,sr.MotherTongue AS MOTHER_TONGUE, sr.Religion AS RELIGION, sr.Caste AS CASTE,sr.SubCaste AS SUBCASTE,sr.Tehsil AS TEHSIL,
                     sr.District AS DISTRICT,sr.Country AS COUNTRY, sr.City AS CITY, sr.State AS STATE, sr.Pincode AS PINCODE,
                     IIf(sr.Gender=0,'Male','Female') AS GENDER,Format([sr.DOB],'mm/dd/yyyy') AS DATEOFBIRTH, sr.Category As CATEGORY, 
-                    sr.FeeCategoryID(SELECT f.FeeCategoryType FROM FeeCategory f WHERE f.FeeCategoryID=sc.FeeCategoryid) AS FEECATEGORY, 
-                    sr.HouseId(SELECT House FROM House h WHERE h.HouseId=sr.HouseId) AS HOUSE, 
-                    sr.CurriculumId(SELECT Curriculum FROM CurriculumFollowed cf WHERE cf.CurriculumId=sr.CurriculumId) AS CURRICULUM,
+                    (SELECT f.FeeCategoryType FROM FeeCategory f WHERE f.FeeCategoryID=sc.FeeCategoryid) AS FEECATEGORY, 
+                    (SELECT House FROM House h WHERE h.HouseId=sr.HouseId) AS HOUSE, 
+                    (SELECT Curriculum FROM CurriculumFollowed cf WHERE cf.CurriculumId=sr.CurriculumId) AS CURRICULUM,
                     sr.Contact As PERSONALCONTACT, sr.Home AS LANDLINE, sr.FMob AS FATHERSMOBILE, sr.MMob AS MOTHERSMOBILE, sr.EmailID AS EMAIL_ID, 
                     sr.AadharCardNo AS AADHARCARDNO,iif(sr.Handicap=true,'Yes','No') As Handicap,IIF(sr.Onlychild=true,'Yes','No') As Onlychild,
                     IIF(sr.Minority,'Yes','No') AS Minority,IIF(sr.Hostel=true,'Yes','No') AS Hostel,sr.HostelName, 
@@ -189,13 +189,9 @@ namespace SM.Forms
                         if (dsRecord.Tables[0].Rows.Count > 0)
                         {
                             int Inst = 0;
-                            // Column 35 is the first payment column (PAYDATE1) once StudID is
-                            // counted at ordinal 0: StudID plus 33 detail columns (ADMISSIONDATE
-                            // to SECTION) occupy 0-34 and SUBJECT sits at 34. Each payment block
-                            // takes 11 columns, so block n starts at 35 + 11*(n-1), e.g. block 2
-                            // at 46 and block 12 at 156. Adding or removing a column in the SELECT
-                            // above shifts every block.
-                            int colNo = 35;
+                            // The payment blocks start at the PAYDATE1 column of the SELECT
+                            // above; each takes 11 columns, so block n starts 11*(n-1) after it.
+                            int colNo = dsAllStudents.Tables[0].Columns["PAYDATE1"].Ordinal;
 
                             for (int rowCount = 0; rowCount < dsRecord.Tables[0].Rows.Count; rowCount++)
                             {
@@ -208,7 +204,7 @@ namespace SM.Forms
                                 {
                                     // The while loop runs at most once because of the break below,
                                     // so it works as a bounds check. Once colNo passes the last
-                                    // column (after twelve blocks, 35 + 11*12 = 167), further
+                                    // column (after twelve blocks), further
                                     // installments for this student are dropped silently.
                                     while (colNo < dsAllStudents.Tables[0].Columns.Count)
                                     {

@@ -56,6 +56,11 @@ namespace SM.Forms
                 getSettings.Message_Warning("'From' date should not be greater than 'To' date.", "School Magica");
                 return;
             }
+            if (!chkStudent.Checked && !chkStaff.Checked)
+            {
+                getSettings.Message_Warning("Please select student or staff.", "School Magica");
+                return;
+            }
             // The worker is started before ShowDialog, because ShowDialog blocks until
             // worker_RunWorkerCompleted closes the dialog.
             worker = new BackgroundWorker();
@@ -136,11 +141,10 @@ namespace SM.Forms
                 {
                     repds.Tables.Add(ds.Tables[0].Copy());
                     studentfound = true;
-                    // Appends column 1 of each row, followed by a comma, to student, which starts
-                    // as "0".
+                    // Appends ",StudID" of each row to student, which starts as "0".
                     for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
                     {
-                        student = student + ds.Tables[0].Rows[i][1].ToString() + ",";
+                        student = student + "," + ds.Tables[0].Rows[i]["StudID"].ToString();
                     }
                     ds = GetData.getInfo("select StudID, FName, LName,Contact from StudentReg where StudID in (" + student + ")", "StudentReg");
                     repds.Tables.Add(ds.Tables[0].Copy());
@@ -171,8 +175,6 @@ namespace SM.Forms
             {
                 ds = GetData.getInfo("select InstituteName,Phone,logo,address,logoimg,Tax,DateFormat from Configuration", "Configuration");
                 repds.Tables.Add(ds.Tables[0].Copy());
-                // This uses select *, so Rows[i][1] below depends on the column order of
-                // StaffIssuedMaterials.
                 ds = GetData.getInfo("select * from StaffIssuedMaterials where IssueDate between #" + getSettings.get_set_Date_MMddyyyy(dtFrom.Value.Date) + "# and #" + getSettings.get_set_Date_MMddyyyy(dtTo.Value.Date) + "#", "StaffIssuedMaterials");
                 if (ds.Tables[0].Rows.Count > 0)
                 {
@@ -180,7 +182,7 @@ namespace SM.Forms
                     stafffound = true;
                     for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
                     {
-                        staff = staff + ds.Tables[0].Rows[i][1].ToString() + ",";
+                        staff = staff + "," + ds.Tables[0].Rows[i]["TrainerID"].ToString();
                     }
                     ds = GetData.getInfo("select TrainerID, F_Name, L_Name, Contact from TrainerDetails where TrainerID in (" + staff + ")", "TrainerDetails");
                     repds.Tables.Add(ds.Tables[0].Copy());

@@ -89,7 +89,7 @@ namespace SM.Forms
             if (!bFound)
                 return;
             repds.Tables.Add(GetData.GetDataAsOut("Configuration").Tables[0].Copy());
-            repds.Tables.Add(dt);
+            repds.Tables.Add(dt.Copy());
             obj.studReceipt.paramNames = new object[1];
             obj.studReceipt.paramValues = new object[1];
             obj.studReceipt.paramNames[0] = "reportHeader";

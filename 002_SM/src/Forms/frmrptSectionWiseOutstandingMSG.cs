@@ -133,7 +133,8 @@ namespace SM.Forms
                         dgvcol.SortMode = DataGridViewColumnSortMode.NotSortable;
                     }
 
-                    dgvOutstanding.Columns["StudId"].Visible = false;
+                    // V_Payment names the column StudID; Mono's column lookup is case-sensitive.
+                    dgvOutstanding.Columns["StudID"].Visible = false;
 
                     dgvOutstanding.Columns["StudName"].HeaderText = "Student Name";
 

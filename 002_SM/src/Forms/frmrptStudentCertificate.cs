@@ -323,12 +323,11 @@ namespace SM.Forms
                 obj.studReceipt = new frmStdRecipt();
                 obj.studReceipt.MdiParent = this.MdiParent;
 
-                // The worker only shows the processing dialog. The report is built on this thread
-                // in the meantime, and the completion handler shows the preview form.
-                worker = new BackgroundWorker();
-                worker.DoWork += new DoWorkEventHandler(worker_DoWorkForIcard);
-                worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(worker_RunWorkerCompletedForIcard);
-                worker.RunWorkerAsync();
+                // The processing box is shown from this (UI) thread while the report is built
+                // here; it is closed and the preview shown once the report is assigned.
+                process = new processing();
+                process.Show();
+                Application.DoEvents();
 
                 DataSet InsDs = new DataSet();
                 DataSet StudDs = new DataSet();
@@ -373,7 +372,7 @@ namespace SM.Forms
                     if (cboTheme.Text.Trim() == "Theme 1")
                     {
                         objclt1 = new SM.Reports.RptReports.rptC_L_Theme1();
-                        imgClTheme1 = Image.FromFile(SM.Class.ControlClass.getImagesPath + "\\CL_1.jpg");
+                        imgClTheme1 = Image.FromFile((SM.Class.ControlClass.getImagesPath + "\\CL_1.jpg").Replace('\\', '/'));
 
                         // The "Images" table has to be bound before the main data set. It carries
                         // the school logo and the background picture for the report.
@@ -384,7 +383,7 @@ namespace SM.Forms
                     else if (cboTheme.Text.Trim() == "Theme 2")
                     {
                         objclt2 = new SM.Reports.RptReports.rptC_L_Theme2();
-                        imgClTheme1 = Image.FromFile(SM.Class.ControlClass.getImagesPath + "\\CL_2.jpg");
+                        imgClTheme1 = Image.FromFile((SM.Class.ControlClass.getImagesPath + "\\CL_2.jpg").Replace('\\', '/'));
 
                         objclt2.Database.Tables["Images"].SetDataSource(ImageForCertificate(imgClTheme1));
                         objclt2.SetDataSource(StudDs);
@@ -393,7 +392,7 @@ namespace SM.Forms
                     else if (cboTheme.Text.Trim() == "Theme 3")
                     {
                         objclt3 = new SM.Reports.RptReports.rptC_L_Theme3();
-                        imgClTheme1 = Image.FromFile(SM.Class.ControlClass.getImagesPath + "\\CL_3.jpg");
+                        imgClTheme1 = Image.FromFile((SM.Class.ControlClass.getImagesPath + "\\CL_3.jpg").Replace('\\', '/'));
 
                         objclt3.Database.Tables["Images"].SetDataSource(ImageForCertificate(imgClTheme1));
                         objclt3.SetDataSource(StudDs);
@@ -402,7 +401,7 @@ namespace SM.Forms
                     else if (cboTheme.Text.Trim() == "Theme 4")
                     {
                         objclt4 = new SM.Reports.RptReports.rptC_L_Theme4();
-                        imgClTheme1 = Image.FromFile(SM.Class.ControlClass.getImagesPath + "\\CL_4.jpg");
+                        imgClTheme1 = Image.FromFile((SM.Class.ControlClass.getImagesPath + "\\CL_4.jpg").Replace('\\', '/'));
 
                         objclt4.Database.Tables["Images"].SetDataSource(ImageForCertificate(imgClTheme1));
                         objclt4.SetDataSource(StudDs);
@@ -411,7 +410,7 @@ namespace SM.Forms
                     else if (cboTheme.Text.Trim() == "Theme 5")
                     {
                         objclt5 = new SM.Reports.RptReports.rptC_L_Theme5();
-                        imgClTheme1 = Image.FromFile(SM.Class.ControlClass.getImagesPath + "\\CL_5.jpg");
+                        imgClTheme1 = Image.FromFile((SM.Class.ControlClass.getImagesPath + "\\CL_5.jpg").Replace('\\', '/'));
 
                         objclt5.Database.Tables["Images"].SetDataSource(ImageForCertificate(imgClTheme1));
                         objclt5.SetDataSource(StudDs);
@@ -423,7 +422,7 @@ namespace SM.Forms
                     if (cboTheme.Text.Trim() == "Theme 1")
                     {
                         objcpt1 = new SM.Reports.RptReports.rptC_P_Theme1();
-                        imgClTheme1 = Image.FromFile(SM.Class.ControlClass.getImagesPath + "\\CP_1.jpg");
+                        imgClTheme1 = Image.FromFile((SM.Class.ControlClass.getImagesPath + "\\CP_1.jpg").Replace('\\', '/'));
                         objcpt1.Database.Tables["Images"].SetDataSource(ImageForCertificate(imgClTheme1));
                         objcpt1.SetDataSource(StudDs);
                         obj.studReceipt.crystalReport = objcpt1;
@@ -431,7 +430,7 @@ namespace SM.Forms
                     else if (cboTheme.Text.Trim() == "Theme 2")
                     {
                         objcpt2 = new SM.Reports.RptReports.rptC_P_Theme2();
-                        imgClTheme1 = Image.FromFile(SM.Class.ControlClass.getImagesPath + "\\CP_2.jpg");
+                        imgClTheme1 = Image.FromFile((SM.Class.ControlClass.getImagesPath + "\\CP_2.jpg").Replace('\\', '/'));
                         objcpt2.Database.Tables["Images"].SetDataSource(ImageForCertificate(imgClTheme1));
                         objcpt2.SetDataSource(StudDs);
                         obj.studReceipt.crystalReport = objcpt2;
@@ -439,7 +438,7 @@ namespace SM.Forms
                     else if (cboTheme.Text.Trim() == "Theme 3")
                     {
                         objcpt3 = new SM.Reports.RptReports.rptC_P_Theme3();
-                        imgClTheme1 = Image.FromFile(SM.Class.ControlClass.getImagesPath + "\\CP_3.jpg");
+                        imgClTheme1 = Image.FromFile((SM.Class.ControlClass.getImagesPath + "\\CP_3.jpg").Replace('\\', '/'));
                         objcpt3.Database.Tables["Images"].SetDataSource(ImageForCertificate(imgClTheme1));
                         objcpt3.SetDataSource(StudDs);
                         obj.studReceipt.crystalReport = objcpt3;
@@ -447,7 +446,7 @@ namespace SM.Forms
                     else if (cboTheme.Text.Trim() == "Theme 4")
                     {
                         objcpt4 = new SM.Reports.RptReports.rptC_P_Theme4();
-                        imgClTheme1 = Image.FromFile(SM.Class.ControlClass.getImagesPath + "\\CP_4.jpg");
+                        imgClTheme1 = Image.FromFile((SM.Class.ControlClass.getImagesPath + "\\CP_4.jpg").Replace('\\', '/'));
                         objcpt4.Database.Tables["Images"].SetDataSource(ImageForCertificate(imgClTheme1));
                         objcpt4.SetDataSource(StudDs);
                         obj.studReceipt.crystalReport = objcpt4;
@@ -455,7 +454,7 @@ namespace SM.Forms
                     else if (cboTheme.Text.Trim() == "Theme 5")
                     {
                         objcpt5 = new SM.Reports.RptReports.rptC_P_Theme5();
-                        imgClTheme1 = Image.FromFile(SM.Class.ControlClass.getImagesPath + "\\CP_5.jpg");
+                        imgClTheme1 = Image.FromFile((SM.Class.ControlClass.getImagesPath + "\\CP_5.jpg").Replace('\\', '/'));
                         objcpt5.Database.Tables["Images"].SetDataSource(ImageForCertificate(imgClTheme1));
                         objcpt5.SetDataSource(StudDs);
                         obj.studReceipt.crystalReport = objcpt5;
@@ -463,6 +462,8 @@ namespace SM.Forms
                 }
                 // Cleared once the report is assigned, after the long work on this thread.
                 GlobalClass.showProcess = false;
+                process.Close();
+                obj.studReceipt.Show();
             }
         }
         /// <summary>
@@ -514,7 +515,7 @@ namespace SM.Forms
                 }
                 pTheme = Regex.Replace(cboTheme.Text.Trim(), "[^\\d]", "");
                 imgName = "C" + pType + "_" + "T" + pTheme + ".jpg";
-                pictureBox1.Image = Image.FromFile(SM.Class.ControlClass.getImagesPath + "\\" + imgName);
+                pictureBox1.Image = Image.FromFile((SM.Class.ControlClass.getImagesPath + "\\" + imgName).Replace('\\', '/'));
             }
         }
         private void rdbPortrait_CheckedChanged(object sender, EventArgs e)
@@ -780,14 +781,14 @@ namespace SM.Forms
                     // Monthly and optional fees are joined with UNION ALL for the current session.
                     // An optional fee counts as Amount minus Discount plus TaxAmount, rounded to a
                     // whole number. For example, 1000 - 100 + 18 gives 918.
-                    sSQL = "(SELECT smf.Studid,sr.FName&' '&sr.LName as Name,  (sr.F_FName&' '&sr.F_MName&' '&sr.F_LName) AS FName ,Address, (Select c.Name  from Class c inner join studentClass sc on c.Classid=sc.classid where sc.studid=sr.studid  and smf.sessionid=sc.sessionid ) as ClassName, (SELECT SectionName FROM Class_Section cs INNER JOIN StudentSection ss1 ON  ss1.SectionId=cs.SectionId WHERE ss1.StudId=sr.StudId AND ss1.Status=0 AND ss1.SessionId=smf.sessionid ) AS SectionName , 'Monthly Fees' as FeesType,  smf.MonthName,smf.Amount from StudentsMonthFees smf  inner join studentReg sr on smf.studid=sr.studid Where smf.Studid=" + iStudId + "  and smf.SessionId=" + SM.Class.getSettings.s_iSessionId + ") UNION ALL (SELECT sof.StudId,sr.FName&' '&sr.LName as Name, (sr.F_FName&' '&sr.F_MName&' '&sr.F_LName)  as FName ,Address,(Select c.Name  from Class c inner join studentClass sc on c.Classid=sc.classid where sc.studid=sr.studid   and sof.sessionid=sc.sessionid) as ClassName,(SELECT SectionName FROM Class_Section cs INNER JOIN StudentSection ss1 ON  ss1.SectionId=cs.SectionId WHERE ss1.StudId=sr.StudId AND ss1.Status=0 AND ss1.SessionId=sof.sessionid ) AS SectionName,  (Select ofa.discription from OptionalFees  ofa  where ofa.FeesID=sof.OtherFeesID) as FeesType , sof.MonthName, Round( (sof.Amount-sof.Discount)+sof.TaxAmount,0) as Amount from StudentsOtherFees  sof  inner join studentReg sr on sof.studid=sr.studid  Where sof.studid=" + iStudId + " and sof.SessionId=" + SM.Class.getSettings.s_iSessionId + " )";
+                    sSQL = "SELECT smf.Studid,sr.FName&' '&sr.LName as Name,  (sr.F_FName&' '&sr.F_MName&' '&sr.F_LName) AS FName ,Address, (Select c.Name  from Class c inner join studentClass sc on c.Classid=sc.classid where sc.studid=sr.studid  and smf.sessionid=sc.sessionid ) as ClassName, (SELECT SectionName FROM Class_Section cs INNER JOIN StudentSection ss1 ON  ss1.SectionId=cs.SectionId WHERE ss1.StudId=sr.StudId AND ss1.Status=0 AND ss1.SessionId=smf.sessionid ) AS SectionName , 'Monthly Fees' as FeesType,  smf.MonthName,smf.Amount from StudentsMonthFees smf  inner join studentReg sr on smf.studid=sr.studid Where smf.Studid=" + iStudId + "  and smf.SessionId=" + SM.Class.getSettings.s_iSessionId + " UNION ALL SELECT sof.StudId,sr.FName&' '&sr.LName as Name, (sr.F_FName&' '&sr.F_MName&' '&sr.F_LName)  as FName ,Address,(Select c.Name  from Class c inner join studentClass sc on c.Classid=sc.classid where sc.studid=sr.studid   and sof.sessionid=sc.sessionid) as ClassName,(SELECT SectionName FROM Class_Section cs INNER JOIN StudentSection ss1 ON  ss1.SectionId=cs.SectionId WHERE ss1.StudId=sr.StudId AND ss1.Status=0 AND ss1.SessionId=sof.sessionid ) AS SectionName,  (Select ofa.discription from OptionalFees  ofa  where ofa.FeesID=sof.OtherFeesID) as FeesType , sof.MonthName, Round( (sof.Amount-sof.Discount)+sof.TaxAmount,0) as Amount from StudentsOtherFees  sof  inner join studentReg sr on sof.studid=sr.studid  Where sof.studid=" + iStudId + " and sof.SessionId=" + SM.Class.getSettings.s_iSessionId;
                     dsreport = GetData.getInfo(sSQL, "FeesCertificate");
                     if (dsreport.Tables[0].Rows.Count > 0)
                     {
                         noRecord = false;
                         // The total goes to ConvertToWords with two decimals. For example, 1200 +
                         // 350.5 is passed as "1550.50".
-                        double amount = dsreport.Tables[0].AsEnumerable().Sum(r => r.Field<double>("Amount"));
+                        double amount = dsreport.Tables[0].AsEnumerable().Sum(r => Convert.ToDouble(r["Amount"]));
                         amountToWord = SM.Class.cEntity.ConvertToWords(amount.ToString("0.00"));
                     }
                     else
@@ -1335,7 +1336,9 @@ namespace SM.Forms
                 // Fills the From picker with the teacher's joining date, formatted as dd/MMM/yyyy
                 // text.
                 string joinDate = GetData.getInfo("SELECT Format(DOJ, 'dd/MMM/yyyy') as DateOfJoining  from TrainerDetails where TrainerId=" + TrainerId);
-                dtpFromDateChar.Text = joinDate;
+                DateTime dJoinDate;
+                if (DateTime.TryParse(joinDate, out dJoinDate))
+                    dtpFromDateChar.Value = dJoinDate;
             }
             if (rdbTransfer.Checked)
             {

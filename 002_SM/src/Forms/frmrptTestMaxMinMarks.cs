@@ -89,14 +89,14 @@ namespace SM.Forms
             // An empty sOper leaves ORDER BY at its default ascending order, which gives the
             // "Minimum To Maximum" view.
             if (rdbMaxToMin.Checked) sOper = "DESC"; else sOper = "";
-            // Rows are ordered by total MaxMarks first, so students who sat more tests are grouped
-            // together before the percentage or marks sort applies. TotalStudent and Rank start as
+            // Ranked rows are ordered by percentage alone, highest first, for the ranking below;
+            // the other view orders by total MaxMarks, then marks. TotalStudent and Rank start as
             // placeholder zeros and are filled in below.
             if (chkRank.Checked)
                 sSQL = @"SELECT StudId,StudName,RollNo, SUM(v.MaxMarks) AS MaxMarks,SUM(v.MarksObtained) AS MarksObtained 
                        ,(SUM(v.MarksObtained)*100/SUM(v.MaxMarks)) AS Percentage,0 AS TotalStudent,0 AS Rank, sum  (iif(v.studid<>0,1,0 )) as TestCount,
                        sum(iif(v.studabsent=-1,1,0 )) as AbsentCount,sum(iif(v.IsFailed=1,1,0 )) as FailedCount FROM V_Test v  WHERE IsGradeSubject=False And SessionId="
-                       + SM.Class.getSettings.s_iSessionId + sCond + " GROUP BY StudId,StudName,RollNo ORDER BY SUM(MaxMarks) " + sOper + ", (SUM(MarksObtained)*100/SUM(MaxMarks)) " + sOper;
+                       + SM.Class.getSettings.s_iSessionId + sCond + " GROUP BY StudId,StudName,RollNo ORDER BY (SUM(MarksObtained)*100/SUM(MaxMarks)) DESC";
             else
                 sSQL = @"SELECT StudId,StudName,RollNo, SUM(v.MaxMarks) AS MaxMarks,SUM(v.MarksObtained) AS MarksObtained,(SUM(v.MarksObtained)*100/SUM(v.MaxMarks)) AS Percentage, sum  (iif(v.studid<>0,1,0 )   ) as TestCount, sum(iif(v.studabsent=-1,1,0 )) as AbsentCount,sum(iif(v.IsFailed=1,1,0 )) as FailedCount FROM V_Test v  WHERE IsGradeSubject=False And SessionId="
                  + SM.Class.getSettings.s_iSessionId + sCond + " GROUP BY StudId,StudName,RollNo ORDER BY SUM(MaxMarks) " + sOper + ", SUM(MarksObtained) " + sOper;

@@ -120,7 +120,7 @@ namespace SM.Forms
                 sOrderBy = " ORDER BY RollNo " + orderBy + "," + query + "StudName " + orderBy;
             else if (sGroupName == "Marks")
             {
-                sOrderBy = " ORDER BY MarksObtained" + orderBy + "," + query + "StudName " + orderBy;
+                sOrderBy = " ORDER BY MarksObtained " + orderBy + "," + query + "StudName " + orderBy;
                 // The Marks sort orders rows by marks but passes StudentName to the report as the
                 // group name.
                 sGroupName = "StudentName";

@@ -140,8 +140,8 @@ namespace SM.Forms
                     // tuition is the month fee minus its remaining amount, plus tax. Otherwise it
                     // is the distributed installment amount minus its remaining amount, plus tax.
                     // The Discount branches are negated so that summing all rows gives the net
-                    // amount paid.
-                    sStmQuery = @"SELECT  sr.StudId,(sr.FName&' '&sr.MName&' '&sr.LName&' ('&sr.RegistrationNumber&')') AS StudentName, IIF(pd.PaymentMode=2,  
+                    // amount paid. StudId is named, as SQLite may otherwise call it StudId:2 here.
+                    sStmQuery = @"SELECT  sr.StudId AS StudId,(sr.FName&' '&sr.MName&' '&sr.LName&' ('&sr.RegistrationNumber&')') AS StudentName, IIF(pd.PaymentMode=2,  
                  ((smf.Amount- IIF(ISNULL(smf.Remaining),0,smf.Remaining))+ IIF(ISNULL(smf.TaxAmount),0,smf.TaxAmount))
                  , ((cwpd.paidAmount-IIF(ISNULL(id.Remaining),0, id.Remaining))+ IIF(ISNULL(id.TaxAmount),0,id.TaxAmount))) AS Amount, 
 
