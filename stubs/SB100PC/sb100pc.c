@@ -3,10 +3,12 @@
  * for DllImport("SB100PC.dll")), with the functions SM.Class.cEsslMachine calls. No device is
  * attached: a machine at a loopback address (the FingerPrintMachine row pointed at 127.0.0.1) holds
  * the punches of the text file the tester writes, the same file as the zkemkeeper stand-in: named by
- * the environment variable SM_FINGERPRINT_PUNCHES, or else FingerPrintPunches.txt in the current
- * folder. One punch a line: "EnrollNumber,yyyy-MM-dd HH:mm:ss[,VerifyMode[,InOutMode]]"; blank lines
+ * the environment variable SM_FINGERPRINT_PUNCHES, or else FingerPrintPunches.txt in the program's
+ * folder (where this library sits, next to SM.exe). One punch a line: "EnrollNumber,yyyy-MM-dd HH:mm:ss[,VerifyMode[,InOutMode]]"; blank lines
  * and lines starting with '#' are skipped. This library keeps minutes only, as the device does.
  */
+#define _GNU_SOURCE
+#include <dlfcn.h>
 #include <stdio.h>
 #include <stdlib.h>
 #include <string.h>
@@ -49,7 +51,20 @@ int ReadAllGLogData(int machine)
     FILE *f;
     g_count = g_next = 0;
     if (!g_connected) return 0;
-    if (file == NULL || *file == '\0') file = "FingerPrintPunches.txt";
+    char path[4096];
+    if (file == NULL || *file == '\0')
+    {
+        Dl_info info;
+        const char *slash;
+        file = "FingerPrintPunches.txt";
+        if (dladdr((void *)ReadAllGLogData, &info) && info.dli_fname != NULL && (slash = strrchr(info.dli_fname, '/')) != NULL
+            && (size_t)(slash - info.dli_fname) + 24 < sizeof path)
+        {
+            memcpy(path, info.dli_fname, slash - info.dli_fname + 1);
+            strcpy(path + (slash - info.dli_fname + 1), "FingerPrintPunches.txt");
+            file = path;
+        }
+    }
     f = fopen(file, "r");
     if (f == NULL) return 0;
     while (g_count < MAX_PUNCHES && fgets(line, sizeof line, f) != NULL)

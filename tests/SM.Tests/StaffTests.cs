@@ -448,5 +448,87 @@ namespace SM.Tests
         }
 
         #endregion
+
+        #region Staff register
+
+        /// <summary>
+        /// The register as its Load leaves it, without the Load: that begins with the licence check,
+        /// which stays in force (no licence exists here).
+        /// </summary>
+        static frmTrainerRegister RegisterScreen()
+        {
+            string sPhoto = Path.Combine(Application.StartupPath, "DefaultPhoto.jpg");
+            if (!File.Exists(sPhoto))
+                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DefaultPhoto.jpg"), sPhoto);
+            frmTrainerRegister frm = new frmTrainerRegister();
+            object[] fldSaveCourse = Field<object[]>(frm, "fldSaveCourse");
+            fldSaveCourse[0] = "TrainerID";
+            fldSaveCourse[1] = "SubjectID";
+            foreach (string sCombo in new[] { "ddlCategory", "ddlMaritalStatus", "cboBloodGroup" })
+                Field<ComboBox>(frm, sCombo).SelectedIndex = 0;
+            foreach (string sStep in new[] { "PopListView", "SetGrid", "Clear" })
+                frm.GetType().GetMethod(sStep, Own).Invoke(frm, null);
+            return frm;
+        }
+
+        static void Person(frmTrainerRegister frm, string sFirst, string sLast, string sContact)
+        {
+            Field<TextBox>(frm, "txtFName").Text = sFirst;
+            Field<TextBox>(frm, "txtLName").Text = sLast;
+            Field<TextBox>(frm, "txtContact").Text = sContact;
+        }
+
+        [Fact]
+        public void Register_AddEditAndDeleteAStaffMember()
+        {
+            Exec("INSERT INTO Class(ClassId,Name) VALUES(1,'V')");
+            Exec("INSERT INTO Subject(SubjectID,Name,ClassId) VALUES(7,'Maths',1)");
+            frmTrainerRegister frm = RegisterScreen();
+            Person(frm, "Meera", "Iyer", "9000000003");
+            Field<TextBox>(frm, "txtDesignation").Text = "Teacher";
+            Field<TextBox>(frm, "txtAttendanceId").Text = "103";
+            Field<ListView>(frm, "lstCourses").Items["7"].Checked = true;
+            Assert.Equal(new[] { "Staff Added Successfully.\nDo you want to print staff registration?" }, Replying(() => Click(frm, "btnSave_Click"), "No"));
+            Assert.Equal("3|Meera|Iyer|Teacher|103|1", Q("SELECT TrainerID || '|' || F_Name || '|' || L_Name || '|' || Designation || '|' || AttendanceId || '|' || Status FROM TrainerDetails WHERE Contact='9000000003'"));
+            Assert.Equal("7", Q("SELECT SubjectId FROM Trainer_Subjects WHERE TrainerId=3"));
+
+            // Picked in the list, edited and saved.
+            frm = RegisterScreen();
+            frm.TrainerID = 3;
+            frm.isupdate = true;
+            frm.GetType().GetMethod("SetFields", Own).Invoke(frm, null);
+            Assert.Equal("Meera", Field<TextBox>(frm, "txtFName").Text);
+            Field<TextBox>(frm, "txtLName").Text = "Nair";
+            Field<RadioButton>(frm, "rdbInactive").Checked = true;
+            Assert.Equal(new[] { "Do You Want To Update the Staff Information?", "Staff Information Updated Successfully." },
+                Replying(() => Click(frm, "btnSave_Click"), "Yes"));
+            Assert.Equal("Nair|0", Q("SELECT L_Name || '|' || Status FROM TrainerDetails WHERE TrainerID=3"));
+
+            frm = RegisterScreen();
+            frm.TrainerID = 3;
+            frm.isupdate = true;
+            frm.GetType().GetMethod("SetFields", Own).Invoke(frm, null);
+            Assert.Equal(new[] { "Are you sure to delete this record ?", "Record Deleted successfully." }, Replying(() => Click(frm, "btnDelete_Click"), "Yes"));
+            Assert.Equal("0", Q("SELECT COUNT(*) FROM TrainerDetails WHERE TrainerID=3"));
+            Assert.Equal("TrainerDetails", Q("SELECT DeleteType FROM DeleteDetails WHERE DeleteId=3"));
+        }
+
+        [Fact]
+        public void Register_RequiredAndDuplicateFieldsAreRefused()
+        {
+            frmTrainerRegister frm = RegisterScreen();
+            Person(frm, "", "Iyer", "9000000003");
+            Assert.Equal(new[] { "Please Enter Staff's First Name." }, Replying(() => Click(frm, "btnSave_Click")));
+            Person(frm, "Meera", "Iyer", "abc");
+            Assert.Equal(new[] { "Please enter valid contact number." }, Replying(() => Click(frm, "btnSave_Click")));
+            Person(frm, "Meera", "Iyer", "9000000001");
+            Assert.Equal(new[] { "Contact No already exists" }, Replying(() => Click(frm, "btnSave_Click")));
+            Person(frm, "Meera", "Iyer", "9000000003");
+            Field<TextBox>(frm, "txtAadhar").Text = "1234";
+            Assert.Equal(new[] { "Aadhar Card No. Should Be 12 Digits." }, Replying(() => Click(frm, "btnSave_Click")));
+            Assert.Equal("2", Q("SELECT COUNT(*) FROM TrainerDetails"));
+        }
+
+        #endregion
     }
 }

@@ -78,6 +78,11 @@ namespace SM
             AddScreen(mnuTests, "Tests and Marks", () => new frmTest());
             AddScreen(mnuTests, "CBSE CCE", () => new frmCBSE_CCE());
             AddScreen(mnuTests, "CBSE Report Card", () => new frmCBSE_R_Card());
+            AddScreen(mnuStaff, "Staff Registration", () => new frmTrainerRegister());
+            AddScreen(mnuStaff, "Staff Attendance", () => new frmTrainerAttendance());
+            AddScreen(mnuStaff, "Setup Salary", () => new frmTrainerSalarySet());
+            AddScreen(mnuStaff, "Staff Salary", () => new frmTrainerSalary(null));
+            AddScreen(mnuStaff, "Staff Salary Search", () => new frmTrainerSalarySearch());
             AddScreen(mnuCampus, "Library", () => new frmLibrary());
             AddScreen(mnuCampus, "Dead Stock", () => new frmDeadStock());
             AddScreen(mnuCampus, "Issue Items", () => new frmIssueItems());

@@ -442,7 +442,7 @@ namespace SM.Forms
                 this.dgvSections.TabIndex = 1;
                 this.dgvSections.Size1 = new Size(0, 0);
                 this.dgvSections.Location1 = new Point(0, 0);
-                this.dgvSections.Columns["SectionID"].Visible = false;
+                this.dgvSections.Columns["SectionId"].Visible = false;
                 this.dgvSections.Columns["Section"].Width = 100;
                 this.dgvSections.Columns["Capacity"].Width = 75;
                 this.dgvSections.Columns["Capacity"].SortMode = DataGridViewColumnSortMode.NotSortable;

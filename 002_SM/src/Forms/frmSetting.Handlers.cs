@@ -95,6 +95,9 @@ namespace SM.Forms
 
         private void txtNumber_Leave(object sender, EventArgs e)
         {
+            // Disposing the form moves the focus through its boxes: nothing to check then.
+            if (Disposing)
+                return;
             int iRow = gradeRowOf((Control)sender);
             double dFrom = 0, dTo = 0;
             if (gradeTo(iRow).Text.Trim() == "") return;
