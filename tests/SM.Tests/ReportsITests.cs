@@ -19,9 +19,15 @@ namespace SM.Tests
     public class ReportsITests : IDisposable
     {
         // Pay dates fall in April and May of last year.
-        static readonly DateTime D = new DateTime(DateTime.Now.Year - 1, 4, 1);
+        internal static readonly DateTime D = new DateTime(DateTime.Now.Year - 1, 4, 1);
 
         public ReportsITests()
+        {
+            Seed();
+        }
+
+        /// <summary>Two students of one section, their receipts, expenses, incomes, a deposit, a bounced cheque, a refund and a bus fee.</summary>
+        internal static void Seed()
         {
             BehindLicence();
             LogInAsAdmin();
@@ -31,8 +37,8 @@ namespace SM.Tests
             Exec("INSERT INTO Class_Section(SectionID,ClassId,SectionName,SessionId) VALUES(1,1,'First A'," + s + ")");
             Exec("INSERT INTO FeeCategory(FeeCategoryID,FeeCategoryType,Status) VALUES(91,'General',0)");
             Exec("INSERT INTO ClassFees(ClassFeeID,ClassID,FeeAmount,FeeCategoryID,FeesType,SessionId) VALUES(1,1,1000,91,'2'," + s + ")");
-            foreach (string sStud in new[] { "1,'Anu','Shah','R1','9000000001'", "2,'Bala','Iyer','R2','9000000002'" })
-                Exec("INSERT INTO StudentReg(StudId,FName,MName,LName,RegistrationNumber,Contact,Reg,StudStatus,RTE) VALUES(" + sStud.Replace("','Shah", "','','Shah").Replace("','Iyer", "','','Iyer") + ",1,1,0)");
+            foreach (string sStud in new[] { "1,'Anu','','Shah','R1','9000000001'", "2,'Bala','','Iyer','R2','9000000002'" })
+                Exec("INSERT INTO StudentReg(StudId,FName,MName,LName,RegistrationNumber,Contact,Reg,StudStatus,RTE) VALUES(" + sStud + ",1,1,0)");
             for (int i = 1; i <= 2; i++)
             {
                 Exec("INSERT INTO StudentClass(ClassFeeID,ClassId,FeeCategoryID,SessionId,StudID) VALUES(1,1,91," + s + "," + i + ")");
@@ -58,22 +64,27 @@ namespace SM.Tests
 
         public void Dispose()
         {
+            CloseForms();
+        }
+
+        internal static void CloseForms()
+        {
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                 if (!(f is frmLogin)) f.Dispose();
         }
 
-        static string Day(DateTime d)
+        internal static string Day(DateTime d)
         {
             return d.ToString("yyyy-MM-dd 00:00:00");
         }
 
-        static void Inst(int iInstId, int iStudId, DateTime dPay, double dPaid, string sByCheque, string sReceipt, DateTime dEntered, string sCols, string sValues)
+        internal static void Inst(int iInstId, int iStudId, DateTime dPay, double dPaid, string sByCheque, string sReceipt, DateTime dEntered, string sCols, string sValues)
         {
             Exec("INSERT INTO InstallmentDetails(InstId,StudID,PayDate,InstallmentDate,StudPay,ByCheque,ReceiptNo,provReceipt,DOLU,SessionId," + sCols + ") VALUES(" +
                 iInstId + "," + iStudId + ",'" + Day(dPay) + "','" + Day(dPay) + "'," + dPaid + "," + sByCheque + ",'" + sReceipt + "','','" + dEntered.ToString("yyyy-MM-dd 10:00:00") + "'," + getSettings.s_iSessionId + "," + sValues + ")");
         }
 
-        static void Exec(string sql)
+        internal static void Exec(string sql)
         {
             using (var conn = TestDb.Open(ControlClass.s_getDBPath))
             using (var cmd = conn.CreateCommand())
@@ -84,31 +95,20 @@ namespace SM.Tests
         }
 
         /// <summary>The report form opened as its hub opens it: a child of the main window.</summary>
-        static T Open<T>(frmMainMDI mdi, T frm) where T : Form
+        internal static T Open<T>(frmMainMDI mdi, T frm) where T : Form
         {
             frm.MdiParent = mdi;
             frm.Show();
             return frm;
         }
 
-        static void Dates(Form frm, DateTime dFrom, DateTime dTo, string sFrom = "dtFromDate", string sTo = "dtToDate")
+        internal static void Dates(Form frm, DateTime dFrom, DateTime dTo, string sFrom = "dtFromDate", string sTo = "dtToDate")
         {
             Field<DateTimePicker>(frm, sFrom).Value = dFrom;
             Field<DateTimePicker>(frm, sTo).Value = dTo;
         }
 
-        static void Pick(ComboBox cbo, string sText)
-        {
-            for (int i = 0; i < cbo.Items.Count; i++)
-                if (cbo.GetItemText(cbo.Items[i]) == sText)
-                {
-                    cbo.SelectedIndex = i;
-                    return;
-                }
-            throw new ArgumentException(sText + " is not in " + cbo.Name);
-        }
-
-        static void PickLike(ComboBox cbo, string sPart)
+        internal static void Pick(ComboBox cbo, string sPart)
         {
             for (int i = 0; i < cbo.Items.Count; i++)
                 if (cbo.GetItemText(cbo.Items[i]).Contains(sPart))
@@ -123,7 +123,7 @@ namespace SM.Tests
         /// Clicks the View handler; returns the messages shown, and the report handed to the viewer as
         /// the stand-in exports it (comma separated), or null when none was shown.
         /// </summary>
-        static string View(Form frm, out List<string> messages, string sHandler = "btnView_Click")
+        internal static string View(Form frm, out List<string> messages, string sHandler = "btnView_Click")
         {
             messages = Answering(() => Click(frm, sHandler));
             ObjectClass obj = Field<ObjectClass>(frm, "obj");
@@ -136,7 +136,7 @@ namespace SM.Tests
             return sText;
         }
 
-        static string Report(Form frm, string sHandler = "btnView_Click")
+        internal static string Report(Form frm, string sHandler = "btnView_Click")
         {
             List<string> messages;
             string sText = View(frm, out messages, sHandler);
@@ -145,7 +145,7 @@ namespace SM.Tests
             return sText;
         }
 
-        static void CloseMdi(frmMainMDI mdi)
+        internal static void CloseMdi(frmMainMDI mdi)
         {
             frmMainMDI.boolForceToClose = true;
             try { mdi.Close(); }
@@ -437,9 +437,9 @@ namespace SM.Tests
                 mdi.Show();
                 frmrptStudentLedger frm = Open(mdi, new frmrptStudentLedger());
                 frm.iLedger = 1;
-                PickLike(Field<ComboBox>(frm, "cboClass"), "First");
-                PickLike(Field<ComboBox>(frm, "cboSection"), "First A");
-                PickLike(Field<ComboBox>(frm, "cboStudentName"), "Anu");
+                Pick(Field<ComboBox>(frm, "cboClass"), "First");
+                Pick(Field<ComboBox>(frm, "cboSection"), "First A");
+                Pick(Field<ComboBox>(frm, "cboStudentName"), "Anu");
                 string sText = Report(frm, "btnPaymentReceicedView_Click");
                 Assert.Contains("Student Name :</b>  Anu", sText);
                 Assert.Contains("1100", sText);
@@ -447,7 +447,7 @@ namespace SM.Tests
                 frmrptStudentLedger bank = new frmrptStudentLedger();
                 bank.iLedger = 2;
                 Open(mdi, bank);
-                PickLike(Field<ComboBox>(bank, "cboBankName"), "State Bank");
+                Pick(Field<ComboBox>(bank, "cboBankName"), "State Bank");
                 sText = Report(bank, "btnPaymentReceicedView_Click");
                 Assert.Contains("rptBankLedger", sText);
                 Assert.Contains("1500", sText);
@@ -465,7 +465,7 @@ namespace SM.Tests
                 frm.iReport = 2;
                 Open(mdi, frm);
                 Assert.Equal(new[] { "Please select Class" }, Answering(() => Click(frm, "btnShow_Click")));
-                PickLike(Field<ComboBox>(frm, "cboClass"), "First");
+                Pick(Field<ComboBox>(frm, "cboClass"), "First");
                 string sText = Report(frm, "btnShow_Click");
                 Assert.Contains("ptotalbalance,", sText);
                 Assert.Contains("Anu", sText);
@@ -492,210 +492,6 @@ namespace SM.Tests
         }
 
         [Fact]
-        public void ExpenseReports_ByDateByTypeByMonthAndLedger()
-        {
-            DateTime dFiscal = getSettings.dS_Fiscal;
-            Exec("INSERT INTO Expenses(Id,ExpenseDate,ExpenseTypeID,PaidTo,Amount,PayMode) VALUES(3,'" + Day(dFiscal.AddDays(4)) + "',1,'Book Shop',150,'Cash')");
-            using (frmMainMDI mdi = new frmMainMDI())
-            {
-                mdi.Show();
-                frmrptDateWiseExpenses frm = Open(mdi, new frmrptDateWiseExpenses());
-                Dates(frm, D.AddDays(40), D);
-                List<string> messages;
-                Assert.Null(View(frm, out messages));
-                Assert.Equal(new[] { "'From' date should not be greater than 'To' date." }, messages);
-                Dates(frm, D, D.AddDays(40));
-                string sText = Report(frm);
-                Assert.Contains("Stationery,Book Shop", sText);
-                Assert.Contains("Repairs,Plumber", sText);
-
-                frmrptCategoryWiseExpense types = Open(mdi, new frmrptCategoryWiseExpense());
-                Pick(Field<ComboBox>(types, "cboExpenseType"), "Repairs");
-                Dates(types, D, D.AddDays(40));
-                sText = Report(types);
-                Assert.Contains("Repairs,", sText);
-                Assert.DoesNotContain("Stationery,", sText);
-
-                frmrptMonthWiseExpenseSummary months = Open(mdi, new frmrptMonthWiseExpenseSummary());
-                Field<DateTimePicker>(months, "dtFrom").Value = dFiscal;
-                Field<DateTimePicker>(months, "dtTo").Value = dFiscal;
-                sText = Report(months, "cmdShow_Click");
-                Assert.Contains("\n150,", sText);
-                // The report's end date is the month's last day, as the query's.
-                Assert.Contains("todate," + new DateTime(dFiscal.Year, dFiscal.Month, DateTime.DaysInMonth(dFiscal.Year, dFiscal.Month)).ToString(), sText);
-
-                MonthWiseCategoryExpenseSummaryReport category = Open(mdi, new MonthWiseCategoryExpenseSummaryReport());
-                Field<DateTimePicker>(category, "dt").Value = dFiscal;
-                Assert.Contains("Stationery", Report(category, "cmdShow_Click"));
-
-                frmrptStatement_IncomeExpense_ ledger = new frmrptStatement_IncomeExpense_();
-                ledger.iReportType = 2;
-                Open(mdi, ledger);
-                Assert.Equal("Income Type :", Field<Label>(ledger, "lblType").Text);
-                Dates(ledger, D, D.AddDays(40));
-                Assert.Contains("Donation,,Cash,,I-1,1000,1000", Report(ledger));
-                CloseMdi(mdi);
-            }
-        }
-
-        [Fact]
-        public void FeeCollectionReports_DailyAndMonthly_CashAndCheque()
-        {
-            using (frmMainMDI mdi = new frmMainMDI())
-            {
-                mdi.Show();
-                frmrptDailyFeeCollection daily = Open(mdi, new frmrptDailyFeeCollection());
-                Dates(daily, D, D.AddDays(40));
-                string sText = Report(daily);
-                Assert.Contains(",2,1100,2000,3100", sText);
-                Assert.Contains(",1,500,0,500", sText);
-
-                frmrptMonthlyFeeCollection monthly = Open(mdi, new frmrptMonthlyFeeCollection());
-                Dates(monthly, D, D.AddDays(40));
-                sText = Report(monthly);
-                Assert.Contains(D.ToString("MMMM yyyy") + ",", sText);
-                Assert.Contains(",2,1100,2000,3100", sText);
-                Assert.Contains(",1,500,0,500", sText);
-                CloseMdi(mdi);
-            }
-        }
-
-        [Fact]
-        public void ReceiptReports_TaxLateFeeBackDatedAndCheques()
-        {
-            using (frmMainMDI mdi = new frmMainMDI())
-            {
-                mdi.Show();
-                frmrptTaxLiability tax = Open(mdi, new frmrptTaxLiability());
-                Dates(tax, D, D.AddDays(40));
-                string sText = Report(tax);
-                Assert.Contains("R-1,Anu  Shah,R1,1100,,100", sText);
-                Assert.DoesNotContain("R-3", sText);
-
-                frmrptLateFees late = Open(mdi, new frmrptLateFees());
-                Dates(late, D, D.AddDays(40));
-                sText = Report(late);
-                Assert.Contains("current_session," + getSettings.s_Session, sText);
-                Assert.Contains(",1100,50", sText);
-
-                frmrptPreviousPaymentReceipt back = Open(mdi, new frmrptPreviousPaymentReceipt());
-                Dates(back, D, D.AddDays(40));
-                sText = Report(back);
-                Assert.Contains("R-1", sText);
-                Assert.DoesNotContain("R-2", sText);
-
-                frmrptBankReports cheques = new frmrptBankReports();
-                cheques.iReportType = 4;
-                Open(mdi, cheques);
-                Assert.Equal("Cheque Payment Details", cheques.lblHeading.Text);
-                Dates(cheques, D, D.AddDays(40));
-                sText = Report(cheques);
-                Assert.Contains("R-2,Bala  Iyer,R2,,555," + D.AddDays(9) + ",HDFC,2000", sText);
-                Assert.DoesNotContain("R-1", sText);
-                CloseMdi(mdi);
-            }
-        }
-
-        [Fact]
-        public void BankReports_DepositsAndBouncedChequesOfOneBank()
-        {
-            Exec("INSERT INTO BankDetail(BankID,BankName,AccountNo,StartBalance) VALUES(2,'City Bank','999',0)");
-            using (frmMainMDI mdi = new frmMainMDI())
-            {
-                mdi.Show();
-                frmrptBankReports deposits = new frmrptBankReports();
-                deposits.iReportType = 2;
-                Open(mdi, deposits);
-                Dates(deposits, D, D.AddDays(40));
-                Pick(Field<ComboBox>(deposits, "cboBank"), "State Bank");
-                Assert.Contains("State Bank,12345678,Cash,,,,Cleared,,1500", Report(deposits));
-                Pick(Field<ComboBox>(deposits, "cboBank"), "City Bank");
-                List<string> messages;
-                Assert.Null(View(deposits, out messages));
-                Assert.Equal(new[] { "No records found for the selected criteria." }, messages);
-
-                frmrptBankReports bounced = new frmrptBankReports();
-                bounced.iReportType = 3;
-                Open(mdi, bounced);
-                Dates(bounced, D, D.AddDays(40));
-                string sText = Report(bounced);
-                Assert.Contains("rptBankwiseChequeBounce", sText);
-                Assert.Contains("State Bank,Bala  Iyer,R2,555," + D.AddDays(9) + ",HDFC,,2000", sText);
-                CloseMdi(mdi);
-            }
-        }
-
-        [Fact]
-        public void IncomeExpenseStatement_RunsTheBalanceByDate()
-        {
-            using (frmMainMDI mdi = new frmMainMDI())
-            {
-                mdi.Show();
-                frmrptIncomeExpenseStatement frm = Open(mdi, new frmrptIncomeExpenseStatement());
-                Dates(frm, D, D.AddDays(40));
-                string[] lines = Report(frm).Split('\n');
-                Assert.Contains(lines, l => l.EndsWith(",Fees Received,3100,0,3100"));
-                Assert.Contains(lines, l => l.EndsWith(",Stationery,0,300,2800"));
-                Assert.Contains(lines, l => l.EndsWith(",Donation,1000,0,3800"));
-                Assert.Contains(lines, l => l.EndsWith(",Fees Received,500,0,3600"));
-                CloseMdi(mdi);
-            }
-        }
-
-        [Fact]
-        public void ClassGroupWise_OtherFeesOfTheGroupsClasses()
-        {
-            using (frmMainMDI mdi = new frmMainMDI())
-            {
-                mdi.Show();
-                frmrptClassGroupWise frm = Open(mdi, new frmrptClassGroupWise());
-                Dates(frm, D, D.AddDays(40));
-                List<string> messages;
-                Assert.Null(View(frm, out messages));
-                Assert.Equal(new[] { "Please select class group." }, messages);
-                Pick(Field<ComboBox>(frm, "cboClassGroup"), "Primary");
-                Assert.Contains("First,Anu  Shah,R1,Bus,April,", Report(frm));
-                CloseMdi(mdi);
-            }
-        }
-
-        [Fact]
-        public void OutstandingMessages_MonthlyAndOtherFees_GridAndSmsChecks()
-        {
-            Exec("INSERT INTO StudentsMonthFees(StudID,MonthId,MonthName,Amount,Remaining,InstId,SessionId,ClassId) VALUES(1," + getSettings.s_iAS_StartMonth + ",'First',1000,250,1," + getSettings.s_iSessionId + ",1)");
-            using (frmMainMDI mdi = new frmMainMDI())
-            {
-                mdi.Show();
-                frmrptMonthlyOutstandingMSG frm = Open(mdi, new frmrptMonthlyOutstandingMSG());
-                Assert.Equal(new[] { "Please select section." }, Answering(() => Click(frm, "btnView_Click")));
-                Pick(Field<ComboBox>(frm, "cboSection"), "First A");
-                Assert.Empty(Answering(() => Click(frm, "btnView_Click")));
-                DataGridView dgv = Field<DataGridView>(frm, "dgvOutstanding");
-                Assert.Equal(2, dgv.Rows.Count);
-                Assert.False(dgv.Columns["StudId"].Visible);
-                // Anu paid the first month but 250 of it remains; Bala owes every month so far.
-                string sAnuMonths = (string)dgv.Rows[0].Cells["UnPaidMonths"].Value;
-                int iMonths = sAnuMonths.Split(',').Length - 1;
-                Assert.Equal(250 + 1000.0 * iMonths, dgv.Rows[0].Cells["Outstanding"].Value);
-                Assert.Equal(1000.0 * (iMonths + 1), dgv.Rows[1].Cells["Outstanding"].Value);
-                Assert.Equal(new[] { "Please select at least one sms 'send to' option." }, Answering(() => Click(frm, "btnSendSms_Click")));
-                Field<CheckBox>(frm, "chkStudent").Checked = true;
-                Click(frm, "btnDefaultMessage_Click");
-                Assert.Contains("[Months]", Field<TextBox>(frm, "txtMessage").Text);
-
-                frmrptOtherFeesOutstandingMSG other = Open(mdi, new frmrptOtherFeesOutstandingMSG());
-                Pick(Field<ComboBox>(other, "cboSection"), "First A");
-                Assert.Equal(new[] { "Please select other fee." }, Answering(() => Click(other, "btnView_Click")));
-                Pick(Field<ComboBox>(other, "cboOtherFees"), "Bus");
-                Assert.Empty(Answering(() => Click(other, "btnView_Click")));
-                dgv = Field<DataGridView>(other, "dgvOutstanding");
-                Assert.Equal(300.0 * iMonths, dgv.Rows[0].Cells["Outstanding"].Value);
-                Assert.Equal(300.0 * (iMonths + 1), dgv.Rows[1].Cells["Outstanding"].Value);
-                CloseMdi(mdi);
-            }
-        }
-
-        [Fact]
         public void TotalOutstandingFees_BalanceGrid_ExportedAndPrinted()
         {
             using (frmMainMDI mdi = new frmMainMDI())
@@ -704,7 +500,7 @@ namespace SM.Tests
                 frmrptTotalOutstandingFees frm = new frmrptTotalOutstandingFees();
                 frm.iReport = 1;
                 Open(mdi, frm);
-                PickLike(Field<ComboBox>(frm, "cboClass"), "First");
+                Pick(Field<ComboBox>(frm, "cboClass"), "First");
                 Assert.Empty(Answering(() => Click(frm, "btnShow_Click")));
                 DataGridView dgv = Field<DataGridView>(frm, "dgvListOfStudents");
                 Assert.Equal(2, dgv.Rows.Count);
@@ -725,7 +521,7 @@ namespace SM.Tests
         }
 
         /// <summary>Runs the action; a save dialog it opens gets sFile and is confirmed, message boxes are closed.</summary>
-        static List<string> Saving(string sFile, Action action)
+        internal static List<string> Saving(string sFile, Action action)
         {
             List<string> texts = new List<string>();
             Timer tmr = new Timer();
@@ -741,8 +537,9 @@ namespace SM.Tests
                         texts.Add((string)fi.GetValue(f));
                         f.Close();
                     }
-                    else if (f.GetType().Name.Contains("FileDialog"))
+                    else if (f.GetType().Name == "DialogForm")
                     {
+                        // Mono's file dialog: the file name box shows the name the caller proposed.
                         List<Control> all = new List<Control>();
                         Stack<Control> stack = new Stack<Control>(f.Controls.Cast<Control>());
                         while (stack.Count > 0)
@@ -751,8 +548,14 @@ namespace SM.Tests
                             all.Add(c);
                             foreach (Control child in c.Controls) stack.Push(child);
                         }
-                        all.OfType<ComboBox>().First(c => c.Name.IndexOf("name", StringComparison.OrdinalIgnoreCase) >= 0 || c.DropDownStyle == ComboBoxStyle.DropDown).Text = sFile;
-                        all.OfType<Button>().First(b => b.Text.Replace("&", "") == "Save").PerformClick();
+                        ComboBox cboName = all.OfType<ComboBox>().FirstOrDefault(c => c.GetType() == typeof(ComboBox) && c.Text.EndsWith(".xls"));
+                        if (cboName == null)
+                        {
+                            f.Close();
+                            continue;
+                        }
+                        cboName.Text = sFile;
+                        all.OfType<Button>().First(b => b.Text == "Save").PerformClick();
                     }
                 }
             };

@@ -95,10 +95,10 @@ namespace SM.Forms
 
         private void txtNumber_Leave(object sender, EventArgs e)
         {
-            // Disposing the form moves the focus through its boxes: nothing to check then.
-            if (Disposing)
-                return;
             int iRow = gradeRowOf((Control)sender);
+            // Disposing the form moves the focus through its boxes, some already gone: nothing to check then.
+            if (Disposing || Controls.Find("txtGP" + (2 * iRow), true).Length == 0 || Controls.Find("txtGP" + (2 * iRow - 1), true).Length == 0)
+                return;
             double dFrom = 0, dTo = 0;
             if (gradeTo(iRow).Text.Trim() == "") return;
             double.TryParse(gradeFrom(iRow).Text, out dFrom);
