@@ -96,6 +96,9 @@ namespace SM
             AddScreen(mnuAdministration, "Role Rights", () => new frmRole_Assign());
             AddScreen(mnuAdministration, "Backup", () => new Backup());
             AddScreen(mnuAdministration, "Upgrade Database", () => new frmUpgrade());
+            AddScreen(mnuReports, "Payment Reports", () => new frmPaymentReports());
+            AddScreen(mnuReports, "Fee Collection Reports", () => new frmFeeCollectionReports());
+            AddScreen(mnuReports, "Expense Reports", () => new frmExpenseReports());
             AddScreen(mnuReports, "Attendance Reports", () => new frmAttendanceReports());
             AddScreen(mnuReports, "Follow-up Reports", () => new frmFollowUpReports());
             AddScreen(mnuReports, "Other Reports", () => new frmOtherReports());
