@@ -1791,6 +1791,38 @@ INSERT INTO Role_Master (Role_Id, Role, Predefined, Status, UserId, SetBackUpRem
 VALUES (1, 'Admin', -1, 0, 1, 0, 0, 0, 0, 0, 0, 0);
 INSERT INTO Users (UserID, UserName, Password1, admin, Role_Id) VALUES (1, 'admin', 'tosjg', -1, 1);
 
+-- The screens whose rights a role is given (the Module_Id each screen passes to getSettings.UserPermission).
+-- Module is the group; the payment and attendance reports look for Student/Staff with Name Payment or Attendance.
+-- The administrator needs no Role_Assign rows: getSettings skips the checks for an admin user.
+INSERT INTO Module_Master (Module_Id, Module, Name, Status) VALUES (1, 'Tests', 'Tests and Marks', 0);
+INSERT INTO Module_Master (Module_Id, Module, Name, Status) VALUES (2, 'Student', 'Pre-Admission Enquiry', 0);
+INSERT INTO Module_Master (Module_Id, Module, Name, Status) VALUES (3, 'Student', 'Admission', 0);
+INSERT INTO Module_Master (Module_Id, Module, Name, Status) VALUES (4, 'Fees', 'Outstanding Fees', 0);
+INSERT INTO Module_Master (Module_Id, Module, Name, Status) VALUES (5, 'Student', 'Payment', 0);
+INSERT INTO Module_Master (Module_Id, Module, Name, Status) VALUES (9, 'Classes', 'Classes and Subjects', 0);
+INSERT INTO Module_Master (Module_Id, Module, Name, Status) VALUES (11, 'Staff', 'Registration', 0);
+INSERT INTO Module_Master (Module_Id, Module, Name, Status) VALUES (15, 'Staff', 'Attendance', 0);
+INSERT INTO Module_Master (Module_Id, Module, Name, Status) VALUES (16, 'Student', 'Sections', 0);
+INSERT INTO Module_Master (Module_Id, Module, Name, Status) VALUES (17, 'Student', 'Section', 0);
+INSERT INTO Module_Master (Module_Id, Module, Name, Status) VALUES (18, 'Staff', 'Setup Salary', 0);
+INSERT INTO Module_Master (Module_Id, Module, Name, Status) VALUES (19, 'Campus', 'Issue Items', 0);
+INSERT INTO Module_Master (Module_Id, Module, Name, Status) VALUES (20, 'Staff', 'Pay Sal', 0);
+INSERT INTO Module_Master (Module_Id, Module, Name, Status) VALUES (23, 'Administration', 'Settings', 0);
+INSERT INTO Module_Master (Module_Id, Module, Name, Status) VALUES (25, 'Administration', 'User Management', 0);
+INSERT INTO Module_Master (Module_Id, Module, Name, Status) VALUES (27, 'Reports', 'Library', 0);
+INSERT INTO Module_Master (Module_Id, Module, Name, Status) VALUES (28, 'Tests', 'CBSE CCE', 0);
+INSERT INTO Module_Master (Module_Id, Module, Name, Status) VALUES (30, 'Student', 'Promote', 0);
+INSERT INTO Module_Master (Module_Id, Module, Name, Status) VALUES (32, 'Reports', 'Transportation', 0);
+INSERT INTO Module_Master (Module_Id, Module, Name, Status) VALUES (33, 'Reports', 'Events and Clubs', 0);
+INSERT INTO Module_Master (Module_Id, Module, Name, Status) VALUES (34, 'Campus', 'Library', 0);
+INSERT INTO Module_Master (Module_Id, Module, Name, Status) VALUES (35, 'Campus', 'Hostel', 0);
+INSERT INTO Module_Master (Module_Id, Module, Name, Status) VALUES (36, 'Campus', 'Visitors', 0);
+INSERT INTO Module_Master (Module_Id, Module, Name, Status) VALUES (37, 'Fees', 'Bank Deposits', 0);
+INSERT INTO Module_Master (Module_Id, Module, Name, Status) VALUES (38, 'Tests', 'CBSE Report Card', 0);
+INSERT INTO Module_Master (Module_Id, Module, Name, Status) VALUES (39, 'Campus', 'Transportation', 0);
+INSERT INTO Module_Master (Module_Id, Module, Name, Status) VALUES (41, 'Campus', 'Dead Stock', 0);
+INSERT INTO Module_Master (Module_Id, Module, Name, Status) VALUES (47, 'Reports', 'Certificates', 0);
+
 -- The academic session of the day the database is made (sessions start in April, AS_StartMonth 4);
 -- the login lists it as the first entry after "Select".
 INSERT INTO Sessions (SessionId, Sessions)

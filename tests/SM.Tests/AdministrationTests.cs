@@ -180,6 +180,8 @@ namespace SM.Tests
             LogInAsAdmin();
             AddRole("Accountant");
             string sRole = Scalar("SELECT Role_Id FROM Role_Master WHERE Role='Accountant'");
+            // Only the two modules below, in place of the seeded list, so the rows are known.
+            Run("DELETE FROM Module_Master");
             Run("INSERT INTO Module_Master(Module_Id,Module,Name,Status) VALUES(5,'Fees','Payment',0)");
             Run("INSERT INTO Module_Master(Module_Id,Module,Name,Status) VALUES(23,'Administration','Setting',0)");
 
@@ -219,13 +221,13 @@ namespace SM.Tests
         {
             LogInAsAdmin();
             AddRole("Librarian");
-            Run("INSERT INTO Module_Master(Module_Id,Module,Name,Status) VALUES(19,'Campus','Issue Items',0)");
             frmUserManagement frm = new frmUserManagement();
             frm.Show();
             ComboBox cboRoleAP = Field<ComboBox>(frm, "cboRoleAP");
             Pick(cboRoleAP, "Librarian");
             DataGridView dgv = Field<DataGridView>(frm, "dgvCheckList");
-            Assert.Equal(1, dgv.Rows.Count);
+            // A fresh database lists the seeded modules.
+            Assert.Equal(Scalar("SELECT COUNT(*) FROM Module_Master"), dgv.Rows.Count.ToString());
             Assert.True(dgv.Columns["view"].ReadOnly);
             Field<CheckBox>(frm, "chkModuleAll").Checked = true;
             Assert.True(Convert.ToBoolean(dgv.Rows[0].Cells["ismodule"].Value));

@@ -11,7 +11,7 @@ namespace SM.Forms
             public enum FormNames
             {
                 SetupSalary = 18,
-                StaffSalary = 19
+                StaffSalary = 20
             }
         }
     }
