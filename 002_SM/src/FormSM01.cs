@@ -1256,12 +1256,6 @@ namespace SM
                     double.Parse(this.width_max.EFEnterText);
                 if (len_aim.EFEnterText.Trim() != "")
                     double.Parse(this.len_aim.EFEnterText);
-            }
-            catch (Exception ee)
-            {
-                MessageBox.Show("必须为数字，请重试。" + ee.Message);
-                return false;
-            }
             // Thickness must be strictly positive.
             if (double.Parse(this.order_thick.EFEnterText) <= 0)
             {
@@ -1372,6 +1366,12 @@ namespace SM
             if (trim_flag.Text.Trim() == "")
             {
                 MessageBox.Show("切边标记不能为空，请重试。");
+                return false;
+            }
+            }
+            catch (Exception ee)
+            {
+                MessageBox.Show("必须为数字，请重试。" + ee.Message);
                 return false;
             }
             return true;

@@ -498,7 +498,7 @@ namespace SM
 				MessageBox.Show("请选择要调整的材料记录");
 				efGrid2.Cols["check_option"].AllowEditing = false;      // 屏蔽选择列的编辑	
 			}
-			else if (efGrid1[efGrid1.RowSel, "DELIVY_PLAN_STATUS"].ToString()!="1")
+			else if (efGrid1[efGrid1.Row, "DELIVY_PLAN_STATUS"].ToString()!="1")
 			{
 				MessageBox.Show("所选记录的计划状态必须为1");
 				efGrid2.Cols["check_option"].AllowEditing = false;      // 屏蔽选择列的编辑	

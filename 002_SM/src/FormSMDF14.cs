@@ -464,10 +464,7 @@ namespace SM
 				this.efGrid2.Cols["check_option"].AllowEditing=false;
 				return;
 			}
-			// Status is read from the efGrid1 row under RowSel, not from the plan the detail lines
-			// were loaded for. Clicking another plan row without reloading details checks the
-			// wrong plan.
-			if(this.efGrid1[this.efGrid1.RowSel,"DELIVY_PLAN_STATUS"].ToString()!="1")
+			if(this.efGrid1[this.efGrid1.Row,"DELIVY_PLAN_STATUS"].ToString()!="1")
 			{
 				MessageBox.Show("所选记录的计划状态必须为1");
 				this.efGrid2.Cols["check_option"].AllowEditing=false;

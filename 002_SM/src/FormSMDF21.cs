@@ -555,7 +555,6 @@ namespace SM
         {
             EI.EIInfo mySend = new EI.EIInfo();
             EI.EIInfo myGet;
-            int j = 1;
             mySend.SetColName(1, "order_no_erp");
             // Receiving works from the contract number typed in the filter box, not from the grid
             // selection.
@@ -564,8 +563,7 @@ namespace SM
             EI.EIInfo.eiinfo_sys mySys = myGet.GetSys();
             if (mySys.flag == 0)
             {
-                // j is never incremented here, so the count shown is always 0.
-                String msg = " 合同接收成功! " + (j - 1).ToString() + "条记录";
+                String msg = " 合同接收成功! " + mySend.blk_info[0].Row.ToString() + "条记录";
                 InqueryOperation();
                 EFMsgInfo = msg;
             }

@@ -391,7 +391,7 @@ namespace SM
 		}
 		#region
 		delegate void EndExecuteDelegate(EI.EIInfo block);
-		delegate void ExecuteDelegate();
+		delegate void ExecuteDelegate(string sql);
 		#endregion
 		private void EndExecute(EI.EIInfo block)
 		{
@@ -402,6 +402,7 @@ namespace SM
 			}
 			else
 			{
+				this.Cursor = Cursors.Default;
 				comet1.EndAnimate();
 				btnExecute.Enabled=true;
 				if(block.sys_info.flag<0)
@@ -433,19 +434,18 @@ namespace SM
 			gridResult.EFUserCols = 1;
 			comet1.BeginAnimate();
 			btnExecute.Enabled=false;
-			ExecuteDelegate myD = new ExecuteDelegate(this.Execute);
-			myD.BeginInvoke(null,null);
-		}
-		private void Execute()
-		{
 			this.Cursor = Cursors.WaitCursor;
+			EFMsgInfo = "正在执行...";
+			ExecuteDelegate myD = new ExecuteDelegate(this.Execute);
+			myD.BeginInvoke(this.rtbSqlStatement.Text.Trim(),null,null);
+		}
+		private void Execute(string sql)
+		{
 			EI.EIInfo block = new EI.EIInfo();
 			block.SetColName(1,1,"sql_statement");
-			block.SetColVal(1,1,1,this.rtbSqlStatement.Text.Trim());
-			EFMsgInfo = "正在执行...";
+			block.SetColVal(1,1,1,sql);
 			EI.EIInfo block1 = EI.EITuxedo.CallService("ed_dyn_sql",block);
 			EndExecute(block1);
-			this.Cursor = Cursors.Default;
 		}
 		private void efGrid1_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
 		{

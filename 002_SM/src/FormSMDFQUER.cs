@@ -72,11 +72,11 @@ namespace SM
 		this.Cursor = Cursors.WaitCursor;
 	EIInfo vo_pack_temp=new EIInfo();
            vo_pack_temp.SetColName(1,1,"sql_statement");
-		   efRichTextBox1.Text=efRichTextBox1.Text.Replace(":key1",EscapeSqlValue(key1.EFEnterText));
-		   efRichTextBox1.Text=efRichTextBox1.Text.Replace(":key2",EscapeSqlValue(key2.EFEnterText));
-		   efRichTextBox1.Text=efRichTextBox1.Text.Replace(":key3",EscapeSqlValue(key3.EFEnterText));
-		   efRichTextBox1.Text=efRichTextBox1.Text.Replace(":key4",EscapeSqlValue(key4.EFEnterText));
-           vo_pack_temp.SetColVal(1,1,1,efRichTextBox1.Text.Trim());
+		   string sql=efRichTextBox1.Text.Replace(":key1",EscapeSqlValue(key1.EFEnterText));
+		   sql=sql.Replace(":key2",EscapeSqlValue(key2.EFEnterText));
+		   sql=sql.Replace(":key3",EscapeSqlValue(key3.EFEnterText));
+		   sql=sql.Replace(":key4",EscapeSqlValue(key4.EFEnterText));
+           vo_pack_temp.SetColVal(1,1,1,sql.Trim());
            this.EFMsgInfo = "正在执行...";
            EIInfo  pack_ret= EITuxedo.CallService ("ed_dyn_sql",vo_pack_temp);
            if (pack_ret.sys_info.flag < 0)

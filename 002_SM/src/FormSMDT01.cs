@@ -374,8 +374,7 @@ namespace SM
 						inBlock.SetColVal(i,"trnp_code_act","3");
 						break;
 					default:
-						// The message shows the grid's selected row, not i.
-						MessageBox.Show("第"+efGrid1.RowSel.ToString()+"行:运输方式不可为空","出错信息");
+						MessageBox.Show("第"+i.ToString()+"行:运输方式不可为空","出错信息");
 						return -1;
 
 				}

@@ -361,8 +361,8 @@ namespace SM
 				EIInfo.eiinfo_sys erinfo = bb.GetSys();
 				if (erinfo.flag == 0)//成功标志
 				{
-					EFMsgInfo = " 释放提单成功! ";
 					this.InqueryOperation();
+					EFMsgInfo = " 释放提单成功! ";
 				}
 				else
 				{
@@ -384,8 +384,8 @@ namespace SM
 				EIInfo.eiinfo_sys erinfo = bb.GetSys();
 				if (erinfo.flag == 0)//成功标志
 				{
-					EFMsgInfo = " 回退提单成功! ";
 					this.InqueryOperation();
+					EFMsgInfo = " 回退提单成功! ";
 				}
 				else
 				{

@@ -379,7 +379,7 @@ namespace SM
 
 
 
-            int j = 0;
+            int j = -1;
 
             if (efGrid1.Cols[e.Col].Name == "carry_company_code")
             {
@@ -397,8 +397,6 @@ namespace SM
                     //是下拉框选择，不是放弃
                 }
 
-                // j stays 0 when the service call fails, so in that case row 0 of the returned
-                // block is still written into the cell.
                 if (j != -1)
                 {
                     efGrid1[e.Row, e.Col] = theoutinfo.GetColVal(j, "carry_company_code");

@@ -254,9 +254,8 @@ namespace SM
 
 		private void FormSMDTA3_EF_PRE_DO_F5(object sender, EF.EF_Args e)//预删除其中多记录块 (一定要有)
 		{
-			// Only the last user row is ticked here. The cancel handler unticks the same index, so
-			// the two handlers must stay paired.
-			this.efGrid1[this.efGrid1.EFUserRows,"check_option"]=true;//将选择行置true
+			// The cancel handler unticks the same row, so the two handlers must stay paired.
+			if(this.efGrid1.Row>0) this.efGrid1[this.efGrid1.Row,"check_option"]=true;//将选择行置true
 		}
 
 		private void FormSMDTA3_EF_CANCEL_DO_F3(object sender, EF.EF_Args e)//取消增加其中多记录块 (一定要有) 
@@ -282,7 +281,7 @@ namespace SM
 
 		private void FormSMDTA3_EF_CANCEL_DO_F5(object sender, EF.EF_Args e)//取消删除其中多记录块 (一定要有) 
 		{
-			this.efGrid1[this.efGrid1.EFUserRows,"check_option"]=false;//将选择行置False
+			if(this.efGrid1.Row>0) this.efGrid1[this.efGrid1.Row,"check_option"]=false;//将选择行置False
 		}//end of 取消按钮
 
 		#region 下拉列表

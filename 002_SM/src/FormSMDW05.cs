@@ -518,7 +518,10 @@ namespace SM
 		}
         private void FormSMDW05_EF_DO_F4(object sender, EF.EF_Args e)
         {
-            stock_out();
+            if(bill_of_lading_no.Text.Trim().Length<4)
+                MessageBox.Show("请选择提单号");
+            else
+                stock_out();
         }
 
         private void FormSMDW05_EF_DO_F3(object sender, EF.EF_Args e)

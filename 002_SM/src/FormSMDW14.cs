@@ -948,8 +948,6 @@ namespace SM
 				EI.EIInfo.eiinfo_sys sys = ei1.GetSys();
 				if (sys.flag == 0)
 				{
-					// This reloads with refresh, which is the slip search, not the loading-list
-					// search.
 					refresh11();
 					this.EFMsgInfo = " 码单修正成功!";
 				}

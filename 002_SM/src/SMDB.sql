@@ -1315,7 +1315,7 @@ CREATE TABLE [StudentReg] (
     MotherTongue TEXT COLLATE NOCASE,
     Nationality TEXT COLLATE NOCASE,
     Onlychild BIT DEFAULT 0,
-    ParentId INTEGER,
+    ParentId INTEGER DEFAULT 0,
     PhotoPath TEXT COLLATE NOCASE,
     Picture TEXT COLLATE NOCASE,
     Pincode TEXT COLLATE NOCASE,

@@ -924,6 +924,7 @@ namespace SM
             catch (Exception ex)
             {
                 MessageBox.Show("输入的外径必须为数字，请重试。" + ex.Message);
+                this.Cursor = Cursors.Default;
                 return;
             }
             if (MAT_WIDTH_FROM.EFEnterText.Trim() == "") eii.SetColVal(1, "mat_width_from", 0);
@@ -941,6 +942,7 @@ namespace SM
             catch (Exception ex)
             {
                 MessageBox.Show("输入的壁厚必须为数字，请重试。"+ex.Message);
+                this.Cursor = Cursors.Default;
                 return;
             }
             if (MAT_THICK_FROM.EFEnterText.Trim() == "") eii.SetColVal(1, "mat_thick_from", 0);
@@ -1037,6 +1039,7 @@ namespace SM
             catch (Exception ex)
             {
                 MessageBox.Show("输入的外径必须为数字，请重试。" + ex.Message);
+                this.Cursor = Cursors.Default;
                 return;
             }
             if (MAT_WIDTH_FROM.EFEnterText.Trim() == "") eii.SetColVal(1, "mat_width_from", 0);
@@ -1054,6 +1057,7 @@ namespace SM
             catch (Exception ex)
             {
                 MessageBox.Show("输入的壁厚必须为数字，请重试。"+ex.Message);
+                this.Cursor = Cursors.Default;
                 return;
             }
             if (MAT_THICK_FROM.EFEnterText.Trim() == "") eii.SetColVal(1, "mat_thick_from", 0);

@@ -59,8 +59,25 @@ namespace EI
 					return Run("select code, code_desc_1_content from tep0002 where code_class = @code_class order by code",
 						request.GetColVal(1, 1, "code_class"));
 				default:
-					return new EIInfo();
+					return Empty(request);
 			}
+		}
+
+		/// <summary>
+		/// The reply of a typed service: flag 0 and an empty block; a request with page_now also gets
+		/// the block PAGE (page, page_count) of a paged reply, the page asked for being the last.
+		/// </summary>
+		private static EIInfo Empty(EIInfo request)
+		{
+			EIInfo reply = new EIInfo();
+			string page = request.GetColVal(1, 1, "page_now").Trim();
+			if (page.Length == 0) return reply;
+			int blk = reply.AddNewBlock();
+			reply.SetBlkName(blk, "PAGE");
+			reply.SetColVal(blk, 1, "page", page);
+			reply.SetColVal(blk, 1, "page_count", page);
+			reply.BlockNow = 0;
+			return reply;
 		}
 
 		/// <summary>Runs one statement: a query answers its rows; any other statement answers the rows it changed in flag.</summary>

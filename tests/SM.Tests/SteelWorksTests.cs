@@ -503,8 +503,7 @@ namespace SM.Tests
                 Assert.Equal("O1", EITuxedoServer.LastRequest.GetColVal(1, "order_no_erp"));
                 Assert.Equal("1", EITuxedoServer.LastRequest.GetColVal(1, "page_now"));
                 Assert.Equal(0, Field<EFGrid>(form, "efGrid1").EFUserRows);
-                // The empty reply has no PAGE block: converting its page count fails.
-                Assert.Contains("F2 执行失败", form.EFMsgInfo);
+                Assert.Contains("您查找的记录不存在", form.EFMsgInfo);
                 form.Close();
             }
         }
@@ -725,10 +724,8 @@ namespace SM.Tests
                         foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
                             if (f is EFForm) f.Close();
                     }
-                // Left as the code has them: SMDW05 F4 cuts the warehouse out of an empty bill number
-                // (no check); SMDF23 and SMDF30 read a page count from a PAGE block the empty reply
-                // lacks; F6 prints need a printer.
-                var known = new System.Collections.Generic.List<string> { "SMDW05 F4", "SMDF23 F2", "SMDF30 F2" };
+                // F6 prints need a printer.
+                var known = new System.Collections.Generic.List<string>();
                 if (System.Drawing.Printing.PrinterSettings.InstalledPrinters.Count == 0)
                     known.AddRange(new[] { "SMDW03 F6", "SMDW06 F6" });
                 Assert.Equal(known.OrderBy(k => k), failed.OrderBy(k => k));

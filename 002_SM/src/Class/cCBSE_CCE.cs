@@ -1252,7 +1252,8 @@ namespace SM.Class
         {
             try
             {
-                Marshal.ReleaseComObject(obj);
+                if (Marshal.IsComObject(obj))
+                    Marshal.ReleaseComObject(obj);
                 obj = null;
             }
             catch (Exception ex)

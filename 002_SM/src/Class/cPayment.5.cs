@@ -85,11 +85,13 @@ namespace SM.Class
             {
                 for (int i = 0; i < 2; i++)
                 {
+                    // A deposit or bounce with no date falls in no period and gets no row.
+                    if (dr[i == 0 ? "DepositedDate" : "BouncedChequeDate"] == DBNull.Value) continue;
                     sSQLDesc = dr["StudentName"].ToString() + "(Student Fee)<br>";
                     sSQLDesc += "<b>Amount :&nbsp;</b>" + Convert.ToDouble(dr["Amount"]).ToString("0.00") + " /-<br>";
                     sSQLDesc += "<b>Bank Name :&nbsp;</b>" + dr["BankName"].ToString() + "<br>";
                     sSQLDesc += "<b>ChequeNo :&nbsp;</b>" + dr["ChequeNo"].ToString() + "&nbsp;&nbsp;&nbsp;&nbsp;<b>ChequeDate :</b>" +
-                        Convert.ToDateTime(dr["ChequeDate"]).ToString(getSettings.s_sDateFormat);
+                        (dr["ChequeDate"] == DBNull.Value ? "" : Convert.ToDateTime(dr["ChequeDate"]).ToString(getSettings.s_sDateFormat));
 
                     drNew = dt.NewRow();
                     // Each bounced cheque yields two rows, one dated on deposit and one on bounce.
@@ -126,11 +128,12 @@ namespace SM.Class
             {
                 for (int i = 0; i < 2; i++)
                 {
+                    if (dr[i == 0 ? "DepositDate" : "ChequeBounceDate"] == DBNull.Value) continue;
                     sSQLDesc = dr["IncomeType"].ToString() + "(INCOMES)<br>";
                     sSQLDesc += "<b>Amount :&nbsp;</b>" + Convert.ToDouble(dr["Amount"]).ToString("0.00") + " /-<br>";
                     sSQLDesc += "<b>Bank Name :&nbsp;</b>" + dr["BankName"].ToString() + "<br>";
                     sSQLDesc += "<b>ChequeNo :&nbsp;</b>" + dr["ChequeNo"].ToString() + "&nbsp;&nbsp;&nbsp;&nbsp;<b>ChequeDate :</b>" +
-                        Convert.ToDateTime(dr["ChequeDate"]).ToString(getSettings.s_sDateFormat);
+                        (dr["ChequeDate"] == DBNull.Value ? "" : Convert.ToDateTime(dr["ChequeDate"]).ToString(getSettings.s_sDateFormat));
 
                     drNew = dt.NewRow();
                     drNew["Date"] = i == 0 ? Convert.ToDateTime(dr["DepositDate"]).Add(DateTime.Now.TimeOfDay) :

@@ -94,12 +94,12 @@ namespace SM.Forms
                         string sMonth = CultureInfo.CurrentCulture.DateTimeFormat.GetAbbreviatedMonthName(iMonthId);
                         double dFee = 0;
                         double dDue = 0;
-                        // When no full month is due, the class fee is zeroed so only the partial
-                        // remainder is charged, for example 0 + 200 = 200. Otherwise the total is
-                        // one extra fee plus the remainder.
+                        // The partly paid month is one of the months counted above, so it is
+                        // charged its remainder instead of a full fee, for example 3 months of 500
+                        // with 200 left on one gives 2 x 500 + 200 = 1200.
                         if (double.TryParse(r["FeeAmount"].ToString(), out dFee)) { if (string.IsNullOrEmpty(r["DueMonths"].ToString().Trim())) dFee = 0; } else { }
                         if (double.TryParse(dt.Rows[0]["Remaining"].ToString(), out dDue)) { } else { }
-                        r["DueAmount"] = dFee + dDue;
+                        r["DueAmount"] = dFee * (monthIds1.Count - 1) + dDue;
                         // The partly paid month is put in front of the list, and the trailing
                         // comma left when the list was empty is trimmed.
                         r["DueMonths"] = (sMonth + "," + r["DueMonths"].ToString()).Trim().TrimEnd(',');

@@ -506,7 +506,7 @@ namespace SM.Forms
             savefile.FilterIndex = 1;
             savefile.FileName = "Class-Not-Imported.txt";
 
-            string filepath = "Class-Not-Imported.txt.txt";
+            string filepath = "Class-Not-Imported.txt";
 
             if (File.Exists(filepath))
                 File.Delete(filepath);

@@ -26,6 +26,7 @@ namespace SM.Forms
             string[] Section;
             string[] compClassSec;
             int numOfPeriod;
+            rowsinserted = 0;
 
             for (int irow = 0; irow < dt.Rows.Count; irow++)
             {

@@ -660,7 +660,7 @@ namespace SM.Forms
                                                 sDOB = dt.Rows[i]["DATE"].ToString();
                                         }
                                         else
-                                            return;
+                                            continue;
                                     }
                                     catch
                                     {
@@ -711,7 +711,7 @@ namespace SM.Forms
                                             else
                                                 iSpId = 1;
                                             DataRow drSP = dsFeeCategory.Tables[0].NewRow();
-                                            cmd.CommandText = "INSERT INTO FeeCategory(FeeCategoryType,Status) VALUES('" + dt.Rows[i]["FEECATEGORY"].ToString().Trim().Replace("'", "''") + "',1)";
+                                            cmd.CommandText = "INSERT INTO FeeCategory(FeeCategoryID,FeeCategoryType,Status) VALUES(" + iSpId + ",'" + dt.Rows[i]["FEECATEGORY"].ToString().Trim().Replace("'", "''") + "',1)";
                                             cmd.ExecuteNonQuery();
                                             drSP["FeeCategoryID"] = iSpId;
                                             drSP["FeeCategoryType"] = dt.Rows[i]["FEECATEGORY"].ToString().Trim().Replace("'", "''");
@@ -724,6 +724,7 @@ namespace SM.Forms
                                         iSpId = 1;
 
                                     #region Insert Quarry
+                                    gender = Convert.ToString(dt.Rows[i]["GENDER"]).ToLower() == "female" ? 1 : 0;
 
                                     str = "insert into StudentReg(StudID,FName, MName,LName,Gender,DOB,Address,City,Contact," +
                                                                  "FMob,MMob,Home,EmailID,JoinDate,Reference,PreAdmDate,CurriculumId,FeeCategoryID" +

@@ -107,7 +107,7 @@ namespace SM.Forms
                         totalRows++;
                         studentName = row["FIRSTNAME"] + " " + row["LASTNAME"];
 
-                        cmd.CommandText = "SELECT StudID, FName, LName, DOB, Contact FROM StudentReg WHERE FName='" + ToSqlText(row["FIRSTNAME"].ToString().Trim()) + "' AND LName='" + ToSqlText(row["LASTNAME"].ToString().Trim()) + "' AND DOB=#" + ToSqlDate(row["DATEOFBIRTH"].ToString().Trim()) + "# AND Contact='" + ToSqlText(row["PERSONALCONTACT"]) + "'";
+                        cmd.CommandText = "SELECT StudID, FName, LName, DOB, Contact FROM StudentReg WHERE FName='" + ToSqlText(row["FIRSTNAME"].ToString().Trim()) + "' AND LName='" + ToSqlText(row["LASTNAME"].ToString().Trim()) + "' AND DOB=#" + ToSqlDate(ReadImportDate(row["DATEOFBIRTH"].ToString().Trim())) + "# AND Contact='" + ToSqlText(row["PERSONALCONTACT"]) + "'";
                         object existing = cmd.ExecuteScalar();
                         if (existing != null && !string.IsNullOrEmpty(existing.ToString()))
                         {
@@ -233,7 +233,8 @@ namespace SM.Forms
                             for (int k = 0; k < dsClassSubjects.Tables[0].Rows.Count; k++)
                             {
                                 subjectNames.Add(dsClassSubjects.Tables[0].Rows[k]["Name"].ToString().ToUpper());
-                                subjectIds = subjectIds + dsClassSubjects.Tables[0].Rows[k]["SubjectID"].ToString() + ",";
+                                if (Array.Exists(row["SUBJECT"].ToString().Split(','), s => s.Trim().ToUpper() == dsClassSubjects.Tables[0].Rows[k]["Name"].ToString().ToUpper()))
+                                    subjectIds = subjectIds + dsClassSubjects.Tables[0].Rows[k]["SubjectID"].ToString() + ",";
                             }
                             subjectIds = subjectIds.TrimEnd(',');
                             string[] subjects = row["SUBJECT"].ToString().Replace("'", "''").Split(',');
@@ -279,10 +280,11 @@ namespace SM.Forms
                         int monthId = 0;
                         int payYear = 0;
 
-                        for (int column = 35; column < dtExcel.Columns.Count - 1; column += 11)
+                        for (int column = dtExcel.Columns.IndexOf("PAYDATE1"); column < dtExcel.Columns.Count - 1; column += 11)
                         {
                             classFee = "";
                             otherFeeTotal = 0;
+                            monthId = 0;
                             DateTime paymentDate;
                             string paymentDateText = ReadInstallmentDate(row[column].ToString(), out paymentDate);
                             if (paymentDateText.Trim() == "")
@@ -429,10 +431,14 @@ namespace SM.Forms
                             }
                         }
 
-                        for (int column = 35; column < dtExcel.Columns.Count - 1; column += 11)
+                        for (int column = dtExcel.Columns.IndexOf("PAYDATE1"); column < dtExcel.Columns.Count - 1; column += 11)
                         {
                             classFee = "";
                             otherFeeTotal = 0;
+                            discount = 0;
+                            taxAmount = 0;
+                            paidAmount = "0";
+                            remark = "";
                             DateTime paymentDate;
                             string paymentDateText = ReadInstallmentDate(row[column].ToString(), out paymentDate);
 
@@ -537,6 +543,7 @@ namespace SM.Forms
                         rowsinserted++;
                         ID++;
                         transaction.Commit();
+                        ReceiptNo = 0;
                         transaction = conn.BeginTransaction();
                         cmd = new OleDbCommand();
                         cmd.Connection = conn;

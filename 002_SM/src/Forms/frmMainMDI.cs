@@ -65,6 +65,7 @@ namespace SM
             AddScreen(mnuStudents, "Assign Roll No.", () => new frmAssignRollNo());
             AddScreen(mnuStudents, "Promote Students", () => new frmPromoteStudents());
             AddScreen(mnuStudents, "Import Student Details", () => new frmImportStudentDetails());
+            AddScreen(mnuStudents, "Import Pre-Admission Details", () => new frmImportPreAdmissionDetails());
             AddScreen(mnuStudents, "Scan Document", () => new frmScanner());
             AddScreen(mnuStudents, "Export Student Details", () => new frmStudentDetailsExport());
             AddScreen(mnuFees, "Fee Payment", () => new frmPayment());

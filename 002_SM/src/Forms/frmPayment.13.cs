@@ -85,7 +85,9 @@ namespace SM.Forms
         private void frmPayment_FormClosing(object sender, FormClosingEventArgs e)
         {
             // The student and the installment are static; a closed desk leaves none chosen for
-            // the next one.
+            // the next one. The previous-session dialog leaves them to the desk that opened it.
+            if (Modal)
+                return;
             m_Studid = 0;
             m_InstId = 0;
             m_RefundId = 0;

@@ -328,8 +328,8 @@ namespace SM.Forms
                  INNER JOIN StudentReg AS sr ON bch.StudID = sr.StudID) INNER JOIN BankDetail AS bd ON bch.DepositedBankId = bd.BankID
                  WHERE  bch.BouncedChequeDate BETWEEN # " + getSettings.get_set_Date_MMddyyyy(dtpFromDtBounce.Value.Date) + "# AND #" + getSettings.get_set_Date_MMddyyyy(dtpToDtBounce.Value.Date) + "# ";
             dsBounceGrid = GetData.getInfo(sql, "BouncedChequeHistory");
-            dgvChequeBounce.DataSource = dsBounceGrid;
-            dgvChequeBounce.DataMember = dsBounceGrid.Tables[0].ToString();
+            // Bound to the table itself: Mono's grid fails rebinding a DataSet plus DataMember.
+            dgvChequeBounce.DataSource = dsBounceGrid.Tables[0];
             // The first two columns are the ids from the SELECT; they stay in the grid so the row
             // handlers can read them but are hidden from the user.
             dgvChequeBounce.Columns[0].Visible = false; dgvChequeBounce.Columns[1].Visible = false;

@@ -700,9 +700,7 @@ namespace SM.Forms
             // The bank row is assumed to exist; if none comes back, Rows[0] throws.
             ds = GetData.GetDataAsOut1("BankDetail", new object[] { "BankID", bankid, "*" }, 2);
 
-            // Column 1 is read by position and holds the bank name under the "*" column order of
-            // BankDetail.
-            txtBankName.Text = ds.Tables[0].Rows[0].ItemArray[1].ToString();
+            txtBankName.Text = ds.Tables[0].Rows[0]["BankName"].ToString();
             txtBankAddress.Text = ds.Tables[0].Rows[0]["Address"].ToString();
             txtAccountNo.Text = ds.Tables[0].Rows[0]["AccountNo"].ToString();
             txtIFSCCode.Text = ds.Tables[0].Rows[0]["IFSCCode"].ToString();

@@ -63,6 +63,8 @@ namespace SM.Forms
             
             return;
             }
+            // Raised here, on this thread, before any worker starts; lowered once the report is set up.
+            GlobalClass.showProcess = true;
             // Only when the selection is not student-wise and a real entry is picked (index 0 is
             // skipped) does the combo text become the batch_course parameter; otherwise the
             // parameter stays empty.
@@ -408,15 +410,14 @@ namespace SM.Forms
             this.Close();
         }
         /// <summary>
-        /// Runs on the worker thread and shows the progress dialog modally, so the worker stays
-        /// busy until the dialog closes. Setting showProcess to true lets the dialog tell that
-        /// loading is still under way.
+        /// Runs on the worker thread and stays busy while showProcess tells that loading is still
+        /// under way. A wait box shown from here could miss the flag when loading ends first and
+        /// never close, so none is shown.
         /// </summary>
         private void worker_DoWorkForIcard(object sender, DoWorkEventArgs e)
         {
-            processing p = new processing();
-            GlobalClass.showProcess = true;
-            p.ShowDialog();
+            while (GlobalClass.showProcess)
+                System.Threading.Thread.Sleep(50);
 
 
         }

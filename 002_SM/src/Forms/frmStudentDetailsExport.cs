@@ -389,7 +389,8 @@ namespace SM.Forms
             {
                 // ReleaseComObject drops the runtime callable wrapper's reference count. Setting
                 // the parameter to null affects only this local copy, not the caller's variable.
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(obj);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(obj))
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(obj);
                 obj = null;
             }
             catch (Exception ex)

@@ -612,7 +612,8 @@ namespace SM.Forms
         {
             try
             {
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(obj);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(obj))
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(obj);
                 // Setting the parameter to null has no effect outside this method; GC.Collect then
                 // collects the runtime wrappers.
                 obj = null;

@@ -51,7 +51,7 @@ namespace SM.Forms
             if (!(sSource.Contains("SMDB.mdb") || sSource.Contains("SMDB.accdb")))
             { getSettings.Message_Warning("You select wrong database, Please select correct database.", getSettings.title_sm); return; }
 
-            // The blank template is copied to SMDB_TEMP.accdb before anything is read from the
+            // The blank template is copied to SMDB_Temp.accdb before anything is read from the
             // source. Every compatibility probe and table copy below writes into that fresh copy,
             // never into the live SMDB.accdb.
             if (CreateBlankDataBase() == false) return;
@@ -64,8 +64,7 @@ namespace SM.Forms
             else
                 sSourceConnectionString = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + sSource + ";Persist Security Info=True" + ";Jet OLEDB:Database Password=ms2007";
 
-            // Windows file names are not case-sensitive, so this SMDB_Temp.accdb is the same file
-            // that CreateBlankDataBase wrote as SMDB_TEMP.accdb.
+            // The same SMDB_Temp.accdb that CreateBlankDataBase wrote.
             string sDestinationConnectionString = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + sDestination + @"/SMDB_Temp.accdb" + ";Persist Security Info=True" + ";Jet OLEDB:Database Password=ms2007";
 
             connSource = new OleDbConnection(sSourceConnectionString);
@@ -582,7 +581,7 @@ namespace SM.Forms
         {
             lblWaitMsg.Visible = true; lblWaitMsg.Refresh();
             string sBlankDBPath = ControlClass.s_getDBPath + @"\SMDB_Blank_Migration.accdb";
-            string sTempDBPath = ControlClass.s_getDBPath + @"\SMDB_TEMP.accdb";
+            string sTempDBPath = ControlClass.s_getDBPath + @"\SMDB_Temp.accdb";
             if (File.Exists(sBlankDBPath))
             {
                 if (File.Exists(sTempDBPath))
