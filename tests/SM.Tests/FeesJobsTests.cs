@@ -331,7 +331,11 @@ namespace SM.Tests
         public void LateFee_OfAnInstallmentCountsWholeDays()
         {
             Exec("INSERT INTO LateFees(GracePeriod,MonthlyDueDay,OneTimeLateFee,PerDayLateFee,SessionId) VALUES(2,10,50,10," + getSettings.s_iSessionId + ")");
-            frmPayment frm = Desk("tabMonthlyPayment");
+            // Opened straight on the installment tab, as cPayment opens it for a student.
+            frmMainMDI.OpenTagPageName = "tabInstallment";
+            frmPayment frm;
+            try { frm = Desk("tabInstallment"); }
+            finally { frmMainMDI.OpenTagPageName = ""; }
             DateTime dtDue = DateTime.Today.AddDays(-20).AddHours(18);
             // 5 days after the due date (times of day aside), less one: 4 x 10 + 50.
             Assert.Equal("90.00", frm.CalculateLateFeeInstallment(dtDue, dtDue.Date.AddDays(5).AddHours(9)));

@@ -590,6 +590,7 @@ namespace SM.Forms
                     }
                     else if (OpenTagPageName == "tabInstallment")
                     {
+                        LateFeeDetails();
                         tabControl1.SelectedTab = tabInstallment;
                         cboPIStudentName.SelectedValue = iSId;
                     }
