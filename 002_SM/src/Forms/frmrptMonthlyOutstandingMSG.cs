@@ -133,6 +133,11 @@ namespace SM.Forms
         /// </summary>
         private void chkTo_CheckedChanged(object sender, EventArgs e)
         {
+            SetRecipients(alSendsmsto, chkStudent, chkFather, chkMother);
+        }
+
+        internal static void SetRecipients(ArrayList alSendsmsto, CheckBox chkStudent, CheckBox chkFather, CheckBox chkMother)
+        {
             CheckBox[] chks = { chkStudent, chkFather, chkMother };
             string[] sKeys = { "Contact", "FMob", "MMob" };
             for (int i = 0; i < chks.Length; i++)
@@ -149,6 +154,12 @@ namespace SM.Forms
         /// modem, and writes the sent ones to the SMS log.
         /// </summary>
         private void btnSendSms_Click(object sender, EventArgs e)
+        {
+            SendSms(dtOutstanding, alSendsmsto, clssms, txtMessage, chkStudent, null);
+        }
+
+        /// <summary>Also sends the other-fee dues (frmrptOtherFeesOutstandingMSG), filling [Fee] with sFee when given.</summary>
+        internal static void SendSms(DataTable dtOutstanding, ArrayList alSendsmsto, CreateSMS clssms, TextBox txtMessage, CheckBox chkStudent, string sFee)
         {
             if (dtOutstanding == null || dtOutstanding.Rows.Count == 0)
             {
@@ -173,7 +184,7 @@ namespace SM.Forms
                 return;
             }
             string sInstituteName = "";
-            DataSet dsConfig = GetData.GetDataAsOut("Configuration");
+            DataSet dsConfig = new clsGetData().GetDataAsOut("Configuration");
             if (dsConfig.Tables[0].Rows.Count > 0)
                 sInstituteName = dsConfig.Tables[0].Rows[0]["InstituteName"].ToString();
 
@@ -187,6 +198,8 @@ namespace SM.Forms
                 string sStudId = dr["StudId"].ToString();
                 string sMessage = txtMessage.Text.Trim().Replace("[School]", sInstituteName).Replace("[Student Name]", dr["StudentName"].ToString())
                     .Replace("[Months]", dr["UnPaidMonths"].ToString()).Replace("[Amount]", dr["Outstanding"].ToString());
+                if (sFee != null)
+                    sMessage = sMessage.Replace("[Fee]", sFee);
                 string sContacts = clssms.getContacts(sStudId, false);
                 if (string.IsNullOrEmpty(sContacts))
                     continue;

@@ -160,93 +160,14 @@ namespace SM.Forms
             txtMessage.Text = "Dear parent, [Fee] of [Student Name] for [Months] ([Amount]) is due at [School].";
         }
 
-        /// <summary>
-        /// Each recipient key is added or removed to match its checkbox; the list goes to clssms
-        /// on every send.
-        /// </summary>
         private void chkTo_CheckedChanged(object sender, EventArgs e)
         {
-            CheckBox[] chks = { chkStudent, chkFather, chkMother };
-            string[] sKeys = { "Contact", "FMob", "MMob" };
-            for (int i = 0; i < chks.Length; i++)
-            {
-                if (chks[i].Checked && !alSendsmsto.Contains(sKeys[i]))
-                    alSendsmsto.Add(sKeys[i]);
-                else if (!chks[i].Checked && alSendsmsto.Contains(sKeys[i]))
-                    alSendsmsto.Remove(sKeys[i]);
-            }
+            frmrptMonthlyOutstandingMSG.SetRecipients(alSendsmsto, chkStudent, chkFather, chkMother);
         }
 
-        /// <summary>
-        /// Sends the message, filled in for each student of the grid, by the SMS gateway or the GSM
-        /// modem, and writes the sent ones to the SMS log.
-        /// </summary>
         private void btnSendSms_Click(object sender, EventArgs e)
         {
-            if (dtOutstanding == null || dtOutstanding.Rows.Count == 0)
-            {
-                getSettings.Message_Warning("Records Not Found.", "School Magica");
-                return;
-            }
-            if (alSendsmsto.Count == 0)
-            {
-                getSettings.Message_Warning("Please select at least one sms 'send to' option.", "School Magica");
-                chkStudent.Focus();
-                return;
-            }
-            if (txtMessage.Text.Trim() == "")
-            {
-                getSettings.Message_Warning("Please enter message.", "School Magica");
-                txtMessage.Focus();
-                return;
-            }
-            if (clssms.smsmode != "ServerString" && clssms.smsmode != "GSM")
-            {
-                getSettings.Message_Warning("Please set the SMS mode in settings.", "School Magica");
-                return;
-            }
-            string sInstituteName = "";
-            DataSet dsConfig = GetData.GetDataAsOut("Configuration");
-            if (dsConfig.Tables[0].Rows.Count > 0)
-                sInstituteName = dsConfig.Tables[0].Rows[0]["InstituteName"].ToString();
-
-            clssms.alSendTo = alSendsmsto;
-            // A slot is set only for a student whose message went out.
-            string[] stud = new string[dtOutstanding.Rows.Count];
-            int iSent = 0;
-            for (int i = 0; i < dtOutstanding.Rows.Count; i++)
-            {
-                DataRow dr = dtOutstanding.Rows[i];
-                string sStudId = dr["StudId"].ToString();
-                string sMessage = txtMessage.Text.Trim().Replace("[School]", sInstituteName).Replace("[Student Name]", dr["StudentName"].ToString())
-                    .Replace("[Months]", dr["UnPaidMonths"].ToString()).Replace("[Amount]", dr["Outstanding"].ToString()).Replace("[Fee]", cboOtherFees.Text);
-                string sContacts = clssms.getContacts(sStudId, false);
-                if (string.IsNullOrEmpty(sContacts))
-                    continue;
-                if (clssms.smsmode == "ServerString")
-                {
-                    int iCount = 0;
-                    string sURL = clssms.sendsms(sStudId, sMessage, ref iCount, false);
-                    if (string.IsNullOrEmpty(sURL))
-                        continue;
-                    if (clssms.SendSMSBulk(sURL, false) == "ERROR")
-                    {
-                        getSettings.Message_Error("Could not send message. Please check your internet connection Or Invalid URL.", "School Magica");
-                        return;
-                    }
-                }
-                else if (!clssms.sendGsmSms(sMessage, sStudId, false))
-                {
-                    getSettings.Message_Error("Could not connect to the phone", "School Magica");
-                    return;
-                }
-                stud[i] = sStudId + "&" + sContacts + "&" + sMessage.Replace('&', ' ');
-                iSent++;
-            }
-            if (iSent > 0 && clssms.Insert_SMSDetails(stud, clssms.smsmode, "Payment", false))
-                getSettings.Message_Success_Info("Message sent successfully", "School Magica");
-            else
-                getSettings.Message_Warning("Message Not Sent", "School Magica");
+            frmrptMonthlyOutstandingMSG.SendSms(dtOutstanding, alSendsmsto, clssms, txtMessage, chkStudent, cboOtherFees.Text);
         }
 
         private void InitializeComponent()
