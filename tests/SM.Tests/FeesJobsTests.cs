@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -344,23 +345,28 @@ namespace SM.Tests
         }
 
         [Fact]
-        public void MonthlyReminder_DueCountsEveryMonthAndThePartLeftOfOne()
+        public void MonthlyReminder_DueCountsTheMonthsNotPaidAndThePartLeftOfOne()
         {
             frmPayment frm = Desk("tabMonthlyPayment");
-            TickMonths(frm, 1);
-            Field<TextBox>(frm, "txtTotalPaidMonthly").Text = "600";
+            TickMonths(frm, 2);
+            Field<TextBox>(frm, "txtTotalPaidMonthly").Text = "1600";
             Invoke(frm, "CalculateMonthlyPayment", true);
             Assert.Equal("400.00", Text(frm, "txtRemainingMonthly"));
             Assert.Contains("Monthly Payment Details Saved Successfully.", Replying(() => Click(frm, "btnSaveMonthlyPay_Click"), "OK", "No"));
-            Assert.Equal("400", Q("SELECT CAST(Remaining AS INTEGER) FROM StudentsMonthFees WHERE StudId=1"));
+            Assert.Equal("400", Q("SELECT CAST(SUM(Remaining) AS INTEGER) FROM StudentsMonthFees WHERE StudId=1"));
+            Assert.Equal("2", Q("SELECT COUNT(*) FROM StudentsMonthFees WHERE StudId=1"));
 
             Assert.True(mdi.OpenMenuScreen(mdi.mnuFees, "Monthly Dues Reminder"));
             MonthlyPaymentReminder frmReminder = mdi.OwnedForms.OfType<MonthlyPaymentReminder>().Last();
             DataGridView dgv = Field<DataGridView>(frmReminder, "grdPaymentReminder");
             Assert.Equal(1, dgv.Rows.Count);
-            // The months from the session's start to this one, the first at the 400 left on it.
+            // The months from the session's start to this one less the one paid in full, the
+            // next at the 400 left on it and listed once, first.
             int iMonths = (DateTime.Now.Month - getSettings.s_iAS_StartMonth + 12) % 12 + 1;
-            Assert.Equal(1000 * (iMonths - 1) + 400, Convert.ToDouble(dgv.Rows[0].Cells["DueAmount"].Value));
+            Assert.Equal(1000 * (iMonths - 2) + 400, Convert.ToDouble(dgv.Rows[0].Cells["DueAmount"].Value));
+            string[] sMonths = Convert.ToString(dgv.Rows[0].Cells["DueMonths"].Value).Split(',').Select(s => s.Trim()).ToArray();
+            Assert.Equal(new[] { getSettings.s_iAS_StartMonth % 12 + 1, (getSettings.s_iAS_StartMonth + 1) % 12 + 1 }.Select(m => CultureInfo.CurrentCulture.DateTimeFormat.GetAbbreviatedMonthName(m)), sMonths.Take(2));
+            Assert.Equal(iMonths - 1, sMonths.Length);
         }
 
         #endregion

@@ -100,9 +100,9 @@ namespace SM.Forms
                         if (double.TryParse(r["FeeAmount"].ToString(), out dFee)) { if (string.IsNullOrEmpty(r["DueMonths"].ToString().Trim())) dFee = 0; } else { }
                         if (double.TryParse(dt.Rows[0]["Remaining"].ToString(), out dDue)) { } else { }
                         r["DueAmount"] = dFee * (monthIds1.Count - 1) + dDue;
-                        // The partly paid month is put in front of the list, and the trailing
-                        // comma left when the list was empty is trimmed.
-                        r["DueMonths"] = (sMonth + "," + r["DueMonths"].ToString()).Trim().TrimEnd(',');
+                        // The partly paid month is put in front of the list, taken out of where it
+                        // stood, and the trailing comma left when the list was empty is trimmed.
+                        r["DueMonths"] = (sMonth + ", " + string.Join(", ", r["DueMonths"].ToString().Split(',').Select(s => s.Trim()).Where(s => s != sMonth).ToArray())).Trim().TrimEnd(',');
                     }
                 }
 
@@ -143,7 +143,11 @@ namespace SM.Forms
             int m_iFromMonth = Class.getSettings.s_iAS_StartMonth;
             int m_iToMonth = DateTime.Now.Month;
             List<int> selectedMonthIds = new List<int>();
-            string studExcludedIds = Class.cEntity.getStudentExcludedMonths("", iStudId, 0, true);
+            // The months the student has paid in full are not due; a partly paid one stays.
+            string sPaidMonthIds = "";
+            foreach (DataRow drPaid in GetData.getInfo("SELECT MonthId FROM StudentsMonthFees WHERE StudId=? AND SessionId=? AND IIF(ISNULL(Remaining),0,Remaining)=0", "Paid", iStudId, Class.getSettings.s_iSessionId).Tables[0].Rows)
+                sPaidMonthIds += drPaid["MonthId"] + ",";
+            string studExcludedIds = Class.cEntity.getStudentExcludedMonths(sPaidMonthIds, iStudId, 0, true);
 
             // When the start month is the current month, the range is that single month. The while
             // loop below would not run at all in that case.
