@@ -369,6 +369,24 @@ namespace SM.Tests
             Assert.Equal(iMonths - 1, sMonths.Length);
         }
 
+        [Fact]
+        public void OtherFeeReminder_ListsTheRequiredFeeUntilItIsPaid()
+        {
+            Exec("INSERT INTO OptionalFees(FeesId,Amount,Discription,FeeCategory,FeeFrequency,IsClassId,IsRequired) VALUES(1,750,'Library','1','3',0,-1)");
+            frmPayment frm = Desk("tabOtherFees");
+            Assert.True(mdi.OpenMenuScreen(mdi.mnuFees, "Other Fee Dues Reminder"));
+            DataGridView dgv = Field<DataGridView>(mdi.OwnedForms.OfType<OtherFeePaymentReminder>().Last(), "grdOtherPayReminder");
+            DataGridViewRow row = dgv.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["Student Name"].Value).StartsWith("Anu"));
+            Assert.Equal("Library", row.Cells["Fees Type"].Value);
+            Assert.Equal("750", row.Cells["FeeAmount"].Value);
+
+            Field<ComboBox>(frm, "cboStudNmOtherFees").SelectedValue = 1;
+            Assert.Contains(Replying(() => Click(frm, "btnOthFSave_Click"), "OK", "No"), m => m.Contains("Saved Successfully"));
+            Assert.True(mdi.OpenMenuScreen(mdi.mnuFees, "Other Fee Dues Reminder"));
+            dgv = Field<DataGridView>(mdi.OwnedForms.OfType<OtherFeePaymentReminder>().Last(), "grdOtherPayReminder");
+            Assert.DoesNotContain(dgv.Rows.Cast<DataGridViewRow>(), r => Convert.ToString(r.Cells["Student Name"].Value).StartsWith("Anu"));
+        }
+
         #endregion
     }
 }
