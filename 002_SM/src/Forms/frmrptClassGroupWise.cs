@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using SM.Class;
@@ -11,251 +10,43 @@ namespace SM.Forms
     /// <summary>
     /// Class group wise other fees payment: other fees paid between two dates by the students of the classes of one class group (rptClassGroupWiseOtherFees).
     /// </summary>
-    public class frmrptClassGroupWise : Form
+    public class frmrptClassGroupWise : frmrptDateRange
     {
-        private BackgroundWorker worker;
-        private processing process;
-        private ObjectClass obj = new ObjectClass();
-        private Validation val = new Validation();
-        private clsGetData GetData = new clsGetData();
-        private DataSet repds = new DataSet();
-        private bool bFound = false;
-        private string sReportHeader = "";
-        private DateTime FromDate = new DateTime();
-        private DateTime ToDate = new DateTime();
         private int iClassGroupId = 0;
-        private IContainer components = null;
-        private GroupBox grpbSearch;
-        private Label lblFromDate;
-        private DateTimePicker dtFromDate;
-        private Label lblToDate;
-        private DateTimePicker dtToDate;
-        private Label lblClassGroup;
         private UserComponents.ClsComboBox cboClassGroup;
-        private UserComponents.ComButton btnView;
-        private UserComponents.ComButton btnClose;
-        public Label lblHeading;
 
         public frmrptClassGroupWise()
+            : base("frmrptClassGroupWise", "Class Group Wise Other Fees Payment", "No other fees paid in selected class group and date range.", new Filter("ClassGroup", "Class Group", "Please select class group."))
         {
-            InitializeComponent();
+            cboClassGroup = filters[0].cbo;
         }
 
-        private void ClassGroupWise_Load(object sender, EventArgs e)
+        protected override void OnLoad(EventArgs e)
         {
-            cEntity.LoadAlldtp(this, 0);
+            base.OnLoad(e);
             GetData.FillCombo_FromDataTable(cboClassGroup, GetData.getInfo("SELECT ClassGroupID,ClassGroupType FROM ClassGroup ORDER BY ClassGroupType", "ClassGroupID").Tables[0], "ClassGroupType", "ClassGroupID", true);
         }
 
-        private void ClassGroupWise_Resize(object sender, EventArgs e)
+        protected override void readSearch()
         {
-            val.SetFrmSize(this);
-        }
-
-        private void btnClose_Click(object sender, EventArgs e)
-        {
-            this.Close();
-        }
-
-        private void btnView_Click(object sender, EventArgs e)
-        {
-            if (dtFromDate.Value.Date > dtToDate.Value.Date)
-            {
-                getSettings.Message_Warning("'From' date should not be greater than 'To' date.", "School Magica");
-                dtFromDate.Focus();
-                return;
-            }
-            if (cboClassGroup.SelectedIndex <= 0)
-            {
-                getSettings.Message_Warning("Please select class group.", "School Magica");
-                cboClassGroup.Focus();
-                return;
-            }
-            // The worker reads only these fields, copied here on the UI thread.
-            FromDate = dtFromDate.Value.Date;
-            ToDate = dtToDate.Value.Date;
-            sReportHeader = "<Center><h3>" + lblHeading.Text + "</h3></Center><br>";
-            iClassGroupId = 0;
-            if (cboClassGroup.SelectedIndex > 0)
-            {
-                iClassGroupId = Convert.ToInt32(cboClassGroup.SelectedValue);
-                sReportHeader += "<b>Class Group :</b>&nbsp;&nbsp;" + cboClassGroup.Text + "<br>";
-            }
-            sReportHeader += "<p align=right><b> From : </b>" + FromDate.ToString(getSettings.s_sDateFormat) + "     <b> To : </b> " + ToDate.ToString(getSettings.s_sDateFormat) + "</p>";
-            repds.Tables.Clear();
-            bFound = false;
-            obj.studReceipt = new Reports.ReportsForm.frmStdRecipt();
-            obj.studReceipt.MdiParent = this.MdiParent;
-            process = new processing();
-            worker = new BackgroundWorker();
-            worker.DoWork += new DoWorkEventHandler(worker_DoWork);
-            worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(worker_RunWorkerCompleted);
-            worker.RunWorkerAsync();
-            process.ShowDialog();
+            base.readSearch();
+            iClassGroupId = filterValue(cboClassGroup);
         }
 
         /// <summary>
-        /// Runs on a worker thread: the other fee payments of the range in the classes of the group, by class.
+        /// The other fee payments of the range in the classes of the group, by class.
         /// </summary>
-        private void worker_DoWork(object sender, DoWorkEventArgs e)
+        protected override DataTable getReportRows()
         {
-            DataTable dt = GetData.getInfo("SELECT c.Name AS ClassName, (sr.FName&' '&sr.MName&' '&sr.LName) AS StudentName, sr.RegistrationNumber, IIF(ISNULL(opf.DisplayName) OR opf.DisplayName='', opf.Discription, opf.DisplayName) AS FeeName, sof.MonthName, sof.PayDate, " +
+            return GetData.getInfo("SELECT c.Name AS ClassName, (sr.FName&' '&sr.MName&' '&sr.LName) AS StudentName, sr.RegistrationNumber, IIF(ISNULL(opf.DisplayName) OR opf.DisplayName='', opf.Discription, opf.DisplayName) AS FeeName, sof.MonthName, sof.PayDate, " +
                 "sof.Amount, sof.Discount, sof.TaxAmount, ((sof.Amount-sof.Discount)+sof.TaxAmount) AS NetAmount " +
                 "FROM ((StudentsOtherFees sof INNER JOIN Class c ON sof.ClassId=c.ClassId) INNER JOIN StudentReg sr ON sof.StudId=sr.StudId) INNER JOIN OptionalFees opf ON sof.OtherFeesId=opf.FeesId " +
                 "WHERE c.ClassGroupId=? AND sof.SessionId=? AND sof.PayDate BETWEEN ? AND ? ORDER BY c.SortingOrder, sof.PayDate, sr.FName, sr.MName, sr.LName", "CommonDt", iClassGroupId, getSettings.s_iSessionId, FromDate, ToDate).Tables[0];
-            bFound = dt.Rows.Count > 0;
-            if (!bFound)
-                return;
-            repds.Tables.Add(GetData.GetDataAsOut("Configuration").Tables[0].Copy());
-            repds.Tables.Add(dt.Copy());
-            obj.studReceipt.paramNames = new object[1];
-            obj.studReceipt.paramValues = new object[1];
-            obj.studReceipt.paramNames[0] = "reportHeader";
-            obj.studReceipt.paramValues[0] = sReportHeader;
-            ReportDocument rpt = new rptClassGroupWiseOtherFees();
-            rpt.Database.Tables["Images"].SetDataSource(GetLogo.ImageTable());
-            rpt.SetDataSource(repds);
-            obj.studReceipt.crystalReport = rpt;
         }
 
-        private void worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        protected override ReportDocument newReport()
         {
-            process.Close();
-            if (!bFound)
-                getSettings.Message_Warning("No other fees paid in selected class group and date range.", "School Magica");
-            else
-                obj.studReceipt.Show();
-        }
-
-        private void InitializeComponent()
-        {
-            this.components = new System.ComponentModel.Container();
-            this.grpbSearch = new System.Windows.Forms.GroupBox();
-            this.lblClassGroup = new System.Windows.Forms.Label();
-            this.cboClassGroup = new SM.UserComponents.ClsComboBox(this.components);
-            this.lblFromDate = new System.Windows.Forms.Label();
-            this.dtFromDate = new System.Windows.Forms.DateTimePicker();
-            this.lblToDate = new System.Windows.Forms.Label();
-            this.dtToDate = new System.Windows.Forms.DateTimePicker();
-            this.btnView = new SM.UserComponents.ComButton(this.components);
-            this.btnClose = new SM.UserComponents.ComButton(this.components);
-            this.lblHeading = new System.Windows.Forms.Label();
-            this.grpbSearch.SuspendLayout();
-            this.SuspendLayout();
-            // 
-            // grpbSearch
-            // 
-            this.grpbSearch.Controls.Add(this.lblClassGroup);
-            this.grpbSearch.Controls.Add(this.cboClassGroup);
-            this.grpbSearch.Controls.Add(this.lblFromDate);
-            this.grpbSearch.Controls.Add(this.dtFromDate);
-            this.grpbSearch.Controls.Add(this.lblToDate);
-            this.grpbSearch.Controls.Add(this.dtToDate);
-            this.grpbSearch.Controls.Add(this.btnView);
-            this.grpbSearch.Controls.Add(this.btnClose);
-            this.grpbSearch.Location = new System.Drawing.Point(23, 50);
-            this.grpbSearch.Name = "grpbSearch";
-            this.grpbSearch.Size = new System.Drawing.Size(403, 175);
-            this.grpbSearch.TabIndex = 0;
-            this.grpbSearch.TabStop = false;
-            this.grpbSearch.Text = "Search By";
-            // 
-            // lblClassGroup
-            // 
-            this.lblClassGroup.Location = new System.Drawing.Point(20, 39);
-            this.lblClassGroup.Name = "lblClassGroup";
-            this.lblClassGroup.Size = new System.Drawing.Size(90, 13);
-            this.lblClassGroup.Text = "Class Group :";
-            // 
-            // cboClassGroup
-            // 
-            this.cboClassGroup.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cboClassGroup.FormattingEnabled = true;
-            this.cboClassGroup.Location = new System.Drawing.Point(116, 35);
-            this.cboClassGroup.Name = "cboClassGroup";
-            this.cboClassGroup.Size = new System.Drawing.Size(244, 21);
-            this.cboClassGroup.TabIndex = 1;
-            // 
-            // lblFromDate
-            // 
-            this.lblFromDate.Location = new System.Drawing.Point(20, 74);
-            this.lblFromDate.Name = "lblFromDate";
-            this.lblFromDate.Size = new System.Drawing.Size(70, 13);
-            this.lblFromDate.Text = "From Date :";
-            // 
-            // dtFromDate
-            // 
-            this.dtFromDate.Location = new System.Drawing.Point(93, 70);
-            this.dtFromDate.Name = "dtFromDate";
-            this.dtFromDate.Size = new System.Drawing.Size(98, 20);
-            this.dtFromDate.TabIndex = 2;
-            // 
-            // lblToDate
-            // 
-            this.lblToDate.Location = new System.Drawing.Point(204, 74);
-            this.lblToDate.Name = "lblToDate";
-            this.lblToDate.Size = new System.Drawing.Size(60, 13);
-            this.lblToDate.Text = "To Date :";
-            // 
-            // dtToDate
-            // 
-            this.dtToDate.Location = new System.Drawing.Point(262, 70);
-            this.dtToDate.Name = "dtToDate";
-            this.dtToDate.Size = new System.Drawing.Size(98, 20);
-            this.dtToDate.TabIndex = 3;
-            // 
-            // btnView
-            // 
-            this.btnView.Location = new System.Drawing.Point(116, 126);
-            this.btnView.Name = "btnView";
-            this.btnView.Size = new System.Drawing.Size(75, 23);
-            this.btnView.TabIndex = 4;
-            this.btnView.Text = "View";
-            this.btnView.UseVisualStyleBackColor = true;
-            this.btnView.Click += new System.EventHandler(this.btnView_Click);
-            // 
-            // btnClose
-            // 
-            this.btnClose.Location = new System.Drawing.Point(218, 126);
-            this.btnClose.Name = "btnClose";
-            this.btnClose.Size = new System.Drawing.Size(75, 23);
-            this.btnClose.TabIndex = 5;
-            this.btnClose.Text = "Close";
-            this.btnClose.UseVisualStyleBackColor = true;
-            this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
-            // 
-            // lblHeading
-            // 
-            this.lblHeading.Dock = System.Windows.Forms.DockStyle.Top;
-            this.lblHeading.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblHeading.Location = new System.Drawing.Point(0, 0);
-            this.lblHeading.Name = "lblHeading";
-            this.lblHeading.Size = new System.Drawing.Size(630, 37);
-            this.lblHeading.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            // 
-            // frmrptClassGroupWise
-            // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(630, 540);
-            this.Controls.Add(this.grpbSearch);
-            this.Controls.Add(this.lblHeading);
-            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
-            this.Name = "frmrptClassGroupWise";
-            this.Text = "Class Group Wise Other Fees Payment";
-            this.Load += new System.EventHandler(this.ClassGroupWise_Load);
-            this.Resize += new System.EventHandler(this.ClassGroupWise_Resize);
-            this.grpbSearch.ResumeLayout(false);
-            this.ResumeLayout(false);
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
+            return new rptClassGroupWiseOtherFees();
         }
     }
 }

@@ -9,9 +9,10 @@ using CrystalDecisions.CrystalReports.Engine;
 namespace SM.Forms
 {
     /// <summary>
-    /// A report between two dates: From, To and View; the rows are read on a worker thread and the
-    /// report is shown through frmStdRecipt. Each report form gives its rows, its report and the
-    /// warning shown when there are none.
+    /// A report between two dates: From, To and View, under any drop-down lists (Filter) the
+    /// report form asks for; the rows are read on a worker thread and the report is shown through
+    /// frmStdRecipt. Each report form gives its rows, its report and the warning shown when there
+    /// are none.
     /// </summary>
     public abstract class frmrptDateRange : Form
     {
@@ -24,6 +25,7 @@ namespace SM.Forms
         private bool bFound = false;
         private string sReportHeader = "";
         private string sNoRowsMessage = "";
+        protected Filter[] filters;
         protected DateTime FromDate = new DateTime();
         protected DateTime ToDate = new DateTime();
         private IContainer components = null;
@@ -36,8 +38,9 @@ namespace SM.Forms
         private UserComponents.ComButton btnClose;
         public Label lblHeading;
 
-        protected frmrptDateRange(string sName, string sText, string sNoRowsMessage)
+        protected frmrptDateRange(string sName, string sText, string sNoRowsMessage, params Filter[] filters)
         {
+            this.filters = filters;
             InitializeComponent();
             this.Name = sName;
             this.Text = sText;
@@ -54,11 +57,72 @@ namespace SM.Forms
         {
         }
 
-        /// <summary>The range the report reads, from the pickers.</summary>
-        protected virtual void setDateRange()
+        /// <summary>
+        /// Runs on the UI thread before the worker starts: what the report reads, here the range
+        /// from the pickers.
+        /// </summary>
+        protected virtual void readSearch()
         {
             FromDate = dtFromDate.Value.Date;
             ToDate = dtToDate.Value.Date;
+        }
+
+        /// <summary>
+        /// A drop-down list above the dates with its label (the caption and a colon), the name it has
+        /// in the report header, and the warning shown when the report needs a choice in it and
+        /// none is made.
+        /// </summary>
+        protected class Filter
+        {
+            public Label lbl = new Label();
+            public UserComponents.ClsComboBox cbo;
+            public string sName;
+            public string sCaption;
+            public string sRequired;
+
+            public Filter(string sName, string sCaption, string sRequired = null)
+            {
+                this.sName = sName;
+                this.sCaption = sCaption;
+                this.sRequired = sRequired;
+            }
+        }
+
+        /// <summary>
+        /// Lays the filters out in rows above the dates, which move down with the buttons; called
+        /// from InitializeComponent so that the rows are scaled with the rest of the form.
+        /// </summary>
+        private void addFilters()
+        {
+            foreach (Control c in grpbSearch.Controls)
+            {
+                c.Top += 35 * filters.Length;
+                c.TabIndex += filters.Length;
+            }
+            grpbSearch.Height += 35 * filters.Length;
+            for (int i = 0; i < filters.Length; i++)
+            {
+                Filter oFilter = filters[i];
+                oFilter.lbl.Location = new System.Drawing.Point(20, 39 + 35 * i);
+                oFilter.lbl.Name = "lbl" + oFilter.sName;
+                oFilter.lbl.Size = new System.Drawing.Size(90, 13);
+                oFilter.lbl.Text = oFilter.sCaption + " :";
+                oFilter.cbo = new UserComponents.ClsComboBox(this.components);
+                oFilter.cbo.DropDownStyle = ComboBoxStyle.DropDownList;
+                oFilter.cbo.FormattingEnabled = true;
+                oFilter.cbo.Location = new System.Drawing.Point(116, 35 + 35 * i);
+                oFilter.cbo.Name = "cbo" + oFilter.sName;
+                oFilter.cbo.Size = new System.Drawing.Size(244, 21);
+                oFilter.cbo.TabIndex = i + 1;
+                grpbSearch.Controls.Add(oFilter.lbl);
+                grpbSearch.Controls.Add(oFilter.cbo);
+            }
+        }
+
+        /// <summary>The value chosen in a drop-down list, 0 when none is.</summary>
+        protected static int filterValue(ComboBox cbo)
+        {
+            return cbo.SelectedIndex > 0 ? Convert.ToInt32(cbo.SelectedValue) : 0;
         }
 
         private void frmrptDateRange_Load(object sender, EventArgs e)
@@ -84,10 +148,24 @@ namespace SM.Forms
                 dtFromDate.Focus();
                 return;
             }
+            foreach (Filter oFilter in filters)
+            {
+                if (oFilter.sRequired != null && oFilter.cbo.SelectedIndex <= 0)
+                {
+                    getSettings.Message_Warning(oFilter.sRequired, "School Magica");
+                    oFilter.cbo.Focus();
+                    return;
+                }
+            }
             // The worker reads only these fields, copied here on the UI thread.
-            setDateRange();
+            readSearch();
             sReportHeader = "<Center><h3>" + lblHeading.Text + "</h3></Center><br>";
             sReportHeader += "<p align=right><b> From : </b>" + FromDate.ToString(getSettings.s_sDateFormat) + "     <b> To : </b> " + ToDate.ToString(getSettings.s_sDateFormat) + "</p>";
+            foreach (Filter oFilter in filters)
+            {
+                if (oFilter.cbo.SelectedIndex > 0)
+                    sReportHeader += "<b>" + oFilter.sCaption + " :</b>&nbsp;&nbsp;" + oFilter.cbo.Text + "<br>";
+            }
             repds.Tables.Clear();
             bFound = false;
             obj.studReceipt = new Reports.ReportsForm.frmStdRecipt();
@@ -224,6 +302,7 @@ namespace SM.Forms
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             this.Load += new System.EventHandler(this.frmrptDateRange_Load);
             this.Resize += new System.EventHandler(this.frmrptDateRange_Resize);
+            addFilters();
             this.grpbSearch.ResumeLayout(false);
             this.ResumeLayout(false);
         }

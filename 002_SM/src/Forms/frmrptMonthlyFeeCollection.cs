@@ -31,7 +31,7 @@ namespace SM.Forms
             dtToDate.Value = dtFromDate.Value;
         }
 
-        protected override void setDateRange()
+        protected override void readSearch()
         {
             // The range is widened to whole months, e.g. Apr to Jun gives 1 Apr to 30 Jun.
             FromDate = new DateTime(dtFromDate.Value.Year, dtFromDate.Value.Month, 1);
