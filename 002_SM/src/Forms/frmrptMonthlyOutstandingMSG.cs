@@ -7,24 +7,27 @@ using SM.Class;
 namespace SM.Forms
 {
     /// <summary>
-    /// Monthly payment outstanding of one section: the months each student on a monthly / term class fee has not paid up to now, with the amount; the list is printed or sent to the students or parents by SMS.
+    /// Monthly payment outstanding of one section: the months each student on a monthly / term class fee has not paid up to now, with the amount; the list is printed or sent to the students or parents by SMS. frmrptOtherFeesOutstandingMSG
+    /// lists the dues of one other fee the same way.
     /// </summary>
     public class frmrptMonthlyOutstandingMSG : Form
     {
         private Validation val = new Validation();
-        private clsGetData GetData = new clsGetData();
+        protected clsGetData GetData = new clsGetData();
         private CreateSMS clssms = new CreateSMS();
         private ArrayList alSendsmsto = new ArrayList();//contains send message to e.g Contact,FMob and MMob
         private DataTable dtOutstanding = null;
-        private int iSectionId = 0;
-        private System.ComponentModel.IContainer components = null;
-        private GroupBox grpbSearch;
+        protected int iSectionId = 0;
+        /// <summary>The SMS text btnDefaultMessage puts in.</summary>
+        protected string sDefaultMessage = "Dear parent, the fees of [Student Name] for [Months] ([Amount]) are due at [School].";
+        protected System.ComponentModel.IContainer components = null;
+        protected GroupBox grpbSearch;
         private Label lblSection;
-        private UserComponents.ClsComboBox cboSection;
+        protected UserComponents.ClsComboBox cboSection;
         private UserComponents.ComButton btnView;
         private UserComponents.ComButton btnPrint;
         private UserComponents.ComButton btnClose;
-        private DataGridView dgvOutstanding;
+        protected DataGridView dgvOutstanding;
         private GroupBox grpbMessage;
         private CheckBox chkStudent;
         private CheckBox chkFather;
@@ -54,7 +57,7 @@ namespace SM.Forms
             this.Close();
         }
 
-        private void btnView_Click(object sender, EventArgs e)
+        protected void btnView_Click(object sender, EventArgs e)
         {
             if (cboSection.SelectedIndex <= 0)
             {
@@ -63,6 +66,8 @@ namespace SM.Forms
                 return;
             }
             iSectionId = Convert.ToInt32(cboSection.SelectedValue);
+            if (!readSearch())
+                return;
             dtOutstanding = getOutstanding();
             dgvOutstanding.DataSource = dtOutstanding;
             dgvOutstanding.Columns["StudId"].Visible = false;
@@ -70,10 +75,20 @@ namespace SM.Forms
                 getSettings.Message_Warning("No outstanding fees found in selected section.", "School Magica");
         }
 
-        /// <summary>
-        /// One row per student of the section with months due: the months not paid this session (less the excluded ones) at the class fee, and the rest of any part-paid month.
-        /// </summary>
-        private DataTable getOutstanding()
+        /// <summary>Reads what the search asks for beside the section; false when it is not given.</summary>
+        protected virtual bool readSearch()
+        {
+            return true;
+        }
+
+        /// <summary>Adds the rows of search controls the form has beside the section, in the design's
+        /// units: called from InitializeComponent so that they are scaled with the form.</summary>
+        protected virtual void addSearchRows()
+        {
+        }
+
+        /// <summary>The outstanding list: a row per student who owes, with the months and the amount.</summary>
+        protected static DataTable newOutstanding()
         {
             DataTable dt = new DataTable("Outstanding");
             dt.Columns.Add("StudId", typeof(int));
@@ -81,6 +96,15 @@ namespace SM.Forms
             dt.Columns.Add("RollNo", typeof(string));
             dt.Columns.Add("UnPaidMonths", typeof(string));
             dt.Columns.Add("Outstanding", typeof(double));
+            return dt;
+        }
+
+        /// <summary>
+        /// One row per student of the section with months due: the months not paid this session (less the excluded ones) at the class fee, and the rest of any part-paid month.
+        /// </summary>
+        protected virtual DataTable getOutstanding()
+        {
+            DataTable dt = newOutstanding();
             DataTable dtStud = GetData.getInfo("SELECT sr.StudId, (sr.FName&' '&sr.MName&' '&sr.LName) AS StudentName, ss.RollNo, cf.FeeAmount FROM ((StudentClass sc INNER JOIN StudentReg sr ON sc.StudId=sr.StudId) " +
                 "INNER JOIN ClassFees cf ON sc.ClassFeeID=cf.ClassFeeID) INNER JOIN StudentSection ss ON (sc.StudId=ss.StudId AND sc.SessionId=ss.SessionId) " +
                 "WHERE ss.SectionId=? AND sc.SessionId=? AND ss.Status=0 AND sr.Reg=1 AND cf.FeesType='2' ORDER BY sr.FName, sr.MName, sr.LName", "Temp", iSectionId, getSettings.s_iSessionId).Tables[0];
@@ -124,7 +148,7 @@ namespace SM.Forms
 
         private void btnDefaultMessage_Click(object sender, EventArgs e)
         {
-            txtMessage.Text = "Dear parent, the fees of [Student Name] for [Months] ([Amount]) are due at [School].";
+            txtMessage.Text = sDefaultMessage;
         }
 
         /// <summary>
@@ -136,7 +160,7 @@ namespace SM.Forms
             SetRecipients(alSendsmsto, chkStudent, chkFather, chkMother);
         }
 
-        internal static void SetRecipients(ArrayList alSendsmsto, CheckBox chkStudent, CheckBox chkFather, CheckBox chkMother)
+        private static void SetRecipients(ArrayList alSendsmsto, CheckBox chkStudent, CheckBox chkFather, CheckBox chkMother)
         {
             CheckBox[] chks = { chkStudent, chkFather, chkMother };
             string[] sKeys = { "Contact", "FMob", "MMob" };
@@ -155,11 +179,17 @@ namespace SM.Forms
         /// </summary>
         private void btnSendSms_Click(object sender, EventArgs e)
         {
-            SendSms(dtOutstanding, alSendsmsto, clssms, txtMessage, chkStudent, null);
+            SendSms(dtOutstanding, alSendsmsto, clssms, txtMessage, chkStudent, getFeeName());
         }
 
-        /// <summary>Also sends the other-fee dues (frmrptOtherFeesOutstandingMSG), filling [Fee] with sFee when given.</summary>
-        internal static void SendSms(DataTable dtOutstanding, ArrayList alSendsmsto, CreateSMS clssms, TextBox txtMessage, CheckBox chkStudent, string sFee)
+        /// <summary>What fills [Fee] in the message; null leaves it.</summary>
+        protected virtual string getFeeName()
+        {
+            return null;
+        }
+
+        /// <summary>Fills [Fee] with sFee when given.</summary>
+        private static void SendSms(DataTable dtOutstanding, ArrayList alSendsmsto, CreateSMS clssms, TextBox txtMessage, CheckBox chkStudent, string sFee)
         {
             if (dtOutstanding == null || dtOutstanding.Rows.Count == 0)
             {
@@ -424,6 +454,7 @@ namespace SM.Forms
             this.Text = "Monthly Payment Outstanding";
             this.Load += new System.EventHandler(this.MonthlyOutstandingMSG_Load);
             this.Resize += new System.EventHandler(this.MonthlyOutstandingMSG_Resize);
+            addSearchRows();
             this.grpbSearch.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.dgvOutstanding)).EndInit();
             this.grpbMessage.ResumeLayout(false);
