@@ -1,13 +1,17 @@
 // Stand-in for the steel-works vendor framework's call to the Tuxedo application server
-// (EI.EITuxedo) and for that server. The server logic of the typed services (sm01_inq, smdta1_ins
-// ...) is not in this project: they answer flag 0 with an empty block. The generic services run on
-// a local SQLite database (SteelWorks.db, made from SteelWorks.sql beside this assembly when it
-// is missing):
+// (EI.EITuxedo) and for that server. These services run on a local SQLite database (SteelWorks.db,
+// made from SteelWorks.sql beside this assembly when it is missing):
 //   ed_dyn_sql, sm_acdynsql  run the SQL in column code_class or sql_statement (Oracle dialect:
 //                            sysdate, "from dual", nvl, decode, to_char, to_date, to_number);
-//   ep02_inq                 answers the value set code_class from table tep0002.
+//   ep02_inq                 answers the value set code_class from table tep0002;
+//   <master>_inq/_ins/_upd/_del  of the master screens (smdta1..smdta5, smdfa9) act on the table of
+//                            the same name (tsmdta1 ...) with the columns of the request's block.
+// The server logic of the other typed services (sm01_ins, smdt43_res ...) is not in this project:
+// an inquiry (_inq*, _rpt, _prt) answers an empty block, any other service changes data here and
+// answers a failure flag saying it is not available.
 // The last call is kept (LastService, LastRequest), so a test sees the request a screen builds.
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
 using System.IO;
@@ -59,13 +63,110 @@ namespace EI
 					return Run("select code, code_desc_1_content from tep0002 where code_class = @code_class order by code",
 						request.GetColVal(1, 1, "code_class"));
 				default:
-					return Empty(request);
+					Match master = Regex.Match(service, @"^(smdta[1-5]|smdfa9)_(inq|ins|upd|del)$");
+					if (master.Success) return Master("t" + master.Groups[1].Value, master.Groups[2].Value, request.blk_info[0]);
+					if (Regex.IsMatch(service, @"_(inq\w*|rpt|prt)$")) return Empty(request);
+					return Failure("服务 " + service + " 的服务器逻辑不在本项目中，此处不可用，未做任何处理");
 			}
 		}
 
+		/// <summary>A reply with the failure flag and the message; from a database error also its code and message.</summary>
+		private static EIInfo Failure(string msg, SqliteException e = null)
+		{
+			EIInfo reply = new EIInfo();
+			reply.sys_info.flag = -1;
+			reply.sys_info.msg = msg;
+			if (e == null) return reply;
+			reply.sys_info.sqlcode = (int)e.ErrorCode;
+			reply.sys_info.sqlmes = e.Message;
+			return reply;
+		}
+
 		/// <summary>
-		/// The reply of a typed service: flag 0 and an empty block; a request with page_now also gets
-		/// the block PAGE (page, page_count) of a paged reply, the page asked for being the last.
+		/// A master screen's service on its table: inq answers the rows whose columns equal the filled
+		/// fields of the request; ins stores the request's rows, upd changes them by the table's key and
+		/// del removes them, all or none; an empty value is stored as null, as Oracle stores it. Request
+		/// columns the table lacks (the tick box) are not stored; as a criterion such a column, a
+		/// duplicate key or a missing row answers a failure flag.
+		/// </summary>
+		private static EIInfo Master(string table, string verb, EIBlock block)
+		{
+			EIInfo reply = new EIInfo();
+			lock (gate)
+			{
+				try
+				{
+					using (SqliteConnection conn = Open())
+					{
+						List<string> cols = new List<string>(), keys = new List<string>();
+						using (SqliteCommand cmd = new SqliteCommand("pragma table_info(" + table + ")", conn))
+						using (SqliteDataReader reader = cmd.ExecuteReader())
+							while (reader.Read())
+							{
+								cols.Add(reader.GetString(1));
+								if (reader.GetInt32(5) > 0) keys.Add(reader.GetString(1));
+							}
+						string match = string.Join(" and ", keys.ConvertAll(delegate(string k) { return k + " = @" + k; }).ToArray());
+						if (verb == "inq")
+						{
+							using (SqliteCommand cmd = new SqliteCommand("", conn))
+							{
+								string where = "";
+								for (int c = 0; c < block.Col; c++)
+								{
+									string value = block.Get(1, c).Trim();
+									if (value.Length == 0) continue;
+									string col = cols.Find(delegate(string n) { return n.Equals(block.names[c], StringComparison.OrdinalIgnoreCase); });
+									if (col == null) return Failure(table + " 没有列 " + block.names[c]);
+									where += (where.Length == 0 ? " where " : " and ") + col + " = @" + col;
+									cmd.Parameters.AddWithValue("@" + col, value);
+								}
+								cmd.CommandText = "select * from " + table + where + " order by " + string.Join(", ", keys.ToArray());
+								Read(cmd, reply);
+							}
+							return reply;
+						}
+						using (SqliteTransaction tx = conn.BeginTransaction())
+						{
+							for (int r = 1; r <= block.Row; r++)
+								using (SqliteCommand cmd = new SqliteCommand("", conn, tx))
+								{
+									List<string> names = new List<string>();
+									for (int c = 0; c < block.Col; c++)
+									{
+										string col = cols.Find(delegate(string n) { return n.Equals(block.names[c], StringComparison.OrdinalIgnoreCase); });
+										if (col == null || names.Contains(col)) continue;
+										names.Add(col);
+										string value = block.Get(r, c);
+										cmd.Parameters.AddWithValue("@" + col, value.Length == 0 ? (object)DBNull.Value : value);
+									}
+									if (verb == "ins")
+										cmd.CommandText = "insert into " + table + " (" + string.Join(", ", names.ToArray()) + ") values (@" + string.Join(", @", names.ToArray()) + ")";
+									else if (verb == "upd")
+										cmd.CommandText = "update " + table + " set " + string.Join(", ", names.ConvertAll(delegate(string n) { return n + " = @" + n; }).ToArray()) + " where " + match;
+									else
+										cmd.CommandText = "delete from " + table + " where " + match;
+									foreach (string k in keys)
+										if (verb != "ins" && !names.Contains(k)) cmd.Parameters.AddWithValue("@" + k, DBNull.Value);
+									if (cmd.ExecuteNonQuery() == 0)
+										return Failure(table + " 中没有记录 " + string.Join(", ", keys.ConvertAll(delegate(string k) { return k + " = " + EIBlock.Text(cmd.Parameters["@" + k].Value); }).ToArray()));
+								}
+							tx.Commit();
+						}
+					}
+				}
+				catch (SqliteException e)
+				{
+					return Failure(e.Message, e);
+				}
+			}
+			return reply;
+		}
+
+		/// <summary>
+		/// The reply of an inquiry whose server logic is not here: flag 0 and an empty block; a request
+		/// with page_now also gets the block PAGE (page, page_count) of a paged reply, the page asked for
+		/// being the last.
 		/// </summary>
 		private static EIInfo Empty(EIInfo request)
 		{
@@ -100,34 +201,34 @@ namespace EI
 					{
 						if (codeClass != null) cmd.Parameters.AddWithValue("@code_class", codeClass);
 						if (Regex.IsMatch(sql, @"^\s*\(*\s*(select|with|values|pragma)\b", RegexOptions.IgnoreCase))
-						{
-							using (SqliteDataReader reader = cmd.ExecuteReader())
-							{
-								for (int c = 0; c < reader.FieldCount; c++)
-									reply.SetColName(c + 1, reader.GetName(c));
-								int row = 0;
-								while (reader.Read())
-								{
-									row++;
-									for (int c = 0; c < reader.FieldCount; c++)
-										reply.SetColVal(row, c + 1, reader.IsDBNull(c) ? "" : EIBlock.Text(reader.GetValue(c)));
-								}
-							}
-						}
+							Read(cmd, reply);
 						else
 							reply.sys_info.flag = cmd.ExecuteNonQuery();
 					}
 				}
 				catch (SqliteException e)
 				{
-					reply = new EIInfo();
-					reply.sys_info.flag = -1;
-					reply.sys_info.sqlcode = (int)e.ErrorCode;
-					reply.sys_info.sqlmes = e.Message;
-					reply.sys_info.msg = e.Message;
+					reply = Failure(e.Message, e);
 				}
 			}
 			return reply;
+		}
+
+		/// <summary>Puts the rows of a query in the reply's current block, one column per result column.</summary>
+		private static void Read(SqliteCommand cmd, EIInfo reply)
+		{
+			using (SqliteDataReader reader = cmd.ExecuteReader())
+			{
+				for (int c = 0; c < reader.FieldCount; c++)
+					reply.SetColName(c + 1, reader.GetName(c));
+				int row = 0;
+				while (reader.Read())
+				{
+					row++;
+					for (int c = 0; c < reader.FieldCount; c++)
+						reply.SetColVal(row, c + 1, reader.IsDBNull(c) ? "" : EIBlock.Text(reader.GetValue(c)));
+				}
+			}
 		}
 
 		/// <summary>Oracle spellings SQLite reads otherwise: a trailing ';', "from dual", sysdate (outside quotes).</summary>

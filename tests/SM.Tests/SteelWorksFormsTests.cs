@@ -188,9 +188,10 @@ namespace SM.Tests
 
                     bill.Text = "B1234";
                     Field<EFComboBox>(form, "VEHICLE_NO").Text = "V1";
-                    form.ButtonBar.Press("F4");                   // smdw05_out, then the bill and the piles of its stock again
-                    Assert.Contains("转库出库处理成功", form.EFMsgInfo);
-                    Assert.Contains("stock_code = '123'", EITuxedoServer.LastRequest.GetColVal(1, 1, "code_class"));
+                    form.ButtonBar.Press("F4");                   // smdw05_out for the stock of the bill: not here
+                    Assert.Equal("smdw05_out", EITuxedoServer.LastService);
+                    Assert.Equal("123", EITuxedoServer.LastRequest.GetColVal(2, 1, "stock_code"));
+                    Assert.Contains("转库出库处理失败", form.EFMsgInfo);
                     form.Close();
                 }
             }
@@ -212,7 +213,8 @@ namespace SM.Tests
                             form.EFMsgInfo = "";
                             form.ButtonBar.Press(key);
                             if (form.ButtonBar.EditKey != null) form.ButtonBar.Press(key);
-                            if (form.EFMsgInfo.Contains("执行失败")) failed.Add(code + " " + key + form.EFMsgInfo);
+                            // an error the shell caught (" F5 执行失败: ..."), not a screen's own refusal
+                            if (form.EFMsgInfo.Contains("执行失败:")) failed.Add(code + " " + key + form.EFMsgInfo);
                             form.ButtonBar.Cancel();
                         }
                         foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())

@@ -109,31 +109,6 @@ namespace SM.Tests
         }
 
         [Fact]
-        public void SuccessMessages_StayAfterTheQueryThatFollows()
-        {
-            EFForm bills = Open("SMDT43");
-            Field<RadioButton>(bills, "efRadioButton1").Checked = true;
-            var grid = Field<EFGrid>(bills, "efGrid1");
-            foreach (string key in new[] { "F4", "F5" })
-            {
-                grid.EFUserRows = 1;
-                grid[1, "bill_of_lading_no"] = "B1";
-                grid[1, "check_option"] = true;
-                bills.ButtonBar.Press(key);                       // smdt43_res / smdt43_unres, then smdt43_inq
-                Assert.Equal("smdt43_inq", EITuxedoServer.LastService);
-                Assert.Contains(key == "F4" ? "释放提单成功" : "回退提单成功", bills.EFMsgInfo);
-            }
-            bills.Close();
-
-            EFForm contracts = Open("SMDF21");
-            Field<EFLabelText>(contracts, "ORDER_NO_ERP").EFEnterText = "O1";
-            contracts.ButtonBar.Press("F3");                      // smdf21_incept for the typed contract
-            Assert.Equal("smdf21_inq", EITuxedoServer.LastService);
-            Assert.Contains("合同接收成功! 1条记录", contracts.EFMsgInfo);
-            contracts.Close();
-        }
-
-        [Fact]
         public void SM01_F3_AnEmptyNumberGetsTheMessage()
         {
             using (var dialogs = new Dialogs())

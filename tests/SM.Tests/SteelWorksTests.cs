@@ -61,32 +61,6 @@ namespace SM.Tests
         }
 
         [Fact]
-        public void SMDTA1_F2_RoundTripsThroughTheServer()
-        {
-            lock (Gate)
-            {
-                EFForm form = EFForm.CreateForm("SMDTA1");
-                form.Show();
-                var grid = Field<EFGrid>(form, "efGrid1");
-                grid.EFRows = 3;                       // rows of an earlier query
-                Field<EFLabelText>(form, "efLabelText1").EFEnterText = "C2";
-                Field<EFLabelText>(form, "efLabelText2").EFEnterText = "乙";
-                form.ButtonBar.Press("F2");            // PRE_F2: query mode
-                Assert.Equal("F2", form.ButtonBar.EditKey);
-                form.ButtonBar.Press("F2");            // DO_F2: smdta1_inq with the two criteria
-                Assert.Null(form.ButtonBar.EditKey);
-                Assert.Equal("smdta1_inq", EITuxedoServer.LastService);
-                EIInfo req = EITuxedoServer.LastRequest;
-                Assert.Equal(1, req.blk_info[0].Row);
-                Assert.Equal("C2", req.GetColVal(1, "carry_company_code"));
-                Assert.Equal("乙", req.GetColVal(1, "carry_company_name"));
-                Assert.Equal(0, grid.EFUserRows);      // the empty reply in place of the grid's rows
-                Assert.Contains("不存在", form.EFMsgInfo);
-                form.Close();
-            }
-        }
-
-        [Fact]
         public void ValueSetDropDown_ShowsTep0002Rows()
         {
             lock (Gate)
@@ -386,7 +360,7 @@ namespace SM.Tests
         }
 
         [Fact]
-        public void Masters_SMDTA1_WritesCheckTheirRowsThenQueryAgain()
+        public void Masters_SMDTA1_KeysCheckTheirRowsBeforeARequest()
         {
             lock (Gate)
             {
@@ -411,14 +385,107 @@ namespace SM.Tests
                 Assert.Contains("必须是两位", form.EFMsgInfo);
                 Assert.Equal("F3", form.ButtonBar.EditKey);
                 Assert.Null(EITuxedoServer.LastService);
-                grid[1, "carry_company_code"] = "C9";
-                form.ButtonBar.Press("F3");                       // smdta1_ins: flag 0, query again
-                Assert.Null(form.ButtonBar.EditKey);
-                Assert.Equal("smdta1_inq", EITuxedoServer.LastService);
-                Assert.Equal("", EITuxedoServer.LastRequest.GetColVal(1, "carry_company_code"));
-                Assert.Equal(0, grid.EFUserRows);
-                Assert.Equal("", form.EFMsgInfo);                 // the insert reply's message
                 form.Close();
+            }
+        }
+
+        static string[] Column(EFGrid grid, string col)
+        {
+            return Enumerable.Range(1, grid.EFUserRows).Select(r => Convert.ToString(grid[r, col])).ToArray();
+        }
+
+        [Fact]
+        public void Masters_SMDTA1_StoresChangesAndRemovesCarriers_SMDTA2PicksThem()
+        {
+            lock (Gate)
+            {
+                Sql("delete from tsmdta1");
+                EFForm form = EFForm.CreateForm("SMDTA1");
+                form.Show();
+                var grid = Field<EFGrid>(form, "efGrid1");
+                foreach (string[] carrier in new[] { new[] { "01", "甲运输" }, new[] { "02", "乙运输" } })
+                {
+                    form.ButtonBar.Press("F3");                   // PRE_F3: a new ticked row
+                    grid[grid.EFUserRows, "carry_company_code"] = carrier[0];
+                    grid[grid.EFUserRows, "carry_company_name"] = carrier[1];
+                    form.ButtonBar.Press("F3");                   // smdta1_ins, then the query again
+                    Assert.Null(form.ButtonBar.EditKey);
+                }
+                form.ButtonBar.Press("F2");
+                form.ButtonBar.Press("F2");
+                Assert.Equal(new[] { "01", "02" }, Column(grid, "carry_company_code"));
+
+                grid.Select(2, 3);
+                form.ButtonBar.Press("F4");                       // PRE_F4 ticks the current row
+                grid[2, "carry_company_name"] = "丙运输";
+                form.ButtonBar.Press("F4");                       // smdta1_upd by the code
+                Assert.Equal(new[] { "甲运输", "丙运输" }, Column(grid, "carry_company_name"));
+
+                grid.Select(1, 2);
+                form.ButtonBar.Press("F5");
+                form.ButtonBar.Press("F5");                       // smdta1_del of 01
+                form.ButtonBar.Press("F2");
+                form.ButtonBar.Press("F2");
+                Assert.Equal(new[] { "02" }, Column(grid, "carry_company_code"));
+
+                form.ButtonBar.Press("F3");                       // a copy of 02: refused, stays in F3
+                form.ButtonBar.Press("F3");
+                Assert.Equal("F3", form.ButtonBar.EditKey);
+                Assert.Contains("新增失败", form.EFMsgInfo);
+                Assert.Contains("UNIQUE", form.EFMsgInfo);
+                Assert.Equal("1", Sql("select count(*) from tsmdta1").GetColVal(1, 1));
+                form.ButtonBar.Cancel();
+                form.Close();
+
+                EFForm vehicles = EFForm.CreateForm("SMDTA2");
+                vehicles.Show();
+                var grid2 = Field<EFGrid>(vehicles, "efGrid1");
+                vehicles.ButtonBar.Press("F3");
+                string[] seen = null;
+                var t = PickRow(0, rows => seen = rows);
+                var view = grid2.Controls.OfType<DataGridView>().First();   // the carrier cell's button
+                typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(view, new object[] { new DataGridViewCellEventArgs(grid2.Cols["carry_company_code"].Index, grid2.EFUserRows - 1) });
+                t.Dispose();
+                Assert.Equal(new[] { "02|丙运输" }, seen);
+                Assert.Equal("02", grid2[grid2.EFUserRows, "carry_company_code"]);
+                vehicles.ButtonBar.Cancel();
+                vehicles.Close();
+            }
+        }
+
+        [Fact]
+        public void Masters_SMDTA5_F5_AShipNotStoredIsRefused()
+        {
+            lock (Gate)
+            {
+                EFForm form = EFForm.CreateForm("SMDTA5");
+                form.Show();
+                Field<EFLabelText>(form, "efltShipCode").EFEnterText = "S9";
+                form.ButtonBar.Press("F5");                       // smdta5_del: no such row
+                Assert.Contains("删除失败", form.EFMsgInfo);
+                Assert.Contains("ship_code = S9", form.EFMsgInfo);
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void Plans_SMDT43_F4_AServiceNotHereChangesNothingAndSaysSo()
+        {
+            lock (Gate)
+            {
+                EFForm bills = EFForm.CreateForm("SMDT43");
+                bills.Show();
+                Field<RadioButton>(bills, "efRadioButton1").Checked = true;
+                var grid = Field<EFGrid>(bills, "efGrid1");
+                grid.EFUserRows = 1;
+                grid[1, "bill_of_lading_no"] = "B1";
+                grid[1, "check_option"] = true;
+                bills.ButtonBar.Press("F4");                      // smdt43_res: its server logic is not here
+                Assert.Equal("smdt43_res", EITuxedoServer.LastService);
+                Assert.Contains("释放提单失败", bills.EFMsgInfo);
+                Assert.Contains("不可用", bills.EFMsgInfo);
+                bills.Close();
             }
         }
 
@@ -718,7 +785,8 @@ namespace SM.Tests
                             form.EFMsgInfo = "";
                             form.ButtonBar.Press(key);
                             if (form.ButtonBar.EditKey != null) form.ButtonBar.Press(key);
-                            if (form.EFMsgInfo.Contains("执行失败")) failed.Add(code + " " + key);
+                            // an error the shell caught (" F5 执行失败: ..."), not a screen's own refusal
+                            if (form.EFMsgInfo.Contains("执行失败:")) failed.Add(code + " " + key);
                             form.ButtonBar.Cancel();
                         }
                         foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
