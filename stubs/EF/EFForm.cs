@@ -76,7 +76,7 @@ namespace EF
 		}
 
 		/// <summary>The key whose PRE_ step ran and whose DO or CANCEL_ is awaited; null when none.</summary>
-		public string EditKey { get { return editKey; } }
+		internal string EditKey { get { return editKey; } }
 
 		internal void Add(string name, EFDoFnEventHandler h)
 		{
@@ -176,7 +176,6 @@ namespace EF
 			Controls.Add(bar);
 		}
 
-		public EFButtonBar ButtonBar { get { return bar; } }
 		public string EFMsgInfo { get { return status.Text; } set { status.Text = value; } }
 		public string EFUserId { get { return LogonUserId; } }
 
@@ -217,23 +216,15 @@ namespace EF
 		public event EFButtonBar.EFDoFnEventHandler EF_PRE_DO_F4 { add { bar.Add("EF_PRE_DO_F4", value); } remove { bar.Remove("EF_PRE_DO_F4", value); } }
 		public event EFButtonBar.EFDoFnEventHandler EF_PRE_DO_F5 { add { bar.Add("EF_PRE_DO_F5", value); } remove { bar.Remove("EF_PRE_DO_F5", value); } }
 		public event EFButtonBar.EFDoFnEventHandler EF_PRE_DO_F6 { add { bar.Add("EF_PRE_DO_F6", value); } remove { bar.Remove("EF_PRE_DO_F6", value); } }
-		public event EFButtonBar.EFDoFnEventHandler EF_PRE_DO_F7 { add { bar.Add("EF_PRE_DO_F7", value); } remove { bar.Remove("EF_PRE_DO_F7", value); } }
-		public event EFButtonBar.EFDoFnEventHandler EF_PRE_DO_F8 { add { bar.Add("EF_PRE_DO_F8", value); } remove { bar.Remove("EF_PRE_DO_F8", value); } }
 		public event EFButtonBar.EFDoFnEventHandler EF_PRE_DO_F9 { add { bar.Add("EF_PRE_DO_F9", value); } remove { bar.Remove("EF_PRE_DO_F9", value); } }
 		public event EFButtonBar.EFDoFnEventHandler EF_PRE_DO_FA { add { bar.Add("EF_PRE_DO_FA", value); } remove { bar.Remove("EF_PRE_DO_FA", value); } }
-		public event EFButtonBar.EFDoFnEventHandler EF_PRE_DO_FB { add { bar.Add("EF_PRE_DO_FB", value); } remove { bar.Remove("EF_PRE_DO_FB", value); } }
-		public event EFButtonBar.EFDoFnEventHandler EF_PRE_DO_FC { add { bar.Add("EF_PRE_DO_FC", value); } remove { bar.Remove("EF_PRE_DO_FC", value); } }
-		public event EFButtonBar.EFDoFnEventHandler EF_CANCEL_DO_F2 { add { bar.Add("EF_CANCEL_DO_F2", value); } remove { bar.Remove("EF_CANCEL_DO_F2", value); } }
 		public event EFButtonBar.EFDoFnEventHandler EF_CANCEL_DO_F3 { add { bar.Add("EF_CANCEL_DO_F3", value); } remove { bar.Remove("EF_CANCEL_DO_F3", value); } }
 		public event EFButtonBar.EFDoFnEventHandler EF_CANCEL_DO_F4 { add { bar.Add("EF_CANCEL_DO_F4", value); } remove { bar.Remove("EF_CANCEL_DO_F4", value); } }
 		public event EFButtonBar.EFDoFnEventHandler EF_CANCEL_DO_F5 { add { bar.Add("EF_CANCEL_DO_F5", value); } remove { bar.Remove("EF_CANCEL_DO_F5", value); } }
 		public event EFButtonBar.EFDoFnEventHandler EF_CANCEL_DO_F6 { add { bar.Add("EF_CANCEL_DO_F6", value); } remove { bar.Remove("EF_CANCEL_DO_F6", value); } }
-		public event EFButtonBar.EFDoFnEventHandler EF_CANCEL_DO_F7 { add { bar.Add("EF_CANCEL_DO_F7", value); } remove { bar.Remove("EF_CANCEL_DO_F7", value); } }
 		public event EFButtonBar.EFDoFnEventHandler EF_CANCEL_DO_F8 { add { bar.Add("EF_CANCEL_DO_F8", value); } remove { bar.Remove("EF_CANCEL_DO_F8", value); } }
 		public event EFButtonBar.EFDoFnEventHandler EF_CANCEL_DO_F9 { add { bar.Add("EF_CANCEL_DO_F9", value); } remove { bar.Remove("EF_CANCEL_DO_F9", value); } }
 		public event EFButtonBar.EFDoFnEventHandler EF_CANCEL_DO_FA { add { bar.Add("EF_CANCEL_DO_FA", value); } remove { bar.Remove("EF_CANCEL_DO_FA", value); } }
-		public event EFButtonBar.EFDoFnEventHandler EF_CANCEL_DO_FB { add { bar.Add("EF_CANCEL_DO_FB", value); } remove { bar.Remove("EF_CANCEL_DO_FB", value); } }
-		public event EFButtonBar.EFDoFnEventHandler EF_CANCEL_DO_FC { add { bar.Add("EF_CANCEL_DO_FC", value); } remove { bar.Remove("EF_CANCEL_DO_FC", value); } }
 		#endregion
 
 		#region opening screens by code

@@ -112,12 +112,12 @@ namespace SM.Tests
                 EFForm form = EFForm.CreateForm("SMDF23");
                 form.Show();
                 Field<EFLabelText>(form, "ORDER_NO_ERP").EFEnterText = "O1";
-                form.ButtonBar.Press("F2");
+                form.ButtonBar().Press("F2");
                 Assert.Equal("smdf23_inq", EITuxedoServer.LastService);
                 Assert.Contains("您查找的记录不存在", form.EFMsgInfo);
                 Assert.Equal("1", Field<Label>(form, "page").Text);
                 EITuxedoServer.LastService = null;
-                form.ButtonBar.Press("F8");                       // page 1 of 1: no next page
+                form.ButtonBar().Press("F8");                       // page 1 of 1: no next page
                 Assert.Contains("已经到达尾页", form.EFMsgInfo);
                 Assert.Null(EITuxedoServer.LastService);
                 form.Close();
@@ -127,12 +127,12 @@ namespace SM.Tests
                 foreach (bool contracts in new[] { false, true })
                 {
                     Field<CheckBox>(form, "efCheckBox1").Checked = contracts;
-                    form.ButtonBar.Press("F2");
+                    form.ButtonBar().Press("F2");
                     Assert.Equal(contracts ? "smdf30_inq1" : "smdf30_inq", EITuxedoServer.LastService);
                     Assert.Equal("1", EITuxedoServer.LastRequest.GetColVal(1, "page_now"));
                     Assert.Contains("查询作业实绩成功! 0条记录", form.EFMsgInfo);
                     Assert.Equal("1", Field<Label>(form, "page").Text);
-                    form.ButtonBar.Press("F8");
+                    form.ButtonBar().Press("F8");
                     Assert.Contains("已经到达尾页", form.EFMsgInfo);
                 }
                 form.Close();
@@ -154,7 +154,7 @@ namespace SM.Tests
                         Field<EFLabelText>(form, "MAT_WIDTH_FROM").EFEnterText = contracts ? "" : "x";
                         Field<EFLabelText>(form, "MAT_THICK_FROM").EFEnterText = contracts ? "y" : "";
                         EITuxedoServer.LastService = null;
-                        form.ButtonBar.Press("F2");
+                        form.ButtonBar().Press("F2");
                         Assert.Null(EITuxedoServer.LastService);
                         Assert.NotEqual(Cursors.WaitCursor, form.Cursor);
                     }
@@ -180,7 +180,7 @@ namespace SM.Tests
                         bill.Text = text;
                         EITuxedoServer.LastService = null;
                         form.EFMsgInfo = "";
-                        form.ButtonBar.Press("F4");
+                        form.ButtonBar().Press("F4");
                         Assert.Null(EITuxedoServer.LastService);
                         Assert.DoesNotContain("执行失败", form.EFMsgInfo);
                     }
@@ -188,7 +188,7 @@ namespace SM.Tests
 
                     bill.Text = "B1234";
                     Field<EFComboBox>(form, "VEHICLE_NO").Text = "V1";
-                    form.ButtonBar.Press("F4");                   // smdw05_out for the stock of the bill: not here
+                    form.ButtonBar().Press("F4");                   // smdw05_out for the stock of the bill: not here
                     Assert.Equal("smdw05_out", EITuxedoServer.LastService);
                     Assert.Equal("123", EITuxedoServer.LastRequest.GetColVal(2, 1, "stock_code"));
                     Assert.Contains("转库出库处理失败", form.EFMsgInfo);
@@ -211,11 +211,12 @@ namespace SM.Tests
                         foreach (string key in EFButtonBar.Keys)
                         {
                             form.EFMsgInfo = "";
-                            form.ButtonBar.Press(key);
-                            if (form.ButtonBar.EditKey != null) form.ButtonBar.Press(key);
+                            form.ButtonBar().Press(key);
+                            if (form.IsDisposed) break;                 // the key closed the screen
+                            if (form.EditKey() != null) form.ButtonBar().Press(key);
                             // an error the shell caught (" F5 执行失败: ..."), not a screen's own refusal
                             if (form.EFMsgInfo.Contains("执行失败:")) failed.Add(code + " " + key + form.EFMsgInfo);
-                            form.ButtonBar.Cancel();
+                            form.ButtonBar().Cancel();
                         }
                         foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
                             if (f is EFForm) f.Close();

@@ -69,7 +69,7 @@ namespace SM.Tests
                 grid[2, "check_option"] = true;
                 grid.Select(1, 2);                                // the cursor on the good row
                 EITuxedoServer.LastService = null;
-                form.ButtonBar.Press("F3");
+                form.ButtonBar().Press("F3");
                 Assert.Contains("第2行:运输方式不可为空", dialogs.Shown);
                 Assert.Null(EITuxedoServer.LastService);
                 form.Close();
@@ -83,10 +83,10 @@ namespace SM.Tests
             var grid = Field<EFGrid>(form, "efGrid1");
             grid.EFUserRows = 3;
             grid.Select(1, 2);
-            form.ButtonBar.Press("F5");                           // PRE_F5
+            form.ButtonBar().Press("F5");                           // PRE_F5
             Assert.True(grid.IsTicked(1));
             Assert.False(grid.IsTicked(3));
-            form.ButtonBar.Cancel();
+            form.ButtonBar().Cancel();
             Assert.Equal(0, grid.EFChoiceCount);
             form.Close();
         }
@@ -99,10 +99,10 @@ namespace SM.Tests
             text.Text = "select code from tep0002 where code_class = ':key1'";
             var key = Field<EFLabelText>(form, "key1");
             key.EFEnterText = "SM23";
-            form.ButtonBar.Press("F2");
+            form.ButtonBar().Press("F2");
             Assert.Contains("共查询到4条记录", form.EFMsgInfo);
             key.EFEnterText = "SM22";
-            form.ButtonBar.Press("F2");                           // the new key, not the first one
+            form.ButtonBar().Press("F2");                           // the new key, not the first one
             Assert.Contains("共查询到6条记录", form.EFMsgInfo);
             Assert.Contains(":key1", text.Text);
             form.Close();
@@ -116,7 +116,7 @@ namespace SM.Tests
                 EFForm form = Open("SM01");
                 Field<EFLabelText>(form, "order_thick").EFEnterText = "";
                 EITuxedoServer.LastService = null;
-                form.ButtonBar.Press("F3");
+                form.ButtonBar().Press("F3");
                 Assert.DoesNotContain("执行失败", form.EFMsgInfo);
                 Assert.Contains(dialogs.Shown, m => m.StartsWith("必须为数字"));
                 Assert.Null(EITuxedoServer.LastService);

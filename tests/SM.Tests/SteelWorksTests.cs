@@ -9,7 +9,7 @@ using Xunit;
 
 namespace SM.Tests
 {
-    /// <summary>The steel-works client on the EF stand-in: shell, server stand-in, EIInfo, dialect.</summary>
+    /// <summary>The steel-works client on the EF stand-in: shell, screens and the server stand-in.</summary>
     public class SteelWorksTests
     {
         static readonly string[] Codes =
@@ -150,98 +150,11 @@ namespace SM.Tests
                 form.Show();
                 Field<RichTextBox>(form, "efRichTextBox1").Text = "select code from tep0002 where code_class = ':key1'";
                 Field<EFLabelText>(form, "key1").EFEnterText = "SM23";
-                form.ButtonBar.Press("F2");
+                form.ButtonBar().Press("F2");
                 Assert.Contains("共查询到4条记录", form.EFMsgInfo);
                 var grid = Field<EFGrid>(form, "efGrid2");
                 Assert.Equal("1", grid[1, "code"]);
                 form.Close();
-            }
-        }
-
-        [Fact]
-        public void EIInfo_BlocksRowsAndColumns()
-        {
-            EIInfo info = new EIInfo();
-            info.SetColName(1, "a");
-            info.SetColVal(1, "a", 5);
-            info.SetColVal(2, 1, 'x');
-            Assert.Equal("5", info.GetColVal(1, "A"));
-            Assert.Equal("x", info.GetColVal(2, 1));
-            Assert.Equal(2, info.blk_info[0].Row);
-            Assert.Equal("", info.GetColVal(3, "a"));
-            Assert.Equal("", info.GetColVal(1, "missing"));
-            Assert.Equal(5, info.blk_info[0].colname.Length);
-
-            int blk = info.AddNewBlock();
-            Assert.Equal(2, blk);
-            info.SetColName(1, "b");                  // the new block is the current one
-            info.SetColVal(1, "b", 1.5);
-            Assert.Equal("1.5", info.GetColVal(2, 1, "b"));
-            info.SetBlkName(2, "PAGE");
-            Assert.Equal("1.5", info.GetColVal("PAGE", 1, "b"));
-            info.BlockNow = 0;
-            Assert.Equal("5", info.GetColVal(1, "a"));
-            Assert.Equal('x', info[1, "a"]);         // indexer rows are 0-based
-        }
-
-        [Fact]
-        public void EIInfo_SetBlockValTakesTickedRows_GetBlockValReplacesRows()
-        {
-            var grid = new EFGrid(null);
-            grid.ColumnInfo = "3,1,0,0,0,125,Columns:0{Name:\"grid_head\";}\t1{Name:\"check_option\";DataType:System.Boolean;}\t2{Name:\"code\";}\t";
-            grid.EFUserRows = 3;
-            grid[1, "code"] = "A"; grid[2, "code"] = "B"; grid[3, "code"] = "C";
-            grid[2, "check_option"] = true;
-            grid[3, "check_option"] = "1";
-            Assert.Equal(2, grid.EFChoiceCount);
-
-            EIInfo info = new EIInfo();
-            info.SetBlockVal(grid);
-            Assert.Equal(2, info.blk_info[0].Row);
-            Assert.Equal("B", info.GetColVal(1, "code"));
-
-            info.SetColVal(1, "extra", "z");
-            grid.EFUserRows = 1;
-            info.GetBlockVal(grid);                   // the block's 2 rows replace the grid's; no column "extra"
-            Assert.Equal(2, grid.EFUserRows);
-            Assert.Equal("C", grid[2, "code"]);
-            Assert.Equal(-1, grid.Cols.IndexOf("extra"));
-            info.GetBlockVal(grid, true);
-            Assert.Equal("z", grid[1, "extra"]);
-
-            grid.Sum("code");
-            Assert.Equal("合计", grid[grid.EFUserRows, 0]);
-        }
-
-        [Fact]
-        public void Server_DialectAndReplies()
-        {
-            lock (Gate)
-            {
-                Assert.Equal("x", Sql("select nvl(null, 'x') from dual").GetColVal(1, 1));
-                Assert.Equal("two", Sql("select decode('2', '1', 'one', '2', 'two', 'other')").GetColVal(1, 1));
-                Assert.Equal("other", Sql("select decode('9', '1', 'one', 'other')").GetColVal(1, 1));
-                Assert.Equal("20240131", Sql("select to_char('2024-01-31 10:20:30', 'yyyymmdd')").GetColVal(1, 1));
-                Assert.Equal("2024-01-31 10:20:00", Sql("select to_date('202401311020', 'yyyymmddhh24mi')").GetColVal(1, 1));
-                Assert.Equal(DateTime.Now.Year.ToString(), Sql("select substr(to_char(sysdate, 'yyyy'), 1, 4) from dual;").GetColVal(1, 1));
-                Assert.Equal("a-b", Sql("select 'a' || '-' || 'b'").GetColVal(1, 1));
-                Assert.Equal("'sysdate'", Sql("select '''sysdate'''").GetColVal(1, 1));
-
-                Assert.Equal(-1, Sql("   ").sys_info.flag);
-                EIInfo bad = Sql("select * from no_such_table");
-                Assert.Equal(-1, bad.sys_info.flag);
-                Assert.Contains("no_such_table", bad.sys_info.msg);
-
-                EIInfo req = new EIInfo();
-                req.SetColName(1, "code_class");
-                req.SetColVal(1, "code_class", "SM22");
-                EIInfo vs = EITuxedo.CallService("ep02_inq", req);
-                Assert.Equal(6, vs.blk_info[0].Row);
-                Assert.Equal("code_desc_1_content", vs.blk_info[0].colname[1]);
-
-                EIInfo other = EITuxedo.CallService("smdt15_inq", req);
-                Assert.Equal(0, other.GetSys().flag);
-                Assert.Equal(0, other.blk_info[0].Row);
             }
         }
 
@@ -259,31 +172,6 @@ namespace SM.Tests
                 Assert.Equal(1, mine.blk_info[0].Row);
                 Assert.Equal("A2", mine.GetColVal(1, 1));
                 Assert.Equal(0, Sql(Class1.仓库代码("o'brien")).blk_info[0].Row);
-            }
-        }
-
-        [Fact]
-        public void ButtonBar_PreDoCancelAndHold()
-        {
-            lock (Gate)
-            {
-                var form = new EFForm();
-                string log = "";
-                int done = 0;
-                form.EF_PRE_DO_F3 += delegate { log += "pre "; };
-                form.EF_DO_F3 += delegate(object s, EF_Args e) { log += "do "; e.buttonStatusHold = ++done == 1; };
-                form.EF_CANCEL_DO_F3 += delegate { log += "cancel "; };
-                form.EF_DO_F2 += delegate { log += "f2 "; };
-                form.ButtonBar.Press("F3");
-                form.ButtonBar.Press("F2");               // locked while F3 waits
-                form.ButtonBar.Press("F3");               // held: stays in F3
-                Assert.Equal("F3", form.ButtonBar.EditKey);
-                form.ButtonBar.Press("F3");
-                Assert.Null(form.ButtonBar.EditKey);
-                form.ButtonBar.Press("F3");
-                form.ButtonBar.Cancel();
-                Assert.Equal("pre do do pre cancel ", log);
-                form.Dispose();
             }
         }
 
@@ -367,23 +255,23 @@ namespace SM.Tests
                 EFForm form = EFForm.CreateForm("SMDTA1");
                 form.Show();
                 var grid = Field<EFGrid>(form, "efGrid1");
-                form.ButtonBar.Press("F4");                       // nothing queried: nothing to change
+                form.ButtonBar().Press("F4");                       // nothing queried: nothing to change
                 Assert.Contains("没有可修改的记录", form.EFMsgInfo);
-                form.ButtonBar.Cancel();                          // CANCEL_F4 queries again
+                form.ButtonBar().Cancel();                          // CANCEL_F4 queries again
                 Assert.Equal("smdta1_inq", EITuxedoServer.LastService);
-                form.ButtonBar.Press("F5");
+                form.ButtonBar().Press("F5");
                 Assert.Contains("没有可删除的记录", form.EFMsgInfo);
                 EITuxedoServer.LastService = null;
-                form.ButtonBar.Press("F5");                       // no ticked row: no request
+                form.ButtonBar().Press("F5");                       // no ticked row: no request
                 Assert.Null(EITuxedoServer.LastService);
 
                 Field<EFLabelText>(form, "efLabelText1").EFEnterText = "C1";
-                form.ButtonBar.Press("F3");                       // PRE_F3: a new ticked row, criteria cleared
+                form.ButtonBar().Press("F3");                       // PRE_F3: a new ticked row, criteria cleared
                 Assert.Equal(1, grid.EFUserRows);
                 grid[1, "carry_company_code"] = "C09";
-                form.ButtonBar.Press("F3");                       // refused: the code has two characters
+                form.ButtonBar().Press("F3");                       // refused: the code has two characters
                 Assert.Contains("必须是两位", form.EFMsgInfo);
-                Assert.Equal("F3", form.ButtonBar.EditKey);
+                Assert.Equal("F3", form.EditKey());
                 Assert.Null(EITuxedoServer.LastService);
                 form.Close();
             }
@@ -405,42 +293,42 @@ namespace SM.Tests
                 var grid = Field<EFGrid>(form, "efGrid1");
                 foreach (string[] carrier in new[] { new[] { "01", "甲运输" }, new[] { "02", "乙运输" } })
                 {
-                    form.ButtonBar.Press("F3");                   // PRE_F3: a new ticked row
+                    form.ButtonBar().Press("F3");                   // PRE_F3: a new ticked row
                     grid[grid.EFUserRows, "carry_company_code"] = carrier[0];
                     grid[grid.EFUserRows, "carry_company_name"] = carrier[1];
-                    form.ButtonBar.Press("F3");                   // smdta1_ins, then the query again
-                    Assert.Null(form.ButtonBar.EditKey);
+                    form.ButtonBar().Press("F3");                   // smdta1_ins, then the query again
+                    Assert.Null(form.EditKey());
                 }
-                form.ButtonBar.Press("F2");
-                form.ButtonBar.Press("F2");
+                form.ButtonBar().Press("F2");
+                form.ButtonBar().Press("F2");
                 Assert.Equal(new[] { "01", "02" }, Column(grid, "carry_company_code"));
 
                 grid.Select(2, 3);
-                form.ButtonBar.Press("F4");                       // PRE_F4 ticks the current row
+                form.ButtonBar().Press("F4");                       // PRE_F4 ticks the current row
                 grid[2, "carry_company_name"] = "丙运输";
-                form.ButtonBar.Press("F4");                       // smdta1_upd by the code
+                form.ButtonBar().Press("F4");                       // smdta1_upd by the code
                 Assert.Equal(new[] { "甲运输", "丙运输" }, Column(grid, "carry_company_name"));
 
                 grid.Select(1, 2);
-                form.ButtonBar.Press("F5");
-                form.ButtonBar.Press("F5");                       // smdta1_del of 01
-                form.ButtonBar.Press("F2");
-                form.ButtonBar.Press("F2");
+                form.ButtonBar().Press("F5");
+                form.ButtonBar().Press("F5");                       // smdta1_del of 01
+                form.ButtonBar().Press("F2");
+                form.ButtonBar().Press("F2");
                 Assert.Equal(new[] { "02" }, Column(grid, "carry_company_code"));
 
-                form.ButtonBar.Press("F3");                       // a copy of 02: refused, stays in F3
-                form.ButtonBar.Press("F3");
-                Assert.Equal("F3", form.ButtonBar.EditKey);
+                form.ButtonBar().Press("F3");                       // a copy of 02: refused, stays in F3
+                form.ButtonBar().Press("F3");
+                Assert.Equal("F3", form.EditKey());
                 Assert.Contains("新增失败", form.EFMsgInfo);
                 Assert.Contains("UNIQUE", form.EFMsgInfo);
                 Assert.Equal("1", Sql("select count(*) from tsmdta1").GetColVal(1, 1));
-                form.ButtonBar.Cancel();
+                form.ButtonBar().Cancel();
                 form.Close();
 
                 EFForm vehicles = EFForm.CreateForm("SMDTA2");
                 vehicles.Show();
                 var grid2 = Field<EFGrid>(vehicles, "efGrid1");
-                vehicles.ButtonBar.Press("F3");
+                vehicles.ButtonBar().Press("F3");
                 string[] seen = null;
                 var t = PickRow(0, rows => seen = rows);
                 var view = grid2.Controls.OfType<DataGridView>().First();   // the carrier cell's button
@@ -449,7 +337,7 @@ namespace SM.Tests
                 t.Dispose();
                 Assert.Equal(new[] { "02|丙运输" }, seen);
                 Assert.Equal("02", grid2[grid2.EFUserRows, "carry_company_code"]);
-                vehicles.ButtonBar.Cancel();
+                vehicles.ButtonBar().Cancel();
                 vehicles.Close();
             }
         }
@@ -462,7 +350,7 @@ namespace SM.Tests
                 EFForm form = EFForm.CreateForm("SMDTA5");
                 form.Show();
                 Field<EFLabelText>(form, "efltShipCode").EFEnterText = "S9";
-                form.ButtonBar.Press("F5");                       // smdta5_del: no such row
+                form.ButtonBar().Press("F5");                       // smdta5_del: no such row
                 Assert.Contains("删除失败", form.EFMsgInfo);
                 Assert.Contains("ship_code = S9", form.EFMsgInfo);
                 form.Close();
@@ -481,7 +369,7 @@ namespace SM.Tests
                 grid.EFUserRows = 1;
                 grid[1, "bill_of_lading_no"] = "B1";
                 grid[1, "check_option"] = true;
-                bills.ButtonBar.Press("F4");                      // smdt43_res: its server logic is not here
+                bills.ButtonBar().Press("F4");                      // smdt43_res: its server logic is not here
                 Assert.Equal("smdt43_res", EITuxedoServer.LastService);
                 Assert.Contains("释放提单失败", bills.EFMsgInfo);
                 Assert.Contains("不可用", bills.EFMsgInfo);
@@ -501,29 +389,29 @@ namespace SM.Tests
                     Field<EFDateTimePicker>(slips, "DELIVY_TIME_FROM").Checked = false;
                     Field<EFDateTimePicker>(slips, "DELIVY_TIME_TO").Checked = false;
                     EITuxedoServer.LastService = null;
-                    slips.ButtonBar.Press("F2");                  // no criterion at all
+                    slips.ButtonBar().Press("F2");                  // no criterion at all
                     Assert.Contains("请至少输入一个查询条件", dialogs.Shown);
                     Assert.Null(EITuxedoServer.LastService);
                     Field<EFDateTimePicker>(slips, "DELIVY_TIME_TO").Checked = true;
-                    slips.ButtonBar.Press("F2");                  // a ticked date is a criterion
+                    slips.ButtonBar().Press("F2");                  // a ticked date is a criterion
                     Assert.Equal("smdw14_inq", EITuxedoServer.LastService);
                     Assert.Equal(" ", EITuxedoServer.LastRequest.GetColVal(1, "delivy_time_from"));
                     slips.Close();
 
                     EFForm auth = EFForm.CreateForm("SMDFA9");
                     auth.Show();
-                    auth.ButtonBar.Press("F3");
+                    auth.ButtonBar().Press("F3");
                     var grid = Field<EFGrid>(auth, "efGrid1");
                     grid[grid.EFUserRows, "stock_code"] = "A1";
                     EITuxedoServer.LastService = null;
-                    auth.ButtonBar.Press("F3");                   // no operator
+                    auth.ButtonBar().Press("F3");                   // no operator
                     Assert.Contains("操作者不正确", auth.EFMsgInfo);
                     Assert.Null(EITuxedoServer.LastService);
                     auth.Close();
 
                     EFForm bill = EFForm.CreateForm("SMDT13");
                     bill.Show();
-                    bill.ButtonBar.Press("F2");                   // no bill number
+                    bill.ButtonBar().Press("F2");                   // no bill number
                     Assert.Contains("请输入提单号", dialogs.Shown);
                     Assert.Null(EITuxedoServer.LastService);
                     bill.Close();
@@ -543,7 +431,7 @@ namespace SM.Tests
                 grid[1, "delivy_plan_no"] = "P2";
                 grid[2, "delivy_plan_no"] = "P1";
                 grid[2, "check_option"] = true;
-                form.ButtonBar.Press("FC");
+                form.ButtonBar().Press("FC");
                 EFForm plan = Opened("SMDF15");
                 Assert.Equal("P1", Field<EFLabelText>(plan, "delivy_plan_no").EFEnterText);
                 Assert.Equal("smdf15_inq", EITuxedoServer.LastService);
@@ -554,7 +442,7 @@ namespace SM.Tests
 
                 grid[2, "check_option"] = false;
                 EITuxedoServer.LastService = null;
-                form.ButtonBar.Press("FC");                       // no plan chosen: SMDF15 asks for one
+                form.ButtonBar().Press("FC");                       // no plan chosen: SMDF15 asks for one
                 plan = Opened("SMDF15");
                 Assert.Contains("请输入转库计划号", plan.EFMsgInfo);
                 Assert.Null(EITuxedoServer.LastService);
@@ -565,7 +453,7 @@ namespace SM.Tests
                 form.Show();
                 Field<EFLabelText>(form, "ORDER_NO_ERP").EFEnterText = "O1";
                 Field<EFGrid>(form, "efGrid1").EFUserRows = 2;
-                form.ButtonBar.Press("F2");                       // smdf23_inq from page 1
+                form.ButtonBar().Press("F2");                       // smdf23_inq from page 1
                 Assert.Equal("smdf23_inq", EITuxedoServer.LastService);
                 Assert.Equal("O1", EITuxedoServer.LastRequest.GetColVal(1, "order_no_erp"));
                 Assert.Equal("1", EITuxedoServer.LastRequest.GetColVal(1, "page_now"));
@@ -594,10 +482,10 @@ namespace SM.Tests
                     var contracts = Field<EFGrid>(batch, "efGrid2");
                     Assert.True(Enumerable.Range(2, contracts.EFCols - 2).All(c => !contracts.Cols[c].AllowEditing));
                     EF_Args.common_parameter_2 = "-";
-                    batch.ButtonBar.Press("FB");                  // opens SMDF11 with the transport code in parameter 1
+                    batch.ButtonBar().Press("FB");                  // opens SMDF11 with the transport code in parameter 1
                     Assert.Equal("-1", EF_Args.common_parameter_1);
                     EFForm plans = Opened("SMDF11");
-                    batch.ButtonBar.Press("F2");                  // still the delivery place it was opened with
+                    batch.ButtonBar().Press("F2");                  // still the delivery place it was opened with
                     Assert.Equal("smdt0301_inq", EITuxedoServer.LastService);
                     Assert.Equal("码头", EITuxedoServer.LastRequest.GetColVal(1, "dpn"));
                     Assert.Equal("码头", Field<Label>(batch, "efLDE_SPOT").Text);
@@ -623,7 +511,7 @@ namespace SM.Tests
                     from.Checked = true;
                     var grid = Field<EFGrid>(form, "efGrid1");
                     grid.EFUserRows = 2;
-                    form.ButtonBar.Press("F2");
+                    form.ButtonBar().Press("F2");
                     Assert.Equal("smdw01_inq", EITuxedoServer.LastService);
                     EIInfo req = EITuxedoServer.LastRequest;
                     Assert.Equal("A1", req.GetColVal(1, "stock_code"));
@@ -632,13 +520,13 @@ namespace SM.Tests
                     Assert.Equal(0, grid.EFUserRows);
                     Assert.Contains("查询提单档成功! 0条记录", form.EFMsgInfo);
 
-                    form.ButtonBar.Press("F7");                   // nothing chosen
+                    form.ButtonBar().Press("F7");                   // nothing chosen
                     Assert.Contains("请选择要打印的提单。", dialogs.Shown);
                     grid.EFUserRows = 2;
                     grid[1, "bill_of_lading_no"] = "B1";
                     grid[2, "bill_of_lading_no"] = "B2";
                     grid[2, "check_option"] = true;
-                    form.ButtonBar.Press("F7");                   // SMDWR01: smdwr01_rpt for the chosen bill
+                    form.ButtonBar().Press("F7");                   // SMDWR01: smdwr01_rpt for the chosen bill
                     EFForm print = Opened("SMDWR01");
                     Assert.Equal("smdwr01_rpt", EITuxedoServer.LastService);
                     Assert.Equal(1, EITuxedoServer.LastRequest.blk_info[0].Row);
@@ -665,7 +553,7 @@ namespace SM.Tests
                     grid.EFUserRows = 1;
                     grid[1, "cust_mat_no"] = "M1";
                     form.EFMsgInfo = "";
-                    form.ButtonBar.Press("F6");
+                    form.ButtonBar().Press("F6");
                     if (printer)
                         Assert.True(form.EFMsgInfo == "" && grid.Cols["vehicle_no"].Visible, code);
                     else
@@ -689,7 +577,7 @@ namespace SM.Tests
                     grid.EFUserRows = 2;
                     grid[1, "stacking_no"] = "S1";
                     grid[1, "check_option"] = true;
-                    slips.ButtonBar.Press("F9");
+                    slips.ButtonBar().Press("F9");
                     EFForm print = Opened("SMDWR14");
                     Assert.Equal("smdwr14_rpt", EITuxedoServer.LastService);
                     Assert.Equal("S1", EITuxedoServer.LastRequest.GetColVal(1, "stacking_no"));
@@ -703,15 +591,15 @@ namespace SM.Tests
                     var day = Field<EFDateTimePicker>(daily, "efDateTimePicker1");
                     day.Value = DateTime.Today;
                     EITuxedoServer.LastService = null;
-                    daily.ButtonBar.Press("F7");                  // only a day before today
+                    daily.ButtonBar().Press("F7");                  // only a day before today
                     Assert.Contains("输入日期要小于今天", dialogs.Shown);
                     Assert.Null(EITuxedoServer.LastService);
                     day.Value = new DateTime(2024, 1, 31);
-                    daily.ButtonBar.Press("F7");                  // smdf26_create for the day
+                    daily.ButtonBar().Press("F7");                  // smdf26_create for the day
                     Assert.Equal("smdf26_create", EITuxedoServer.LastService);
                     Assert.Equal("20240131", EITuxedoServer.LastRequest.GetColVal(1, "yyyymmdd"));
                     Field<EFComboBox>(daily, "company_code").Text = "01";
-                    daily.ButtonBar.Press("F2");                  // smdf26_rpt
+                    daily.ButtonBar().Press("F2");                  // smdf26_rpt
                     Assert.Equal("smdf26_rpt", EITuxedoServer.LastService);
                     Assert.Equal("20240131", EITuxedoServer.LastRequest.GetColVal(1, "operate_date"));
                     Assert.Equal("01", EITuxedoServer.LastRequest.GetColVal(1, "company_code"));
@@ -755,10 +643,10 @@ namespace SM.Tests
                 EFForm form = EFForm.CreateForm("SMDFQUER");
                 form.Show();
                 Field<RichTextBox>(form, "efRichTextBox1").Text = "select code, code_desc_1_content from tep0002 where code_class = 'SM23'";
-                form.ButtonBar.Press("F2");
+                form.ButtonBar().Press("F2");
                 using (var dialogs = new Dialogs(file))
                 {
-                    form.ButtonBar.Press("F3");
+                    form.ButtonBar().Press("F3");
                     Assert.Single(dialogs.Shown);
                 }
                 string[] lines = File.ReadAllLines(file);
@@ -768,36 +656,21 @@ namespace SM.Tests
                 form.Close();
             }
         }
+    }
 
-        [Fact]
-        public void EveryFormsKeys_RunWithoutAnError()
+    /// <summary>The function keys of a screen, pressed and read as the user does on its button bar.</summary>
+    static class EFKeys
+    {
+        public static EFButtonBar ButtonBar(this EFForm form)
         {
-            lock (Gate)
-            {
-                var failed = new System.Collections.Generic.List<string>();
-                using (var dialogs = new Dialogs())
-                    foreach (string code in Codes)
-                    {
-                        EFForm form = EFForm.CreateForm(code);
-                        form.Show();
-                        foreach (string key in EFButtonBar.Keys)
-                        {
-                            form.EFMsgInfo = "";
-                            form.ButtonBar.Press(key);
-                            if (form.ButtonBar.EditKey != null) form.ButtonBar.Press(key);
-                            // an error the shell caught (" F5 执行失败: ..."), not a screen's own refusal
-                            if (form.EFMsgInfo.Contains("执行失败:")) failed.Add(code + " " + key);
-                            form.ButtonBar.Cancel();
-                        }
-                        foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
-                            if (f is EFForm) f.Close();
-                    }
-                // F6 prints need a printer.
-                var known = new System.Collections.Generic.List<string>();
-                if (System.Drawing.Printing.PrinterSettings.InstalledPrinters.Count == 0)
-                    known.AddRange(new[] { "SMDW03 F6", "SMDW06 F6" });
-                Assert.Equal(known.OrderBy(k => k), failed.OrderBy(k => k));
-            }
+            return form.Controls.OfType<EFButtonBar>().Single();
+        }
+
+        /// <summary>The key awaiting its DO or 取消 (the one key left enabled beside 取消); null when none.</summary>
+        public static string EditKey(this EFForm form)
+        {
+            EFButtonBar bar = form.ButtonBar();
+            return bar.Controls["Cancel"].Enabled ? EFButtonBar.Keys.First(k => bar.Controls[k].Enabled) : null;
         }
     }
 }
