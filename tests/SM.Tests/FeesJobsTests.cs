@@ -262,6 +262,27 @@ namespace SM.Tests
             Assert.Equal("Save", Text(frm, "btnSaveMonthlyPay"));
         }
 
+        [Fact]
+        public void Monthly_PaymentWithOtherFeesIsUpdatedWithItsAmounts()
+        {
+            // A required one-time fee and a required monthly fee are ticked with the months.
+            Exec("INSERT INTO OptionalFees(FeesId,Amount,Discription,FeeCategory,FeeFrequency,IsClassId,IsRequired) VALUES(1,750,'Kit','1','3',0,-1)");
+            Exec("INSERT INTO OptionalFees(FeesId,Amount,Discription,FeeCategory,FeeFrequency,IsClassId,IsRequired) VALUES(2,200,'Bus','1','2',0,-1)");
+            frmPayment frm = Desk("tabMonthlyPayment");
+            TickMonths(frm, 2);
+            string sPayable = Text(frm, "txtTotalMonthlyPay");
+            Replying(() => Click(frm, "btnSaveMonthlyPay_Click"), "OK", "No");
+            Field<ComboBox>(frm, "cboStudNmMonthly").SelectedValue = 1;
+
+            // Loading it opens no months popup and keeps the fees it paid.
+            DataGridView dgv = Field<DataGridView>(frm, "dgvMonthlyDetails");
+            Assert.Empty(Replying(() => Invoke(frm, "dgvMonthlyDetails_CellDoubleClick", dgv, new DataGridViewCellEventArgs(1, 0))));
+            Assert.Equal(sPayable, Text(frm, "txtTotalMonthlyPay"));
+            Field<TextBox>(frm, "txtMonthlyRemarks").Text = "bus pass";
+            Assert.Contains("Monthly Payment Details Updated Successfully.", Replying(() => Click(frm, "btnSaveMonthlyPay_Click"), "Yes", "OK", "No"));
+            Assert.Equal(double.Parse(sPayable) + "|bus pass", Q("SELECT CAST(StudPay AS INTEGER) || '|' || Remark FROM InstallmentDetails WHERE StudId=1"));
+        }
+
         #endregion
 
         #region Rules

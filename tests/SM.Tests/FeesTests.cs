@@ -75,7 +75,8 @@ namespace SM.Tests
         /// <summary>
         /// Runs the action; each message box is answered with the next answer ("Yes", "No", "OK")
         /// or closed; dialogs of the desk (foot note, popups) are closed with their first button
-        /// named in dialogs. Returns the message texts.
+        /// named in dialogs; an other-fee months popup is closed and its title returned with the
+        /// message texts.
         /// </summary>
         internal static List<string> Replying(Action action, params string[] answers)
         {
@@ -102,6 +103,11 @@ namespace SM.Tests
                     }
                     else if (f is addReceiptFooter || f is setInstallments)
                         AllControls(f).OfType<Button>().First(b => b.Text == "OK").PerformClick();
+                    else if (f is frmOtherFeesPopup)
+                    {
+                        texts.Add(f.Text);
+                        f.Close();
+                    }
                 }
             };
             tmr.Start();

@@ -351,11 +351,11 @@ namespace SM.Forms
             if (dt.Rows.Count == 0)
                 return;
             DataRow dr = dt.Rows[0];
-            funClearMonthlyPayemt();
             m_InstId = iInstId;
+            funClearMonthlyPayemt();
 
-            ChangedBySystem = true;
             funFillFeesMonths();
+            ChangedBySystem = true;
             // The other fees of this payment are ticked again, monthly ones with their months.
             DataTable dtOther = getTable("SELECT OtherFeesId, MonthID, Amount FROM StudentsOtherFees WHERE InstId=?", iInstId);
             foreach (ListViewItem item in lvMonthlyOtherFees.Items)
