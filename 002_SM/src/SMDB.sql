@@ -1154,15 +1154,16 @@ CREATE TABLE [StaffEducation] (
     EducationName TEXT COLLATE NOCASE
 );
 
+-- The item issue reports read the staff member's id as column [1] of select *.
 CREATE TABLE [StaffIssuedMaterials] (
     ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    TrainerID INTEGER,
     IssueBy INTEGER,
     IssueDate DATETIME,
     IssueQuantity INTEGER,
     MaterialID INTEGER,
     Remarks TEXT COLLATE NOCASE,
-    SessionId INTEGER,
-    TrainerID INTEGER
+    SessionId INTEGER
 );
 
 CREATE TABLE [StaffPaymentTable] (
@@ -1243,15 +1244,16 @@ CREATE TABLE [StudentEnquirySubject] (
     SubjectId INTEGER
 );
 
+-- The item issue reports read the student's id as column [1] of select *.
 CREATE TABLE [StudentIssuedMaterials] (
     ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    StudID INTEGER,
     IssueBy INTEGER,
     IssueDate DATETIME,
     IssueQuantity INTEGER,
     MaterialID INTEGER,
     Remarks TEXT COLLATE NOCASE,
     SessionId INTEGER,
-    StudID INTEGER,
     TrainerID INTEGER
 );
 

@@ -107,6 +107,26 @@ namespace SM.Tests
         }
 
         [Fact]
+        public void ItemwiseIssued_NamesEachStudentOrStaffMemberIssuedTheItem()
+        {
+            Library();
+            // A second staff member takes chalk from the same user.
+            Exec("INSERT INTO TrainerDetails(TrainerID,F_Name,M_Name,L_Name,RegistrationNo,Status) VALUES(2,'Gita','','Nair','T2',1)");
+            Exec("INSERT INTO StaffIssuedMaterials(IssueBy,IssueDate,IssueQuantity,MaterialID,Remarks,SessionId,TrainerID) VALUES(1,'" + Day(1) + "',5,1,'lab'," + Session + ",2)");
+            frmrptItemWiseIssues frm = Opened(new frmrptItemWiseIssues());
+            Pick(Field<ComboBox>(frm, "cmbItems"), "Chalk");
+            Field<DateTimePicker>(frm, "dtFrom").Value = DateTime.Today.AddDays(-7);
+            string sText = Text(Report(frm, "cmdShow_Click").crystalReport);
+            Assert.Contains("Bala", sText);
+            Assert.DoesNotContain("Anu", sText);
+            Field<CheckBox>(frm, "chkStudent").Checked = false;
+            Field<CheckBox>(frm, "chkStaff").Checked = true;
+            sText = Text(Report(frm, "cmdShow_Click").crystalReport);
+            Assert.Contains("Ravi", sText);
+            Assert.Contains("Gita", sText);
+        }
+
+        [Fact]
         public void StaffwiseItemsIssued_AsksForStaff_ThenListsTheirItems()
         {
             Library();

@@ -134,8 +134,6 @@ namespace SM.Forms
             {
                 ds = GetData.getInfo("select InstituteName,Phone,logo,address,logoimg,Tax,DateFormat from Configuration", "Configuration");
                 repds.Tables.Add(ds.Tables[0].Copy());
-                // This uses select *, so Rows[i][1] below depends on the column order of
-                // StudentIssuedMaterials.
                 ds = GetData.getInfo("select * from StudentIssuedMaterials where IssueDate between #" + getSettings.get_set_Date_MMddyyyy(dtFrom.Value.Date) + "# and #" + getSettings.get_set_Date_MMddyyyy(dtTo.Value.Date) + "#", "StudentIssuedMaterials");
                 if (ds.Tables[0].Rows.Count > 0)
                 {
