@@ -1727,7 +1727,8 @@ CREATE TABLE [WorkingDays] (
 -- Saved queries of the Access database, worked out from their callers
 -- (frmrptClassWisePaymentReceived, frmrptPaymentRecieved_Outstanding, frmrptSectionWiseOutstandingMSG).
 -- One row per installment; PaymentType is 'Monthly' for monthly fee plans (PaymentMode 2),
--- 'OtherFee' for receipts that only pay other fees, otherwise 'Installment'. Months is filled in by the callers.
+-- 'OtherFee' for receipts that only pay other fees (PayId 0, no fee plan, as frmPayment.5 reads them),
+-- otherwise 'Installment', whatever other fees it also takes. Months is filled in by the callers.
 CREATE VIEW V_Payment AS
 SELECT id.StudID AS StudID, id.PayId AS PayID, id.InstId AS InstId,
     (sr.FName || ' ' || IFNULL(sr.MName, '') || ' ' || IFNULL(sr.LName, '')) AS StudName,
@@ -1737,7 +1738,7 @@ SELECT id.StudID AS StudID, id.PayId AS PayID, id.InstId AS InstId,
     id.Discount AS Discount, id.ByCheque AS ByCheque, id.ChequeNo AS ChequeNo, id.BankName AS BankName,
     id.ChequeDate AS ChequeDate, id.PayMode AS PayMode, id.Remark AS Remark_Inst, id.SessionId AS SessionId,
     CASE WHEN pd.PaymentMode = 2 THEN 'Monthly'
-         WHEN IFNULL(pd.PaymentMode, -1) <> 0 AND EXISTS (SELECT 1 FROM StudentsOtherFees sof WHERE sof.InstId = id.InstId) THEN 'OtherFee'
+         WHEN id.PayId = 0 THEN 'OtherFee'
          ELSE 'Installment' END AS PaymentType,
     pd.RemainingAmount AS RemainingAmount, pd.Remark AS Remark,
     ss.RollNo AS RollNo, cs.SectionID AS SectionID, cs.SectionName AS SectionName,

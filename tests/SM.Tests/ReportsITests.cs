@@ -381,6 +381,26 @@ namespace SM.Tests
         }
 
         [Fact]
+        public void SummaryInstallmentReceived_KeepsReceiptsThatAlsoTakeAnOtherFee()
+        {
+            // A receipt of the other-fee desk (PayId 0, no fee plan) for Bala's bus fee.
+            Inst(5, 2, D.AddDays(20), 300, "0", "R-5", D.AddDays(20), "PayId", "0");
+            Exec("INSERT INTO StudentsOtherFees(StudId,OtherFeesId,ClassId,MonthId,MonthName,PayDate,Amount,Discount,TaxAmount,SessionId,InstId) VALUES(2,1,1,4,'April','" + Day(D.AddDays(20)) + "',300,0,0," + getSettings.s_iSessionId + ",5)");
+            using (frmMainMDI mdi = new frmMainMDI())
+            {
+                mdi.Show();
+                frmrptPaymentRecieved_Outstanding frm = Open(mdi, new frmrptPaymentRecieved_Outstanding());
+                frm.iReport = 2;
+                string sText = Report(frm, "btnPaymentReceicedView_Click");
+                // R-1 also took Anu's bus fee.
+                Assert.Contains("R-1", sText);
+                Assert.Contains("R-2", sText);
+                Assert.DoesNotContain("R-5", sText);
+                CloseMdi(mdi);
+            }
+        }
+
+        [Fact]
         public void PaymentSummaryForAllStudents_RunsItsUnionForTheTickedStatuses()
         {
             Exec("INSERT INTO PaymentDetails(PayID,StudId,ClassId,Fees,RemainingAmount,PaymentMode,SessionId) VALUES(1,1,1,2000,400,1," + getSettings.s_iSessionId + ")");
