@@ -351,6 +351,24 @@ namespace SM.Tests
         }
 
         [Fact]
+        public void SummaryMonthlyPayment_TheMonthChosenFiltersThePaidMonths()
+        {
+            int iStart = getSettings.s_iAS_StartMonth, iNext = iStart % 12 + 1;
+            foreach (int iMonth in new[] { iStart, iNext })
+                Exec("INSERT INTO StudentsMonthFees(StudID,MonthId,MonthName,Amount,InstId,SessionId,ClassId) VALUES(1," + iMonth + ",'M',1000,1," + getSettings.s_iSessionId + ",1)");
+            using (frmMainMDI mdi = new frmMainMDI())
+            {
+                mdi.Show();
+                frmrptSummaryMonthlyPayment frm = Open(mdi, new frmrptSummaryMonthlyPayment());
+                Pick(Field<ComboBox>(frm, "cboSection"), "First A");
+                Field<ComboBox>(frm, "cboMonth").SelectedIndex = iNext;
+                string sAnu = Report(frm).Split('\n').Single(l => l.StartsWith("1,"));
+                Assert.StartsWith("1,Anu  Shah," + System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.GetAbbreviatedMonthName(iNext) + ",1000,", sAnu);
+                CloseMdi(mdi);
+            }
+        }
+
+        [Fact]
         public void PaymentReceivedReports_TotalByClassAndInstallmentOutstanding()
         {
             Exec("INSERT INTO InstallmentDetails(InstId,StudID,InstallmentNo,InstallmentAmount,InstallmentDate,StudPay,SessionId,ReceiptNo) VALUES(4,2,2,3000,'" + Day(D.AddDays(60)) + "',0," + getSettings.s_iSessionId + ",'')");

@@ -79,6 +79,7 @@ namespace SM.Forms
         private void frmrptSummaryMonthlyPayment_Load(object sender, EventArgs e)
         {
             cEntity.LoadAlldtp(this, 0);
+            setMonths();
             // Sections are limited to the current session and sorted by class order, then by name.
             GetData.Fillcombo_Distinct(cboSection, @"SELECT cs.SectionID,cs.SectionName FROM Class_Section cs INNER JOIN Class c ON cs.ClassId=c.ClassId
                                       WHERE cs.SessionId=" + getSettings.s_iSessionId + " ORDER BY c.SortingOrder,cs.SectionName", "SectionName", "SectionId", true);
