@@ -351,6 +351,24 @@ namespace SM.Tests
         }
 
         [Fact]
+        public void SummaryMonthlyPayment_TheMonthChosenFiltersThePaidMonths()
+        {
+            int iStart = getSettings.s_iAS_StartMonth, iNext = iStart % 12 + 1;
+            foreach (int iMonth in new[] { iStart, iNext })
+                Exec("INSERT INTO StudentsMonthFees(StudID,MonthId,MonthName,Amount,InstId,SessionId,ClassId) VALUES(1," + iMonth + ",'M',1000,1," + getSettings.s_iSessionId + ",1)");
+            using (frmMainMDI mdi = new frmMainMDI())
+            {
+                mdi.Show();
+                frmrptSummaryMonthlyPayment frm = Open(mdi, new frmrptSummaryMonthlyPayment());
+                Pick(Field<ComboBox>(frm, "cboSection"), "First A");
+                Field<ComboBox>(frm, "cboMonth").SelectedIndex = iNext;
+                string sAnu = Report(frm).Split('\n').Single(l => l.StartsWith("1,"));
+                Assert.StartsWith("1,Anu  Shah," + System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.GetAbbreviatedMonthName(iNext) + ",1000,", sAnu);
+                CloseMdi(mdi);
+            }
+        }
+
+        [Fact]
         public void PaymentReceivedReports_TotalByClassAndInstallmentOutstanding()
         {
             Exec("INSERT INTO InstallmentDetails(InstId,StudID,InstallmentNo,InstallmentAmount,InstallmentDate,StudPay,SessionId,ReceiptNo) VALUES(4,2,2,3000,'" + Day(D.AddDays(60)) + "',0," + getSettings.s_iSessionId + ",'')");
@@ -376,6 +394,26 @@ namespace SM.Tests
                 sText = Report(due, "btnPaymentReceicedView_Click");
                 Assert.Contains("Bala  Iyer", sText);
                 Assert.DoesNotContain("R-1", sText);
+                CloseMdi(mdi);
+            }
+        }
+
+        [Fact]
+        public void SummaryInstallmentReceived_KeepsReceiptsThatAlsoTakeAnOtherFee()
+        {
+            // A receipt of the other-fee desk (PayId 0, no fee plan) for Bala's bus fee.
+            Inst(5, 2, D.AddDays(20), 300, "0", "R-5", D.AddDays(20), "PayId", "0");
+            Exec("INSERT INTO StudentsOtherFees(StudId,OtherFeesId,ClassId,MonthId,MonthName,PayDate,Amount,Discount,TaxAmount,SessionId,InstId) VALUES(2,1,1,4,'April','" + Day(D.AddDays(20)) + "',300,0,0," + getSettings.s_iSessionId + ",5)");
+            using (frmMainMDI mdi = new frmMainMDI())
+            {
+                mdi.Show();
+                frmrptPaymentRecieved_Outstanding frm = Open(mdi, new frmrptPaymentRecieved_Outstanding());
+                frm.iReport = 2;
+                string sText = Report(frm, "btnPaymentReceicedView_Click");
+                // R-1 also took Anu's bus fee.
+                Assert.Contains("R-1", sText);
+                Assert.Contains("R-2", sText);
+                Assert.DoesNotContain("R-5", sText);
                 CloseMdi(mdi);
             }
         }
