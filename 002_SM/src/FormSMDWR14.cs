@@ -18,6 +18,9 @@ namespace SM
     {
         private CrystalDecisions.Windows.Forms.CrystalReportViewer crystalReportViewer1;
         private System.ComponentModel.IContainer components = null;
+        // FormSMDWR01 (waybill) is this form with its own service, table, title and report.
+        protected string rpt_service = "smdwr14_rpt", rpt_table = "SMDWR14", rpt_title = "装车单";
+        protected virtual CrystalDecisions.CrystalReports.Engine.ReportClass NewReport() { return new SMDW14(); }
 
         public FormSMDWR14()
         {
@@ -120,7 +123,7 @@ namespace SM
                 // The query comes from the shared start argument, so the opener must set
                 // common_object_1 to an EIInfo before the form starts.
                 EI.EIInfo eiinfo_in = (EI.EIInfo)EF.EF_Args.common_object_1;
-                EI.EIInfo eiinfo_out = EI.EITuxedo.CallService("smdwr14_rpt", eiinfo_in);
+                EI.EIInfo eiinfo_out = EI.EITuxedo.CallService(rpt_service, eiinfo_in);
                 EI.EIInfo.eiinfo_sys eis1 = eiinfo_out.GetSys();
                 // A flag of 0 means the service call succeeded; any other value falls through to
                 // the failure message with the service text.
@@ -130,15 +133,15 @@ namespace SM
                     // built.
                     if( eiinfo_out.blk_info[0].Row==0)
                     {
-                        MessageBox.Show("有部分内容未查到数据，装车单报表生成失败");
+                        MessageBox.Show("有部分内容未查到数据，"+rpt_title+"报表生成失败");
                     }
                     else
                     {
-                        // Block 1 is renamed so FillDataSet can match it to the SMDWR14 table.
-                        eiinfo_out.SetBlkName(1, "SMDWR14");
+                        // Block 1 is renamed so FillDataSet can match it to the form's table.
+                        eiinfo_out.SetBlkName(1, rpt_table);
                         Dataset1 dataset = new Dataset1();
                         FillDataSet( eiinfo_out,dataset );
-                        SMDW14 report = new SMDW14();
+                        CrystalDecisions.CrystalReports.Engine.ReportClass report = NewReport();
                         report.SetDataSource(dataset);
                         crystalReportViewer1.ReportSource = report;
                     }
@@ -146,7 +149,7 @@ namespace SM
                 }
                 else
                 {
-                    MessageBox.Show(" 查询失败，装车单报表生成失败,"+eis1.msg);
+                    MessageBox.Show(" 查询失败，"+rpt_title+"报表生成失败,"+eis1.msg);
                 }
 
           
