@@ -251,7 +251,7 @@ namespace SM.Tests
             Enquiries();
             frmrptClasswiseFollowup frm = Opened(new frmrptClasswiseFollowup());
             Assert.Equal(new[] { "Please select class." }, Replying(() => Click(frm, "cmdShow_Click")));
-            Pick(Field<ComboBox>(frm, "cmbClass"), "Std 2");
+            Pick(Field<ComboBox>(frm, "cmbCaller"), "Std 2");
             Field<DateTimePicker>(frm, "dtEnquiryFrom").Value = DateTime.Today.AddDays(-30);
             frmStdRecipt viewer = Report(frm, "cmdShow_Click");
             Assert.Equal("Std 2", Param(viewer, "className"));
@@ -267,7 +267,7 @@ namespace SM.Tests
             Enquiries();
             frmrptStudentwiseFollowup frm = Opened(new frmrptStudentwiseFollowup());
             Assert.Equal(new[] { "Please select student." }, Replying(() => Click(frm, "cmdShow_Click")));
-            Pick(Field<ComboBox>(frm, "cmbStudent"), "Anu  Rao");
+            Pick(Field<ComboBox>(frm, "cmbCaller"), "Anu  Rao");
             Field<DateTimePicker>(frm, "dtEnquiryFrom").Value = DateTime.Today.AddDays(-30);
             frmStdRecipt viewer = Report(frm, "cmdShow_Click");
             string sText = Text(viewer.crystalReport);
@@ -280,11 +280,11 @@ namespace SM.Tests
         {
             Enquiries();
             frmrptCallDueFollowup frm = Opened(new frmrptCallDueFollowup());
-            Field<DateTimePicker>(frm, "dtDueTo").Value = DateTime.Today.AddDays(3);
+            Field<DateTimePicker>(frm, "dtEnquiryTo").Value = DateTime.Today.AddDays(3);
             frmStdRecipt viewer = Report(frm, "cmdShow_Click");
             Assert.Equal(1, Param(viewer, "totalcalls"));
             Assert.Contains("Call later", Text(viewer.crystalReport));
-            Field<DateTimePicker>(frm, "dtDueTo").Value = DateTime.Today;
+            Field<DateTimePicker>(frm, "dtEnquiryTo").Value = DateTime.Today;
             Assert.Equal(new[] { "No calls are due in the given dates." }, Replying(() => Click(frm, "cmdShow_Click")));
         }
 

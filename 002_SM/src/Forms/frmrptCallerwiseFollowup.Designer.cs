@@ -202,19 +202,19 @@ namespace SM.Forms
 
         #endregion
 
-        private System.Windows.Forms.Label Caller;
-        private SM.UserComponents.ClsComboBox cmbCaller;
+        protected System.Windows.Forms.Label Caller;
+        protected SM.UserComponents.ClsComboBox cmbCaller;
         private SM.UserComponents.ComButton cmdShow;
-        private System.Windows.Forms.RadioButton rdbAll;
+        protected System.Windows.Forms.RadioButton rdbAll;
         private SM.UserComponents.ComButton btnCancel;
-        private System.Windows.Forms.DateTimePicker dtEnquiryTo;
+        protected System.Windows.Forms.DateTimePicker dtEnquiryTo;
         private System.Windows.Forms.Label label38;
-        private System.Windows.Forms.DateTimePicker dtEnquiryFrom;
+        protected System.Windows.Forms.DateTimePicker dtEnquiryFrom;
         private System.Windows.Forms.Label label39;
-        private System.Windows.Forms.RadioButton rdbunproductive;
-        private System.Windows.Forms.RadioButton rdbProductive;
-        private System.Windows.Forms.GroupBox groupBox1;
-        private System.Windows.Forms.Label lblMark;
+        protected System.Windows.Forms.RadioButton rdbunproductive;
+        protected System.Windows.Forms.RadioButton rdbProductive;
+        protected System.Windows.Forms.GroupBox groupBox1;
+        protected System.Windows.Forms.Label lblMark;
         public System.Windows.Forms.Label lblHeading;
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Data;
 using System.ComponentModel;
@@ -8,15 +9,19 @@ namespace SM.Forms
     {
         #region Object Initialization
         ObjectClass obj = new ObjectClass();
-        Class.clsGetData GetData = new Class.clsGetData();
+        protected Class.clsGetData GetData = new Class.clsGetData();
         Class.Validation val = new Class.Validation();
-        private DataSet ds = new DataSet();
+        protected DataSet ds = new DataSet();
         private BackgroundWorker worker;
-        private DataSet repds;
+        protected DataSet repds;
         private processing process;
-        private string callerid = "";
-        private string callername = "";
-        private bool followupfound = false;
+        // The report forms built on this one (class, student, calls due) pick in cmbCaller too.
+        protected string callerid = "";
+        protected string callername = "";
+        protected bool followupfound = false;
+        // null where the report asks for no choice.
+        protected string choosewarning = "Please select caller.";
+        protected string norowswarning = "No followup details found for given criteria.";
         /// <summary>
         /// Both ID lists start with "0" so the SQL IN clause is never empty; entries are appended
         /// as ",id", e.g. students 12 and 15 give "0,12,15".
@@ -43,6 +48,11 @@ namespace SM.Forms
         private void CallerwiseFollowup_Load(object sender, EventArgs e)
         {
             Class.cEntity.LoadAlldtp(this, 0);
+            fillPicker();
+        }
+
+        protected virtual void fillPicker()
+        {
             GetData.Fillcombo(this.cmbCaller, "Users", "UserName", "UserID", true, "UserName");
         }
 
@@ -51,16 +61,16 @@ namespace SM.Forms
             Close();
         }
 
-        private void cmdShow_Click(object sender, EventArgs e)
+        protected void cmdShow_Click(object sender, EventArgs e)
         {
             // The lists and caller fields are reset on each click because the form keeps them
             // between runs and the worker appends to them.
             studIds = "0";
             statusids = "0";
             callerids = "";
-            // The caller is read before the SelectedIndex check, so SelectedValue must be non-null
-            // even when no caller is chosen.
-            callerid = cmbCaller.SelectedValue.ToString();
+            // The caller is read before the SelectedIndex check; a list with no source (calls due)
+            // gives "".
+            callerid = Convert.ToString(cmbCaller.SelectedValue);
             callername = cmbCaller.Text;
             process = new processing();
             repds = new DataSet();
@@ -68,9 +78,9 @@ namespace SM.Forms
             // is shown only after a successful run.
             obj.studReceipt = new Reports.ReportsForm.frmStdRecipt();
             obj.studReceipt.MdiParent = this.MdiParent;
-            if (cmbCaller.SelectedIndex <= 0)
+            if (choosewarning != null && cmbCaller.SelectedIndex <= 0)
             {
-                Class.getSettings.Message_Warning("Please select caller.", "School Magica");
+                Class.getSettings.Message_Warning(choosewarning, "School Magica");
                 cmbCaller.Focus();
             }
             else if (dtEnquiryFrom.Value.Date > dtEnquiryTo.Value.Date)
@@ -89,14 +99,19 @@ namespace SM.Forms
             }
         }
 
-        /// <summary>
-        /// Runs on a worker thread, yet it reads the pickers and radio buttons directly; the modal
-        /// dialog keeps them from changing meanwhile.
-        /// </summary>
         private void worker_DoWork(object sender, DoWorkEventArgs e)
         {
             ds = GetData.getInfo("select InstituteName,Phone,logo,address,logoimg,Tax,DateFormat from Configuration", "Configuration");
             repds.Tables.Add(ds.Tables[0].Copy());
+            addFollowups();
+        }
+
+        /// <summary>
+        /// Runs on a worker thread, yet it reads the pickers and radio buttons directly; the modal
+        /// dialog keeps them from changing meanwhile.
+        /// </summary>
+        protected virtual void addFollowups()
+        {
             ds = new DataSet();
             if (rdbProductive.Checked)
             {
@@ -157,21 +172,57 @@ namespace SM.Forms
                 else
                     this.ds = GetData.getInfo("select ID, Status, Productive from FollowupStatus", "FollowupStatus");
                 repds.Tables.Add(ds.Tables[0].Copy());
-                obj.studReceipt.paramNames = new object[3];
-                obj.studReceipt.paramValues = new object[3];
-                obj.studReceipt.paramNames[0] = "todate";
-                obj.studReceipt.paramNames[1] = "FromDate";
-                obj.studReceipt.paramNames[2] = "caller";
-                obj.studReceipt.paramValues[0] = dtEnquiryTo.Value;
-                obj.studReceipt.paramValues[1] = dtEnquiryFrom.Value;
-                obj.studReceipt.paramValues[2] = callername;
-                Reports.RptReports.rptCallerwiseFollowup report = new SM.Reports.RptReports.rptCallerwiseFollowup();
-                report.Database.Tables["Images"].SetDataSource(Class.GetLogo.ImageTable());
-                report.SetDataSource(repds);
-                obj.studReceipt.crystalReport = report;
+                setReport(new SM.Reports.RptReports.rptCallerwiseFollowup(), "caller", callername);
             }
 
 
+        }
+
+        /// <summary>
+        /// For the class and student reports: the calls in the range to the students that
+        /// sStudents (an IN list, with args) gives, of the kind the radio buttons choose; then those
+        /// students, every status and the users who called.
+        /// </summary>
+        protected void addCalls(string sStudents, params object[] args)
+        {
+            string sSQL = "SELECT fd.CallID,fd.StudID,fd.CallDate,fd.Remarks,fd.CalledBy,fd.Status FROM FollowupDetails fd" +
+                          " WHERE fd.StudID IN (" + sStudents + ") AND DateValue(fd.CallDate) BETWEEN ? AND ?";
+            List<object> values = new List<object>(args);
+            values.Add(dtEnquiryFrom.Value.Date);
+            values.Add(dtEnquiryTo.Value.Date);
+            if (!rdbAll.Checked)
+            {
+                sSQL += " AND fd.Status IN (SELECT ID FROM FollowupStatus WHERE Productive=?)";
+                values.Add(rdbProductive.Checked ? -1 : 0);
+            }
+            ds = GetData.getInfo(sSQL + " ORDER BY fd.CallDate", "FollowupDetails", values.ToArray());
+            followupfound = ds.Tables[0].Rows.Count > 0;
+            if (followupfound)
+            {
+                repds.Tables.Add(ds.Tables[0].Copy());
+                ds = GetData.getInfo("SELECT StudID,FName,MName,LName,Contact FROM StudentReg WHERE StudID IN (" + sStudents + ")", "StudentReg", args);
+                repds.Tables.Add(ds.Tables[0].Copy());
+                ds = GetData.getInfo("select ID, Status, Productive from FollowupStatus", "FollowupStatus");
+                repds.Tables.Add(ds.Tables[0].Copy());
+                ds = GetData.getInfo("select UserID, UserName from Users", "Users");
+                repds.Tables.Add(ds.Tables[0].Copy());
+            }
+        }
+
+        /// <summary>Shows the report over repds with the logo, the dates and one parameter of its own.</summary>
+        protected void setReport(CrystalDecisions.CrystalReports.Engine.ReportClass report, string param, object value)
+        {
+            obj.studReceipt.paramNames = new object[3];
+            obj.studReceipt.paramValues = new object[3];
+            obj.studReceipt.paramNames[0] = "todate";
+            obj.studReceipt.paramNames[1] = "FromDate";
+            obj.studReceipt.paramNames[2] = param;
+            obj.studReceipt.paramValues[0] = dtEnquiryTo.Value;
+            obj.studReceipt.paramValues[1] = dtEnquiryFrom.Value;
+            obj.studReceipt.paramValues[2] = value;
+            report.Database.Tables["Images"].SetDataSource(Class.GetLogo.ImageTable());
+            report.SetDataSource(repds);
+            obj.studReceipt.crystalReport = report;
         }
 
         /// <summary>
@@ -183,7 +234,7 @@ namespace SM.Forms
             process.Close();
             if (!followupfound)
             {
-                Class.getSettings.Message_Warning("No followup details found for given criteria.", "School Magica");
+                Class.getSettings.Message_Warning(norowswarning, "School Magica");
             }
             else
                 obj.studReceipt.Show();
@@ -228,7 +279,7 @@ namespace SM.Forms
         /// Keeps the picker that triggered the change from going past today: a From date in the
         /// future resets From to today, and a future To date resets To.
         /// </summary>
-        public void funRestrDt()
+        public virtual void funRestrDt()
         {
             if (restrictDt > DateTime.Now.Date)
             {

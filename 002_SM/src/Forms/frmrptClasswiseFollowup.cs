@@ -1,141 +1,31 @@
 using System;
-using System.Windows.Forms;
-using System.Data;
-using System.ComponentModel;
 namespace SM.Forms
 {
-    public partial class frmrptClasswiseFollowup : Form
+    /// <summary>
+    /// The calls made in the date range to those who enquired for the class in this session.
+    /// </summary>
+    public class frmrptClasswiseFollowup : frmrptCallerwiseFollowup
     {
-        #region Object Initialization
-        ObjectClass obj = new ObjectClass();
-        Class.clsGetData GetData = new Class.clsGetData();
-        Class.Validation val = new Class.Validation();
-        private DataSet ds = new DataSet();
-        private BackgroundWorker worker;
-        private DataSet repds;
-        private processing process;
-        private int classid = 0;
-        private string classname = "";
-        private DateTime fromdate;
-        private DateTime todate;
-        //-1 productive calls only, 0 unproductive calls only, 1 all calls
-        private int productive = 1;
-        private bool followupfound = false;
-
-        #endregion
-
-        #region Constructor
+        private const string sEnquirers = "SELECT sec.StudId FROM StudentEnquiryClass sec WHERE sec.ClassId=? AND sec.SessionId=?";
 
         public frmrptClasswiseFollowup()
         {
-            InitializeComponent();
+            this.Name = "frmrptClasswiseFollowup";
+            this.Text = "ClasswiseFollowup";
+            this.Caller.Text = "Class :";
+            choosewarning = "Please select class.";
         }
 
-        #endregion
-
-        #region Event Function
-
-        private void ClasswiseFollowup_Load(object sender, EventArgs e)
+        protected override void fillPicker()
         {
-            Class.cEntity.LoadAlldtp(this, 0);
-            GetData.Fillcombo(this.cmbClass, "Class", "Name", "ClassId", true, "SortingOrder");
+            GetData.Fillcombo(this.cmbCaller, "Class", "Name", "ClassId", true, "SortingOrder");
         }
 
-        private void btnCancel_Click(object sender, EventArgs e)
+        protected override void addFollowups()
         {
-            Close();
-        }
-
-        private void cmdShow_Click(object sender, EventArgs e)
-        {
-            if (cmbClass.SelectedIndex <= 0)
-            {
-                Class.getSettings.Message_Warning("Please select class.", "School Magica");
-                cmbClass.Focus();
-            }
-            else if (dtEnquiryFrom.Value.Date > dtEnquiryTo.Value.Date)
-            {
-                Class.getSettings.Message_Warning("'From' date should not be greater than 'To' date.", "School Magica");
-            }
-            else
-            {
-                // The worker reads these, not the controls.
-                classid = Convert.ToInt32(cmbClass.SelectedValue);
-                classname = cmbClass.Text;
-                fromdate = dtEnquiryFrom.Value.Date;
-                todate = dtEnquiryTo.Value.Date;
-                productive = rdbProductive.Checked ? -1 : (rdbunproductive.Checked ? 0 : 1);
-                process = new processing();
-                repds = new DataSet();
-                obj.studReceipt = new Reports.ReportsForm.frmStdRecipt();
-                obj.studReceipt.MdiParent = this.MdiParent;
-                worker = new BackgroundWorker();
-                worker.DoWork += new DoWorkEventHandler(worker_DoWork);
-                worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(worker_RunWorkerCompleted);
-                worker.RunWorkerAsync();
-                process.ShowDialog();
-            }
-        }
-
-        /// <summary>
-        /// The calls made in the date range to those who enquired for the class in this session.
-        /// </summary>
-        private void worker_DoWork(object sender, DoWorkEventArgs e)
-        {
-            ds = GetData.getInfo("select InstituteName,Phone,logo,address,logoimg,Tax,DateFormat from Configuration", "Configuration");
-            repds.Tables.Add(ds.Tables[0].Copy());
-            string sSQL = "SELECT fd.CallID,fd.StudID,fd.CallDate,fd.Remarks,fd.CalledBy,fd.Status FROM FollowupDetails fd" +
-                          " WHERE fd.StudID IN (SELECT sec.StudId FROM StudentEnquiryClass sec WHERE sec.ClassId=? AND sec.SessionId=?)" +
-                          " AND DateValue(fd.CallDate) BETWEEN ? AND ?";
-            if (productive != 1)
-            {
-                sSQL += " AND fd.Status IN (SELECT ID FROM FollowupStatus WHERE Productive=?)";
-                ds = GetData.getInfo(sSQL + " ORDER BY fd.CallDate", "FollowupDetails", classid, Class.getSettings.s_iSessionId, fromdate, todate, productive);
-            }
-            else
-                ds = GetData.getInfo(sSQL + " ORDER BY fd.CallDate", "FollowupDetails", classid, Class.getSettings.s_iSessionId, fromdate, todate);
-
-            followupfound = ds.Tables[0].Rows.Count > 0;
+            addCalls(sEnquirers, Convert.ToInt32(callerid), Class.getSettings.s_iSessionId);
             if (followupfound)
-            {
-                repds.Tables.Add(ds.Tables[0].Copy());
-                ds = GetData.getInfo("SELECT StudID,FName,MName,LName,Contact FROM StudentReg WHERE StudID IN (SELECT sec.StudId FROM StudentEnquiryClass sec WHERE sec.ClassId=? AND sec.SessionId=?)", "StudentReg", classid, Class.getSettings.s_iSessionId);
-                repds.Tables.Add(ds.Tables[0].Copy());
-                ds = GetData.getInfo("select ID, Status, Productive from FollowupStatus", "FollowupStatus");
-                repds.Tables.Add(ds.Tables[0].Copy());
-                ds = GetData.getInfo("select UserID, UserName from Users", "Users");
-                repds.Tables.Add(ds.Tables[0].Copy());
-                obj.studReceipt.paramNames = new object[3];
-                obj.studReceipt.paramValues = new object[3];
-                obj.studReceipt.paramNames[0] = "todate";
-                obj.studReceipt.paramNames[1] = "FromDate";
-                obj.studReceipt.paramNames[2] = "className";
-                obj.studReceipt.paramValues[0] = todate;
-                obj.studReceipt.paramValues[1] = fromdate;
-                obj.studReceipt.paramValues[2] = classname;
-                Reports.RptReports.rptClasswiseFollowup report = new SM.Reports.RptReports.rptClasswiseFollowup();
-                report.Database.Tables["Images"].SetDataSource(Class.GetLogo.ImageTable());
-                report.SetDataSource(repds);
-                obj.studReceipt.crystalReport = report;
-            }
+                setReport(new SM.Reports.RptReports.rptClasswiseFollowup(), "className", callername);
         }
-
-        private void worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
-        {
-            process.Close();
-            if (!followupfound)
-            {
-                Class.getSettings.Message_Warning("No followup details found for given criteria.", "School Magica");
-            }
-            else
-                obj.studReceipt.Show();
-        }
-
-        private void ClasswiseFollowup_Resize(object sender, EventArgs e)
-        {
-            val.SetFrmSize(this);
-        }
-
-        #endregion
     }
 }
