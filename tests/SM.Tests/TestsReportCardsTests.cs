@@ -356,7 +356,7 @@ namespace SM.Tests
             MarksOf(1, 1, 1, 20, 9, 18);
             frmrptStudentReportCard frm = new frmrptStudentReportCard();
             frm.BindingContext = new BindingContext();
-            Call(frm, "frmrptStudentReportCard_Load", null, EventArgs.Empty);
+            Call(frm, "frmrptSectionExam_Load", null, EventArgs.Empty);
             Assert.Equal(new[] { "Please Select Section." }, Replying(() => Click(frm, "btnShow_Click")));
             Pick(Field<ComboBox>(frm, "cboSection"), "Std 1-A");
             Pick(Field<ComboBox>(frm, "cboStudent"), "Bala  Rao");
@@ -377,7 +377,7 @@ namespace SM.Tests
             Exec("INSERT INTO StudentTest(TestId,StudID,MarksObtained,StudAbsent,SessionId,Grade,Status) VALUES(2,2,0,-1," + Session + ",'',0)");
             frmrptTestReportList frm = new frmrptTestReportList();
             frm.BindingContext = new BindingContext();
-            Call(frm, "frmrptTestReportList_Load", null, EventArgs.Empty);
+            Call(frm, "frmrptSectionExam_Load", null, EventArgs.Empty);
             Pick(Field<ComboBox>(frm, "cboSection"), "Std 1-A");
             Assert.Equal(new[] { "Please Select Exam." }, Replying(() => Click(frm, "btnExport_Click")));
             Pick(Field<ComboBox>(frm, "cboExam"), "FA-I");

@@ -12,51 +12,18 @@ namespace SM.Forms
 	/// column per subject (AB for absent, the grade for a grade subject), with the total and the
 	/// percentage of the marks subjects.
 	/// </summary>
-	public class frmrptTestReportList : Form
+	public class frmrptTestReportList : frmrptSectionExam
 	{
-		private clsGetData GetData = new clsGetData();
-		private Validation val = new Validation();
-
-		public Label lblHeading;
-		private GroupBox groupBox1;
-		private Label label1;
-		private Label label2;
-		private SM.UserComponents.ClsComboBox cboSection;
-		private SM.UserComponents.ClsComboBox cboExam;
-		private SM.UserComponents.ComButton btnExport;
-		private SM.UserComponents.ComButton btnClose;
-		private System.ComponentModel.IContainer components = null;
-
-		public frmrptTestReportList()
+		public frmrptTestReportList() : base("frmrptTestReportList", "Test Report List", "Test Report List (Excel)")
 		{
-			InitializeComponent();
-		}
-
-		void frmrptTestReportList_Load(object sender, EventArgs e)
-		{
-			GetData.Fillcombo_Distinct(cboSection, "SELECT cs.SectionID, cs.SectionName FROM Class_Section cs INNER JOIN Class c ON cs.ClassId=c.ClassId WHERE cs.SessionId=" + getSettings.s_iSessionId + " ORDER BY c.SortingOrder, cs.SectionName", "SectionName", "SectionID", true);
-			GetData.Fillcombo_Distinct(cboExam, "SELECT ExamId, ExamType FROM ExamType ORDER BY Sequence, ExamType", "ExamType", "ExamId", true);
-		}
-
-		void frmrptTestReportList_Resize(object sender, EventArgs e)
-		{
-			val.SetFrmSize(this);
+			this.btnAction.Text = "Export";
+			this.btnAction.Click += new System.EventHandler(this.btnExport_Click);
 		}
 
 		void btnExport_Click(object sender, EventArgs e)
 		{
-			if (cboSection.SelectedIndex <= 0)
-			{
-				getSettings.Message_Warning("Please Select Section.", "School Magica");
-				cboSection.Focus();
+			if (!chosen(cboSection, "Please Select Section.") || !chosen(cboExam, "Please Select Exam."))
 				return;
-			}
-			if (cboExam.SelectedIndex <= 0)
-			{
-				getSettings.Message_Warning("Please Select Exam.", "School Magica");
-				cboExam.Focus();
-				return;
-			}
 			SaveFileDialog sfd = new SaveFileDialog();
 			sfd.FileName = "Test Report List.xls";
 			sfd.Filter = "Excel Worksheets|*.xls";
@@ -159,105 +126,6 @@ namespace SM.Forms
 			xlApp.Quit();
 			getSettings.Message_Success_Info("Test Report List Exported Successfully.", "School Magica");
 			return true;
-		}
-
-		void btnClose_Click(object sender, EventArgs e)
-		{
-			this.Close();
-		}
-
-		protected override void Dispose(bool disposing)
-		{
-			if (disposing && (components != null))
-			{
-				components.Dispose();
-			}
-			base.Dispose(disposing);
-		}
-
-		void InitializeComponent()
-		{
-			this.components = new System.ComponentModel.Container();
-			this.lblHeading = new System.Windows.Forms.Label();
-			this.groupBox1 = new System.Windows.Forms.GroupBox();
-			this.label1 = new System.Windows.Forms.Label();
-			this.label2 = new System.Windows.Forms.Label();
-			this.cboSection = new SM.UserComponents.ClsComboBox(this.components);
-			this.cboExam = new SM.UserComponents.ClsComboBox(this.components);
-			this.btnExport = new SM.UserComponents.ComButton(this.components);
-			this.btnClose = new SM.UserComponents.ComButton(this.components);
-			this.groupBox1.SuspendLayout();
-			this.SuspendLayout();
-			// 
-			// lblHeading
-			// 
-			this.lblHeading.Dock = System.Windows.Forms.DockStyle.Top;
-			this.lblHeading.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold);
-			this.lblHeading.Name = "lblHeading";
-			this.lblHeading.Size = new System.Drawing.Size(420, 30);
-			this.lblHeading.Text = "Test Report List";
-			this.lblHeading.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-			// 
-			// groupBox1
-			// 
-			this.groupBox1.Controls.Add(this.label1);
-			this.groupBox1.Controls.Add(this.cboSection);
-			this.groupBox1.Controls.Add(this.label2);
-			this.groupBox1.Controls.Add(this.cboExam);
-			this.groupBox1.Controls.Add(this.btnExport);
-			this.groupBox1.Controls.Add(this.btnClose);
-			this.groupBox1.Location = new System.Drawing.Point(10, 40);
-			this.groupBox1.Name = "groupBox1";
-			this.groupBox1.Size = new System.Drawing.Size(400, 140);
-			this.groupBox1.Text = "Test Report List (Excel)";
-			// 
-			// label1, cboSection
-			// 
-			this.label1.AutoSize = true;
-			this.label1.Location = new System.Drawing.Point(15, 28);
-			this.label1.Name = "label1";
-			this.label1.Text = "Section :";
-			this.cboSection.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.cboSection.Location = new System.Drawing.Point(100, 25);
-			this.cboSection.Name = "cboSection";
-			this.cboSection.Size = new System.Drawing.Size(280, 21);
-			// 
-			// label2, cboExam
-			// 
-			this.label2.AutoSize = true;
-			this.label2.Location = new System.Drawing.Point(15, 58);
-			this.label2.Name = "label2";
-			this.label2.Text = "Exam :";
-			this.cboExam.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.cboExam.Location = new System.Drawing.Point(100, 55);
-			this.cboExam.Name = "cboExam";
-			this.cboExam.Size = new System.Drawing.Size(280, 21);
-			// 
-			// btnExport, btnClose
-			// 
-			this.btnExport.Location = new System.Drawing.Point(100, 95);
-			this.btnExport.Name = "btnExport";
-			this.btnExport.Size = new System.Drawing.Size(90, 30);
-			this.btnExport.Text = "Export";
-			this.btnExport.Click += new System.EventHandler(this.btnExport_Click);
-			this.btnClose.Location = new System.Drawing.Point(200, 95);
-			this.btnClose.Name = "btnClose";
-			this.btnClose.Size = new System.Drawing.Size(90, 30);
-			this.btnClose.Text = "Close";
-			this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
-			// 
-			// frmrptTestReportList
-			// 
-			this.ClientSize = new System.Drawing.Size(420, 195);
-			this.Controls.Add(this.groupBox1);
-			this.Controls.Add(this.lblHeading);
-			this.Name = "frmrptTestReportList";
-			this.Text = "Test Report List";
-			this.Load += new System.EventHandler(this.frmrptTestReportList_Load);
-			this.Resize += new System.EventHandler(this.frmrptTestReportList_Resize);
-			this.groupBox1.ResumeLayout(false);
-			this.groupBox1.PerformLayout();
-			this.ResumeLayout(false);
 		}
 	}
 }
