@@ -1,9 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Data;
-using System.Data.OleDb;
 using System.Drawing;
-using System.IO;
 using System.Windows.Forms;
 using SM.Class;
 using SM.Reports.ReportsForm;
@@ -340,22 +338,13 @@ namespace SM.Forms
         {
             pbCBSCLogo.Image = null;
             DataTable dt = GetData.getInfo("SELECT CBSCLogo FROM Configuration", "Configuration").Tables[0];
-            if (dt.Rows.Count > 0 && dt.Rows[0]["CBSCLogo"] is byte[] && ((byte[])dt.Rows[0]["CBSCLogo"]).Length > 0)
-            {
-                using (MemoryStream ms = new MemoryStream((byte[])dt.Rows[0]["CBSCLogo"]))
-                    pbCBSCLogo.Image = new Bitmap(Image.FromStream(ms));
-            }
+            if (dt.Rows.Count > 0)
+                pbCBSCLogo.Image = frmCBSE_R_Card.LogoOf(dt.Rows[0]["CBSCLogo"]);
         }
 
         private void btnBrowse_Click(object sender, EventArgs e)
         {
-            OpenFileDialog ofd = new OpenFileDialog();
-            ofd.Filter = "Image Files|*.jpg;*.jpeg;*.png;*.bmp;*.gif";
-            if (ofd.ShowDialog() == DialogResult.OK)
-            {
-                txtSourcePath.Text = ofd.FileName;
-                pbCBSCLogo.Image = Image.FromFile(ofd.FileName.Replace('\\', '/'));
-            }
+            frmCBSE_R_Card.BrowseLogo(txtSourcePath, pbCBSCLogo);
         }
 
         /// <summary>
@@ -363,27 +352,8 @@ namespace SM.Forms
         /// </summary>
         private void btnSaveCBSCLogo_Click(object sender, EventArgs e)
         {
-            if (!getSettings.bIsEdit_UP)
-            {
-                getSettings.Message_UserPermission("Edit");
-                return;
-            }
-            string sPath = txtSourcePath.Text.Trim().Replace('\\', '/');
-            if (sPath == "" || !File.Exists(sPath))
-            {
-                getSettings.Message_Warning("Please Select Logo.", "School Magica");
-                btnBrowse.Focus();
-                return;
-            }
-            DataManager.GetConnection();
-            using (OleDbCommand cmd = new OleDbCommand("UPDATE Configuration SET CBSCLogo=?", DataManager.conn))
-            {
-                cmd.Parameters.Add("@CBSCLogo", OleDbType.LongVarBinary).Value = File.ReadAllBytes(sPath);
-                if (cmd.ExecuteNonQuery() > 0)
-                    getSettings.Message_Success_Info("Logo Saved Successfully.", "School Magica");
-            }
-            txtSourcePath.Clear();
-            GetCBSCLogo();
+            if (frmCBSE_R_Card.SaveLogo(txtSourcePath, btnBrowse, "CBSCLogo"))
+                GetCBSCLogo();
         }
         #endregion
     }

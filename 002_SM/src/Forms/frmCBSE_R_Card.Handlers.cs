@@ -198,48 +198,74 @@ namespace SM.Forms
             if (dt.Rows.Count > 0)
             {
                 txtSchoolSubName.Text = dt.Rows[0]["SchoolSubName"].ToString();
-                if (dt.Rows[0]["CBSELogoN"] is byte[] && ((byte[])dt.Rows[0]["CBSELogoN"]).Length > 0)
-                {
-                    using (MemoryStream ms = new MemoryStream((byte[])dt.Rows[0]["CBSELogoN"]))
-                        pbCBSELogo.Image = new Bitmap(Image.FromStream(ms));
-                }
+                pbCBSELogo.Image = LogoOf(dt.Rows[0]["CBSELogoN"]);
             }
         }
 
         private void btnBrowse_Click(object sender, EventArgs e)
         {
-            OpenFileDialog ofd = new OpenFileDialog();
-            ofd.Filter = "Image Files|*.jpg;*.jpeg;*.png;*.bmp;*.gif";
-            if (ofd.ShowDialog() == DialogResult.OK)
-            {
-                txtSourcePath.Text = ofd.FileName;
-                pbCBSELogo.Image = Image.FromFile(ofd.FileName.Replace('\\', '/'));
-            }
+            BrowseLogo(txtSourcePath, pbCBSELogo);
         }
 
         private void btnSaveCBSELogo_Click(object sender, EventArgs e)
         {
+            if (SaveLogo(txtSourcePath, btnBrowse, "CBSELogoN"))
+                GetCBSELogo();
+        }
+
+        /// <summary>
+        /// The picture stored in a Configuration logo column; null when there is none. This logo
+        /// and frmCBSE_CCE's board logo are shown, chosen and saved by these three.
+        /// </summary>
+        internal static Image LogoOf(object oLogo)
+        {
+            if (!(oLogo is byte[]) || ((byte[])oLogo).Length == 0)
+                return null;
+            using (MemoryStream ms = new MemoryStream((byte[])oLogo))
+                return new Bitmap(Image.FromStream(ms));
+        }
+
+        /// <summary>
+        /// Picks a picture: its path in txtPath, the picture in pbLogo.
+        /// </summary>
+        internal static void BrowseLogo(TextBox txtPath, PictureBox pbLogo)
+        {
+            OpenFileDialog ofd = new OpenFileDialog();
+            ofd.Filter = "Image Files|*.jpg;*.jpeg;*.png;*.bmp;*.gif";
+            if (ofd.ShowDialog() == DialogResult.OK)
+            {
+                txtPath.Text = ofd.FileName;
+                pbLogo.Image = Image.FromFile(ofd.FileName.Replace('\\', '/'));
+            }
+        }
+
+        /// <summary>
+        /// Stores the picture at txtPath in the Configuration column sColumn and clears txtPath;
+        /// false, having said why, when the user may not edit or no picture is chosen.
+        /// </summary>
+        internal static bool SaveLogo(TextBox txtPath, Control btnBrowse, string sColumn)
+        {
             if (!getSettings.bIsEdit_UP)
             {
                 getSettings.Message_UserPermission("Edit");
-                return;
+                return false;
             }
-            string sPath = txtSourcePath.Text.Trim().Replace('\\', '/');
+            string sPath = txtPath.Text.Trim().Replace('\\', '/');
             if (sPath == "" || !File.Exists(sPath))
             {
                 getSettings.Message_Warning("Please Select Logo.", "School Magica");
                 btnBrowse.Focus();
-                return;
+                return false;
             }
             DataManager.GetConnection();
-            using (OleDbCommand cmd = new OleDbCommand("UPDATE Configuration SET CBSELogoN=?", DataManager.conn))
+            using (OleDbCommand cmd = new OleDbCommand("UPDATE Configuration SET " + sColumn + "=?", DataManager.conn))
             {
-                cmd.Parameters.Add("@CBSELogoN", OleDbType.LongVarBinary).Value = File.ReadAllBytes(sPath);
+                cmd.Parameters.Add("@" + sColumn, OleDbType.LongVarBinary).Value = File.ReadAllBytes(sPath);
                 if (cmd.ExecuteNonQuery() > 0)
                     getSettings.Message_Success_Info("Logo Saved Successfully.", "School Magica");
             }
-            txtSourcePath.Clear();
-            GetCBSELogo();
+            txtPath.Clear();
+            return true;
         }
 
         private void btnPrint_A_Click(object sender, EventArgs e)
