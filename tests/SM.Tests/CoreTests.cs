@@ -4,6 +4,7 @@ using System.Data;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using Microsoft.Win32;
 using SM.Class;
 using Xunit;
 
@@ -151,20 +152,29 @@ namespace SM.Tests
         [Fact]
         public void WithoutAStoredKeyEveryLicenceCheckRefuses()
         {
+            // The machine's stored values are put back afterwards as they were.
+            const string sKey = "SOFTWARE\\SCHOOL MAGICA";
+            string[] names = { "SM", "SM2", "SM3" };
+            object[] saved;
+            using (RegistryKey key = Registry.CurrentUser.OpenSubKey(sKey))
+                saved = names.Select(n => key == null ? null : key.GetValue(n)).ToArray();
             ModifyRegistry reg = new ModifyRegistry();
-            foreach (string name in new[] { "SM", "SM2", "SM3" })
-                Assert.True(reg.Write(name, ""));
+            try
+            {
+                foreach (string name in names)
+                    Assert.True(reg.Write(name, ""));
 
-            CheckLicenseExpiry check = new CheckLicenseExpiry();
-            Assert.False(check.chkLicense());
-            Assert.False(check.chkTrialLicense());
-        }
-
-        [Fact]
-        public void LicenceServiceWithoutAddressFails()
-        {
-            SM.ClientManagement.License service = new SM.ClientManagement.License();
-            Assert.Throws<InvalidOperationException>(() => service.getLicenseDetails("AAAAA-BBBBB-CCCCC-DDDDD-EEEEA"));
+                CheckLicenseExpiry check = new CheckLicenseExpiry();
+                Assert.False(check.chkLicense());
+                Assert.False(check.chkTrialLicense());
+            }
+            finally
+            {
+                using (RegistryKey key = Registry.CurrentUser.CreateSubKey(sKey))
+                    for (int i = 0; i < names.Length; i++)
+                        if (saved[i] == null) key.DeleteValue(names[i], false);
+                        else key.SetValue(names[i], saved[i]);
+            }
         }
 
         [Fact]

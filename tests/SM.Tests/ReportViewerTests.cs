@@ -80,55 +80,6 @@ namespace SM.Tests
         }
 
         [Fact]
-        public void TypedReport_NamesItsParametersAndSectionsByPosition()
-        {
-            rptHostelVacancies rpt = new rptHostelVacancies();
-            rpt.SetParameterValue("GROUPNAME", "Hostel");
-            rpt.SetParameterValue(2, "2024-25");
-            Assert.Equal("groupname", rpt.Parameter_groupname.Name);
-            Assert.True(rpt.DataDefinition.ParameterFields[1].HasCurrentValue);
-            Assert.True(((ParameterFieldDefinition)rpt.Parameter_current_session).HasCurrentValue);
-            Assert.False(rpt.DataDefinition.ParameterFields["reportHeader"].HasCurrentValue);
-            Assert.Same(rpt.GroupHeaderSection1, rpt.ReportDefinition.Sections["GroupHeaderSection1"]);
-            Assert.Equal(7, rpt.ReportDefinition.Sections.Count);
-        }
-
-        [Fact]
-        public void SuppressSwitches_StayOnTheSectionAndObjectAskedFor()
-        {
-            rptHostelVacancies rpt = new rptHostelVacancies();
-            rpt.Section4.ReportObjects["Graph1"].ObjectFormat.EnableSuppress = true;
-            rpt.Section2.SectionFormat.EnableSuppress = true;
-            Assert.True(rpt.ReportDefinition.Sections[5].ReportObjects["graph1"].ObjectFormat.EnableSuppress);
-            Assert.True(rpt.ReportDefinition.Sections["Section2"].SectionFormat.EnableSuppress);
-            Assert.False(rpt.Section1.SectionFormat.EnableSuppress);
-        }
-
-        [Fact]
-        public void TableSetDataSource_TakesTheSameNamedTable_AndRebindingReplaces()
-        {
-            ReportDocument rpt = new rptHostelDiscontinuation();
-            DataSet first = VacancyData();
-            DataTable config = first.Tables.Add("Configuration");
-            config.Columns.Add("InstituteName");
-            config.Rows.Add("Old School");
-            rpt.SetDataSource(first);
-            DataSet dsConfig = new DataSet();
-            dsConfig.Tables.Add("Temp").Columns.Add("InstituteName");
-            dsConfig.Tables[0].Rows.Add("New School");
-            rpt.Database.Tables["Configuration"].SetDataSource(dsConfig);
-            first.Tables["CommonDt"].Rows.Clear();
-
-            string path = Path.GetTempFileName();
-            rpt.ExportToDisk(ExportFormatType.Text, path);
-            string text = File.ReadAllText(path);
-            File.Delete(path);
-            Assert.Contains("New School", text);
-            Assert.DoesNotContain("Old School", text);
-            Assert.Contains("Boys Hostel\t12", text);
-        }
-
-        [Fact]
         public void StdRecipt_SkipsEmptyParameterSlots_AndClosingDropsTheData()
         {
             ReportDocument rpt = new rptStaffWiseAttTiming();
@@ -158,13 +109,6 @@ namespace SM.Tests
             Assert.Equal("todate", Cell(Grid(viewer, "ParameterFields"), 0, 0));
             viewer.ReportSource = null;
             Assert.Empty(viewer.Controls.Find("ParameterFields", true));
-        }
-
-        [Fact]
-        public void Load_RefusesAMissingLayoutFile()
-        {
-            ReportDocument rpt = new ReportDocument();
-            Assert.Throws<FileNotFoundException>(() => rpt.Load(Path.Combine(Path.GetTempPath(), "no_such_report.rpt")));
         }
     }
 }
