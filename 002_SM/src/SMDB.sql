@@ -364,7 +364,7 @@ CREATE TABLE [Configuration] (
     LastOFDRDate DATETIME,
     AutoBackupPath TEXT COLLATE NOCASE,
     CBSCLogo BLOB,
-    CBSELogoN TEXT COLLATE NOCASE,
+    CBSELogoN BLOB,
     icardfrontimg BLOB,
     ICardimg BLOB,
     IsImagesFolder BIT DEFAULT 0,

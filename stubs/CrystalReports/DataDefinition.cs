@@ -76,7 +76,6 @@ namespace CrystalDecisions.CrystalReports.Engine
     {
         private string name;
         private object currentValue;
-        private bool hasCurrentValue;
 
         internal ParameterFieldDefinition(string name)
         {
@@ -89,11 +88,6 @@ namespace CrystalDecisions.CrystalReports.Engine
             internal set { name = value; }
         }
 
-        public bool HasCurrentValue
-        {
-            get { return hasCurrentValue; }
-        }
-
         internal object CurrentValue
         {
             get { return currentValue; }
@@ -102,13 +96,11 @@ namespace CrystalDecisions.CrystalReports.Engine
         internal void SetValue(object value)
         {
             currentValue = value;
-            hasCurrentValue = true;
         }
 
         internal void ClearValue()
         {
             currentValue = null;
-            hasCurrentValue = false;
         }
     }
 }

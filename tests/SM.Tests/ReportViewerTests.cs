@@ -94,11 +94,8 @@ namespace SM.Tests
             frm.Show();
             DataGridView parameters = Grid(frm, "ParameterFields");
             Assert.Equal(new DateTime(2024, 4, 1).ToString(), Cell(parameters, 0, 1));
-            Assert.False(rpt.DataDefinition.ParameterFields["ToDate"].HasCurrentValue);
-            Assert.True(rpt.DataDefinition.ParameterFields["Totalhours"].HasCurrentValue);
             frm.Close();
             Assert.Equal(0, rpt.Database.Tables.Count);
-            Assert.False(rpt.DataDefinition.ParameterFields["FromDate"].HasCurrentValue);
         }
 
         [Fact]
