@@ -211,6 +211,55 @@ namespace SM.Tests
             Assert.Equal("0.00", desk.CalculateLateFeeInstallment(new DateTime(2026, 4, 10), new DateTime(2026, 4, 15)));
         }
 
+        /// <summary>The entry sText of the Options grid double-clicked, as a user picks it to edit.</summary>
+        static void PickOption(frmSetting frm, string sText)
+        {
+            DataGridView dgv = Field<DataGridView>(frm, "dgvOptions");
+            int iRow = dgv.Rows.Cast<DataGridViewRow>().Single(r => r.Cells[1].Value.ToString() == sText).Index;
+            typeof(DataGridView).GetMethod("OnCellDoubleClick", Own).Invoke(dgv, new object[] { new DataGridViewCellEventArgs(1, iRow) });
+        }
+
+        [Fact]
+        public void Setting_OptionListsAreFilledSoTheGeneralTabSaves()
+        {
+            frmSetting frm = SettingFromMenu("tbOptions");
+            TextBox txtOption = Field<TextBox>(frm, "txtOptionType");
+            Button btnSave = Field<Button>(frm, "btnSaveOption");
+            // A harmless mistake first: nothing typed.
+            Assert.Equal(new[] { "Please Enter Expense Type." }, Answering(() => btnSave.PerformClick()));
+            txtOption.Text = "Stationery";
+            Assert.Equal(new[] { "Expense Type Saved Successfully." }, Answering(() => btnSave.PerformClick()));
+            PickOption(frm, "Stationery");
+            txtOption.Text = "Printing";
+            Assert.Equal(new[] { "Expense Type Updated Successfully." }, Answering(() => btnSave.PerformClick()));
+            Assert.Equal("Printing", Scalar("SELECT GROUP_CONCAT(Type) FROM ExpenseTypes"));
+            txtOption.Text = "printing";
+            Assert.Equal(new[] { "Expense Type Already Exists." }, Answering(() => btnSave.PerformClick()));
+            Field<Button>(frm, "btnClearOption").PerformClick();
+            Assert.Equal("", txtOption.Text);
+            PickOption(frm, "Printing");
+            Assert.Equal(new[] { "Are you sure you want to delete this Expense Type?", "Expense Type Deleted Successfully." },
+                AnsweringYes(() => Field<Button>(frm, "btnDeleteOption").PerformClick()));
+            Assert.Equal("0", Scalar("SELECT COUNT(*) FROM ExpenseTypes"));
+
+            Field<RadioButton>(frm, "rdbCurriculum").Checked = true;
+            txtOption.Text = "CBSE";
+            Assert.Equal(new[] { "Curriculum Saved Successfully." }, Answering(() => btnSave.PerformClick()));
+            Field<RadioButton>(frm, "rdbMedium").Checked = true;
+            txtOption.Text = "English";
+            Assert.Equal(new[] { "Medium Saved Successfully." }, Answering(() => btnSave.PerformClick()));
+            Assert.Equal("English", Field<DataGridView>(frm, "dgvOptions").Rows[0].Cells[1].Value);
+
+            // Settings opened again list them on the General tab, which now saves.
+            new DataSync().Myquery("INSERT INTO FeeCategory(FeeCategoryType,Status) VALUES('General',0)");
+            frm = SettingFromMenu("tbGeneral");
+            Field<ComboBox>(frm, "cboCurriculumFollowed").SelectedIndex = 1;
+            Field<ComboBox>(frm, "cboMediumDefault").SelectedIndex = 1;
+            Field<ComboBox>(frm, "cboFeeCategory").SelectedIndex = 1;
+            Assert.Equal(new[] { "General Settings Saved Successfully." }, Answering(() => Click(frm, "cmdSave_Click")));
+            Assert.Equal("CBSE|English", Scalar("SELECT c.Curriculum&'|'&m.Medium FROM Configuration, CurriculumFollowed c, Medium m WHERE c.CurriculumId=Default_Curriculum AND m.MediumId=Default_Medium"));
+        }
+
         [Fact]
         public void Upgrade_MakesTheBlankDatabaseFromItsTemplateBeforeCopying()
         {

@@ -736,6 +736,81 @@ namespace SM.Forms
             }
             lblCountOptions.Text = (dt.Rows.Count > 0 ? "Total " + dt.Rows.Count + " " + sOptionsText + " " : "") + "( Double click to edit )";
         }
+
+        // The list, its id and text columns and the table that uses it are those clearOptions set
+        // for the chosen option.
+        private void btnSaveOption_Click(object sender, EventArgs e)
+        {
+            if (OptionId == 0 ? !getSettings.bIsAdd_UP : !getSettings.bIsEdit_UP)
+            {
+                getSettings.Message_UserPermission(OptionId == 0 ? "Add" : "Edit");
+                return;
+            }
+            string sOption = txtOptionType.Text.Trim();
+            if (sOption == "")
+            {
+                getSettings.Message_Warning("Please Enter " + sOptionsText + ".", "School Magica");
+                txtOptionType.Focus();
+                return;
+            }
+            DataManager.GetConnection();
+            OleDbCommand cmd = new OleDbCommand("SELECT COUNT(*) FROM " + sTableName + " WHERE " + sDisplayField + "=? AND " + sValueField + "<>?", DataManager.conn);
+            cmd.Parameters.AddWithValue("@" + sDisplayField, sOption);
+            cmd.Parameters.AddWithValue("@" + sValueField, OptionId);
+            if (Convert.ToInt32(cmd.ExecuteScalar()) > 0)
+            {
+                getSettings.Message_Warning(sOptionsText + " Already Exists.", "School Magica");
+                txtOptionType.Focus();
+                return;
+            }
+            // Not every list numbers its rows itself, so a new id is taken as clsID gives it.
+            object[] oFields = { sValueField, sDisplayField };
+            int iResult = OptionId == 0 ? dbsync.SaveData(sTableName, oFields, new object[] { maxID.MaxID(sTableName, sValueField), sOption }, 1)
+                : dbsync.UpdateTable(sTableName, oFields, new object[] { OptionId, sOption }, 1);
+            if (iResult == 1)
+                getSettings.Message_Success_Info(sOptionsText + " " + (OptionId == 0 ? "Saved" : "Updated") + " Successfully.", "School Magica");
+            clearOptions(sOptionName);
+        }
+
+        private void btnDeleteOption_Click(object sender, EventArgs e)
+        {
+            if (OptionId == 0) return;
+            if (!getSettings.bIsDelete_UP)
+            {
+                getSettings.Message_UserPermission("Delete");
+                return;
+            }
+            // An entry still used by the table that refers to this list stays.
+            if (sEffectedTableName != "")
+            {
+                DataManager.GetConnection();
+                OleDbCommand cmd = new OleDbCommand("SELECT COUNT(*) FROM " + sEffectedTableName + " WHERE " + sETOptionIdField + "=?", DataManager.conn);
+                cmd.Parameters.AddWithValue("@" + sETOptionIdField, OptionId);
+                if (Convert.ToInt32(cmd.ExecuteScalar()) > 0)
+                {
+                    getSettings.Message_Warning("This " + sOptionsText + " Is In Use, It Can Not Be Deleted.", "School Magica");
+                    return;
+                }
+            }
+            if (getSettings.Message_Confirmation("Are you sure you want to delete this " + sOptionsText + "?", "School Magica (Confirmation)") == DialogResult.No) return;
+            if (dbsync.Delete(sTableName, sValueField, OptionId) == 1)
+                getSettings.Message_Success_Info(sOptionsText + " Deleted Successfully.", "School Magica");
+            clearOptions(sOptionName);
+        }
+
+        private void btnClearOption_Click(object sender, EventArgs e)
+        {
+            clearOptions(sOptionName);
+        }
+
+        private void dgvOptions_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex < 0) return;
+            OptionId = Convert.ToInt32(dgvOptions.Rows[e.RowIndex].Cells[0].Value);
+            txtOptionType.Text = dgvOptions.Rows[e.RowIndex].Cells[1].Value.ToString();
+            btnSaveOption.Text = "Update";
+            btnDeleteOption.Enabled = true;
+        }
         #endregion
 
         #region other charges and materials

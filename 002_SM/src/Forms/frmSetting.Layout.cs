@@ -199,9 +199,13 @@ namespace SM.Forms
                 this.rdbClassGroup, this.rdbBranch, this.rdbSchoolDiarySections };
             string[] sOptions = { "Expense Type", "Income Type", "Document Type", "Exam Type", "House", "Curriculum", "Medium",
                 "Student Category", "Religion", "Staff Education", "Class Group", "Branch", "School Diary Sections" };
+            // clearOptions picks the list by the option's name.
+            string[] sNames = { "rdbExpenseType", "rdbIncomeType", "rdbDocumentType", "rdbExamType", "rdbHouse", "rdbCurriculum", "rdbMedium",
+                "rdbStudentCategory", "rdbStudentReligion", "rdbStaffEducation", "rdbClassGroup", "rdbBranch", "rdbSchoolDiarySections" };
             this.rdbExpenseType.Checked = true;
             for (int i = 0; i < rdbOptions.Length; i++)
             {
+                rdbOptions[i].Name = sNames[i];
                 place(this.groupBox22, rdbOptions[i], 12, 20 + i * 28, 170, sOptions[i], i);
                 rdbOptions[i].CheckedChanged += new System.EventHandler(this.OptionChecked);
             }
@@ -216,6 +220,10 @@ namespace SM.Forms
             this.dgvOptions.Height = 300;
             this.dgvOptions.AllowUserToAddRows = false;
             this.dgvOptions.ReadOnly = true;
+            this.btnSaveOption.Click += new System.EventHandler(this.btnSaveOption_Click);
+            this.btnDeleteOption.Click += new System.EventHandler(this.btnDeleteOption_Click);
+            this.btnClearOption.Click += new System.EventHandler(this.btnClearOption_Click);
+            this.dgvOptions.CellDoubleClick += new DataGridViewCellEventHandler(this.dgvOptions_CellDoubleClick);
         }
 
         /// <summary>
