@@ -146,6 +146,31 @@ namespace SM.Tests
             }
         }
 
+        [Fact]
+        public void MainMDI_ShowsARoleOnlyTheScreensItHasRightsFor()
+        {
+            // A clerk whose role has module rights on Settings and Student Admission only.
+            DataSync db = new DataSync();
+            db.Myquery("INSERT INTO Role_Master(Role_Id,Role,Predefined,Status) VALUES(2,'Clerk',0,0)");
+            db.Myquery("INSERT INTO Role_Assign(Module_Id,Role_Id,IsModule,IsView,Status) VALUES(23,2,-1,-1,0)");
+            db.Myquery("INSERT INTO Role_Assign(Module_Id,Role_Id,IsModule,IsView,Status) VALUES(3,2,-1,-1,0)");
+            db.Myquery("INSERT INTO Role_Assign(Module_Id,Role_Id,IsModule,IsView,Status) VALUES(34,2,0,0,0)");
+            db.Myquery("INSERT INTO Users(UserID,UserName,Password1,admin,Role_Id) VALUES(2,'clerk','" + new PasswordEncrypt().encrypt("clerk1") + "',0,2)");
+            frmLogin login = LoginScreen("clerk", "clerk1");
+            Assert.Empty(Answering(() => Click(login, "btnLogin_Click")));
+            using (frmMainMDI mdi = new frmMainMDI())
+            {
+                mdi.Show();
+                MenuStrip msMain = Field<MenuStrip>(mdi, "msMain");
+                Assert.Equal(new[] { "Students", "Administration" }, msMain.Items.Cast<ToolStripItem>().Where(g => g.Available).Select(g => g.Text));
+                Assert.Equal(new[] { "Student Admission", "Settings" }, msMain.Items.Cast<ToolStripMenuItem>()
+                    .SelectMany(g => g.DropDownItems.Cast<ToolStripItem>()).Where(m => m.Available).Select(m => m.Text));
+                frmMainMDI.boolForceToClose = true;
+                try { mdi.Close(); }
+                finally { frmMainMDI.boolForceToClose = false; }
+            }
+        }
+
         static void SetLastBackup(string sDate)
         {
             using (var conn = TestDb.Open(ControlClass.s_getDBPath))

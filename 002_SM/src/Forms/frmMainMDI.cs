@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using SM.Class;
 using SM.Forms;
@@ -39,6 +41,25 @@ namespace SM
         {
             frmPayment = 5
         }
+
+        /// <summary>
+        /// The module right that shows a screen to a role: Module_Master's Module and Name, or the
+        /// Module alone for a screen of that whole module. A screen not named here, or named by no
+        /// row of Module_Master, is shown to the administrator only.
+        /// </summary>
+        static readonly Dictionary<string, string> s_ScreenModule = new Dictionary<string, string>
+        {
+            { "Student Admission", "Student|Admission" }, { "Pre-Admission Enquiry", "Student|Pre-Admission Enquiry" },
+            { "Sections", "Student|Sections" }, { "Promote Students", "Student|Promote" }, { "Fee Payment", "Student|Payment" },
+            { "Bank Deposits", "Fees|Bank Deposits" }, { "Classes and Subjects", "Classes|Classes and Subjects" },
+            { "Tests and Marks", "Tests|Tests and Marks" }, { "CBSE CCE", "Tests|CBSE CCE" }, { "CBSE Report Card", "Tests|CBSE Report Card" },
+            { "Staff Registration", "Staff|Registration" }, { "Staff Attendance", "Staff|Attendance" },
+            { "Setup Salary", "Staff|Setup Salary" }, { "Staff Salary", "Staff|Pay Sal" },
+            { "Library", "Campus|Library" }, { "Dead Stock", "Campus|Dead Stock" }, { "Issue Items", "Campus|Issue Items" },
+            { "Hostel", "Campus|Hostel" }, { "Transportation", "Campus|Transportation" }, { "Visitors", "Campus|Visitors" },
+            { "Settings", "Administration|Settings" }, { "User Management", "Administration|User Management" },
+            { "Other Reports", "Reports" }, { "Certificates", "Reports|Certificates" }
+        };
 
         #endregion
 
@@ -154,12 +175,39 @@ namespace SM
             return true;
         }
 
+        /// <summary>
+        /// Shows the screens the logged-in role has a module right for (getSettings reads them at
+        /// login) and the groups that keep one; the administrator sees every screen.
+        /// </summary>
+        private void ShowScreensOfRole()
+        {
+            bool bAdmin = getSettings.s_iUserRoleId == 1 && getSettings.isAdmin;
+            foreach (ToolStripMenuItem mnuGroup in msMain.Items)
+            {
+                foreach (ToolStripItem mnuScreen in mnuGroup.DropDownItems)
+                    mnuScreen.Available = bAdmin || HasModuleRight(mnuScreen.Text);
+                mnuGroup.Available = mnuGroup.DropDownItems.Cast<ToolStripItem>().Any(m => m.Available);
+            }
+        }
+
+        private static bool HasModuleRight(string sCaption)
+        {
+            string sModule;
+            if (!s_ScreenModule.TryGetValue(sCaption, out sModule))
+                return false;
+            string[] sPart = sModule.Split('|');
+            if (sPart.Length == 1)
+                return getSettings.dtUserPermission_Main.Select("Module='" + sPart[0] + "'").Length > 0;
+            return getSettings.dtUserPermission_Sub.Select("Module='" + sPart[0] + "' AND Name='" + sPart[1] + "'").Length > 0;
+        }
+
         #endregion
 
         private void frmMainMDI_Load(object sender, EventArgs e)
         {
             // Settings and the permissions of the role that has just logged in.
             getSettings objSettings = new getSettings();
+            ShowScreensOfRole();
             this.Text = "School Magica - " + getSettings.currentuserName + " - Session " + getSettings.s_Session;
             cEntity.RentalStudentCountsOnLabel();
         }
