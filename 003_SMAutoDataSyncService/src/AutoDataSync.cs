@@ -69,6 +69,8 @@ namespace SM_AutoDataSyncService
                     return;
                 }
 
+                // The count is static: each tick reports only what it sends.
+                cAutoDataSync.iTotalSync = 0;
                 string dataResult = backup.dataSync(50);
                 WriteToFile("Result : " + dataResult);
             }

@@ -440,6 +440,20 @@ namespace SM.Tests
             tick.Invoke(service, new object[] { null, null });
             Assert.Contains("Data Sync Date Time Check : Online Last Data Sync", File.ReadAllText(Path.Combine(ControlClass.s_getDBPath, "DataServiceLog.txt")));
         }
+
+        [OnlineFact]
+        public void Service_EachTickLogsWhatItSent()
+        {
+            MapNewInstitute(1);
+            object service = Activator.CreateInstance(Assembly.Load("SMAutoDataSyncService").GetType("SM_AutoDataSyncService.AutoDataSync"));
+            MethodInfo tick = service.GetType().GetMethod("OnElapsedTime", Own);
+            tick.Invoke(service, new object[] { null, null });
+            // Nothing has changed since, so the next tick sends nothing.
+            tick.Invoke(service, new object[] { null, null });
+            string sLog = File.ReadAllText(Path.Combine(ControlClass.s_getDBPath, "DataServiceLog.txt"));
+            Assert.Equal(new[] { "4", "0" }, System.Text.RegularExpressions.Regex.Matches(sLog, @"Total Sync Records : (\d+)")
+                .Cast<System.Text.RegularExpressions.Match>().Select(m => m.Groups[1].Value));
+        }
         #endregion
     }
 }
