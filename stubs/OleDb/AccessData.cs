@@ -214,8 +214,10 @@ namespace System.Data.OleDb
             {
                 string table = columns[i][0], column = columns[i][1];
                 string set = " WHEN NEW.\"" + column + "\"<>0 AND NEW.\"" + column + "\"<>-1 BEGIN UPDATE \"" + table + "\" SET \"" + column + "\"=-1 WHERE rowid=NEW.rowid; END;";
-                sql.Append("CREATE TEMP TRIGGER IF NOT EXISTS yesno_i" + i + " AFTER INSERT ON main.\"" + table + "\"" + set);
-                sql.Append("CREATE TEMP TRIGGER IF NOT EXISTS yesno_u" + i + " AFTER UPDATE OF \"" + column + "\" ON main.\"" + table + "\"" + set);
+                // Named by table and column, so a table made again (AccessDdl) gets its own back.
+                string trigger = table + "." + column + "\"";
+                sql.Append("CREATE TEMP TRIGGER IF NOT EXISTS \"yesno_i." + trigger + " AFTER INSERT ON main.\"" + table + "\"" + set);
+                sql.Append("CREATE TEMP TRIGGER IF NOT EXISTS \"yesno_u." + trigger + " AFTER UPDATE OF \"" + column + "\" ON main.\"" + table + "\"" + set);
             }
             if (sql.Length > 0)
             {

@@ -153,7 +153,8 @@ namespace System.Data.OleDb
             {
                 using (SqliteCommand command = _connection.Inner.CreateCommand())
                 {
-                    command.CommandText = sql.Sql;
+                    // ALTER TABLE ... ADD CONSTRAINT, which SQLite lacks, is done by AccessDdl.
+                    command.CommandText = AccessDdl.AddConstraint(_connection, CommandText) ?? sql.Sql;
                     command.CommandTimeout = CommandTimeout;
                     // SQLite keeps one transaction per connection: the command runs in it whether
                     // or not it was handed the transaction.

@@ -303,5 +303,53 @@ namespace SM.Tests
             Assert.StartsWith("Destination Tables Not Empty", texts[0]);
             Assert.Contains("[Users]", texts[0]);
         }
+
+        [Fact]
+        public void Upgrade_CopiesAnOldDatabaseWithItsImagesAndRestarts()
+        {
+            string sDB = ControlClass.s_getDBPath;
+            // Installed, the blank template the build makes lies beside the database, in SM.exe's folder.
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SMDB_Blank_Migration.accdb"), Path.Combine(sDB, "SMDB_Blank_Migration.accdb"));
+            Directory.CreateDirectory(Path.Combine(sDB, "SMImages"));
+            File.WriteAllText(Path.Combine(sDB, "SMImages", "live.jpg"), "live");
+            // An older database, a student on a bus, with its images folder.
+            string sOld = TestDb.Create();
+            using (Mono.Data.Sqlite.SqliteConnection conn = TestDb.Open(sOld))
+                new Mono.Data.Sqlite.SqliteCommand("INSERT INTO StudentReg(StudId,FName,ParentId) VALUES(1,'Old',1); INSERT INTO BusDetails(BusId,BusNo) VALUES(1,'KA-01');"
+                    + "INSERT INTO BusStops(StopId,StopName) VALUES(1,'Gate'); INSERT INTO BusStudent(BusId,StopId,StudId) VALUES(1,1,1)", conn).ExecuteNonQuery();
+            Directory.CreateDirectory(Path.Combine(sOld, "SMImages"));
+            File.WriteAllText(Path.Combine(sOld, "SMImages", "old.jpg"), "old");
+            // The log goes to the desktop folder, which this user does not have.
+            string sDesktop = Path.Combine(sDB, "Desktop");
+            Environment.SetEnvironmentVariable("XDG_DESKTOP_DIR", sDesktop);
+            try
+            {
+                frmMainMDI mdi = new frmMainMDI();
+                mdi.Show();
+                Assert.True(mdi.OpenMenuScreen(mdi.mnuAdministration, "Upgrade Database"));
+                frmUpgrade frm = mdi.MdiChildren.OfType<frmUpgrade>().Single();
+                Field<TextBox>(frm, "txtSourcePath").Text = Path.Combine(sOld, "SMDB.accdb");
+                Exception restart = null;
+                Assert.Equal(new[] { "Are you sure you want to upgrade data?", "Upgrading may cause the loss of current data. Do you still want to proceed?",
+                    "Data upgraded successfully. SM application needs to be restarted to complete the data upgrade process....!" },
+                    AnsweringYes(() => restart = Record.Exception(() => Click(frm, "btnUpgrade_Click"))));
+                // The restart comes last; the test host is no program that can be restarted.
+                Assert.IsType<NotSupportedException>(restart.InnerException);
+                Assert.Contains("'Restart'", restart.InnerException.Message);
+                Assert.True(File.Exists(Path.Combine(sDesktop, "Upgrade.txt")));
+            }
+            finally { Environment.SetEnvironmentVariable("XDG_DESKTOP_DIR", null); }
+
+            Assert.Equal("Old", Scalar("SELECT FName FROM StudentReg"));
+            Assert.Equal("Admin", Scalar("SELECT GROUP_CONCAT(Role) FROM Role_Master"));
+            Assert.True(File.Exists(Path.Combine(sDB, "SMImages", "old.jpg")));
+            string sBackup = Path.Combine(sDB, "SM_" + getSettings.s_sVersion + "_Backup_UG_" + DateTime.Now.ToString("yyyyMMdd"));
+            Assert.True(File.Exists(Path.Combine(sBackup, "SMDB.accdb")));
+            Assert.True(File.Exists(Path.Combine(sBackup, "SMImages", "live.jpg")));
+            // The keys the upgrade adds are in the database.
+            using (Mono.Data.Sqlite.SqliteConnection conn = TestDb.Open(sDB))
+                Assert.Equal("BusDetails,BusStops,StudentReg", new Mono.Data.Sqlite.SqliteCommand(
+                    "SELECT GROUP_CONCAT(\"table\") FROM (SELECT \"table\" FROM pragma_foreign_key_list('BusStudent') ORDER BY 1)", conn).ExecuteScalar());
+        }
     }
 }

@@ -360,6 +360,8 @@ namespace SM.Forms
                         // existing file.
                         string CopyTableLogFilePath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory), "Upgrade.txt");
                         progmessage = "Upgradation Log:-" + Rev_n_Line3 + progmessage + Rev_n_Line + MsgAlert + " School Magica.";
+                        // A user may have no desktop folder yet (Linux without one); it is made.
+                        Directory.CreateDirectory(Path.GetDirectoryName(CopyTableLogFilePath));
                         using (StreamWriter outputFile = new StreamWriter(CopyTableLogFilePath))
                         {
                             outputFile.WriteLine(progmessage);
@@ -1063,6 +1065,8 @@ namespace SM.Forms
 
                         string CopyTableLogFilePath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory), "Upgrade.txt");
                         progmessage = "Upgradation Log:-" + Rev_n_Line3 + progmessage + Rev_n_Line + MsgAlert + " School Magica.";
+                        // A user may have no desktop folder yet (Linux without one); it is made.
+                        Directory.CreateDirectory(Path.GetDirectoryName(CopyTableLogFilePath));
                         using (StreamWriter outputFile = new StreamWriter(CopyTableLogFilePath))
                         {
                             outputFile.WriteLine(progmessage);
