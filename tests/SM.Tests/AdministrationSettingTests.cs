@@ -211,6 +211,55 @@ namespace SM.Tests
             Assert.Equal("0.00", desk.CalculateLateFeeInstallment(new DateTime(2026, 4, 10), new DateTime(2026, 4, 15)));
         }
 
+        /// <summary>The entry sText of the Options grid double-clicked, as a user picks it to edit.</summary>
+        static void PickOption(frmSetting frm, string sText)
+        {
+            DataGridView dgv = Field<DataGridView>(frm, "dgvOptions");
+            int iRow = dgv.Rows.Cast<DataGridViewRow>().Single(r => r.Cells[1].Value.ToString() == sText).Index;
+            typeof(DataGridView).GetMethod("OnCellDoubleClick", Own).Invoke(dgv, new object[] { new DataGridViewCellEventArgs(1, iRow) });
+        }
+
+        [Fact]
+        public void Setting_OptionListsAreFilledSoTheGeneralTabSaves()
+        {
+            frmSetting frm = SettingFromMenu("tbOptions");
+            TextBox txtOption = Field<TextBox>(frm, "txtOptionType");
+            Button btnSave = Field<Button>(frm, "btnSaveOption");
+            // A harmless mistake first: nothing typed.
+            Assert.Equal(new[] { "Please Enter Expense Type." }, Answering(() => btnSave.PerformClick()));
+            txtOption.Text = "Stationery";
+            Assert.Equal(new[] { "Expense Type Saved Successfully." }, Answering(() => btnSave.PerformClick()));
+            PickOption(frm, "Stationery");
+            txtOption.Text = "Printing";
+            Assert.Equal(new[] { "Expense Type Updated Successfully." }, Answering(() => btnSave.PerformClick()));
+            Assert.Equal("Printing", Scalar("SELECT GROUP_CONCAT(Type) FROM ExpenseTypes"));
+            txtOption.Text = "printing";
+            Assert.Equal(new[] { "Expense Type Already Exists." }, Answering(() => btnSave.PerformClick()));
+            Field<Button>(frm, "btnClearOption").PerformClick();
+            Assert.Equal("", txtOption.Text);
+            PickOption(frm, "Printing");
+            Assert.Equal(new[] { "Are you sure you want to delete this Expense Type?", "Expense Type Deleted Successfully." },
+                AnsweringYes(() => Field<Button>(frm, "btnDeleteOption").PerformClick()));
+            Assert.Equal("0", Scalar("SELECT COUNT(*) FROM ExpenseTypes"));
+
+            Field<RadioButton>(frm, "rdbCurriculum").Checked = true;
+            txtOption.Text = "CBSE";
+            Assert.Equal(new[] { "Curriculum Saved Successfully." }, Answering(() => btnSave.PerformClick()));
+            Field<RadioButton>(frm, "rdbMedium").Checked = true;
+            txtOption.Text = "English";
+            Assert.Equal(new[] { "Medium Saved Successfully." }, Answering(() => btnSave.PerformClick()));
+            Assert.Equal("English", Field<DataGridView>(frm, "dgvOptions").Rows[0].Cells[1].Value);
+
+            // Settings opened again list them on the General tab, which now saves.
+            new DataSync().Myquery("INSERT INTO FeeCategory(FeeCategoryType,Status) VALUES('General',0)");
+            frm = SettingFromMenu("tbGeneral");
+            Field<ComboBox>(frm, "cboCurriculumFollowed").SelectedIndex = 1;
+            Field<ComboBox>(frm, "cboMediumDefault").SelectedIndex = 1;
+            Field<ComboBox>(frm, "cboFeeCategory").SelectedIndex = 1;
+            Assert.Equal(new[] { "General Settings Saved Successfully." }, Answering(() => Click(frm, "cmdSave_Click")));
+            Assert.Equal("CBSE|English", Scalar("SELECT c.Curriculum&'|'&m.Medium FROM Configuration, CurriculumFollowed c, Medium m WHERE c.CurriculumId=Default_Curriculum AND m.MediumId=Default_Medium"));
+        }
+
         [Fact]
         public void Upgrade_MakesTheBlankDatabaseFromItsTemplateBeforeCopying()
         {
@@ -253,6 +302,54 @@ namespace SM.Tests
             Assert.Single(texts);
             Assert.StartsWith("Destination Tables Not Empty", texts[0]);
             Assert.Contains("[Users]", texts[0]);
+        }
+
+        [Fact]
+        public void Upgrade_CopiesAnOldDatabaseWithItsImagesAndRestarts()
+        {
+            string sDB = ControlClass.s_getDBPath;
+            // Installed, the blank template the build makes lies beside the database, in SM.exe's folder.
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SMDB_Blank_Migration.accdb"), Path.Combine(sDB, "SMDB_Blank_Migration.accdb"));
+            Directory.CreateDirectory(Path.Combine(sDB, "SMImages"));
+            File.WriteAllText(Path.Combine(sDB, "SMImages", "live.jpg"), "live");
+            // An older database, a student on a bus, with its images folder.
+            string sOld = TestDb.Create();
+            using (Mono.Data.Sqlite.SqliteConnection conn = TestDb.Open(sOld))
+                new Mono.Data.Sqlite.SqliteCommand("INSERT INTO StudentReg(StudId,FName,ParentId) VALUES(1,'Old',1); INSERT INTO BusDetails(BusId,BusNo) VALUES(1,'KA-01');"
+                    + "INSERT INTO BusStops(StopId,StopName) VALUES(1,'Gate'); INSERT INTO BusStudent(BusId,StopId,StudId) VALUES(1,1,1)", conn).ExecuteNonQuery();
+            Directory.CreateDirectory(Path.Combine(sOld, "SMImages"));
+            File.WriteAllText(Path.Combine(sOld, "SMImages", "old.jpg"), "old");
+            // The log goes to the desktop folder, which this user does not have.
+            string sDesktop = Path.Combine(sDB, "Desktop");
+            Environment.SetEnvironmentVariable("XDG_DESKTOP_DIR", sDesktop);
+            try
+            {
+                frmMainMDI mdi = new frmMainMDI();
+                mdi.Show();
+                Assert.True(mdi.OpenMenuScreen(mdi.mnuAdministration, "Upgrade Database"));
+                frmUpgrade frm = mdi.MdiChildren.OfType<frmUpgrade>().Single();
+                Field<TextBox>(frm, "txtSourcePath").Text = Path.Combine(sOld, "SMDB.accdb");
+                Exception restart = null;
+                Assert.Equal(new[] { "Are you sure you want to upgrade data?", "Upgrading may cause the loss of current data. Do you still want to proceed?",
+                    "Data upgraded successfully. SM application needs to be restarted to complete the data upgrade process....!" },
+                    AnsweringYes(() => restart = Record.Exception(() => Click(frm, "btnUpgrade_Click"))));
+                // The restart comes last; the test host is no program that can be restarted.
+                Assert.IsType<NotSupportedException>(restart.InnerException);
+                Assert.Contains("'Restart'", restart.InnerException.Message);
+                Assert.True(File.Exists(Path.Combine(sDesktop, "Upgrade.txt")));
+            }
+            finally { Environment.SetEnvironmentVariable("XDG_DESKTOP_DIR", null); }
+
+            Assert.Equal("Old", Scalar("SELECT FName FROM StudentReg"));
+            Assert.Equal("Admin", Scalar("SELECT GROUP_CONCAT(Role) FROM Role_Master"));
+            Assert.True(File.Exists(Path.Combine(sDB, "SMImages", "old.jpg")));
+            string sBackup = Path.Combine(sDB, "SM_" + getSettings.s_sVersion + "_Backup_UG_" + DateTime.Now.ToString("yyyyMMdd"));
+            Assert.True(File.Exists(Path.Combine(sBackup, "SMDB.accdb")));
+            Assert.True(File.Exists(Path.Combine(sBackup, "SMImages", "live.jpg")));
+            // The keys the upgrade adds are in the database.
+            using (Mono.Data.Sqlite.SqliteConnection conn = TestDb.Open(sDB))
+                Assert.Equal("BusDetails,BusStops,StudentReg", new Mono.Data.Sqlite.SqliteCommand(
+                    "SELECT GROUP_CONCAT(\"table\") FROM (SELECT \"table\" FROM pragma_foreign_key_list('BusStudent') ORDER BY 1)", conn).ExecuteScalar());
         }
     }
 }
