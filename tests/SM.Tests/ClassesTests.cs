@@ -371,6 +371,33 @@ namespace SM.Tests
         }
 
         [Fact]
+        public void DoubleClickOnAGeneratedTimetableShowsTheStaffTimetable()
+        {
+            frmCreateTimeTable frm = TimetableScreen();
+            SaveWeek(frm);
+            OnTab(frm, "tpGenerateTimeTable");
+            F<RadioButton>(frm, "rbtnAutoGenerate").Checked = true;
+            F<TextBox>(frm, "txtVersionName").Text = "Term 1";
+            Answering(() => Click(frm, "btnShowInGrid_Click"));
+            DataGridView dgv = F<DataGridView>(frm, "dgvGenerator");
+            DataGridViewCell cell = dgv.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>()).First(c => c.FormattedValue.ToString().Contains("Asha"));
+            string sPopup = null;
+            Timer tmr = new Timer { Interval = 100 };
+            tmr.Tick += delegate
+            {
+                frmTimetable_Popup popup = Application.OpenForms.OfType<frmTimetable_Popup>().FirstOrDefault(f => f.Visible);
+                if (popup == null) return;
+                sPopup = string.Join("|", popup.dgvTrainerDetails_Popup.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].FormattedValue));
+                popup.Close();
+            };
+            tmr.Start();
+            try { Call(frm, "dgvGenerator_CellContentDoubleClick", null, new DataGridViewCellEventArgs(cell.ColumnIndex, cell.RowIndex)); }
+            finally { tmr.Dispose(); }
+            Assert.StartsWith(">> Asha", sPopup);
+            Assert.Contains("MON", sPopup);
+        }
+
+        [Fact]
         public void PrintsTheSectionTimetableOfTheDefaultVersion()
         {
             frmCreateTimeTable frm = TimetableScreen();

@@ -141,6 +141,7 @@ namespace SM.Forms
             pnlGenerateMain.Enabled = true;
 
             aSectionPeriods = null;
+            dtDetails.Clear();
             btnShowInGrid.Enabled = true;
 
             chkSetDefault.Checked = false;

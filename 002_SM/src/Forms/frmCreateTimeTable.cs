@@ -223,7 +223,7 @@ namespace SM.Forms
         int iTotalFree = 0;
 
         PeriodDetails oPeriod = null;
-        DataTable dtDetails = new DataTable();
+        DataTable dtDetails = new DataTable { Columns = { "TrainerId", "Periods" } };
         int iOrdByTraineId = 0;
 
         DataTable dtTrainerUnavailability = null;
