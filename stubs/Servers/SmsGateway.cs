@@ -2,7 +2,8 @@
 // SmsString). It takes GET requests such as
 //   http://127.0.0.1:9080/sms?user=[userid]&password=[password]&sender=[senderid]&mobile=[mobile]&message=[message]
 // records one line per request (user, sender, numbers, message) and answers as such gateways do:
-// "OK : <n> message(s) accepted, id <id>", or "ERROR : ..." when the user, the numbers or the message is missing.
+// "OK : <n> message(s) accepted, id <id>", or "ERROR" when the user, the numbers or the message is missing or a
+// number is not one (the program reads an answer of exactly "ERROR" as a refusal).
 using System;
 using System.Collections.Specialized;
 using System.Net;
@@ -26,16 +27,12 @@ namespace SM.StandIns
             string sender = First(q, "sender", "senderid", "from");
             string mobile = First(q, "mobile", "mobiles", "to", "number", "numbers");
             string message = First(q, "message", "msg", "text");
-            if (string.IsNullOrEmpty(user))
-                return "ERROR : user missing";
-            if (string.IsNullOrEmpty(mobile))
-                return "ERROR : mobile number missing";
-            if (string.IsNullOrEmpty(message))
-                return "ERROR : message missing";
+            if (string.IsNullOrEmpty(user) || string.IsNullOrEmpty(mobile) || string.IsNullOrEmpty(message))
+                return "ERROR";
             string[] numbers = mobile.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
             foreach (string number in numbers)
                 if (!Regex.IsMatch(number.Trim(), @"^\+?\d{6,15}$"))
-                    return "ERROR : invalid mobile number " + number;
+                    return "ERROR";
             int id = Messages.Add("user=" + user + "\tsender=" + sender + "\tmobile=" + string.Join(",", numbers) + "\tmessage=" + message);
             return "OK : " + numbers.Length + " message(s) accepted, id " + id;
         }

@@ -94,8 +94,28 @@ namespace SM.Tests
             int count = 0;
             Assert.Equal("", sms.sendsms("3", "Hello", ref count));
             Assert.Equal(0, count);
-            Assert.StartsWith("ERROR : mobile number missing", sms.SendSMSBulk("http://127.0.0.1:" + s_Gateway.Value.Port + "/sms?user=u&mobile=&message=x"));
+            Assert.Equal("ERROR", sms.SendSMSBulk("http://127.0.0.1:" + s_Gateway.Value.Port + "/sms?user=u&mobile=&message=x"));
             Assert.StartsWith("ERROR : ", sms.SendSMSBulk("http://127.0.0.1:1/sms", true));
+        }
+
+        [Fact]
+        public void Announcement_RefusedByTheGatewayIsNotCountedAsSent()
+        {
+            // as in the fresh database's settings, no gateway user: the gateway refuses
+            Exec("UPDATE SMSServerSetting SET SmsUserID=''");
+            using (frmMainMDI mdi = new frmMainMDI())
+            {
+                Assert.True(mdi.OpenMenuScreen(mdi.mnuMessaging, "Announcement"));
+                SM.Forms.frmAnnouncement frm = mdi.MdiChildren.OfType<SM.Forms.frmAnnouncement>().Last();
+                frm.rdbStaff.Checked = true;
+                frm.chkSelectAll.Checked = true;
+                frm.txtMessage.Text = "School closed tomorrow";
+                Assert.Equal(new[] { "Could not send message. Please check your internet connection Or Invalid URL." }, Answering(() => Click(frm, "btnSend_Click")));
+                Assert.Equal("0", Q("SELECT COUNT(*) FROM SmsLog"));
+                frmMainMDI.boolForceToClose = true;
+                try { mdi.Close(); }
+                finally { frmMainMDI.boolForceToClose = false; }
+            }
         }
 
         [Fact]
