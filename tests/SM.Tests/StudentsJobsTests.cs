@@ -419,5 +419,47 @@ namespace SM.Tests
             });
             Assert.Equal("1", Convert.ToString(cbo.SelectedValue));
         }
+
+        /// <summary>Student 1 picked in the admission screen's search; act is done on the admission screen that opens with it.</summary>
+        static void PickedForUpdate(frmStudentAdmission frm, Action<frmStudentAdmission> act)
+        {
+            WithDialog(() => WithDialog<frmStudentStaffSearch>(() => Click(frm, "pbMagn_Click"), search =>
+            {
+                DataGridView dgv = Field<DataGridView>(search, "dgvSearch");
+                Call(search, "dgvSearch_CellClick", null, new DataGridViewCellEventArgs(dgv.Columns["lnkSelect1"].Index, 0));
+            }), act);
+        }
+
+        [Fact]
+        public void AdmissionScreenSearchOpensARegisteredStudentToUpdateAndDelete()
+        {
+            OneStudent();
+            Exec("INSERT INTO Class_Details(Class_D_Id,ClassId,MaxSubjects,SessionId) VALUES(1,1,1," + Session + ")");
+            Exec("INSERT INTO FeeCategory(FeeCategoryID,FeeCategoryType,Status) VALUES(1,'General',1)");
+            Exec("INSERT INTO CurriculumFollowed(CurriculumId,Curriculum) VALUES(1,'CBSE')");
+            Exec("INSERT INTO Medium(MediumId,Medium) VALUES(1,'English')");
+            Exec("UPDATE StudentReg SET CurriculumId=1, MediumId=1");
+            frmStudentAdmission frm = AdmissionScreen();
+            string sLoaded = null;
+            List<string> texts = null;
+            PickedForUpdate(frm, upd =>
+            {
+                sLoaded = Field<TextBox>(upd, "txtFName").Text;
+                Field<TextBox>(upd, "txtLName").Text = "Iyer";
+                texts = StudentsTests.Replying(() => Click(upd, "btnSave_Click"), "Yes", "OK");
+            });
+            Assert.Equal("Asha", sLoaded);
+            Assert.Contains("Student Details Updated Successfully.", texts);
+            Assert.Equal("Iyer", Scalar("SELECT LName FROM StudentReg WHERE StudId=1"));
+
+            PickedForUpdate(frm, upd =>
+            {
+                texts = StudentsTests.Replying(() => Click(upd, "btnDelete_Click"), "Yes", "OK");
+                upd.Close();
+            });
+            Assert.Contains("The student information deleted successfully.", texts);
+            Assert.Equal("0", Scalar("SELECT COUNT(*) FROM StudentReg"));
+            Assert.False(frmStudentAdmission.isreg);
+        }
     }
 }

@@ -64,7 +64,7 @@ namespace SM.Tests
         /// Runs the action; each message box is answered with the next answer ("Yes", "No") or
         /// closed. Returns the message texts.
         /// </summary>
-        static List<string> Replying(Action action, params string[] answers)
+        internal static List<string> Replying(Action action, params string[] answers)
         {
             List<string> texts = new List<string>();
             Queue<string> queue = new Queue<string>(answers);

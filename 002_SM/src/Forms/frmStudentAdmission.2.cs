@@ -499,6 +499,7 @@ namespace SM.Forms
                     getSettings.Message_Success_Info("The student information deleted successfully.", "School Magica");
                     Clear();
                     m_Isupdate = false;
+                    isreg = false;
 
                 }
             }

@@ -845,6 +845,26 @@ namespace SM.Forms
                 cbo.SelectedIndex = 0;
             return oStudStaffSearch.iRegId;
         }
+        /// <summary>
+        /// Opens the student search; the registered student picked there opens on an admission
+        /// screen of its own, to update or delete. This screen then goes on with a new admission.
+        /// </summary>
+        private void pbMagn_Click(object sender, EventArgs e)
+        {
+            frmStudentStaffSearch oStudStaffSearch = new frmStudentStaffSearch();
+            oStudStaffSearch.m_RegType = 1; // For Student Search
+            oStudStaffSearch.m_NavigationFrom = 0; // For Student Admission
+            oStudStaffSearch.ShowDialog();
+            if (oStudStaffSearch.iRegId == 0)
+                return;
+            isreg = true;
+            ID = oStudStaffSearch.iRegId;
+            frmStudentAdmission frmUpdate = new frmStudentAdmission();
+            frmUpdate.isupdate = true;
+            frmUpdate.ShowDialog();
+            isreg = false;
+            ID = maxID.MaxID("StudentReg", "StudID");
+        }
         private void pbSearchDoucment_Click(object sender, EventArgs e)
         {
             showStudentStaffSearch(cboStudentName);

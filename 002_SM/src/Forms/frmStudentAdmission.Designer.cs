@@ -728,6 +728,7 @@ namespace SM.Forms
             this.pbMagn.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
             this.pbMagn.TabIndex = 47;
             this.pbMagn.TabStop = false;
+            this.pbMagn.Click += new System.EventHandler(this.pbMagn_Click);
             // 
             // txtIncrementSearch
             // 
