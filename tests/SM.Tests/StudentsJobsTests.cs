@@ -114,8 +114,8 @@ namespace SM.Tests
             }
         }
 
-        /// <summary>Runs the action; message boxes are closed (their texts returned), a file dialog is given sFile and saved.</summary>
-        static List<string> SavingAs(Action action, string sFile)
+        /// <summary>Runs the action; message boxes are closed (their texts returned), a file dialog is given sFile and saved (or opened).</summary>
+        static List<string> SavingAs(Action action, string sFile, string sButton = "Save")
         {
             List<string> texts = new List<string>();
             Timer tmr = new Timer { Interval = 200 };
@@ -128,7 +128,7 @@ namespace SM.Tests
                     if (fi != null) { texts.Add((string)fi.GetValue(f)); f.Close(); continue; }
                     // Mono's file dialog: its second plain combo box holds the file name
                     ComboBox cbo = AllControls(f).Where(c => c.GetType() == typeof(ComboBox)).Cast<ComboBox>().Skip(1).FirstOrDefault();
-                    Button btn = AllControls(f).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Save");
+                    Button btn = AllControls(f).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == sButton);
                     if (cbo == null || btn == null) continue;
                     cbo.Text = sFile;
                     btn.PerformClick();
@@ -375,7 +375,40 @@ namespace SM.Tests
             Tick(frm, "chkPrintBack", true);
             Tick(frm, "chkParentPhoto", true);
             Assert.Null(PrintICard(frm, out messages, out sReport));
-            Assert.Equal(new[] { "To set parent's photo go to ParentPhoto tab." }, messages);
+            Assert.Equal(new[] { "To set parent's photo go to Parent Details." }, messages);
+        }
+
+        [Fact]
+        public void ParentPhotosTakenOnTheParentScreenPrintOnTheICard()
+        {
+            OneStudent();
+            string sFather = TempFile(".png"), sMother = TempFile(".png");
+            using (System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(8, 8)) bmp.Save(sFather, System.Drawing.Imaging.ImageFormat.Png);
+            using (System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(60, 40)) bmp.Save(sMother, System.Drawing.Imaging.ImageFormat.Jpeg);
+            frmParentDetails pd = new frmParentDetails();
+            pd.Show();
+            Field<TextBox>(pd, "txtF_FName").Text = "Vijay";
+            Field<TextBox>(pd, "txtFMob").Text = "9800000001";
+            SavingAs(() => Field<Button>(pd, "btnFPhoto").PerformClick(), sFather, "Open");
+            SavingAs(() => Field<Button>(pd, "btnMPhoto").PerformClick(), sMother, "Open");
+            Assert.Equal(new[] { "Parent Details Saved Successfully." }, Answering(() => Click(pd, "btnSave_Click")));
+            Exec("UPDATE StudentReg SET ParentId=(SELECT ParentId FROM ParentDetails)");
+
+            frmStudentAdmission frm = AdmissionScreen();
+            frm.Show();
+            Field<TabControl>(frm, "tcStudentAdmission").SelectedTab = Field<TabPage>(frm, "tabICard");
+            Click(frm, "btnGo_Click");
+            Field<DataGridView>(frm, "dgvCheckList").Rows[0].Cells[0].Value = true;
+            Tick(frm, "chkPrintBack", true);
+            Tick(frm, "chkParentPhoto", true);
+            List<string> messages;
+            string sReport;
+            string sText = PrintICard(frm, out messages, out sReport);
+            Assert.Empty(messages);
+            Assert.Contains("(" + new FileInfo(sFather).Length + " bytes)", sText);
+            Assert.Contains("(" + new FileInfo(sMother).Length + " bytes)", sText);
+            File.Delete(sFather);
+            File.Delete(sMother);
         }
 
         [Fact]

@@ -25,7 +25,8 @@ namespace SM.Class
         {
             Deposits = 1,
             Staff = 2,
-            Library = 3
+            Library = 3,
+            Parents = 4
         }
 
         private int m_SessionId = getSettings.s_iSessionId;

@@ -6,11 +6,13 @@ namespace SM.Forms
     using System.Data;
     using System.Data.OleDb;
     using System.Drawing;
+    using System.IO;
     using System.Windows.Forms;
 
     /// <summary>
-    /// Parents (ParentDetails): add one, or pick one for the admission screen. Opened with
-    /// IsNavigateFrom set, the chosen parent is handed back in nvg_ParentId (0 when none).
+    /// Parents (ParentDetails): add one, with the father's and mother's photos, or pick one for
+    /// the admission screen. Opened with IsNavigateFrom set, the chosen parent is handed back in
+    /// nvg_ParentId (0 when none).
     /// </summary>
     public class frmParentDetails : Form
     {
@@ -34,6 +36,9 @@ namespace SM.Forms
         private clsChar txtM_MName;
         private clsChar txtM_LName;
         private ClsMobileNo txtMMob;
+        private ComButton btnFPhoto;
+        private ComButton btnMPhoto;
+        private OpenFileDialog openPhoto;
         private Label label6;
         private TextBox txtSearch;
         private DataGridView dgvParents;
@@ -105,10 +110,11 @@ namespace SM.Forms
             }
             int iParentId = this.maxID.MaxID("ParentDetails", "ParentId");
             DataManager.GetConnection();
-            using (OleDbCommand cmd = new OleDbCommand("INSERT INTO ParentDetails(ParentId,ParentNo,F_FName,F_MName,F_LName,FMob,FEmail,M_FName,M_MName,M_LName,MMob,DataSync) VALUES(?,?,?,?,?,?,?,?,?,?,?,1)", DataManager.conn))
+            using (OleDbCommand cmd = new OleDbCommand("INSERT INTO ParentDetails(ParentId,ParentNo,F_FName,F_MName,F_LName,FMob,FEmail,M_FName,M_MName,M_LName,MMob,F_PhotoPath,M_PhotoPath,DataSync) VALUES(?,?,?,?,?,?,?,?,?,?,?,?,?,1)", DataManager.conn))
             {
                 object[] oValues = { iParentId, iParentId.ToString("00000"), this.txtF_FName.Text.Trim(), this.txtF_MName.Text.Trim(), this.txtF_LName.Text.Trim(), this.txtFMob.Text.Trim(),
-                                     this.txtFEmail.Text.Trim().ToLower(), this.txtM_FName.Text.Trim(), this.txtM_MName.Text.Trim(), this.txtM_LName.Text.Trim(), this.txtMMob.Text.Trim() };
+                                     this.txtFEmail.Text.Trim().ToLower(), this.txtM_FName.Text.Trim(), this.txtM_MName.Text.Trim(), this.txtM_LName.Text.Trim(), this.txtMMob.Text.Trim(),
+                                     this.SavePhoto(this.btnFPhoto, "F" + iParentId.ToString("00000")), this.SavePhoto(this.btnMPhoto, "M" + iParentId.ToString("00000")) };
                 foreach (object oValue in oValues)
                     cmd.Parameters.AddWithValue("?", oValue);
                 cmd.ExecuteNonQuery();
@@ -117,6 +123,30 @@ namespace SM.Forms
             this.nvg_ParentId = iParentId;
             this.ClearFields();
             this.FillGrid();
+        }
+
+        /// <summary>
+        /// A photo chosen for the father or the mother; the button keeps its file until Save.
+        /// </summary>
+        private void btnPhoto_Click(object sender, EventArgs e)
+        {
+            if (this.openPhoto.ShowDialog() != DialogResult.OK || !this.GetData.IsValidImage(this.openPhoto.FileName))
+                return;
+            ((Button)sender).Tag = this.openPhoto.FileName;
+            ((Button)sender).Text = Path.GetFileName(this.openPhoto.FileName);
+        }
+
+        /// <summary>
+        /// Copies the photo chosen on the button under the database folder and returns its path
+        /// as ParentDetails keeps it (the I-cards read it there); "" when none was chosen.
+        /// </summary>
+        private string SavePhoto(Button btnPhoto, string sName)
+        {
+            if (btnPhoto.Tag == null)
+                return "";
+            string sPath = cEntity.getImagePath((int)cEntity.en_ImagesStoreAt.Parents, 3, sName);
+            cEntity.SavePhoto(sPath, File.ReadAllBytes(btnPhoto.Tag.ToString()));
+            return sPath;
         }
 
         private void btnSelect_Click(object sender, EventArgs e)
@@ -150,6 +180,9 @@ namespace SM.Forms
             this.txtM_MName.Clear();
             this.txtM_LName.Clear();
             this.txtMMob.Clear();
+            this.btnFPhoto.Tag = this.btnMPhoto.Tag = null;
+            this.btnFPhoto.Text = "Father Photo";
+            this.btnMPhoto.Text = "Mother Photo";
         }
 
         private void btnClear_Click(object sender, EventArgs e)
@@ -201,6 +234,9 @@ namespace SM.Forms
             this.txtM_MName = new clsChar(this.components);
             this.txtM_LName = new clsChar(this.components);
             this.txtMMob = new ClsMobileNo(this.components);
+            this.btnFPhoto = new ComButton(this.components);
+            this.btnMPhoto = new ComButton(this.components);
+            this.openPhoto = new OpenFileDialog();
             this.txtSearch = new TextBox();
             this.dgvParents = new DataGridView();
             this.btnSave = new ComButton(this.components);
@@ -237,6 +273,8 @@ namespace SM.Forms
             this.gbParent.Controls.Add(this.txtM_MName);
             this.gbParent.Controls.Add(this.txtM_LName);
             this.gbParent.Controls.Add(this.txtMMob);
+            this.gbParent.Controls.Add(this.btnFPhoto);
+            this.gbParent.Controls.Add(this.btnMPhoto);
             this.gbParent.Location = new Point(8, 36);
             this.gbParent.Name = "gbParent";
             this.gbParent.Size = new Size(584, 140);
@@ -280,6 +318,19 @@ namespace SM.Forms
             this.txtMMob.Name = "txtMMob";
             this.txtMMob.Size = new Size(125, 20);
             this.txtMMob.TabIndex = 8;
+            this.btnFPhoto.Location = new Point(312, 102);
+            this.btnFPhoto.Name = "btnFPhoto";
+            this.btnFPhoto.Size = new Size(125, 24);
+            this.btnFPhoto.TabIndex = 9;
+            this.btnFPhoto.Text = "Father Photo";
+            this.btnFPhoto.Click += new EventHandler(this.btnPhoto_Click);
+            this.btnMPhoto.Location = new Point(444, 102);
+            this.btnMPhoto.Name = "btnMPhoto";
+            this.btnMPhoto.Size = new Size(125, 24);
+            this.btnMPhoto.TabIndex = 10;
+            this.btnMPhoto.Text = "Mother Photo";
+            this.btnMPhoto.Click += new EventHandler(this.btnPhoto_Click);
+            this.openPhoto.Filter = "Image Files(*.BMP;*.JPEG;*.JPG;*.GIF;*.PNG)|*.BMP;*.JPEG;*.JPG;*.GIF;*.PNG";
             // 
             // txtSearch
             // 

@@ -351,7 +351,7 @@ namespace SM.Forms
             {
                 if (noImage == true)
                 {
-                    getSettings.Message_Warning("To set parent's photo go to ParentPhoto tab.", "School Magica");
+                    getSettings.Message_Warning("To set parent's photo go to Parent Details.", "School Magica");
                     return;
                 }
             }
