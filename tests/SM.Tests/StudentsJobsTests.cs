@@ -114,8 +114,8 @@ namespace SM.Tests
             }
         }
 
-        /// <summary>Runs the action; message boxes are closed (their texts returned), a file dialog is given sFile and saved.</summary>
-        static List<string> SavingAs(Action action, string sFile)
+        /// <summary>Runs the action; message boxes are closed (their texts returned), a file dialog is given sFile and saved (or opened).</summary>
+        static List<string> SavingAs(Action action, string sFile, string sButton = "Save")
         {
             List<string> texts = new List<string>();
             Timer tmr = new Timer { Interval = 200 };
@@ -128,7 +128,7 @@ namespace SM.Tests
                     if (fi != null) { texts.Add((string)fi.GetValue(f)); f.Close(); continue; }
                     // Mono's file dialog: its second plain combo box holds the file name
                     ComboBox cbo = AllControls(f).Where(c => c.GetType() == typeof(ComboBox)).Cast<ComboBox>().Skip(1).FirstOrDefault();
-                    Button btn = AllControls(f).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Save");
+                    Button btn = AllControls(f).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == sButton);
                     if (cbo == null || btn == null) continue;
                     cbo.Text = sFile;
                     btn.PerformClick();
@@ -375,7 +375,40 @@ namespace SM.Tests
             Tick(frm, "chkPrintBack", true);
             Tick(frm, "chkParentPhoto", true);
             Assert.Null(PrintICard(frm, out messages, out sReport));
-            Assert.Equal(new[] { "To set parent's photo go to ParentPhoto tab." }, messages);
+            Assert.Equal(new[] { "To set parent's photo go to Parent Details." }, messages);
+        }
+
+        [Fact]
+        public void ParentPhotosTakenOnTheParentScreenPrintOnTheICard()
+        {
+            OneStudent();
+            string sFather = TempFile(".png"), sMother = TempFile(".png");
+            using (System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(8, 8)) bmp.Save(sFather, System.Drawing.Imaging.ImageFormat.Png);
+            using (System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(60, 40)) bmp.Save(sMother, System.Drawing.Imaging.ImageFormat.Jpeg);
+            frmParentDetails pd = new frmParentDetails();
+            pd.Show();
+            Field<TextBox>(pd, "txtF_FName").Text = "Vijay";
+            Field<TextBox>(pd, "txtFMob").Text = "9800000001";
+            SavingAs(() => Field<Button>(pd, "btnFPhoto").PerformClick(), sFather, "Open");
+            SavingAs(() => Field<Button>(pd, "btnMPhoto").PerformClick(), sMother, "Open");
+            Assert.Equal(new[] { "Parent Details Saved Successfully." }, Answering(() => Click(pd, "btnSave_Click")));
+            Exec("UPDATE StudentReg SET ParentId=(SELECT ParentId FROM ParentDetails)");
+
+            frmStudentAdmission frm = AdmissionScreen();
+            frm.Show();
+            Field<TabControl>(frm, "tcStudentAdmission").SelectedTab = Field<TabPage>(frm, "tabICard");
+            Click(frm, "btnGo_Click");
+            Field<DataGridView>(frm, "dgvCheckList").Rows[0].Cells[0].Value = true;
+            Tick(frm, "chkPrintBack", true);
+            Tick(frm, "chkParentPhoto", true);
+            List<string> messages;
+            string sReport;
+            string sText = PrintICard(frm, out messages, out sReport);
+            Assert.Empty(messages);
+            Assert.Contains("(" + new FileInfo(sFather).Length + " bytes)", sText);
+            Assert.Contains("(" + new FileInfo(sMother).Length + " bytes)", sText);
+            File.Delete(sFather);
+            File.Delete(sMother);
         }
 
         [Fact]
@@ -418,6 +451,48 @@ namespace SM.Tests
                 Call(search, "dgvSearch_CellClick", null, new DataGridViewCellEventArgs(dgv.Columns["lnkSelect1"].Index, 0));
             });
             Assert.Equal("1", Convert.ToString(cbo.SelectedValue));
+        }
+
+        /// <summary>Student 1 picked in the admission screen's search; act is done on the admission screen that opens with it.</summary>
+        static void PickedForUpdate(frmStudentAdmission frm, Action<frmStudentAdmission> act)
+        {
+            WithDialog(() => WithDialog<frmStudentStaffSearch>(() => Click(frm, "pbMagn_Click"), search =>
+            {
+                DataGridView dgv = Field<DataGridView>(search, "dgvSearch");
+                Call(search, "dgvSearch_CellClick", null, new DataGridViewCellEventArgs(dgv.Columns["lnkSelect1"].Index, 0));
+            }), act);
+        }
+
+        [Fact]
+        public void AdmissionScreenSearchOpensARegisteredStudentToUpdateAndDelete()
+        {
+            OneStudent();
+            Exec("INSERT INTO Class_Details(Class_D_Id,ClassId,MaxSubjects,SessionId) VALUES(1,1,1," + Session + ")");
+            Exec("INSERT INTO FeeCategory(FeeCategoryID,FeeCategoryType,Status) VALUES(1,'General',1)");
+            Exec("INSERT INTO CurriculumFollowed(CurriculumId,Curriculum) VALUES(1,'CBSE')");
+            Exec("INSERT INTO Medium(MediumId,Medium) VALUES(1,'English')");
+            Exec("UPDATE StudentReg SET CurriculumId=1, MediumId=1");
+            frmStudentAdmission frm = AdmissionScreen();
+            string sLoaded = null;
+            List<string> texts = null;
+            PickedForUpdate(frm, upd =>
+            {
+                sLoaded = Field<TextBox>(upd, "txtFName").Text;
+                Field<TextBox>(upd, "txtLName").Text = "Iyer";
+                texts = StudentsTests.Replying(() => Click(upd, "btnSave_Click"), "Yes", "OK");
+            });
+            Assert.Equal("Asha", sLoaded);
+            Assert.Contains("Student Details Updated Successfully.", texts);
+            Assert.Equal("Iyer", Scalar("SELECT LName FROM StudentReg WHERE StudId=1"));
+
+            PickedForUpdate(frm, upd =>
+            {
+                texts = StudentsTests.Replying(() => Click(upd, "btnDelete_Click"), "Yes", "OK");
+                upd.Close();
+            });
+            Assert.Contains("The student information deleted successfully.", texts);
+            Assert.Equal("0", Scalar("SELECT COUNT(*) FROM StudentReg"));
+            Assert.False(frmStudentAdmission.isreg);
         }
     }
 }
