@@ -1,5 +1,5 @@
 -- Schema of the local database the Tuxedo application-server stand-in (stubs/EF) runs the
--- steel-works client's SQL on: the tables and views the client names (shared/gaps/A_mes.md §5),
+-- steel-works client's SQL on: the tables and views the client names (in its screens' SQL and EIInfo blocks),
 -- with the columns it names and those its grids show, and the value sets (tep0002) of the code
 -- classes the screens ask for. Text columns compare without case; times are text as the client
 -- sends them (yyyyMMdd / yyyyMMddHHmmss). The stand-in creates SteelWorks.db from this file.

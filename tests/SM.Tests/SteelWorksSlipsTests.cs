@@ -9,7 +9,7 @@ using Xunit;
 
 namespace SM.Tests
 {
-    /// <summary>The steel-works client's slips (A_mes.md §7) that gave a wrong result, driven as the shell drives the forms.</summary>
+    /// <summary>The steel-works client's slips that gave a wrong result, driven as the shell drives the forms.</summary>
     public class SteelWorksSlipsTests
     {
         static SteelWorksSlipsTests()
