@@ -141,7 +141,7 @@ namespace SM.Tests
             OneClassWithSection();
             Exec("UPDATE Class_Details SET MaxSubjects=1");
             Form frm = ClassScreen("tpSubject");
-            F<ComboBox>(frm, "cmbCourse").SelectedValue = "1";
+            F<ComboBox>(frm, "cmbCourse").SelectedValue = 1;
             F<TextBox>(frm, "txtsubjectname").Text = "Maths";
             F<TextBox>(frm, "txtNoOfPeriods").Text = "5";
             F<CheckBox>(frm, "chkGradingSubject").Checked = true;
@@ -149,13 +149,13 @@ namespace SM.Tests
             Assert.Equal("5", Q("SELECT NoOfPeriods FROM Subject WHERE Name='Maths' AND ClassId=1"));
             Assert.Equal("-1", Q("SELECT IsGradeSubject+0 FROM Subject WHERE Name='Maths'"));
 
-            F<ComboBox>(frm, "cmbCourse").SelectedValue = "1";
+            F<ComboBox>(frm, "cmbCourse").SelectedValue = 1;
             F<TextBox>(frm, "txtsubjectname").Text = "Science";
             F<TextBox>(frm, "txtNoOfPeriods").Text = "4";
             Assert.Contains("Subject Count Reached Maximum Level", Answering(() => Click(frm, "btnSaveSubject_Click")));
             Assert.Equal("1", Q("SELECT COUNT(*) FROM Subject"));
 
-            F<ComboBox>(frm, "cmbCourse").SelectedValue = "1";
+            F<ComboBox>(frm, "cmbCourse").SelectedValue = 1;
             F<TextBox>(frm, "txtsubjectname").Text = "Science";
             F<TextBox>(frm, "txtNoOfPeriods").Text = "";
             Assert.Contains("No Of Periods Required.", Answering(() => Click(frm, "btnSaveSubject_Click")));
@@ -186,8 +186,8 @@ namespace SM.Tests
             OneClassWithSection();
             Exec("INSERT INTO FeeCategory(FeeCategoryID,FeeCategoryType,Status) VALUES(1,'Regular',1)");
             Form frm = ClassScreen("tpClassFees");
-            F<ComboBox>(frm, "cboClass").SelectedValue = "1";
-            F<ComboBox>(frm, "cboClassFeeCategory").SelectedValue = "1";
+            F<ComboBox>(frm, "cboClass").SelectedValue = 1;
+            F<ComboBox>(frm, "cboClassFeeCategory").SelectedValue = 1;
             F<RadioButton>(frm, "rdbMonthlyFees").Checked = true;
             F<TextBox>(frm, "txtMonthlyClassfee").Text = "750";
             Assert.Contains("Class Fees Saved Successfully.", Answering(() => Click(frm, "btnFeeCategorySave_Click")));
@@ -195,8 +195,8 @@ namespace SM.Tests
             Assert.Equal("750", Q("SELECT CAST(FeeAmount AS INTEGER) FROM ClassFees"));
 
             // choosing the same class and category again loads the fee for an update
-            F<ComboBox>(frm, "cboClass").SelectedValue = "1";
-            F<ComboBox>(frm, "cboClassFeeCategory").SelectedValue = "1";
+            F<ComboBox>(frm, "cboClass").SelectedValue = 1;
+            F<ComboBox>(frm, "cboClassFeeCategory").SelectedValue = 1;
             Assert.Equal("Update", F<Button>(frm, "btnFeeCategorySave").Text);
             F<RadioButton>(frm, "rdbTotalFees").Checked = true;
             F<TextBox>(frm, "txtTotalClassFee").Text = "9000";
@@ -248,8 +248,8 @@ namespace SM.Tests
             OneClassWithSection();
             Exec("INSERT INTO Subject(SubjectId,ClassId,GroupId,IsOptional,IsGradeSubject,IsSequantialPeriod,IsCommon,Name,NoOfPeriods) VALUES(1,1,0,0,0,0,0,'Maths',5)");
             Form frm = ClassScreen("tpSyllabus");
-            F<ComboBox>(frm, "cboClassSyllabus").SelectedValue = "1";
-            F<ComboBox>(frm, "cboSubjectSyllabus").SelectedValue = "1";
+            F<ComboBox>(frm, "cboClassSyllabus").SelectedValue = 1;
+            F<ComboBox>(frm, "cboSubjectSyllabus").SelectedValue = 1;
             F<TextBox>(frm, "txtChapterSyllabus").Text = "Euclid's geometry";
             Button btnSave = F<Button>(frm, "btnSaveSyllabus");
             Assert.Contains("Please add topic", Answering(() => Call(frm, "btnSaveSyllabus_Click", btnSave, EventArgs.Empty)));
@@ -263,8 +263,8 @@ namespace SM.Tests
             Assert.Equal("Lines,Points", Q("SELECT group_concat(Topic) FROM (SELECT Topic FROM SyllabusTopic WHERE ChapterId=" + sChapter + " ORDER BY Topic)"));
 
             // open it again, drop a topic and add one
-            F<ComboBox>(frm, "cboClassSyllabus").SelectedValue = "1";
-            F<ComboBox>(frm, "cboSubjectSyllabus").SelectedValue = "1";
+            F<ComboBox>(frm, "cboClassSyllabus").SelectedValue = 1;
+            F<ComboBox>(frm, "cboSubjectSyllabus").SelectedValue = 1;
             Assert.Equal("Euclid's geometry", F<DataGridView>(frm, "dgvSyllabus").Rows[0].Cells["chapter_ch"].FormattedValue);
             Call(frm, "dgvSyllabus_CellDoubleClick", null, new DataGridViewCellEventArgs(0, 0));
             Call(frm, "dgvTopicDetails_CellDoubleClick", null, new DataGridViewCellEventArgs(0, 0));

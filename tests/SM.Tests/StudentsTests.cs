@@ -236,7 +236,7 @@ namespace SM.Tests
             frm.m_iNavigateFrom = iNavigateFrom;
             Call(frm, "frmAssignRollNo_Load", null, EventArgs.Empty);
             Field<ComboBox>(frm, "cboClass").SelectedIndex = 1;
-            Field<ComboBox>(frm, "cboSection").SelectedValue = "1";
+            Field<ComboBox>(frm, "cboSection").SelectedValue = 1;
             return frm;
         }
 
@@ -325,11 +325,11 @@ namespace SM.Tests
             frmPromoteStudents frm = new frmPromoteStudents();
             Call(frm, "frmPramotStudents_Load", null, EventArgs.Empty);
             ComboBox cboNew = Field<ComboBox>(frm, "cboSectionNew");
-            Field<ComboBox>(frm, "cboSectionCurrent").SelectedValue = "1";
+            Field<ComboBox>(frm, "cboSectionCurrent").SelectedValue = 1;
             ListView lst = Field<ListView>(frm, "lstStudent");
             Assert.Equal(2, lst.Items.Count);
             lst.Items[0].Checked = true;
-            cboNew.SelectedValue = "2";
+            cboNew.SelectedValue = 2;
             // the new session has no fees yet: refused
             Assert.Contains("There is no fee assigned to class 'Std 2' in session 'Next'", Answering(() => Click(frm, "btnSave_Click")));
 
@@ -339,14 +339,14 @@ namespace SM.Tests
             // a second copy finds nothing more to copy
             Assert.Contains("There is no fees found", Answering(() => Assert.False(new cSection().SetNewSession_Fees(iNew))));
             cboNew.SelectedIndex = 0;
-            cboNew.SelectedValue = "2";
+            cboNew.SelectedValue = 2;
             string sPromoted = lst.Items[0].Name;
             Assert.Contains("1 students out of 2 promoted successfully to class Std 2 for Next.", Answering(() => Click(frm, "btnSave_Click")));
             Assert.Equal("2", Q("SELECT SectionId FROM StudentSection WHERE StudID=" + sPromoted + " AND SessionId=" + iNew + " AND Status=0"));
             Assert.Equal("2", Q("SELECT ClassId FROM StudentClass WHERE StudID=" + sPromoted + " AND SessionId=" + iNew));
             Assert.Equal("3", Q("SELECT SubjectId FROM StudentSubject WHERE StudId=" + sPromoted + " AND SessionId=" + iNew));
             // the promoted student is no longer offered
-            Field<ComboBox>(frm, "cboSectionCurrent").SelectedValue = "1";
+            Field<ComboBox>(frm, "cboSectionCurrent").SelectedValue = 1;
             Assert.Single(lst.Items.Cast<ListViewItem>());
         }
 

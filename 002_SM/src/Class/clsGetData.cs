@@ -86,7 +86,8 @@ namespace SM.Class
             DataSet ds = new DataSet();
             DataSet ds1 = new DataSet();
 
-            dt.Columns.Add(ValueMember);
+            // the ids keep the type the database gives them: Mono selects SelectedValue only by an equal value of the same type
+            dt.Columns.Add(ValueMember, typeof(object));
             dt.Columns.Add(DisplayMember);
 
             dt.Rows.Add(0, "Select");
@@ -127,7 +128,7 @@ namespace SM.Class
 
             OleDbDataAdapter ad;
 
-            dt.Columns.Add(ValueMember);
+            dt.Columns.Add(ValueMember, typeof(object));
             dt.Columns.Add(DisplayMember);
             dt.Rows.Add(0, "Select");
 
@@ -236,7 +237,7 @@ namespace SM.Class
 
             DataSet ds = new DataSet();
 
-            dt.Columns.Add(sValueMember);
+            dt.Columns.Add(sValueMember, typeof(object));
             dt.Columns.Add(sDisplayMember);
 
             if(IsSelectOpt)

@@ -510,7 +510,7 @@ namespace SM.Forms
                     // Setting SelectedValue raises cmbBank_SelectedIndexChanged, which reloads
                     // account no and address from BankDetail. Those are then overwritten by the
                     // values stored on the deposit in the next two lines.
-                    cmbBank.SelectedValue = ds.Tables[0].Rows[0]["DepositBankId"].ToString();
+                    cmbBank.SelectedValue = ds.Tables[0].Rows[0]["DepositBankId"];
                     txtAccountNo.Text = ds.Tables[0].Rows[0]["AccountNo"].ToString();
                     txtBankAddress.Text = ds.Tables[0].Rows[0]["BankAddress"].ToString();
                     txtRemark.Text = ds.Tables[0].Rows[0]["Remark"].ToString();

@@ -62,8 +62,8 @@ namespace SM.Forms
             {
                 int iClassId = this.GetData.getIntergerValue("ClassId", "Class_Section", "SectionId=" + this.iSectionId);
                 int iSection = this.iSectionId;
-                this.cboClass.SelectedValue = iClassId.ToString();
-                this.cboSection.SelectedValue = iSection.ToString();
+                this.cboClass.SelectedValue = iClassId;
+                this.cboSection.SelectedValue = iSection;
             }
         }
 

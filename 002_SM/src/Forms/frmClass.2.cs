@@ -916,8 +916,8 @@ namespace SM.Forms
                 // and its class, subject and chapter fields are left as they were.
                 if (dtTopic.Rows.Count > 0)
                 {
-                    cboClassSyllabus.SelectedValue = Convert.ToString(dtTopic.Rows[0]["ClassId"]);
-                    cboSubjectSyllabus.SelectedValue = Convert.ToString(dtTopic.Rows[0]["SubjectId"]);
+                    cboClassSyllabus.SelectedValue = Convert.ToInt32(dtTopic.Rows[0]["ClassId"]);
+                    cboSubjectSyllabus.SelectedValue = Convert.ToInt32(dtTopic.Rows[0]["SubjectId"]);
                     txtChapterSyllabus.Text = dtTopic.Rows[0]["Chapter"].ToString();
                     int Row = 1;
                     foreach (DataRow dr in dtTopic.Rows)

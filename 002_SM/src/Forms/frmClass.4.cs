@@ -380,7 +380,7 @@ namespace SM.Forms
             if (SaveInTransaction(delegate(OleDbTransaction trns) { ExecuteSql(trns, "INSERT INTO SubjectGroup(GroupName) VALUES(?)", sGroup); }))
             {
                 GetData.Fillcombo(cboSubjectGroup, "SubjectGroup", "GroupName", "GroupID", true, "GroupID");
-                cboSubjectGroup.SelectedValue = GetData.getIntergerValue("MAX(GroupID)", "SubjectGroup", " GroupName='" + sGroup.Replace("'", "''") + "'").ToString();
+                cboSubjectGroup.SelectedValue = GetData.getIntergerValue("MAX(GroupID)", "SubjectGroup", " GroupName='" + sGroup.Replace("'", "''") + "'");
                 pnlNewSubject.Visible = false;
             }
         }
@@ -564,8 +564,8 @@ namespace SM.Forms
             DataTable dt = GetData.getInfo("SELECT ClassFeeID, ClassID, FeeCategoryID, FeeAmount, FeesType, Duration, DurationType FROM ClassFees WHERE ClassFeeID=" + iClassFeesId, "ClassFees").Tables[0];
             if (dt.Rows.Count == 0) return;
             IsBySystem = true;
-            cboClass.SelectedValue = Convert.ToString(dt.Rows[0]["ClassID"]);
-            cboClassFeeCategory.SelectedValue = Convert.ToString(dt.Rows[0]["FeeCategoryID"]);
+            cboClass.SelectedValue = Convert.ToInt32(dt.Rows[0]["ClassID"]);
+            cboClassFeeCategory.SelectedValue = Convert.ToInt32(dt.Rows[0]["FeeCategoryID"]);
             IsBySystem = false;
             SetFields_Fees(dt.Rows[0]);
         }

@@ -461,12 +461,12 @@ namespace SM.Forms
             txtsubjectname.Text = ds.Tables[0].Rows[0]["Name"].ToString();
             strSubjectName = txtsubjectname.Text;
 
-            cboSubjectGroup.SelectedValue = Convert.ToString(ds.Tables[0].Rows[0]["GroupId"]);
+            cboSubjectGroup.SelectedValue = Convert.ToInt32(ds.Tables[0].Rows[0]["GroupId"]);
             if (Convert.ToBoolean(ds.Tables[0].Rows[0]["IsOptional"])) chkOptionSubject.Checked = true;
             if (Convert.ToBoolean(ds.Tables[0].Rows[0]["IsGradeSubject"])) chkGradingSubject.Checked = true;
             if (Convert.ToBoolean(ds.Tables[0].Rows[0]["IsSequantialPeriod"])) chkSequantialPeriod.Checked = true;
             if (Convert.ToBoolean(ds.Tables[0].Rows[0]["IsCommon"])) chkCommon.Checked = true;
-            cmbCourse.SelectedValue = Convert.ToString(ds.Tables[0].Rows[0]["ClassId"]);
+            cmbCourse.SelectedValue = Convert.ToInt32(ds.Tables[0].Rows[0]["ClassId"]);
             txtSubCode.Text = ds.Tables[0].Rows[0]["SubCode"].ToString();
             txtNoOfPeriods.Text = ds.Tables[0].Rows[0]["NoOfPeriods"].ToString();
             strCourseName = cmbCourse.Text;

@@ -518,7 +518,7 @@ namespace SM.Forms
                 cboState.Text = row["State"].ToString();
                 txtPincode.Text = row["Pincode"].ToString();
                 txtContactNo.Text = row["ContactNo"].ToString();
-                cboWardenName.SelectedValue = Convert.ToInt32(row["WardenId"]).ToString();
+                cboWardenName.SelectedValue = Convert.ToInt32(row["WardenId"]);
                 txtTotalRooms.Text = row["TotalRooms"].ToString();
                 
                 // Flags are only ever set to true here. Unchecking depends on Clear running first,
@@ -761,7 +761,7 @@ namespace SM.Forms
                 btnDelete_RM.Enabled = true;
                 // SelectedValue is set after the combo is filled by bindHostel when the tab is
                 // entered. If the id is not in the list, nothing is selected.
-                cboHostelName_RM.SelectedValue = Convert.ToInt32(row["HostelId"]).ToString();
+                cboHostelName_RM.SelectedValue = Convert.ToInt32(row["HostelId"]);
                 txtRoomNo_RM.Text = row["RoomNo"].ToString();
                 txtDescription_RM.Text = row["Description"].ToString();
                 txtCapacity_RM.Text = row["Capacity"].ToString();
@@ -1103,9 +1103,9 @@ namespace SM.Forms
                 btnDelete_HR.Enabled = true;
                 // The room combo is rebound for the saved hostel before its room is selected.
                 // Setting the hostel may already rebind it through SelectedIndexChanged.
-                cboHostelName_HR.SelectedValue = Convert.ToInt32(row["HostelId"]).ToString();
+                cboHostelName_HR.SelectedValue = Convert.ToInt32(row["HostelId"]);
                 bindRoom(cboRoomNo_HR, Convert.ToInt32(row["HostelId"]));
-                cboRoomNo_HR.SelectedValue = Convert.ToInt32(row["RoomId"]).ToString();
+                cboRoomNo_HR.SelectedValue = Convert.ToInt32(row["RoomId"]);
                 txtRegNo_HR.Text = row["RegNo"].ToString();
                 if (Convert.ToInt32(row["RegType"]) == 2) rbtnStaff_HR.Checked = true; else rbtnStudent_HR.Checked = true;
                 m_RegId = Convert.ToInt32(row["RegId"]);

@@ -483,7 +483,7 @@ namespace SM.Forms
             if (e.RowIndex >= 0)
             {
                 issueID = Convert.ToInt32(grdStudentIssuedMaterial.Rows[e.RowIndex].Cells[3].Value);
-                cmbMaterial.SelectedValue = Convert.ToInt32(grdStudentIssuedMaterial.Rows[e.RowIndex].Cells[0].Value).ToString();
+                cmbMaterial.SelectedValue = Convert.ToInt32(grdStudentIssuedMaterial.Rows[e.RowIndex].Cells[0].Value);
 
                 try
                 {

@@ -283,7 +283,7 @@ namespace SM.Forms
                     else
                         rdbStudent_IB.Checked = true;
 
-                    cboType_IB.SelectedValue = Convert.ToInt32(ds.Tables[0].Rows[0]["Id"]).ToString();
+                    cboType_IB.SelectedValue = Convert.ToInt32(ds.Tables[0].Rows[0]["Id"]);
                     txtNoOfDays_IB.Text = ds.Tables[0].Rows[0]["NoOfDays"].ToString();
                     txtRemarks_IB.Text = ds.Tables[0].Rows[0]["Remarks"].ToString();
 

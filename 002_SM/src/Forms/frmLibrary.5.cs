@@ -149,8 +149,7 @@ namespace SM.Forms
 
             if (iType_Ib == 2) rdbStaff_RB.Checked = true; else rdbStudent_RB.Checked = true;
             getName_RB();
-            //the list's values are text (Fillcombo_Distinct); Mono matches SelectedValue by Equals
-            cboType_RB.SelectedValue = iPartyId.ToString();
+            cboType_RB.SelectedValue = iPartyId;
             if (ReturnBookList(iType_Ib, iPartyId))
             {
                 gbReturn_Master.Visible = false;

@@ -625,7 +625,7 @@ namespace SM.Forms
             cboPayMode_Refund.Text = Convert.ToString(dr["PayMode"]);
             if (Convert.ToBoolean(dr["ByCheque"] == DBNull.Value ? false : dr["ByCheque"]))
             {
-                cboBankRefund.SelectedValue = Convert.ToString(dr["BankId"]);
+                cboBankRefund.SelectedValue = dr["BankId"];
                 txtChqNoRefund.Text = Convert.ToString(dr["ChequeNo"]);
                 txtBranchRefund.Text = Convert.ToString(dr["BankAddress"]);
                 if (dr["ChequeDate"] != DBNull.Value && cEntity.IsDateBetweenMinNMaxDate(Convert.ToDateTime(dr["ChequeDate"]), dtpChqDtRefund))

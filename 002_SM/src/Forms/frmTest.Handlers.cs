@@ -758,13 +758,13 @@ namespace SM.Forms
             dtpExamDateETT.Value = Convert.ToDateTime(dtETT.Rows[0]["ExamDate"]);
             cboTestTypeETT.SelectedValue = dtETT.Rows[0]["TestType"].ToString();
             cboShiftETT.SelectedValue = dtETT.Rows[0]["Shift"].ToString();
-            cboMediumETT.SelectedValue = dtETT.Rows[0]["MediumId"].ToString();
+            cboMediumETT.SelectedValue = dtETT.Rows[0]["MediumId"];
             foreach (ComboBox cbo in lstClassSubjects)
             {
                 cbo.SelectedIndex = 0;
                 foreach (DataRow dr in dtETT.Rows)
                     if (dr["ClassId"].ToString() == cbo.Tag.ToString())
-                        cbo.SelectedValue = dr["SubjectId"].ToString();
+                        cbo.SelectedValue = dr["SubjectId"];
             }
             m_IsUpdateETT = true;
             btnSaveETT.Text = "Update";

@@ -444,13 +444,13 @@ namespace SM.Forms
                 {
                     // Section and exam are set before the subject, since choosing a section
                     // refills the subject list.
-                    cboSection.SelectedValue = ds.Tables[0].Rows[0]["SectionId"].ToString();
-                    cboExam.SelectedValue = ds.Tables[0].Rows[0]["ExamId"].ToString();
+                    cboSection.SelectedValue = Convert.ToInt32(ds.Tables[0].Rows[0]["SectionId"]);
+                    cboExam.SelectedValue = Convert.ToInt32(ds.Tables[0].Rows[0]["ExamId"]);
                     // The flag is raised while the form sets these combos itself, so the change
                     // can be told apart from a user pick.
                     bIsBySystem = true;
                     cboTestType.SelectedValue = ds.Tables[0].Rows[0]["TestType"].ToString();
-                    cboSubject.SelectedValue = ds.Tables[0].Rows[0]["SubjectId"].ToString();
+                    cboSubject.SelectedValue = Convert.ToInt32(ds.Tables[0].Rows[0]["SubjectId"]);
                     bIsBySystem = false;
                     txtMxMark.Text = ds.Tables[0].Rows[0]["MaxMarks"].ToString();
                     txtMinMarks.Text = ds.Tables[0].Rows[0]["MinMarks"].ToString();

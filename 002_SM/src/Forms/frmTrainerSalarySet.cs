@@ -64,7 +64,7 @@ namespace SM.Forms
             DataSet dsrg = new System.Data.DataSet();
             DataSet denom = new DataSet();
             //Add columns  
-            container.Columns.Add("ID");
+            container.Columns.Add("ID", typeof(int));
             container.Columns.Add("Name");
             //Add rows  
             container.Rows.Add(0, "Select");
@@ -106,7 +106,7 @@ namespace SM.Forms
             DataSet dsrg = new System.Data.DataSet();
             DataSet denom = new DataSet();
             //Add columns  
-            container.Columns.Add("ID");
+            container.Columns.Add("ID", typeof(int));
             container.Columns.Add("Name");
             //Add rows  
             container.Rows.Add(0, "Select");

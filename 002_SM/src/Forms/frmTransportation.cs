@@ -1112,8 +1112,8 @@ namespace SM.Forms
                 btnDeleteASB.Enabled = true;
                 assignId = Convert.ToInt32(ds.Tables[0].Rows[0]["AssignId"].ToString());
                 studId = Convert.ToInt32(ds.Tables[0].Rows[0]["StudId"].ToString());
-                cmbBusNumberASB.SelectedValue = ds.Tables[0].Rows[0]["BusId"].ToString();
-                cmbBusStopASB.SelectedValue = ds.Tables[0].Rows[0]["StopId"].ToString();
+                cmbBusNumberASB.SelectedValue = ds.Tables[0].Rows[0]["BusId"];
+                cmbBusStopASB.SelectedValue = ds.Tables[0].Rows[0]["StopId"];
                 txtChargePerMonth.Text = ds.Tables[0].Rows[0]["ChargePerMonth"].ToString();
                 txtChargePerSession.Text = ds.Tables[0].Rows[0]["ChargePerSession"].ToString();
                 if (cboBusFees.Items.Count > 0)

@@ -565,7 +565,7 @@ namespace SM.Forms
                     else
                         dtDateDeposit.Value = Convert.ToDateTime(dsProcessing.Tables[0].Rows[0]["DepositDate"].ToString());
 
-                    cboDepositBankName.SelectedValue = dsProcessing.Tables[0].Rows[0]["DepositBankId"].ToString();
+                    cboDepositBankName.SelectedValue = dsProcessing.Tables[0].Rows[0]["DepositBankId"];
                     txtProcessingAccNo.Text = dsProcessing.Tables[0].Rows[0]["AccountNumber"].ToString();
                     txtBranchAddress.Text = dsProcessing.Tables[0].Rows[0]["BankAddress"].ToString();
                     txtRemarkPP.Text = dsProcessing.Tables[0].Rows[0]["Remark"].ToString();

@@ -145,7 +145,7 @@ namespace SM.Forms
             DataTable tblTrainerDetails = new DataTable("TrainerDetails");
             DataSet ds = new DataSet();
             DataSet dsreader = new DataSet();
-            tblTrainerDetails.Columns.Add("ID");
+            tblTrainerDetails.Columns.Add("ID", typeof(int));
             tblTrainerDetails.Columns.Add("Name");
             // Row 0 is the "Select" placeholder with ID 0. Callers treat SelectedIndex 0 as "no
             // teacher", and btnNew_Click saves it as InstructorId 0.
