@@ -508,6 +508,7 @@ namespace SM.Forms
                 c_Isupdate = true;
 
                 ds = GetData.getInfo("select SubjectId,Name,ClassId,GroupId,IsOptional from Subject where SubjectId>0 and ClassId = " + m_ClassId + " order by GroupId,SubjectId,Name", "Subject");
+                grdSubjectList.DataSource = null;
                 grdSubjectList.DataSource = ds;
                 grdSubjectList.DataMember = ds.Tables[0].ToString();
 

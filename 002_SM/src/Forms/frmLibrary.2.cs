@@ -208,6 +208,7 @@ namespace SM.Forms
                 sBookTitle = " AND B_Title LIKE '" + txtBookSearch_B.Text.Replace("'", "''") + "%'";
 
             ds = GetData.getInfo("SELECT Book_Id,B_Title FROM L_Books WHERE Status=0" + sBookTitle, "L_Books");
+            dgvBook.DataSource = null;
             dgvBook.DataSource = ds;
             dgvBook.DataMember = ds.Tables[0].ToString();
             dgvBook.Columns[0].Visible = true;

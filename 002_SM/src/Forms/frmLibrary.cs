@@ -423,6 +423,7 @@ namespace SM.Forms
         {
             DataSet ds = new DataSet();
             ds = GetData.getInfo("SELECT Cat_Id,Category,Description FROM L_Category WHERE Status=0", "Temp");
+            dgvCategory.DataSource = null;
             dgvCategory.DataSource = ds;
             dgvCategory.DataMember = ds.Tables[0].ToString();
             dgvCategory.Columns[0].Visible = false;
@@ -569,6 +570,7 @@ namespace SM.Forms
         {
             DataSet ds = new DataSet();
             ds = GetData.getInfo("SELECT sc.Cat_Id,sc.SubCat_Id,sc.SubCategory,sc.Description,c.Category FROM L_SubCategory sc INNER JOIN L_Category c ON (c.Cat_Id=sc.Cat_Id AND c.Status=0) WHERE sc.Status=0", "Temp");
+            dgvSubCategory.DataSource = null;
             dgvSubCategory.DataSource = ds;
             dgvSubCategory.DataMember = ds.Tables[0].ToString();
             dgvSubCategory.Columns[0].Visible = false;

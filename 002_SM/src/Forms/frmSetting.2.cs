@@ -768,6 +768,7 @@ namespace SM.Forms
         {
             DataSet ds = new DataSet();
             ds = GetData.GetDataAsOut("ExpenseTypes");
+            dgvOptions.DataSource = null;
             dgvOptions.DataSource = ds;
             dgvOptions.DataMember = ds.Tables[0].ToString();
             dgvOptions.Columns[0].Visible = false;
@@ -787,6 +788,7 @@ namespace SM.Forms
             // Adhoc, '2' Monthly, anything else OneTime.
             ds = GetData.getInfo("SELECT FeesID, Discription,DisplayName, Amount, IIF(op.FeeCategory='1','General','StudentSpecific') AS FeeCategory, IIF(op.FeeFrequency='1','Adhoc',IIF(op.FeeFrequency='2','Monthly','OneTime')) AS FeeFrequency FROM OptionalFees op", "OptionalFees");
             
+            dgvOptionalFees.DataSource = null;
             dgvOptionalFees.DataSource = ds;
             dgvOptionalFees.DataMember = ds.Tables[0].ToString();
             dgvOptionalFees.Columns[0].Visible = false;
@@ -802,6 +804,7 @@ namespace SM.Forms
             DataSet ds = new DataSet();
             
             ds = GetData.GetDataAsOut("IssueMaterial");
+            grdMaterials.DataSource = null;
             grdMaterials.DataSource = ds;
             grdMaterials.DataMember = ds.Tables[0].ToString();
             grdMaterials.Sort(grdMaterials.Columns[1], ListSortDirection.Ascending);

@@ -434,6 +434,7 @@ namespace SM.Forms
             string query = "SELECT TemplateId,TemplateName FROM NoticeTemplate ";
             DataSet set = new DataSet();
             set = GetData.getInfo(query,"Temp");
+            dgvNoticeTemplate.DataSource = null;
             dgvNoticeTemplate.DataSource = set;
             dgvNoticeTemplate.DataMember = set.Tables[0].ToString();
             dgvNoticeTemplate.Columns[0].Visible = false;

@@ -107,6 +107,7 @@ namespace SM.Forms
         private void bindFngrPrtConf_gv()
         {
             DataSet ds = GetData.GetDataAsOut("FingerPrintMachine");
+            gdvFngrPrntSttng.DataSource = null;
             gdvFngrPrntSttng.DataSource = ds;
             gdvFngrPrntSttng.DataMember = ds.Tables[0].ToString();
             gdvFngrPrntSttng.Columns["MachineID"].Visible = false;

@@ -118,6 +118,7 @@ namespace SM.Forms
         private void fillGridViewBD()
         {
             DataSet ds = ocGetData.getInfo("Select BusId,BusNO AS [Bus Number],BusMake,BusRTO,BusCapacity,Driver,DriverPhone,Conductor,ConductorPhone,Vendor,VendorPhone,VendorAddress from BusDetails  WHERE SessionId=" + Class.getSettings.s_iSessionId+ " ORDER BY BusNo ", "BusDetails");
+            dgvBusDetails.DataSource = null;
             dgvBusDetails.DataSource = ds;
             dgvBusDetails.DataMember = ds.Tables["BusDetails"].ToString();
             dgvBusDetails.Columns[0].Visible = false;
@@ -413,6 +414,7 @@ namespace SM.Forms
         private void fillGridViewBS()
         {
             DataSet ds = ocGetData.getInfo("Select StopId,StopName,Description from BusStops  WHERE SessionId="+ Class.getSettings.s_iSessionId+" ORDER BY StopName ", "BusStops");
+            dgvBusStops.DataSource = null;
             dgvBusStops.DataSource = ds;
             dgvBusStops.DataMember = ds.Tables["BusStops"].ToString();
             dgvBusStops.Columns[0].Visible = false;
@@ -455,6 +457,7 @@ namespace SM.Forms
                     }
                 }
             }
+            dgvBusRuote.DataSource = null;
             dgvBusRuote.DataSource = ds;
             dgvBusRuote.DataMember = ds.Tables["BusInformation"].ToString();
             dgvBusRuote.Columns[0].Visible = false;
@@ -792,6 +795,7 @@ namespace SM.Forms
             ds = ocGetData.getInfo(strqry, "StudentList");
 
             ds.Tables["StudentList"].Columns.Add("Select", typeof(System.Boolean)).SetOrdinal(0);
+            dgvStudentListASB.DataSource = null;
             dgvStudentListASB.DataSource = ds;
             dgvStudentListASB.DataMember = ds.Tables["StudentList"].ToString();
             dgvStudentListASB.Columns[0].HeaderText = "";
@@ -973,6 +977,7 @@ namespace SM.Forms
                         where bd.sessionid="+ Class.getSettings.s_iSessionId+" ORDER BY sr.Fname";
 
             DataSet ds = ocGetData.getInfo(strqry, "AssignStudentDetails");
+            dgvAssignStudentBus.DataSource = null;
             dgvAssignStudentBus.DataSource = ds;
             dgvAssignStudentBus.DataMember = ds.Tables["AssignStudentDetails"].ToString();
             dgvAssignStudentBus.Columns[0].Visible = false;
@@ -1129,6 +1134,7 @@ namespace SM.Forms
 
                 DataSet dsstudent = ocGetData.getInfo(strqry, "AssignStudentDetails");
                 dsstudent.Tables["AssignStudentDetails"].Columns.Add("Select", typeof(System.Boolean)).SetOrdinal(0);
+                dgvStudentListASB.DataSource = null;
                 dgvStudentListASB.DataSource = dsstudent;
                 dgvStudentListASB.DataMember = dsstudent.Tables["AssignStudentDetails"].ToString();
                 dgvStudentListASB.Columns[0].HeaderText = "";
