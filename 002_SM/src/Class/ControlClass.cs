@@ -86,7 +86,7 @@ namespace SM.Class
             }
             else if (bIsRelease)
             {
-                getImagesPath = Application.StartupPath + "\\Images\\";
+                getImagesPath = System.IO.Path.Combine(Application.StartupPath, "Images") + System.IO.Path.DirectorySeparatorChar;
                 s_Version = 1;
                 s_bRelease = true;
             }

@@ -1970,7 +1970,7 @@ namespace SM.Forms
                         string picPath = ControlClass.s_getDBPath + ds.Tables[0].Rows[i]["DocumentPath"].ToString();
                         if (File.Exists(picPath))
                         {
-                            bImgDoc = imageToByteArray(Image.FromFile(picPath));
+                            bImgDoc = imageToByteArray(Image.FromFile(picPath.Replace('\\', '/')));
                         }
                         else
                             bImgDoc = null;
