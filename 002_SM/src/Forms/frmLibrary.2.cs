@@ -212,9 +212,9 @@ namespace SM.Forms
             dgvBook.DataSource = ds;
             dgvBook.DataMember = ds.Tables[0].ToString();
             dgvBook.Columns[0].Visible = true;
-            dgvBook.Columns[1].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
-            dgvBook.Columns[1].HeaderText = "Book";
-            dgvBook.Sort(dgvBook.Columns[1], System.ComponentModel.ListSortDirection.Ascending);
+            dgvBook.Columns["b_title"].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+            dgvBook.Columns["b_title"].HeaderText = "Book";
+            dgvBook.Sort(dgvBook.Columns["b_title"], System.ComponentModel.ListSortDirection.Ascending);
             if (ds.Tables[0].Rows.Count > 0) lblCountBook.Text = "Total " + ds.Tables[0].Rows.Count + " Book(s)( Double click to edit )";
             else lblCountBook.Text = "Total 0 Book(s).";
             HeaderCheckBox.Checked = false;
