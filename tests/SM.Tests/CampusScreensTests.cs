@@ -21,9 +21,6 @@ namespace SM.Tests
         public void HostelScreen_HostelRoomAllotmentAndDiscontinueFromTheMenu()
         {
             AddStaff(1, "Meena", new DateTime(1980, 1, 2), new DateTime(2005, 3, 4));
-            // The placeholder picture ships beside SM.exe; the screen reads it from the startup folder.
-            string sPicture = Path.Combine(Application.StartupPath, "hostel.png");
-            if (!File.Exists(sPicture)) File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "hostel.png"), sPicture);
             using (frmMainMDI mdi = new frmMainMDI())
             {
                 mdi.Show();
@@ -71,8 +68,6 @@ namespace SM.Tests
         [Fact]
         public void HostelScreen_PhotoFromTheWebCamStandIn()
         {
-            string sPicture = Path.Combine(Application.StartupPath, "hostel.png");
-            if (!File.Exists(sPicture)) File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "hostel.png"), sPicture);
             string sFrame = Path.Combine(Path.GetTempPath(), "sm-webcam-" + Guid.NewGuid().ToString("N") + ".png");
             using (System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(8, 6)) bmp.Save(sFrame);
             Environment.SetEnvironmentVariable("SM_WEBCAM_IMAGE", sFrame);

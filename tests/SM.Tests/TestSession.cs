@@ -91,16 +91,33 @@ namespace SM.Tests
         /// <summary>A fresh SMDB.accdb opened as the program opens it.</summary>
         public static void BehindLicence()
         {
-            // ComButton loads its images from <startup folder>/Images (ControlClass.setPaths); under the
-            // test host that is the host's folder, so SM's placeholder images are put there.
+            // SM reads its pictures from its startup folder: Images (ControlClass.setPaths), hostel.png
+            // (frmHostel) and DefaultPhoto.jpg (admission, staff). Under the test host that is the
+            // host's folder, so SM's placeholder pictures are put there before any screen opens.
             string sImages = Path.Combine(Application.StartupPath, "Images");
             Directory.CreateDirectory(sImages);
             foreach (string sFile in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Images")))
-                if (!File.Exists(Path.Combine(sImages, Path.GetFileName(sFile))))
-                    File.Copy(sFile, Path.Combine(sImages, Path.GetFileName(sFile)));
+                PutWhole(sFile, Path.Combine(sImages, Path.GetFileName(sFile)));
+            foreach (string sFile in new[] { "hostel.png", "DefaultPhoto.jpg" })
+                PutWhole(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, sFile), Path.Combine(Application.StartupPath, sFile));
             ControlClass.s_getDBPath = TestDb.Create();
             GlobalClass.networkClient = 0;
             Assert.True(DataManager.funAppDBConnection());
+        }
+
+        /// <summary>
+        /// Copies sFile to sTo unless it is there. Test classes (and test runs of other checkouts) share
+        /// the host's folder at once, so the copy is made aside and moved in whole: a screen never
+        /// reads a half-written picture.
+        /// </summary>
+        static void PutWhole(string sFile, string sTo)
+        {
+            if (File.Exists(sTo))
+                return;
+            string sPart = sTo + "." + Guid.NewGuid().ToString("N");
+            File.Copy(sFile, sPart);
+            try { File.Move(sPart, sTo); }
+            catch (IOException) { File.Delete(sPart); }
         }
     }
 }
