@@ -457,9 +457,6 @@ namespace SM.Tests
         /// </summary>
         static frmTrainerRegister RegisterScreen()
         {
-            string sPhoto = Path.Combine(Application.StartupPath, "DefaultPhoto.jpg");
-            if (!File.Exists(sPhoto))
-                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DefaultPhoto.jpg"), sPhoto);
             frmTrainerRegister frm = new frmTrainerRegister();
             object[] fldSaveCourse = Field<object[]>(frm, "fldSaveCourse");
             fldSaveCourse[0] = "TrainerID";

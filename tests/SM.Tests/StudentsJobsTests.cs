@@ -23,9 +23,6 @@ namespace SM.Tests
         {
             BehindLicence();
             LogInAsAdmin();
-            string sPhoto = Path.Combine(Application.StartupPath, "DefaultPhoto.jpg");
-            if (!File.Exists(sPhoto))
-                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DefaultPhoto.jpg"), sPhoto);
         }
 
         public void Dispose()

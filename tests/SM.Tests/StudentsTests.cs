@@ -20,10 +20,6 @@ namespace SM.Tests
         {
             BehindLicence();
             LogInAsAdmin();
-            // the admission screen reads its blank photo from the start folder when it is built
-            string sPhoto = System.IO.Path.Combine(Application.StartupPath, "DefaultPhoto.jpg");
-            if (!System.IO.File.Exists(sPhoto))
-                System.IO.File.Copy(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DefaultPhoto.jpg"), sPhoto);
         }
 
         public void Dispose()
