@@ -194,41 +194,6 @@ namespace SM.Tests
         #region Tally
         static readonly Lazy<TallyStandIn> s_Tally = new Lazy<TallyStandIn>(() => { TallyStandIn t = new TallyStandIn(9000, null); t.Start(); return t; });
 
-        /// <summary>
-        /// Runs the action, answering each file dialog with sFile (typed in and Open/Save clicked) and
-        /// closing each message box; returns the message boxes' texts.
-        /// </summary>
-        static System.Collections.Generic.List<string> AnsweringWithFile(string sFile, Action action)
-        {
-            var texts = new System.Collections.Generic.List<string>();
-            Timer tmr = new Timer { Interval = 100 };
-            tmr.Tick += delegate
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                {
-                    for (Type t = f.GetType(); t != null; t = t.BaseType)
-                    {
-                        FieldInfo fo = t.GetField("owner", Own | BindingFlags.DeclaredOnly);
-                        FileDialog fd = fo == null ? null : fo.GetValue(f) as FileDialog;
-                        if (fd == null) continue;
-                        ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Own).GetValue(fd)).Text = sFile;
-                        typeof(FileDialog).GetMethod("OnClickOpenSaveButton", Own).Invoke(fd, new object[] { null, EventArgs.Empty });
-                        break;
-                    }
-                    FieldInfo fi = f.GetType().GetField("msgbox_text", Own);
-                    if (fi != null)
-                    {
-                        texts.Add((string)fi.GetValue(f));
-                        f.Close();
-                    }
-                }
-            };
-            tmr.Start();
-            try { action(); }
-            finally { tmr.Dispose(); }
-            return texts;
-        }
-
         [Fact]
         public void Tally_FeesExportedForTallyArePushedAsReceipts()
         {

@@ -464,41 +464,6 @@ namespace SM.Tests
         #endregion
 
         #region Other reports
-        /// <summary>
-        /// Runs the action, answering each file dialog with sFile (typed in and Save clicked) and
-        /// closing each message box; returns the message boxes' texts.
-        /// </summary>
-        static List<string> AnsweringWithFile(string sFile, Action action)
-        {
-            List<string> texts = new List<string>();
-            Timer tmr = new Timer { Interval = 100 };
-            tmr.Tick += delegate
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                {
-                    for (Type t = f.GetType(); t != null; t = t.BaseType)
-                    {
-                        System.Reflection.FieldInfo fo = t.GetField("owner", Own | System.Reflection.BindingFlags.DeclaredOnly);
-                        FileDialog fd = fo == null ? null : fo.GetValue(f) as FileDialog;
-                        if (fd == null) continue;
-                        ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Own).GetValue(fd)).Text = sFile;
-                        typeof(FileDialog).GetMethod("OnClickOpenSaveButton", Own).Invoke(fd, new object[] { null, EventArgs.Empty });
-                        break;
-                    }
-                    var fi = f.GetType().GetField("msgbox_text", Own);
-                    if (fi != null)
-                    {
-                        texts.Add((string)fi.GetValue(f));
-                        f.Close();
-                    }
-                }
-            };
-            tmr.Start();
-            try { action(); }
-            finally { tmr.Dispose(); }
-            return texts;
-        }
-
         static frmOtherReports OtherReports(string sReport)
         {
             frmOtherReports frm = Opened(new frmOtherReports());

@@ -81,41 +81,6 @@ namespace SM.Tests
             Exec("INSERT INTO ClassFees(ClassFeeID,ClassID,FeeCategoryID,FeeAmount,FeesType,SessionId) VALUES(1,1,1,500,'2'," + getSettings.s_iSessionId + ")");
         }
 
-        /// <summary>
-        /// Runs the action, answering each file dialog with sFile (typed in, Open/Save clicked) and
-        /// closing each message box; returns the message boxes' texts.
-        /// </summary>
-        static List<string> AnsweringWithFile(string sFile, Action action)
-        {
-            List<string> texts = new List<string>();
-            Timer tmr = new Timer { Interval = 100 };
-            tmr.Tick += delegate
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                {
-                    for (Type t = f.GetType(); t != null; t = t.BaseType)
-                    {
-                        FieldInfo fo = t.GetField("owner", Own | BindingFlags.DeclaredOnly);
-                        FileDialog fd = fo == null ? null : fo.GetValue(f) as FileDialog;
-                        if (fd == null) continue;
-                        ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Own).GetValue(fd)).Text = sFile;
-                        typeof(FileDialog).GetMethod("OnClickOpenSaveButton", Own).Invoke(fd, new object[] { null, EventArgs.Empty });
-                        break;
-                    }
-                    FieldInfo fi = f.GetType().GetField("msgbox_text", Own);
-                    if (fi != null)
-                    {
-                        texts.Add((string)fi.GetValue(f));
-                        f.Close();
-                    }
-                }
-            };
-            tmr.Start();
-            try { action(); }
-            finally { tmr.Dispose(); }
-            return texts;
-        }
-
         /// <summary>Chooses the workbook through the tab's browse button.</summary>
         static void Browse(Form frm, string sHandler, string sFile)
         {

@@ -101,42 +101,6 @@ namespace SM.Tests
             Assert.True(bDone);
         }
 
-        static IEnumerable<Control> AllControls(Control c)
-        {
-            foreach (Control child in c.Controls)
-            {
-                yield return child;
-                foreach (Control grand in AllControls(child))
-                    yield return grand;
-            }
-        }
-
-        /// <summary>Runs the action; message boxes are closed (their texts returned), a file dialog is given sFile and saved (or opened).</summary>
-        static List<string> SavingAs(Action action, string sFile, string sButton = "Save")
-        {
-            List<string> texts = new List<string>();
-            Timer tmr = new Timer { Interval = 200 };
-            tmr.Tick += delegate
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                {
-                    if (!f.Visible || !f.Modal || f is processing) continue;
-                    var fi = f.GetType().GetField("msgbox_text", Own);
-                    if (fi != null) { texts.Add((string)fi.GetValue(f)); f.Close(); continue; }
-                    // Mono's file dialog: its second plain combo box holds the file name
-                    ComboBox cbo = AllControls(f).Where(c => c.GetType() == typeof(ComboBox)).Cast<ComboBox>().Skip(1).FirstOrDefault();
-                    Button btn = AllControls(f).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == sButton);
-                    if (cbo == null || btn == null) continue;
-                    cbo.Text = sFile;
-                    btn.PerformClick();
-                }
-            };
-            tmr.Start();
-            try { action(); }
-            finally { tmr.Dispose(); }
-            return texts;
-        }
-
         static string TempFile(string sExt)
         {
             return Path.Combine(Path.GetTempPath(), "sm-students-" + Guid.NewGuid().ToString("N") + sExt);
@@ -240,7 +204,7 @@ namespace SM.Tests
             WithDialog<frmImportStudentDetails>(() => Click(adm, "btnImport_Click"), frm =>
             {
                 Field<TextBox>(frm, "txtFilePath").Text = sBook;
-                texts = SavingAs(() => Click(frm, "btnImport_Click"), sLog);
+                texts = AnsweringWithFile(sLog, () => Click(frm, "btnImport_Click"));
                 frm.Close();
             });
             // the course, subject, batch, college and trainer of the sheet are made
@@ -386,8 +350,8 @@ namespace SM.Tests
             pd.Show();
             Field<TextBox>(pd, "txtF_FName").Text = "Vijay";
             Field<TextBox>(pd, "txtFMob").Text = "9800000001";
-            SavingAs(() => Field<Button>(pd, "btnFPhoto").PerformClick(), sFather, "Open");
-            SavingAs(() => Field<Button>(pd, "btnMPhoto").PerformClick(), sMother, "Open");
+            AnsweringWithFile(sFather, () => Field<Button>(pd, "btnFPhoto").PerformClick());
+            AnsweringWithFile(sMother, () => Field<Button>(pd, "btnMPhoto").PerformClick());
             Assert.Equal(new[] { "Parent Details Saved Successfully." }, Answering(() => Click(pd, "btnSave_Click")));
             Exec("UPDATE StudentReg SET ParentId=(SELECT ParentId FROM ParentDetails)");
 
@@ -422,7 +386,7 @@ namespace SM.Tests
             ComboBox cbo = Field<ComboBox>(frm, "cboStudName");
             cbo.SelectedIndex = cbo.FindString("Ravi");
             string sFile = TempFile(".xls");
-            List<string> texts = SavingAs(() => Click(frm, "btnShow_Click"), sFile);
+            List<string> texts = AnsweringWithFile(sFile, () => Click(frm, "btnShow_Click"));
             // the stand-in's objects are no COM objects: nothing to release, no error box
             Assert.Equal(new[] { "Student Details Exported Successfully." }, texts);
             string[] lines = File.ReadAllLines(sFile);

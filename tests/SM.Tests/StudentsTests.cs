@@ -425,42 +425,6 @@ namespace SM.Tests
             Assert.Equal("0", Q("SELECT COUNT(*) FROM StudentSubject"));
         }
 
-        static IEnumerable<Control> AllControls(Control c)
-        {
-            foreach (Control child in c.Controls)
-            {
-                yield return child;
-                foreach (Control grand in AllControls(child))
-                    yield return grand;
-            }
-        }
-
-        /// <summary>Runs the action; a file dialog it opens is given sFile and its Save pressed.</summary>
-        static List<string> SavingAs(Action action, string sFile)
-        {
-            List<string> texts = new List<string>();
-            Timer tmr = new Timer { Interval = 200 };
-            tmr.Tick += delegate
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                {
-                    if (!f.Visible || !f.Modal || f is processing) continue;
-                    var fi = f.GetType().GetField("msgbox_text", Own);
-                    if (fi != null) { texts.Add((string)fi.GetValue(f)); f.Close(); continue; }
-                    // Mono's file dialog: its second plain combo box holds the file name
-                    ComboBox cbo = AllControls(f).Where(c => c.GetType() == typeof(ComboBox)).Cast<ComboBox>().Skip(1).FirstOrDefault();
-                    Button btn = AllControls(f).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Save");
-                    if (cbo == null || btn == null) continue;
-                    cbo.Text = sFile;
-                    btn.PerformClick();
-                }
-            };
-            tmr.Start();
-            try { action(); }
-            finally { tmr.Dispose(); }
-            return texts;
-        }
-
         [Fact]
         public void ExportWritesThePaymentsAfterTheStudentColumns()
         {
@@ -473,7 +437,7 @@ namespace SM.Tests
             frmStudentDetailsExport frm = new frmStudentDetailsExport();
             Call(frm, "frmStudentDetailsExport_Load", null, EventArgs.Empty);
             string sFile = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "StudentsExport" + Guid.NewGuid().ToString("N") + ".xls");
-            SavingAs(() => Click(frm, "btnShow_Click"), sFile);
+            AnsweringWithFile(sFile, () => Click(frm, "btnShow_Click"));
             string[] lines = System.IO.File.ReadAllLines(sFile);
             string[] head = lines[0].Split('\t');
             string[] row = lines[1].Split('\t');

@@ -55,6 +55,45 @@ namespace SM.Tests
             return texts;
         }
 
+        /// <summary>
+        /// Runs the action, answering each file dialog with sFile (typed in, Open/Save clicked) and
+        /// closing each message box; returns the message boxes' texts. A dialog is answered on the tick
+        /// after it shows: Mono's dialog lists its folder on a worker thread, and closing it while the
+        /// list is being filled breaks the next screens' painting.
+        /// </summary>
+        public static List<string> AnsweringWithFile(string sFile, Action action)
+        {
+            List<string> texts = new List<string>();
+            HashSet<Form> seen = new HashSet<Form>();
+            Timer tmr = new Timer { Interval = 100 };
+            tmr.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    for (Type t = f.GetType(); t != null; t = t.BaseType)
+                    {
+                        FieldInfo fo = t.GetField("owner", Own | BindingFlags.DeclaredOnly);
+                        FileDialog fd = fo == null ? null : fo.GetValue(f) as FileDialog;
+                        if (fd == null) continue;
+                        if (seen.Add(f)) break;
+                        ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Own).GetValue(fd)).Text = sFile;
+                        typeof(FileDialog).GetMethod("OnClickOpenSaveButton", Own).Invoke(fd, new object[] { null, EventArgs.Empty });
+                        break;
+                    }
+                    FieldInfo fi = f.GetType().GetField("msgbox_text", Own);
+                    if (fi != null)
+                    {
+                        texts.Add((string)fi.GetValue(f));
+                        f.Close();
+                    }
+                }
+            };
+            tmr.Start();
+            try { action(); }
+            finally { tmr.Dispose(); }
+            return texts;
+        }
+
         public static string Scalar(string sql)
         {
             return new clsGetData().getInfo(sql);
