@@ -76,57 +76,19 @@ namespace SM.Forms
         /// </summary>
         private string OverallGrade(DataTable dt)
         {
-            float fMax = 0, fGot = 0;
-            foreach (DataRow dr in dt.Rows)
-            {
-                fMax += Convert.ToSingle(dr["MaxMarks"]);
-                fGot += Convert.ToSingle(dr["MarksObtained"]);
-            }
-            return getting_GradeAP(fMax, fGot);
+            return frmCBSE_R_Card.OverallGrade(dt, (fMax, fGot) => getting_GradeAP(fMax, fGot));
         }
         #endregion
 
         #region Academic performance tables
-        /// <summary>
-        /// The student's tests of this session, one row per exam and subject (the subject named
-        /// with its test type when that is not T).
-        /// </summary>
-        private DataTable getStudentTests(string sExamTypes)
-        {
-            sSQL = "SELECT et.ExamType, s.SubjectId, IIF(t.TestType<>'T',s.Name&'-'&t.TestType, s.Name) AS Subject, s.SubCode, t.MaxMarks, st.MarksObtained, st.StudAbsent " +
-                   "FROM ((StudentTest AS st INNER JOIN Tests AS t ON st.TestId = t.TestID) INNER JOIN ExamType AS et ON t.ExamId = et.ExamId) INNER JOIN Subject AS s ON t.SubjectId = s.SubjectID " +
-                   "WHERE st.StudID=" + mStudId + " AND st.SessionId=" + getSettings.s_iSessionId + " AND et.ExamType IN (" + sExamTypes + ") AND IIF(ISNULL(st.Status),0,st.Status)=0 ORDER BY s.GroupId, s.SubjectId";
-            return GetData.getInfo(sSQL, "Test").Tables[0];
-        }
-
-        /// <summary>
-        /// Puts one exam's mark (or grade, or Ab) into its column and adds it to the subject's sums.
-        /// </summary>
-        private void AddExam(DataTable dtTests, DataRow dr, string sExamType, string sColumn, bool bIsGrade, bool bCounts, ref float fMax, ref float fGot)
-        {
-            DataRow[] found = dtTests.Select("ExamType='" + sExamType + "' AND Subject='" + dr["Subject"].ToString().Replace("'", "''") + "'");
-            if (found.Length == 0)
-                return;
-            float fM = found[0]["MaxMarks"] == DBNull.Value ? 0 : Convert.ToSingle(found[0]["MaxMarks"]);
-            float fG = found[0]["MarksObtained"] == DBNull.Value ? 0 : Convert.ToSingle(found[0]["MarksObtained"]);
-            if (found[0]["StudAbsent"] != DBNull.Value && Convert.ToBoolean(found[0]["StudAbsent"]))
-                dr[sColumn] = "Ab";
-            else
-                dr[sColumn] = bIsGrade ? getting_GradeAP(fM, fG) : fG.ToString();
-            if (bCounts)
-            {
-                fMax += fM;
-                fGot += fG;
-            }
-        }
-
         /// <summary>
         /// Term I marksheet: FA-I, FA-II and SA-I per subject, their total, and the term grade and
         /// grade point in the columns the two term report reads (Final, GPGrade).
         /// </summary>
         private void Fill_AcademicPerformance_TermI(DataGridView dgv, bool bIsGrade)
         {
-            DataTable dtTests = getStudentTests("'FA-I','FA-II','SA-I'");
+            DataTable dtTests = frmCBSE_R_Card.StudentTests(mStudId, "'FA-I','FA-II','SA-I'");
+            Func<float, float, string> grade = bIsGrade ? (fM, fG) => getting_GradeAP(fM, fG) : (Func<float, float, string>)null;
             DataTable dt = new DataTable();
             foreach (string sCol in new string[] { "Subject", "FA1", "FA2", "SA1", "TermI", "FA3", "FA4", "SA2", "TermII", "FA", "SA", "Final", "GPGrade", "SubCode" })
                 dt.Columns.Add(sCol, typeof(string));
@@ -139,9 +101,9 @@ namespace SM.Forms
                 dr["Subject"] = drSub["Subject"];
                 dr["SubCode"] = drSub["SubCode"];
                 float fMax = 0, fGot = 0, fFAMax = 0, fFAGot = 0, fSAMax = 0, fSAGot = 0;
-                AddExam(dtTests, dr, "FA-I", "FA1", bIsGrade, true, ref fFAMax, ref fFAGot);
-                AddExam(dtTests, dr, "FA-II", "FA2", bIsGrade, true, ref fFAMax, ref fFAGot);
-                AddExam(dtTests, dr, "SA-I", "SA1", bIsGrade, true, ref fSAMax, ref fSAGot);
+                frmCBSE_R_Card.AddExam(dtTests, dr, "FA-I", "FA1", grade, true, ref fFAMax, ref fFAGot);
+                frmCBSE_R_Card.AddExam(dtTests, dr, "FA-II", "FA2", grade, true, ref fFAMax, ref fFAGot);
+                frmCBSE_R_Card.AddExam(dtTests, dr, "SA-I", "SA1", grade, true, ref fSAMax, ref fSAGot);
                 fMax = fFAMax + fSAMax;
                 fGot = fFAGot + fSAGot;
                 dr["FA"] = bIsGrade ? getting_GradeAP(fFAMax, fFAGot) : fFAGot.ToString();
@@ -164,37 +126,7 @@ namespace SM.Forms
         /// </summary>
         private void Fill_AcademicPerformance3(DataGridView dgv)
         {
-            string[] aExams = { "FA-I", "SA-I", "FA-II", "SA-II", "SA-III" };
-            string[] aColumns = { "FA1", "SA1", "FA2", "SA2", "SA3" };
-            DataTable dtTests = getStudentTests("'FA-I','SA-I','FA-II','SA-II','SA-III'");
-            DataTable dt = new DataTable();
-            dt.Columns.Add("Subject", typeof(string));
-            dt.Columns.Add("SubCode", typeof(string));
-            foreach (string sCol in aColumns)
-                dt.Columns.Add(sCol, typeof(string));
-            dt.Columns.Add("MaxMarks", typeof(float));
-            dt.Columns.Add("MarksObtained", typeof(float));
-            dt.Columns.Add("Percentage", typeof(float));
-            dt.Columns.Add("GradePoint", typeof(string));
-
-            foreach (DataRow drSub in new DataView(dtTests).ToTable(true, "Subject", "SubCode").Rows)
-            {
-                DataRow dr = dt.NewRow();
-                dr["Subject"] = drSub["Subject"];
-                dr["SubCode"] = drSub["SubCode"];
-                float fMax = 0, fGot = 0;
-                for (int i = 0; i < aExams.Length; i++)
-                {
-                    bool bCounts = m_iReport == 4 || (m_iReport == 1 && i < 2) || (m_iReport == 2 && i < 4) || (m_iReport == 3 && i == 4);
-                    AddExam(dtTests, dr, aExams[i], aColumns[i], false, bCounts, ref fMax, ref fGot);
-                }
-                dr["MaxMarks"] = fMax;
-                dr["MarksObtained"] = fGot;
-                dr["Percentage"] = fMax > 0 ? (float)Math.Round(fGot * 100 / fMax, 2) : 0;
-                dr["GradePoint"] = getting_GradeAP(fMax, fGot);
-                dt.Rows.Add(dr);
-            }
-            dgv.DataSource = dt;
+            dgv.DataSource = frmCBSE_R_Card.AcademicPerformance3(mStudId, m_iReport, (fMax, fGot) => getting_GradeAP(fMax, fGot));
         }
         #endregion
 

@@ -13,8 +13,9 @@ using SM.Reports.ReportsForm;
 namespace SM.Forms
 {
     /// <summary>
-    /// The grade scale, the academic performance table of the report card, the print tab's
-    /// handlers and the pre-primary helpers the other pieces call.
+    /// The grade scale, the academic performance table of the report card (its helpers make
+    /// frmCBSE_CCE's tables too), the print tab's handlers and the pre-primary helpers the other
+    /// pieces call.
     /// </summary>
     public partial class frmCBSE_R_Card
     {
@@ -46,13 +47,22 @@ namespace SM.Forms
 
         private string OverallGrade(DataTable dt)
         {
+            return OverallGrade(dt, (fMax, fGot) => getting_GradeAP(fMax, fGot, false));
+        }
+
+        /// <summary>
+        /// Overall grade of a report table holding MaxMarks and MarksObtained per subject, on the
+        /// scale of grade (this form's or frmCBSE_CCE's).
+        /// </summary>
+        internal static string OverallGrade(DataTable dt, Func<float, float, string> grade)
+        {
             float fMax = 0, fGot = 0;
             foreach (DataRow dr in dt.Rows)
             {
                 fMax += Convert.ToSingle(dr["MaxMarks"]);
                 fGot += Convert.ToSingle(dr["MarksObtained"]);
             }
-            return getting_GradeAP(fMax, fGot, false);
+            return grade(fMax, fGot);
         }
         #endregion
 
@@ -64,13 +74,18 @@ namespace SM.Forms
         /// </summary>
         private void Fill_AcademicPerformance3(DataGridView dgv)
         {
+            dgv.DataSource = AcademicPerformance3(mStudId, m_iReport, (fMax, fGot) => getting_GradeAP(fMax, fGot, false));
+        }
+
+        /// <summary>
+        /// The table of Fill_AcademicPerformance3 of the student iStudId for the report iReport,
+        /// graded on the scale of grade; frmCBSE_CCE's three term statements read it too.
+        /// </summary>
+        internal static DataTable AcademicPerformance3(int iStudId, int iReport, Func<float, float, string> grade)
+        {
             string[] aExams = { "FA-I", "SA-I", "FA-II", "SA-II", "SA-III" };
             string[] aColumns = { "FA1", "SA1", "FA2", "SA2", "SA3" };
-            sSQL = "SELECT et.ExamType, IIF(t.TestType<>'T',s.Name&'-'&t.TestType, s.Name) AS Subject, s.SubCode, t.MaxMarks, st.MarksObtained, st.StudAbsent " +
-                   "FROM ((StudentTest AS st INNER JOIN Tests AS t ON st.TestId = t.TestID) INNER JOIN ExamType AS et ON t.ExamId = et.ExamId) INNER JOIN Subject AS s ON t.SubjectId = s.SubjectID " +
-                   "WHERE st.StudID=" + mStudId + " AND st.SessionId=" + getSettings.s_iSessionId + " AND et.ExamType IN ('FA-I','SA-I','FA-II','SA-II','SA-III') AND IIF(ISNULL(st.Status),0,st.Status)=0 ORDER BY s.GroupId, s.SubjectId";
-            DataTable dtTests = GetData.getInfo(sSQL, "Test").Tables[0];
-
+            DataTable dtTests = StudentTests(iStudId, "'FA-I','SA-I','FA-II','SA-II','SA-III'");
             DataTable dt = new DataTable();
             dt.Columns.Add("Subject", typeof(string));
             dt.Columns.Add("SubCode", typeof(string));
@@ -89,26 +104,50 @@ namespace SM.Forms
                 float fMax = 0, fGot = 0;
                 for (int i = 0; i < aExams.Length; i++)
                 {
-                    DataRow[] found = dtTests.Select("ExamType='" + aExams[i] + "' AND Subject='" + drSub["Subject"].ToString().Replace("'", "''") + "'");
-                    if (found.Length == 0)
-                        continue;
-                    float fM = found[0]["MaxMarks"] == DBNull.Value ? 0 : Convert.ToSingle(found[0]["MaxMarks"]);
-                    float fG = found[0]["MarksObtained"] == DBNull.Value ? 0 : Convert.ToSingle(found[0]["MarksObtained"]);
-                    bool bAbsent = found[0]["StudAbsent"] != DBNull.Value && Convert.ToBoolean(found[0]["StudAbsent"]);
-                    dr[aColumns[i]] = bAbsent ? "Ab" : fG.ToString();
-                    if (m_iReport == 4 || (m_iReport == 1 && i < 2) || (m_iReport == 2 && i < 4) || (m_iReport == 3 && i == 4))
-                    {
-                        fMax += fM;
-                        fGot += fG;
-                    }
+                    bool bCounts = iReport == 4 || (iReport == 1 && i < 2) || (iReport == 2 && i < 4) || (iReport == 3 && i == 4);
+                    AddExam(dtTests, dr, aExams[i], aColumns[i], null, bCounts, ref fMax, ref fGot);
                 }
                 dr["MaxMarks"] = fMax;
                 dr["MarksObtained"] = fGot;
                 dr["Percentage"] = fMax > 0 ? (float)Math.Round(fGot * 100 / fMax, 2) : 0;
-                dr["GradePoint"] = getting_GradeAP(fMax, fGot, false);
+                dr["GradePoint"] = grade(fMax, fGot);
                 dt.Rows.Add(dr);
             }
-            dgv.DataSource = dt;
+            return dt;
+        }
+
+        /// <summary>
+        /// The student's tests of this session, one row per exam and subject (the subject named
+        /// with its test type when that is not T).
+        /// </summary>
+        internal static DataTable StudentTests(int iStudId, string sExamTypes)
+        {
+            string sSQL = "SELECT et.ExamType, s.SubjectId, IIF(t.TestType<>'T',s.Name&'-'&t.TestType, s.Name) AS Subject, s.SubCode, t.MaxMarks, st.MarksObtained, st.StudAbsent " +
+                   "FROM ((StudentTest AS st INNER JOIN Tests AS t ON st.TestId = t.TestID) INNER JOIN ExamType AS et ON t.ExamId = et.ExamId) INNER JOIN Subject AS s ON t.SubjectId = s.SubjectID " +
+                   "WHERE st.StudID=" + iStudId + " AND st.SessionId=" + getSettings.s_iSessionId + " AND et.ExamType IN (" + sExamTypes + ") AND IIF(ISNULL(st.Status),0,st.Status)=0 ORDER BY s.GroupId, s.SubjectId";
+            return new clsGetData().getInfo(sSQL, "Test").Tables[0];
+        }
+
+        /// <summary>
+        /// Puts one exam's mark (its grade on the scale of grade, when one is given; Ab for an
+        /// absence) into its column and, when bCounts, adds it to the subject's sums.
+        /// </summary>
+        internal static void AddExam(DataTable dtTests, DataRow dr, string sExamType, string sColumn, Func<float, float, string> grade, bool bCounts, ref float fMax, ref float fGot)
+        {
+            DataRow[] found = dtTests.Select("ExamType='" + sExamType + "' AND Subject='" + dr["Subject"].ToString().Replace("'", "''") + "'");
+            if (found.Length == 0)
+                return;
+            float fM = found[0]["MaxMarks"] == DBNull.Value ? 0 : Convert.ToSingle(found[0]["MaxMarks"]);
+            float fG = found[0]["MarksObtained"] == DBNull.Value ? 0 : Convert.ToSingle(found[0]["MarksObtained"]);
+            if (found[0]["StudAbsent"] != DBNull.Value && Convert.ToBoolean(found[0]["StudAbsent"]))
+                dr[sColumn] = "Ab";
+            else
+                dr[sColumn] = grade != null ? grade(fM, fG) : fG.ToString();
+            if (bCounts)
+            {
+                fMax += fM;
+                fGot += fG;
+            }
         }
         #endregion
 
