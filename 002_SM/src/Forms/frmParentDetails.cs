@@ -206,25 +206,16 @@ namespace SM.Forms
             base.Dispose(disposing);
         }
 
-        private Label NewLabel(string sText, int x, int y)
-        {
-            Label lbl = new Label();
-            lbl.AutoSize = true;
-            lbl.Location = new Point(x, y);
-            lbl.Text = sText;
-            return lbl;
-        }
-
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
             this.lblHeading = new Label();
             this.gbParent = new GroupBox();
-            this.label1 = this.NewLabel("Father (First, Middle, Last) :", 10, 24);
-            this.label2 = this.NewLabel("Father Mobile / E-Mail :", 10, 52);
-            this.label3 = this.NewLabel("Mother (First, Middle, Last) :", 10, 80);
-            this.label4 = this.NewLabel("Mother Mobile :", 10, 108);
-            this.label6 = this.NewLabel("Search (name / mobile) :", 10, 190);
+            this.label1 = frmStudentPreAdmission.NewLabel("Father (First, Middle, Last) :", 10, 24);
+            this.label2 = frmStudentPreAdmission.NewLabel("Father Mobile / E-Mail :", 10, 52);
+            this.label3 = frmStudentPreAdmission.NewLabel("Mother (First, Middle, Last) :", 10, 80);
+            this.label4 = frmStudentPreAdmission.NewLabel("Mother Mobile :", 10, 108);
+            this.label6 = frmStudentPreAdmission.NewLabel("Search (name / mobile) :", 10, 190);
             this.txtF_FName = new clsChar(this.components);
             this.txtF_MName = new clsChar(this.components);
             this.txtF_LName = new clsChar(this.components);

@@ -218,7 +218,10 @@ namespace SM.Forms
             base.Dispose(disposing);
         }
 
-        private static Label NewLabel(string sText, int x, int y)
+        /// <summary>
+        /// A label of this screen's layout and of frmParentDetails'.
+        /// </summary>
+        internal static Label NewLabel(string sText, int x, int y)
         {
             Label lbl = new Label();
             lbl.AutoSize = true;
