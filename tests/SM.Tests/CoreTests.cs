@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using Microsoft.Win32;
 using SM.Class;
 using Xunit;
+using static SM.Tests.TestSession;
 
 //the tests share the program's static connection and settings
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -19,44 +20,11 @@ namespace SM.Tests
     /// </summary>
     public class CoreTests
     {
-        const BindingFlags Own = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
-
         public CoreTests()
         {
             ControlClass.s_getDBPath = TestDb.Create();
             GlobalClass.networkClient = 0;
             Assert.True(DataManager.funAppDBConnection());
-        }
-
-        /// <summary>
-        /// Runs the action and closes each message box it shows; returns their texts.
-        /// </summary>
-        static List<string> Answering(Action action)
-        {
-            List<string> texts = new List<string>();
-            Timer tmr = new Timer();
-            tmr.Interval = 100;
-            tmr.Tick += delegate
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                {
-                    FieldInfo fi = f.GetType().GetField("msgbox_text", Own);
-                    if (fi != null)
-                    {
-                        texts.Add((string)fi.GetValue(f));
-                        f.Close();
-                    }
-                }
-            };
-            tmr.Start();
-            try { action(); }
-            finally { tmr.Dispose(); }
-            return texts;
-        }
-
-        static string Scalar(string sql)
-        {
-            return new clsGetData().getInfo(sql);
         }
 
         [Fact]

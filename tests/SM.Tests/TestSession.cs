@@ -63,13 +63,11 @@ namespace SM.Tests
         /// </summary>
         public static List<string> AnsweringWithFile(string sFile, Action action)
         {
-            List<string> texts = new List<string>();
             HashSet<Form> seen = new HashSet<Form>();
             Timer tmr = new Timer { Interval = 100 };
             tmr.Tick += delegate
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                {
                     for (Type t = f.GetType(); t != null; t = t.BaseType)
                     {
                         FieldInfo fo = t.GetField("owner", Own | BindingFlags.DeclaredOnly);
@@ -80,18 +78,10 @@ namespace SM.Tests
                         typeof(FileDialog).GetMethod("OnClickOpenSaveButton", Own).Invoke(fd, new object[] { null, EventArgs.Empty });
                         break;
                     }
-                    FieldInfo fi = f.GetType().GetField("msgbox_text", Own);
-                    if (fi != null)
-                    {
-                        texts.Add((string)fi.GetValue(f));
-                        f.Close();
-                    }
-                }
             };
             tmr.Start();
-            try { action(); }
+            try { return Answering(action); }
             finally { tmr.Dispose(); }
-            return texts;
         }
 
         public static string Scalar(string sql)
