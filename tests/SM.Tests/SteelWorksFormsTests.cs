@@ -7,45 +7,18 @@ using System.Windows.Forms;
 using EF;
 using EI;
 using Xunit;
+using static SM.Tests.SteelWorksScreens;
 
 namespace SM.Tests
 {
     /// <summary>The steel-works forms' keys on the server stand-in: paged replies, client checks, forms opened by code.</summary>
     public class SteelWorksFormsTests
     {
-        static readonly string[] Codes =
-        {
-            "SM01", "SM02", "SMDF04", "SMDF11", "SMDF12", "SMDF13", "SMDF14", "SMDF21", "SMDF23", "SMDF26", "SMDF30",
-            "SMDFA9", "SMDFCONF", "SMDFQUER", "SMDT01", "SMDT03", "SMDT0301", "SMDT0302", "SMDT05", "SMDT051", "SMDT06",
-            "SMDT12", "SMDT13", "SMDT15", "SMDT31", "SMDT32", "SMDT33", "SMDT41", "SMDT43", "SMDT51", "SMDTA1", "SMDTA2",
-            "SMDTA3", "SMDTA4", "SMDTA5", "SMDTR", "SMDW01", "SMDW03", "SMDW04", "SMDW05", "SMDW06", "SMDW10", "SMDW14",
-            "SMDW15", "SMDW19", "SMDW22", "SMDW42", "SMDWR14", "SMDWR141", "SMDF15", "SMDWR01"
-        };
-
         static readonly object Gate = new object();
 
         static SteelWorksFormsTests()
         {
             EITuxedoServer.DatabasePath = Path.Combine(Path.GetTempPath(), "swf-tests-" + Guid.NewGuid().ToString("N") + ".db");
-        }
-
-        static T Field<T>(object form, string name)
-        {
-            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-        }
-
-        static EFForm Opened(string code)
-        {
-            return Application.OpenForms.OfType<EFForm>().Last(f => f.Name == "Form" + code);
-        }
-
-        static IEnumerable<Control> All(Control parent)
-        {
-            foreach (Control c in parent.Controls)
-            {
-                yield return c;
-                foreach (Control d in All(c)) yield return d;
-            }
         }
 
         /// <summary>While it lives, closes each message box (its text goes to Shown), cancels file dialogs and closes modal screens (their status to Shown).</summary>

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using EF;
 using EI;
 using Xunit;
+using static SM.Tests.SteelWorksScreens;
 
 namespace SM.Tests
 {
@@ -15,11 +16,6 @@ namespace SM.Tests
         static SteelWorksSlipsTests()
         {
             EITuxedoServer.DatabasePath = Path.Combine(Path.GetTempPath(), "sws-tests-" + Guid.NewGuid().ToString("N") + ".db");
-        }
-
-        static T Field<T>(object form, string name)
-        {
-            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
         }
 
         static EFForm Open(string code)

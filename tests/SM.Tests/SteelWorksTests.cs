@@ -6,21 +6,13 @@ using System.Windows.Forms;
 using EF;
 using EI;
 using Xunit;
+using static SM.Tests.SteelWorksScreens;
 
 namespace SM.Tests
 {
     /// <summary>The steel-works client on the EF stand-in: shell, screens and the server stand-in.</summary>
     public class SteelWorksTests
     {
-        static readonly string[] Codes =
-        {
-            "SM01", "SM02", "SMDF04", "SMDF11", "SMDF12", "SMDF13", "SMDF14", "SMDF21", "SMDF23", "SMDF26", "SMDF30",
-            "SMDFA9", "SMDFCONF", "SMDFQUER", "SMDT01", "SMDT03", "SMDT0301", "SMDT0302", "SMDT05", "SMDT051", "SMDT06",
-            "SMDT12", "SMDT13", "SMDT15", "SMDT31", "SMDT32", "SMDT33", "SMDT41", "SMDT43", "SMDT51", "SMDTA1", "SMDTA2",
-            "SMDTA3", "SMDTA4", "SMDTA5", "SMDTR", "SMDW01", "SMDW03", "SMDW04", "SMDW05", "SMDW06", "SMDW10", "SMDW14",
-            "SMDW15", "SMDW19", "SMDW22", "SMDW42", "SMDWR14", "SMDWR141", "SMDF15", "SMDWR01"
-        };
-
         static readonly object Gate = new object();
 
         static SteelWorksTests()
@@ -34,11 +26,6 @@ namespace SM.Tests
             req.SetColName(1, 1, "sql_statement");
             req.SetColVal(1, 1, 1, sql);
             return EITuxedo.CallService("ed_dyn_sql", req);
-        }
-
-        static T Field<T>(object form, string name)
-        {
-            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
         }
 
         [Fact]
@@ -225,20 +212,6 @@ namespace SM.Tests
             }
 
             public void Dispose() { timer.Dispose(); }
-        }
-
-        static System.Collections.Generic.IEnumerable<Control> All(Control parent)
-        {
-            foreach (Control c in parent.Controls)
-            {
-                yield return c;
-                foreach (Control d in All(c)) yield return d;
-            }
-        }
-
-        static EFForm Opened(string code)
-        {
-            return Application.OpenForms.OfType<EFForm>().Last(f => f.Name == "Form" + code);
         }
 
         /// <summary>Whether the Crystal viewer on the form shows a Dataset1 table.</summary>
@@ -658,9 +631,41 @@ namespace SM.Tests
         }
     }
 
-    /// <summary>The function keys of a screen, pressed and read as the user does on its button bar.</summary>
-    static class EFKeys
+    /// <summary>
+    /// What the steel-works test classes share: the screen codes, private fields, a screen's controls,
+    /// the screen last opened by a code, and its function keys pressed and read as the user does on
+    /// its button bar.
+    /// </summary>
+    static class SteelWorksScreens
     {
+        public static readonly string[] Codes =
+        {
+            "SM01", "SM02", "SMDF04", "SMDF11", "SMDF12", "SMDF13", "SMDF14", "SMDF21", "SMDF23", "SMDF26", "SMDF30",
+            "SMDFA9", "SMDFCONF", "SMDFQUER", "SMDT01", "SMDT03", "SMDT0301", "SMDT0302", "SMDT05", "SMDT051", "SMDT06",
+            "SMDT12", "SMDT13", "SMDT15", "SMDT31", "SMDT32", "SMDT33", "SMDT41", "SMDT43", "SMDT51", "SMDTA1", "SMDTA2",
+            "SMDTA3", "SMDTA4", "SMDTA5", "SMDTR", "SMDW01", "SMDW03", "SMDW04", "SMDW05", "SMDW06", "SMDW10", "SMDW14",
+            "SMDW15", "SMDW19", "SMDW22", "SMDW42", "SMDWR14", "SMDWR141", "SMDF15", "SMDWR01"
+        };
+
+        public static T Field<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        public static System.Collections.Generic.IEnumerable<Control> All(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                yield return c;
+                foreach (Control d in All(c)) yield return d;
+            }
+        }
+
+        public static EFForm Opened(string code)
+        {
+            return Application.OpenForms.OfType<EFForm>().Last(f => f.Name == "Form" + code);
+        }
+
         public static EFButtonBar ButtonBar(this EFForm form)
         {
             return form.Controls.OfType<EFButtonBar>().Single();
