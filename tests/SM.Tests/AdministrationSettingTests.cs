@@ -34,33 +34,6 @@ namespace SM.Tests
             finally { frmMainMDI.boolForceToClose = false; }
         }
 
-        /// <summary>
-        /// As Answering, but a message box that asks is answered Yes.
-        /// </summary>
-        static List<string> AnsweringYes(Action action)
-        {
-            List<string> texts = new List<string>();
-            Timer tmr = new Timer();
-            tmr.Interval = 100;
-            tmr.Tick += delegate
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                {
-                    System.Reflection.FieldInfo fi = f.GetType().GetField("msgbox_text", Own);
-                    if (fi != null)
-                    {
-                        texts.Add((string)fi.GetValue(f));
-                        f.DialogResult = DialogResult.Yes;
-                        f.Close();
-                    }
-                }
-            };
-            tmr.Start();
-            try { action(); }
-            finally { tmr.Dispose(); }
-            return texts;
-        }
-
         /// <summary>Settings opened from the Administration menu of the main window, on the tab sTab.</summary>
         static frmSetting SettingFromMenu(string sTab)
         {

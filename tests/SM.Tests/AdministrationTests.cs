@@ -35,33 +35,6 @@ namespace SM.Tests
             return mdi.MdiChildren.OfType<T>().Last();
         }
 
-        /// <summary>
-        /// As Answering, but a message box that asks is answered Yes.
-        /// </summary>
-        static List<string> AnsweringYes(Action action)
-        {
-            List<string> texts = new List<string>();
-            Timer tmr = new Timer();
-            tmr.Interval = 100;
-            tmr.Tick += delegate
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                {
-                    System.Reflection.FieldInfo fi = f.GetType().GetField("msgbox_text", Own);
-                    if (fi != null)
-                    {
-                        texts.Add((string)fi.GetValue(f));
-                        f.DialogResult = DialogResult.Yes;
-                        f.Close();
-                    }
-                }
-            };
-            tmr.Start();
-            try { action(); }
-            finally { tmr.Dispose(); }
-            return texts;
-        }
-
         static void Pick(ComboBox cbo, string sText)
         {
             for (int i = 0; i < cbo.Items.Count; i++)

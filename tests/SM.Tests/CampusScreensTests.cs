@@ -59,7 +59,7 @@ namespace SM.Tests
                 frm.GetType().GetMethod("dgvHostelRegister_CellDoubleClick", Own).Invoke(frm, new object[] { dgv, new DataGridViewCellEventArgs(0, 0) });
                 Field<CheckBox>(frm, "chkDiscontinue_HR").Checked = true;
                 Field<TextBox>(frm, "txtDiscontinueReason_HR").Text = "Left the school";
-                Assert.Equal(new[] { "Are you sure you want to update hostel register details?", "Hostel Register Details Updated Successfully." }, Replying(() => Click(frm, "btnSave_HR_Click"), "Yes"));
+                Assert.Equal(new[] { "Are you sure you want to update hostel register details?", "Hostel Register Details Updated Successfully." }, AnsweringClosingDialogs(() => Click(frm, "btnSave_HR_Click"), "Yes"));
                 Assert.Equal("Left the school", Scalar("SELECT DiscontinueReason FROM Hostel_Register WHERE Status=0"));
                 CloseMdi(mdi);
             }
@@ -115,7 +115,7 @@ namespace SM.Tests
                 frm.m_RegId = 1;
                 Field<DateTimePicker>(frm, "dtpInDateTime").Value = DateTime.Now.AddMinutes(-30);
                 Field<TextBox>(frm, "txtVisitingPurpose").Text = "Parent meeting";
-                Assert.Equal(new[] { "Visitor Details Saved Successfully.", "Do you want to print visitor pass?" }, Replying(() => Click(frm, "btnSave_HR_Click"), "OK", "No"));
+                Assert.Equal(new[] { "Visitor Details Saved Successfully.", "Do you want to print visitor pass?" }, AnsweringClosingDialogs(() => Click(frm, "btnSave_HR_Click"), "OK", "No"));
                 Assert.Equal("Mr. D'Costa", Scalar("SELECT VisitorName FROM VisitorDetails"));
 
                 // Opened again: still in, so the out time can now be given.
@@ -126,7 +126,7 @@ namespace SM.Tests
                 Field<CheckBox>(frm, "chkOutDateTime").Checked = true;
                 Field<DateTimePicker>(frm, "dtpOutDateTime").Value = DateTime.Now;
                 Assert.Equal(new[] { "Are you sure you want to update visitor details?", "Visitor Details Updated Successfully.", "Do you want to print visitor pass?" },
-                             Replying(() => Click(frm, "btnSave_HR_Click"), "Yes", "OK", "Yes"));
+                             AnsweringClosingDialogs(() => Click(frm, "btnSave_HR_Click"), "Yes", "OK", "Yes"));
                 frmStdRecipt pass = Application.OpenForms.OfType<frmStdRecipt>().Last();
                 Assert.IsType<SM.Reports.RptReports.rptVisitorPass>(pass.crystalReport);
                 Assert.NotEqual("", Scalar("SELECT OutDateTime FROM VisitorDetails"));
@@ -209,7 +209,7 @@ namespace SM.Tests
             Answering(() => Click(frm, "btnSave_IB_Click"));
             DataGridView dgvIssued = Field<DataGridView>(frm, "dgvIssueBooks_IB");
             frm.GetType().GetMethod("dgvIssueBooks_IB_CellDoubleClick", Own).Invoke(frm, new object[] { dgvIssued, new DataGridViewCellEventArgs(0, 0) });
-            Assert.Equal(new[] { "Are you sure you want to delete  issue book details?", "Issue Book Details Deleted Successfully." }, Replying(() => Click(frm, "btnDelete_IB_Click"), "Yes", "OK"));
+            Assert.Equal(new[] { "Are you sure you want to delete  issue book details?", "Issue Book Details Deleted Successfully." }, AnsweringClosingDialogs(() => Click(frm, "btnDelete_IB_Click"), "Yes", "OK"));
             Assert.Equal("0", Scalar("SELECT Count(*) FROM L_Transaction"));
             Assert.Equal("Save", Field<Button>(frm, "btnSave_IB").Text);
             Assert.Equal(0, Field<DataGridView>(frm, "dgvBooksAdd_IB").Rows.Count);

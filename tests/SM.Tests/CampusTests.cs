@@ -43,48 +43,6 @@ namespace SM.Tests
             finally { frmMainMDI.boolForceToClose = false; }
         }
 
-        /// <summary>
-        /// Runs the action; each message box is answered with the next answer ("Yes", "No") or
-        /// closed; other dialogs are closed. Returns the message texts.
-        /// </summary>
-        static List<string> Replying(Action action, params string[] answers)
-        {
-            List<string> texts = new List<string>();
-            Queue<string> queue = new Queue<string>(answers);
-            Timer tmr = new Timer();
-            tmr.Interval = 100;
-            tmr.Tick += delegate
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                {
-                    if (!f.Visible || !f.Modal || f is processing) continue;
-                    var fi = f.GetType().GetField("msgbox_text", Own);
-                    if (fi == null) { f.Close(); continue; }
-                    texts.Add((string)fi.GetValue(f));
-                    Button btn = null;
-                    if (queue.Count > 0)
-                    {
-                        string sAnswer = queue.Dequeue();
-                        btn = AllControls(f).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == sAnswer);
-                    }
-                    if (btn != null) btn.PerformClick(); else f.Close();
-                }
-            };
-            tmr.Start();
-            try { action(); }
-            finally { tmr.Dispose(); }
-            return texts;
-        }
-
-        static IEnumerable<Control> AllControls(Control c)
-        {
-            foreach (Control child in c.Controls)
-            {
-                yield return child;
-                foreach (Control grand in AllControls(child)) yield return grand;
-            }
-        }
-
         static void Pick(ComboBox cbo, string sText)
         {
             for (int i = 0; i < cbo.Items.Count; i++)
@@ -156,7 +114,7 @@ namespace SM.Tests
             Field<CheckBox>(frm, "chkStudent").Checked = true;
             Field<CheckBox>(frm, "chkStaff").Checked = true;
             Field<DateTimePicker>(frm, "dtFrom").Value = DateTime.Today.AddDays(-1);
-            Assert.Empty(Replying(() => Click(frm, "cmdShow_Click")));
+            Assert.Empty(AnsweringClosingDialogs(() => Click(frm, "cmdShow_Click")));
             frmStdRecipt viewer = Application.OpenForms.OfType<frmStdRecipt>().Last();
             DataTable dt = Field<DataSet>(frm, "repds").Tables["CommonDt"];
             Assert.Equal(new[] { "Asha", "Meena" }, dt.Rows.Cast<DataRow>().Select(r => r["StringCol1"].ToString()).OrderBy(s => s));
@@ -164,7 +122,7 @@ namespace SM.Tests
             // Neither box ticked: no empty report is shown.
             Field<CheckBox>(frm, "chkStudent").Checked = false;
             Field<CheckBox>(frm, "chkStaff").Checked = false;
-            Replying(() => Click(frm, "cmdShow_Click"));
+            AnsweringClosingDialogs(() => Click(frm, "cmdShow_Click"));
             Assert.Empty(Application.OpenForms.OfType<frmStdRecipt>().Where(f => f.Visible));
             frm.Close();
         }
@@ -372,7 +330,7 @@ namespace SM.Tests
 
             // Send message: the announcement opens on the birthday students of the day, all ticked.
             frmAnnouncement frmA = null;
-            Replying(() =>
+            AnsweringClosingDialogs(() =>
             {
                 Timer t = new Timer { Interval = 50 };
                 t.Tick += delegate { frmA = Application.OpenForms.OfType<frmAnnouncement>().FirstOrDefault() ?? frmA; };

@@ -116,15 +116,6 @@ namespace SM.Tests
             return texts;
         }
 
-        internal static IEnumerable<Control> AllControls(Control c)
-        {
-            foreach (Control child in c.Controls)
-            {
-                yield return child;
-                foreach (Control grand in AllControls(child)) yield return grand;
-            }
-        }
-
         internal static void Invoke(object o, string method, params object[] args)
         {
             o.GetType().GetMethod(method, Own, null, args.Select(a => a.GetType()).ToArray(), null).Invoke(o, args);

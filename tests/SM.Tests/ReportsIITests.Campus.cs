@@ -91,7 +91,7 @@ namespace SM.Tests
             Field<DateTimePicker>(frm, "dtFrom").Value = DateTime.Today.AddDays(-7);
             Field<CheckBox>(frm, "chkStudent").Checked = false;
             Field<CheckBox>(frm, "chkStaff").Checked = false;
-            Assert.Equal(new[] { "Please select student or staff." }, Replying(() => Click(frm, "cmdShow_Click")));
+            Assert.Equal(new[] { "Please select student or staff." }, AnsweringClosingDialogs(() => Click(frm, "cmdShow_Click")));
             Field<CheckBox>(frm, "chkStudent").Checked = true;
             frmStdRecipt viewer = Report(frm, "cmdShow_Click");
             Assert.IsType<SM.Reports.RptReports.rptDateWiseItemsIssued>(viewer.crystalReport);
@@ -131,7 +131,7 @@ namespace SM.Tests
         {
             Library();
             frmrptStaffWiseItemsIssuedReport frm = Opened(new frmrptStaffWiseItemsIssuedReport());
-            Assert.Equal(new[] { "Please select staff." }, Replying(() => Click(frm, "btnShow_Click")));
+            Assert.Equal(new[] { "Please select staff." }, AnsweringClosingDialogs(() => Click(frm, "btnShow_Click")));
             Pick(Field<ComboBox>(frm, "cmbStaffName"), "Ravi  Kumar");
             frmStdRecipt viewer = Report(frm, "btnShow_Click");
             string sText = Text(viewer.crystalReport);
@@ -201,7 +201,7 @@ namespace SM.Tests
             Assert.Contains("Anu  Rao", sText);
             Assert.DoesNotContain("Mrs Iyer", sText);
             Field<DateTimePicker>(frm, "dtFromDate").Value = DateTime.Today;
-            Assert.Equal(new[] { "No records found for given search criteria." }, Replying(() => Click(frm, "btnGo_Click")));
+            Assert.Equal(new[] { "No records found for given search criteria." }, AnsweringClosingDialogs(() => Click(frm, "btnGo_Click")));
         }
 
         [Fact]
@@ -218,7 +218,7 @@ namespace SM.Tests
             Assert.DoesNotContain("Bala", sText);
 
             Field<RadioButton>(frm, "rdbNotSubmit").Checked = true;
-            Assert.Equal(new[] { "Please select document type." }, Replying(() => Click(frm, "btnView_Click")));
+            Assert.Equal(new[] { "Please select document type." }, AnsweringClosingDialogs(() => Click(frm, "btnView_Click")));
             Pick(Field<ComboBox>(frm, "cboDocumentType"), "Birth certificate");
             viewer = Report(frm, "btnView_Click");
             Assert.IsType<SM.Reports.RptReports.rptDocumentNotSubmitted>(viewer.crystalReport);
@@ -325,7 +325,7 @@ namespace SM.Tests
             string sText = Text(viewer.crystalReport);
             Assert.True(sText.IndexOf("Bala  Rao,2,20,19") < sText.IndexOf("Anu  Rao,1,20,12"));
             Exec("DELETE FROM StudentTest");
-            Assert.Equal(new[] { "There are no students found matching the specified criteria." }, Replying(() => Click(frm, "btnShow_Click")));
+            Assert.Equal(new[] { "There are no students found matching the specified criteria." }, AnsweringClosingDialogs(() => Click(frm, "btnShow_Click")));
         }
         #endregion
 
@@ -348,7 +348,7 @@ namespace SM.Tests
         {
             frmrptStudentCertificate frm = CertificateScreen();
             Field<RadioButton>(frm, "rdbBonafide").Checked = true;
-            Assert.Equal(new[] { "Please Select Student Name." }, Replying(() => Click(frm, "btnGoBT_Click")));
+            Assert.Equal(new[] { "Please Select Student Name." }, AnsweringClosingDialogs(() => Click(frm, "btnGoBT_Click")));
             Pick(Field<ComboBox>(frm, "cboStudentNameCertificate"), "Anu  Rao (R1)");
             Field<CheckBox>(frm, "chkIsHeader").Checked = false;
             frmStdRecipt viewer = Report(frm, "btnGoBT_Click");
@@ -367,7 +367,7 @@ namespace SM.Tests
             frmrptStudentCertificate frm = CertificateScreen();
             Field<RadioButton>(frm, "rdbMigrationCertificate").Checked = true;
             Pick(Field<ComboBox>(frm, "cboStudentNameCertificate"), "Bala  Rao (R2)");
-            Assert.Equal(new[] { "Please enter the board name in which student is registered." }, Replying(() => Click(frm, "btnGoBT_Click")));
+            Assert.Equal(new[] { "Please enter the board name in which student is registered." }, AnsweringClosingDialogs(() => Click(frm, "btnGoBT_Click")));
             Field<TextBox>(frm, "txtAffiliatedBoard").Text = "CBSE";
             frmStdRecipt viewer = Report(frm, "btnGoBT_Click");
             Assert.IsType<SM.Reports.RptReports.rptMigrationCertificate>(viewer.crystalReport);
@@ -393,7 +393,7 @@ namespace SM.Tests
             frmrptStudentCertificate frm = CertificateScreen();
             Field<RadioButton>(frm, "rdbFeesCertificate").Checked = true;
             Pick(Field<ComboBox>(frm, "cboStudentNameCertificate"), "Anu  Rao (R1)");
-            Assert.Equal(new[] { "No fees details are available for selected student." }, Replying(() => Click(frm, "btnGoBT_Click")));
+            Assert.Equal(new[] { "No fees details are available for selected student." }, AnsweringClosingDialogs(() => Click(frm, "btnGoBT_Click")));
             Exec("INSERT INTO StudentsMonthFees(StudID,SessionId,MonthName,Amount) VALUES(1," + Session + ",'April',1200)");
             Exec("INSERT INTO StudentsMonthFees(StudID,SessionId,MonthName,Amount) VALUES(1," + Session + ",'May',350.5)");
             frmStdRecipt viewer = Report(frm, "btnGoBT_Click");
@@ -406,7 +406,7 @@ namespace SM.Tests
         {
             frmrptStudentCertificate frm = CertificateScreen();
             Field<RadioButton>(frm, "rdbTeacherExpCertificate").Checked = true;
-            Assert.Equal(new[] { "Please Select Teacher Name." }, Replying(() => Click(frm, "btnGoBT_Click")));
+            Assert.Equal(new[] { "Please Select Teacher Name." }, AnsweringClosingDialogs(() => Click(frm, "btnGoBT_Click")));
             Pick(Field<ComboBox>(frm, "cboStudentNameCertificate"), "Ravi  Kumar");
             frmStdRecipt viewer = Report(frm, "btnGoBT_Click");
             Assert.IsType<SM.Reports.RptReports.rptTeacherExpCertificate>(viewer.crystalReport);
@@ -452,7 +452,7 @@ namespace SM.Tests
             Field<RadioButton>(frm, "rdbPortrait").Checked = true;
             Pick(Field<ComboBox>(frm, "cboTheme"), "Theme 2");
             Assert.NotNull(Field<PictureBox>(frm, "pictureBox1").Image);
-            Assert.Equal(new[] { "Select at least one student to print the certificate." }, Replying(() => Click(frm, "btnview_Click")));
+            Assert.Equal(new[] { "Select at least one student to print the certificate." }, AnsweringClosingDialogs(() => Click(frm, "btnview_Click")));
             dgv.Rows[1].Cells[0].Value = true;
             frmStdRecipt viewer = Report(frm, "btnview_Click");
             Assert.IsType<SM.Reports.RptReports.rptC_P_Theme2>(viewer.crystalReport);
@@ -513,7 +513,7 @@ namespace SM.Tests
         {
             Transport();
             frmOtherReports frm = OtherReports("rdbTransportation");
-            Assert.Equal(new[] { "Please Select Vendor!" }, Replying(() => Click(frm, "btnShow_Click")));
+            Assert.Equal(new[] { "Please Select Vendor!" }, AnsweringClosingDialogs(() => Click(frm, "btnShow_Click")));
             Pick(Field<ComboBox>(frm, "cmbTR"), "City Travels");
             frmStdRecipt viewer = Report(frm, "btnShow_Click");
             Assert.IsType<SM.Reports.RptReports.rptTransportationVendorWiseBD>(viewer.crystalReport);
@@ -548,13 +548,13 @@ namespace SM.Tests
             Exec("INSERT INTO Holidays(Remark,Fromdate,Todate,SessionId) VALUES('Diwali','" + Day(3) + "','" + Day(1) + "'," + Session + ")");
 
             frmOtherReports frm = OtherReports("rdbEventManagement");
-            Assert.Equal(new[] { "Please Select Criteria for Search !" }, Replying(() => Click(frm, "btnShow_Click")));
+            Assert.Equal(new[] { "Please Select Criteria for Search !" }, AnsweringClosingDialogs(() => Click(frm, "btnShow_Click")));
             Field<ComboBox>(frm, "cmbSearchBy").SelectedIndex = 1;
             Pick(Field<ComboBox>(frm, "cmbCriteria"), "Sports Day");
             Assert.Contains("Sports Day,Bala  Rao", Text(Report(frm, "btnShow_Click").crystalReport));
 
             frm = OtherReports("rdbClubManagement");
-            Assert.Equal(new[] { "Please Select Club Reports." }, Replying(() => Click(frm, "btnShow_Click")));
+            Assert.Equal(new[] { "Please Select Club Reports." }, AnsweringClosingDialogs(() => Click(frm, "btnShow_Click")));
             Field<ComboBox>(frm, "cboClubReports").SelectedIndex = 2;
             string sText = Text(Report(frm, "btnShow_Click").crystalReport);
             Assert.Contains("Chess", sText);

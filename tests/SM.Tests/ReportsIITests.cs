@@ -54,39 +54,6 @@ namespace SM.Tests
             return o.GetType().GetMethod(method, Own).Invoke(o, args);
         }
 
-        /// <summary>
-        /// Runs the action; each message box is answered with the next answer or closed, other
-        /// modal windows but the progress box are closed; returns the message texts.
-        /// </summary>
-        static List<string> Replying(Action action, params string[] answers)
-        {
-            List<string> texts = new List<string>();
-            Queue<string> queue = new Queue<string>(answers);
-            Timer tmr = new Timer();
-            tmr.Interval = 100;
-            tmr.Tick += delegate
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                {
-                    if (!f.Visible || !f.Modal || f is processing) continue;
-                    var fi = f.GetType().GetField("msgbox_text", Own);
-                    if (fi == null) { f.Close(); continue; }
-                    texts.Add((string)fi.GetValue(f));
-                    Button btn = null;
-                    if (queue.Count > 0)
-                    {
-                        string sAnswer = queue.Dequeue();
-                        btn = f.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == sAnswer);
-                    }
-                    if (btn != null) btn.PerformClick(); else f.Close();
-                }
-            };
-            tmr.Start();
-            try { action(); }
-            finally { tmr.Dispose(); }
-            return texts;
-        }
-
         static void Pick(ComboBox cbo, string sText)
         {
             for (int i = 0; i < cbo.Items.Count; i++)
@@ -112,7 +79,7 @@ namespace SM.Tests
         static frmStdRecipt Report(Form frm, string handler)
         {
             int iBefore = Application.OpenForms.OfType<frmStdRecipt>().Count();
-            List<string> shown = Replying(() => Click(frm, handler));
+            List<string> shown = AnsweringClosingDialogs(() => Click(frm, handler));
             Assert.Empty(shown);
             Assert.Equal(iBefore + 1, Application.OpenForms.OfType<frmStdRecipt>().Count());
             return Application.OpenForms.OfType<frmStdRecipt>().Last();
@@ -226,7 +193,7 @@ namespace SM.Tests
             Enquiries();
             frmrptDatewiseFollowup frm = Opened(new frmrptDatewiseFollowup());
             Field<DateTimePicker>(frm, "dtEnquiryFrom").Value = DateTime.Today;
-            Assert.Equal(new[] { "No followup details found for given criteria." }, Replying(() => Click(frm, "cmdShow_Click")));
+            Assert.Equal(new[] { "No followup details found for given criteria." }, AnsweringClosingDialogs(() => Click(frm, "cmdShow_Click")));
         }
 
         [Fact]
@@ -234,7 +201,7 @@ namespace SM.Tests
         {
             Enquiries();
             frmrptCallerwiseFollowup frm = Opened(new frmrptCallerwiseFollowup());
-            Assert.Equal(new[] { "Please select caller." }, Replying(() => Click(frm, "cmdShow_Click")));
+            Assert.Equal(new[] { "Please select caller." }, AnsweringClosingDialogs(() => Click(frm, "cmdShow_Click")));
             Pick(Field<ComboBox>(frm, "cmbCaller"), "admin");
             Field<DateTimePicker>(frm, "dtEnquiryFrom").Value = DateTime.Today.AddDays(-30);
             Field<RadioButton>(frm, "rdbunproductive").Checked = true;
@@ -250,7 +217,7 @@ namespace SM.Tests
         {
             Enquiries();
             frmrptClasswiseFollowup frm = Opened(new frmrptClasswiseFollowup());
-            Assert.Equal(new[] { "Please select class." }, Replying(() => Click(frm, "cmdShow_Click")));
+            Assert.Equal(new[] { "Please select class." }, AnsweringClosingDialogs(() => Click(frm, "cmdShow_Click")));
             Pick(Field<ComboBox>(frm, "cmbCaller"), "Std 2");
             Field<DateTimePicker>(frm, "dtEnquiryFrom").Value = DateTime.Today.AddDays(-30);
             frmStdRecipt viewer = Report(frm, "cmdShow_Click");
@@ -266,7 +233,7 @@ namespace SM.Tests
         {
             Enquiries();
             frmrptStudentwiseFollowup frm = Opened(new frmrptStudentwiseFollowup());
-            Assert.Equal(new[] { "Please select student." }, Replying(() => Click(frm, "cmdShow_Click")));
+            Assert.Equal(new[] { "Please select student." }, AnsweringClosingDialogs(() => Click(frm, "cmdShow_Click")));
             Pick(Field<ComboBox>(frm, "cmbCaller"), "Anu  Rao");
             Field<DateTimePicker>(frm, "dtEnquiryFrom").Value = DateTime.Today.AddDays(-30);
             frmStdRecipt viewer = Report(frm, "cmdShow_Click");
@@ -285,7 +252,7 @@ namespace SM.Tests
             Assert.Equal(1, Param(viewer, "totalcalls"));
             Assert.Contains("Call later", Text(viewer.crystalReport));
             Field<DateTimePicker>(frm, "dtEnquiryTo").Value = DateTime.Today;
-            Assert.Equal(new[] { "No calls are due in the given dates." }, Replying(() => Click(frm, "cmdShow_Click")));
+            Assert.Equal(new[] { "No calls are due in the given dates." }, AnsweringClosingDialogs(() => Click(frm, "cmdShow_Click")));
         }
 
         [Fact]
@@ -294,7 +261,7 @@ namespace SM.Tests
             Enquiries();
             frmrptInterestedStudentsFollowup frm = Opened(new frmrptInterestedStudentsFollowup());
             Field<DateTimePicker>(frm, "dtEnquiryFrom").Value = DateTime.Today.AddDays(-30);
-            Assert.Empty(Replying(() => Click(frm, "cmdShow_Click")));
+            Assert.Empty(AnsweringClosingDialogs(() => Click(frm, "cmdShow_Click")));
             DataGridView grd = Field<DataGridView>(frm, "grdInterestedStudents");
             Assert.Equal(1, grd.Rows.Count);
             Assert.Equal("Anu  Rao", grd.Rows[0].Cells["StudentName"].Value);
@@ -316,10 +283,10 @@ namespace SM.Tests
             Exec("UPDATE Configuration SET InstituteName='Green School',EmailServer='127.0.0.1',EmailPortNo=" + s_Smtp.Value.Port + ",EmailUserID='office@school.test',EmailPassword='" + pe.encrypt("mailpass") + "',SSL=0");
             frmrptInterestedStudentsFollowup frm = Opened(new frmrptInterestedStudentsFollowup());
             Field<DateTimePicker>(frm, "dtEnquiryFrom").Value = DateTime.Today.AddDays(-30);
-            Assert.Empty(Replying(() => Click(frm, "cmdShow_Click")));
+            Assert.Empty(AnsweringClosingDialogs(() => Click(frm, "cmdShow_Click")));
             Field<RadioButton>(frm, "rdbBySms").Checked = true;
             Field<TextBox>(frm, "txtMessage").Text = "Classes start soon at [School]";
-            Assert.Equal(new[] { "Message sent successfully" }, Replying(() => Click(frm, "btnSendSms_Click")));
+            Assert.Equal(new[] { "Message sent successfully" }, AnsweringClosingDialogs(() => Click(frm, "btnSendSms_Click")));
             Assert.Contains("mobile=9000000001\tmessage=Classes start soon at Green School", s_Gateway.Value.Messages.Items.Last());
             Assert.Equal("1", Scalar("SELECT COUNT(*) FROM SmsLog WHERE StudId=1 AND SmsType='Followup'"));
 
@@ -327,7 +294,7 @@ namespace SM.Tests
             Field<TextBox>(frm, "txtMessage").Text = "Visit [School]";
             Field<TextBox>(frm, "txtSubject").Text = "Admissions";
             int iMails = s_Smtp.Value.Mails.Items.Count;
-            List<string> shown = Replying(() =>
+            List<string> shown = AnsweringClosingDialogs(() =>
             {
                 Click(frm, "btnSendSms_Click");
                 for (int i = 0; i < 40 && Application.OpenForms.Cast<Form>().All(f => f.GetType().GetField("msgbox_text", Own) == null); i++)
@@ -418,7 +385,7 @@ namespace SM.Tests
             frmrptAttendance frm = AttendanceScreen(1);
             Field<CheckBox>(frm, "chkPresent").Checked = false;
             Field<CheckBox>(frm, "chkAbsent").Checked = false;
-            Assert.Equal(new[] { "Please select atleast one check (Present/Absent)." }, Replying(() => Click(frm, "btnView_Click")));
+            Assert.Equal(new[] { "Please select atleast one check (Present/Absent)." }, AnsweringClosingDialogs(() => Click(frm, "btnView_Click")));
             Field<CheckBox>(frm, "chkAbsent").Checked = true;
             frmStdRecipt viewer = Report(frm, "btnView_Click");
             Assert.IsType<SM.Reports.RptReports.rptStudentAttendance_Details>(viewer.crystalReport);
@@ -444,7 +411,7 @@ namespace SM.Tests
         {
             Attendance();
             frmrptAttendance frm = AttendanceScreen(3);
-            Assert.Equal(new[] { "Please Select Section Name." }, Replying(() => Click(frm, "btnView_Click")));
+            Assert.Equal(new[] { "Please Select Section Name." }, AnsweringClosingDialogs(() => Click(frm, "btnView_Click")));
             Pick(Field<ComboBox>(frm, "cboSection"), "Std 1-A");
             frmStdRecipt viewer = Report(frm, "btnView_Click");
             Assert.Equal("Std 1-A", Param(viewer, "batchname"));
@@ -470,7 +437,7 @@ namespace SM.Tests
             Attendance();
             frmrptMonthlyAttendaceReport frm = Opened(new frmrptMonthlyAttendaceReport());
             Assert.Equal(DateTime.Today.ToString("MMMM", System.Globalization.CultureInfo.InvariantCulture), Field<ComboBox>(frm, "ddlMonth").Text);
-            Assert.Equal(new[] { "Please select section." }, Replying(() => Click(frm, "btnView_Click")));
+            Assert.Equal(new[] { "Please select section." }, AnsweringClosingDialogs(() => Click(frm, "btnView_Click")));
             Pick(Field<ComboBox>(frm, "ddlBatch"), "Std 1-A");
             frmStdRecipt viewer = Report(frm, "btnView_Click");
             Assert.Equal("rptAttendanceReport" + DateTime.DaysInMonth(dDay1.Year, dDay1.Month) + "Days", viewer.crystalReport.GetType().Name);
@@ -498,7 +465,7 @@ namespace SM.Tests
         {
             Attendance();
             frmrptdtWiseStudAttTiming frm = Opened(new frmrptdtWiseStudAttTiming());
-            Assert.Equal(new[] { "Please select section." }, Replying(() => Click(frm, "btnView_Click")));
+            Assert.Equal(new[] { "Please select section." }, AnsweringClosingDialogs(() => Click(frm, "btnView_Click")));
             Pick(Field<ComboBox>(frm, "cmbBatch1"), "Std 1-A");
             Range(frm, "dtFromDate", "dtToDate");
             frmStdRecipt viewer = Report(frm, "btnView_Click");
@@ -536,7 +503,7 @@ namespace SM.Tests
         {
             Attendance();
             frmrptStaffAttTime frm = Opened(new frmrptStaffAttTime());
-            Assert.Equal(new[] { "Please select Staff name." }, Replying(() => Click(frm, "btnView_Click")));
+            Assert.Equal(new[] { "Please select Staff name." }, AnsweringClosingDialogs(() => Click(frm, "btnView_Click")));
             Pick(Field<ComboBox>(frm, "ddlTrainerName"), "Ravi Kumar");
             Range(frm, "dtFromDate", "dtToDate");
             frmStdRecipt viewer = Report(frm, "btnView_Click");
@@ -548,7 +515,7 @@ namespace SM.Tests
         {
             Attendance();
             frmrptStaffWiseAttendanceReport frm = Opened(new frmrptStaffWiseAttendanceReport());
-            Assert.Equal(new[] { "Please select trainer." }, Replying(() => Click(frm, "btnView_Click")));
+            Assert.Equal(new[] { "Please select trainer." }, AnsweringClosingDialogs(() => Click(frm, "btnView_Click")));
             Pick(Field<ComboBox>(frm, "ddlTrainerName"), "Ravi Kumar");
             Range(frm, "dtFromDate", "dtToDate");
             frmStdRecipt viewer = Report(frm, "btnView_Click");

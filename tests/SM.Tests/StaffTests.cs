@@ -60,47 +60,6 @@ namespace SM.Tests
             }
         }
 
-        /// <summary>
-        /// Runs the action; each message box it shows is answered with the next of the answers
-        /// ("Yes", "No", "OK"), or closed when none is left. Returns the texts shown.
-        /// </summary>
-        static List<string> Replying(Action action, params string[] answers)
-        {
-            List<string> texts = new List<string>();
-            Queue<string> queue = new Queue<string>(answers);
-            Timer tmr = new Timer();
-            tmr.Interval = 100;
-            tmr.Tick += delegate
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                {
-                    var fi = f.GetType().GetField("msgbox_text", Own);
-                    if (fi == null || !f.Visible) continue;
-                    texts.Add((string)fi.GetValue(f));
-                    Button btn = null;
-                    if (queue.Count > 0)
-                    {
-                        string sAnswer = queue.Dequeue();
-                        btn = AllControls(f).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == sAnswer);
-                    }
-                    if (btn != null) btn.PerformClick(); else f.Close();
-                }
-            };
-            tmr.Start();
-            try { action(); }
-            finally { tmr.Dispose(); }
-            return texts;
-        }
-
-        static IEnumerable<Control> AllControls(Control c)
-        {
-            foreach (Control child in c.Controls)
-            {
-                yield return child;
-                foreach (Control grand in AllControls(child)) yield return grand;
-            }
-        }
-
         #region Attendance
 
         static frmTrainerAttendance AttendanceScreen()
@@ -131,7 +90,7 @@ namespace SM.Tests
             StaffRow(frm, "Asha").Cells["tduration"].Value = "7.5";
             StaffRow(frm, "Ravi").Cells["tPresent"].Value = false;
 
-            List<string> msgs = Replying(() => Click(frm, "btnAttSave_Click_1"), "Yes");
+            List<string> msgs = Answering(() => Click(frm, "btnAttSave_Click_1"), "Yes");
             Assert.Equal(new[] { "Do You Want To save the attendance? ", "Staff attendance saved successfully." }, msgs);
             Assert.Equal("1:-1:7.5 2:0:0", DayRows());
             Assert.Equal("1", Q("SELECT COUNT(*) FROM TrainerAttendanceMaster"));
@@ -149,16 +108,16 @@ namespace SM.Tests
             frmTrainerAttendance frm = AttendanceScreen();
             // An emptied hours cell counts as 0 hours; nothing is written while the user says No.
             StaffRow(frm, "Ravi").Cells["tduration"].Value = "";
-            Assert.Equal(new[] { "Do You Want To save the attendance? " }, Replying(() => Click(frm, "btnAttSave_Click_1"), "No"));
+            Assert.Equal(new[] { "Do You Want To save the attendance? " }, Answering(() => Click(frm, "btnAttSave_Click_1"), "No"));
             Assert.Equal("0", Q("SELECT COUNT(*) FROM TrainerAttendanceTransaction"));
             Assert.Equal("0", Q("SELECT COUNT(*) FROM TrainerAttendanceMaster"));
 
-            Replying(() => Click(frm, "btnAttSave_Click_1"), "Yes");
+            Answering(() => Click(frm, "btnAttSave_Click_1"), "Yes");
             Assert.Equal("1:-1:0 2:-1:0", DayRows());
 
             frm = AttendanceScreen();
             StaffRow(frm, "Asha").Cells["tPresent"].Value = false;
-            Replying(() => Click(frm, "btnAttSave_Click_1"), "Yes");
+            Answering(() => Click(frm, "btnAttSave_Click_1"), "Yes");
             Assert.Equal("1:0:0 2:-1:0", DayRows());
             Assert.Equal("1", Q("SELECT COUNT(*) FROM TrainerAttendanceMaster"));
             Assert.Equal("2", Q("SELECT COUNT(*) FROM TrainerAttendanceTransaction"));
@@ -169,10 +128,10 @@ namespace SM.Tests
         {
             frmTrainerAttendance frm = AttendanceScreen();
             StaffRow(frm, "Asha").Cells["tduration"].Value = "25";
-            Assert.Equal(new[] { "Duration (Hours) Value cannot be greater than 24 hrs." }, Replying(() => Click(frm, "btnAttSave_Click_1")));
+            Assert.Equal(new[] { "Duration (Hours) Value cannot be greater than 24 hrs." }, Answering(() => Click(frm, "btnAttSave_Click_1")));
             StaffRow(frm, "Asha").Cells["tduration"].Value = "6";
             StaffRow(frm, "Asha").Cells["tPresent"].Value = false;
-            Assert.Equal(new[] { "Duration(Hours) value not allowed if trainer is absent." }, Replying(() => Click(frm, "btnAttSave_Click_1")));
+            Assert.Equal(new[] { "Duration(Hours) value not allowed if trainer is absent." }, Answering(() => Click(frm, "btnAttSave_Click_1")));
             Assert.Equal("0", Q("SELECT COUNT(*) FROM TrainerAttendanceTransaction"));
         }
 
@@ -182,7 +141,7 @@ namespace SM.Tests
             Exec("INSERT INTO Holidays(Fromdate,Todate,Remark,SessionId) VALUES('2024-03-01 00:00:00','2024-03-05 00:00:00','Spring break',1)");
             frmTrainerAttendance frm = AttendanceScreen();
             Assert.Equal("Selected date is a holiday(Spring break).", Field<Label>(frm, "lblHolidaychk").Text);
-            Assert.Equal(new[] { "Selected date is a holiday(Spring break).\nDo you want to continue?" }, Replying(() => Click(frm, "btnAttSave_Click_1"), "No"));
+            Assert.Equal(new[] { "Selected date is a holiday(Spring break).\nDo you want to continue?" }, Answering(() => Click(frm, "btnAttSave_Click_1"), "No"));
             Assert.Equal("0", Q("SELECT COUNT(*) FROM TrainerAttendanceMaster"));
         }
 
@@ -217,12 +176,12 @@ namespace SM.Tests
                 "102,2024-03-05 09:00:00" });
             frmTrainerAttendance frm = AttendanceScreen();
             TickMachine(frm);
-            Assert.Empty(Replying(() => Click(frm, "btnFromDevice_Click")));
+            Assert.Empty(Answering(() => Click(frm, "btnFromDevice_Click")));
             Assert.Equal("Attendance Taken", Field<Label>(frm, "lblAttendanceFlag").Text);
             Assert.True((bool)StaffRow(frm, "Asha").Cells["tPresent"].Value);
             Assert.False((bool)StaffRow(frm, "Ravi").Cells["tPresent"].Value);
 
-            Replying(() => Click(frm, "btnAttSave_Click_1"), "Yes");
+            Answering(() => Click(frm, "btnAttSave_Click_1"), "Yes");
             Assert.Equal("1:-1:0 2:0:0", DayRows());
             // The punch 3 minutes after the first is dropped; the others make an in/out pair.
             Assert.Equal("1|101|2024-03-04 09:00:00|2024-03-04 17:30:00",
@@ -236,15 +195,15 @@ namespace SM.Tests
             Machine("10.255.255.1");
             File.WriteAllLines(sPunchFile, new[] { "101,2024-03-04 09:00:00" });
             frm = AttendanceScreen();
-            Assert.Equal(new[] { "Please select Finger print machine for taking attendance." }, Replying(() => Click(frm, "btnFromDevice_Click")));
+            Assert.Equal(new[] { "Please select Finger print machine for taking attendance." }, Answering(() => Click(frm, "btnFromDevice_Click")));
             TickMachine(frm);
-            Assert.Equal(new[] { "No attendance found in device for given criteria." }, Replying(() => Click(frm, "btnFromDevice_Click")));
+            Assert.Equal(new[] { "No attendance found in device for given criteria." }, Answering(() => Click(frm, "btnFromDevice_Click")));
 
             Exec("UPDATE FingerPrintMachine SET MachineIP='127.0.0.1'");
             File.WriteAllLines(sPunchFile, new[] { "101,2024-03-05 09:00:00" });
             frm = AttendanceScreen();
             TickMachine(frm);
-            Assert.Equal(new[] { "No attendance found in device for given criteria." }, Replying(() => Click(frm, "btnFromDevice_Click")));
+            Assert.Equal(new[] { "No attendance found in device for given criteria." }, Answering(() => Click(frm, "btnFromDevice_Click")));
         }
 
         #endregion
@@ -271,18 +230,18 @@ namespace SM.Tests
         {
             cAttendance oAtt = new cAttendance { SectionId = 5, AttendDate = Day };
             Assert.Equal(new[] { "Attendance Details Saved Successfully." },
-                Replying(() => Assert.True(oAtt.Attendance_Details_IUD(1, Students(11, 12), Students(13), Times()))));
+                Answering(() => Assert.True(oAtt.Attendance_Details_IUD(1, Students(11, 12), Students(13), Times()))));
             int iAttendId = oAtt.AttendId;
             Assert.Equal("5|2024-03-04 00:00:00", Q("SELECT SectionId || '|' || AttendDate FROM Attendance WHERE AttendId=" + iAttendId));
             Assert.Equal("2024-03-04 09:00:00|2024-03-04 13:00:00", Q("SELECT InTime || '|' || OutTime FROM StudentAttendance WHERE StudId=13"));
             Assert.Equal("11:-1 12:-1 13:0", Q("SELECT GROUP_CONCAT(r, ' ') FROM (SELECT StudId || ':' || IsPresent AS r FROM StudentAttendance WHERE AttendId=" + iAttendId + " ORDER BY StudId)"));
 
             // 12 turns absent and 13 leaves the section: 13 is kept, marked Status=1.
-            Replying(() => Assert.True(oAtt.Attendance_Details_IUD(2, Students(11), Students(12), Times())));
+            Answering(() => Assert.True(oAtt.Attendance_Details_IUD(2, Students(11), Students(12), Times())));
             Assert.Equal("11:-1:0 12:0:0 13:0:1", Q("SELECT GROUP_CONCAT(r, ' ') FROM (SELECT StudId || ':' || IsPresent || ':' || IFNULL(Status,0) AS r FROM StudentAttendance WHERE AttendId=" + iAttendId + " ORDER BY StudId)"));
 
             Assert.Equal(new[] { "Attendance Details Deleted Successfully." },
-                Replying(() => Assert.True(oAtt.Attendance_Details_IUD(3, Students(), Students(), new System.Collections.Hashtable()))));
+                Answering(() => Assert.True(oAtt.Attendance_Details_IUD(3, Students(), Students(), new System.Collections.Hashtable()))));
             Assert.Equal("0", Q("SELECT COUNT(*) FROM StudentAttendance"));
             Assert.Equal("Attendance", Q("SELECT DeleteType FROM DeleteDetails WHERE DeleteId=" + iAttendId));
         }
@@ -311,7 +270,7 @@ namespace SM.Tests
         {
             frmTrainerSalarySet frm = SalarySetScreen("Asha  Rao");
             SalaryHeads(frm, "20000", "8000");
-            Assert.Equal(new[] { "Staff salary setup saved successfully." }, Replying(() => Click(frm, "btnInstSalSave_Click_1")));
+            Assert.Equal(new[] { "Staff salary setup saved successfully." }, Answering(() => Click(frm, "btnInstSalSave_Click_1")));
             Assert.Equal("20000|8000|0|28000|0|-1", Q("SELECT printf('%g|%g|%g|%g|%d|%d', basicsalary, HRA, CCA, TotalPayment, IsGrossSalary, IsPFApplicable) FROM TrainerFixedSalary WHERE trainerid=1"));
             Assert.Equal("Fixed", Q("SELECT SalaryType FROM TrainerDetails WHERE TrainerID=1"));
 
@@ -319,7 +278,7 @@ namespace SM.Tests
             Assert.Equal("20000", Field<TextBox>(frm, "txtBasicSal").Text);
             Field<RadioButton>(frm, "rdbGrossSalary").Checked = true;
             SalaryHeads(frm, "21000", "8000");
-            Assert.Equal(new[] { "Staff Salary Setup Updated Successfully" }, Replying(() => Click(frm, "btnInstSalSave_Click_1")));
+            Assert.Equal(new[] { "Staff Salary Setup Updated Successfully" }, Answering(() => Click(frm, "btnInstSalSave_Click_1")));
             Assert.Equal("21000|29000|-1|1", Q("SELECT printf('%g|%g|%d|%d', basicsalary, TotalPayment, IsGrossSalary, COUNT(*)) FROM TrainerFixedSalary"));
         }
 
@@ -327,15 +286,15 @@ namespace SM.Tests
         public void SalarySet_MissingFieldsAndNoRightLeaveTheStaffUntouched()
         {
             frmTrainerSalarySet frm = SalarySetScreen("Select");
-            Assert.Equal(new[] { "Please select trainer name." }, Replying(() => Click(frm, "btnInstSalSave_Click_1")));
+            Assert.Equal(new[] { "Please select trainer name." }, Answering(() => Click(frm, "btnInstSalSave_Click_1")));
             frm = SalarySetScreen("Ravi  Kumar");
-            Assert.Equal(new[] { "Please enter basic salary." }, Replying(() => Click(frm, "btnInstSalSave_Click_1")));
+            Assert.Equal(new[] { "Please enter basic salary." }, Answering(() => Click(frm, "btnInstSalSave_Click_1")));
             SalaryHeads(frm, "0", "");
-            Assert.Equal(new[] { "'0' is not allowed in basic salary." }, Replying(() => Click(frm, "btnInstSalSave_Click_1")));
+            Assert.Equal(new[] { "'0' is not allowed in basic salary." }, Answering(() => Click(frm, "btnInstSalSave_Click_1")));
 
             SalaryHeads(frm, "15000", "");
             getSettings.bIsAdd_UP = false;
-            try { Assert.Single(Replying(() => Click(frm, "btnInstSalSave_Click_1"))); }
+            try { Assert.Single(Answering(() => Click(frm, "btnInstSalSave_Click_1"))); }
             finally { getSettings.bIsAdd_UP = true; }
             Assert.Equal("", Q("SELECT SalaryType FROM TrainerDetails WHERE TrainerID=2"));
             Assert.Equal("0", Q("SELECT COUNT(*) FROM TrainerFixedSalary"));
@@ -385,7 +344,7 @@ namespace SM.Tests
                 Click(slip, "btnSave_Click");
             };
             tmr.Start();
-            try { Assert.Empty(Replying(() => Click(frm, "btnSalaryDetails_Click"))); }
+            try { Assert.Empty(Answering(() => Click(frm, "btnSalaryDetails_Click"))); }
             finally { tmr.Dispose(); }
             return sCounts;
         }
@@ -395,19 +354,19 @@ namespace SM.Tests
         {
             FixedSalaryOfAsha();
             frmTrainerSalary frm = SalaryScreen(3);
-            Assert.Equal(new[] { "Please enter the salary details." }, Replying(() => Click(frm, "btnSave_Click")));
+            Assert.Equal(new[] { "Please enter the salary details." }, Answering(() => Click(frm, "btnSave_Click")));
             Assert.Equal("2/1/1", SaveSlip(frm));
             // 28000 payable less P.T. 200 and P.F. 12% of the 20000 basic.
             Assert.Equal("25400", Field<TextBox>(frm, "txtAmount").Text);
             Field<TextBox>(frm, "txtTDS").Text = "400";
             Assert.Equal("25000.00", Field<Label>(frm, "lblShowNetPayment").Text);
-            Assert.Equal(new[] { "Payment Details Saved Successfully." }, Replying(() => Click(frm, "btnSave_Click")));
+            Assert.Equal(new[] { "Payment Details Saved Successfully." }, Answering(() => Click(frm, "btnSave_Click")));
             Assert.Equal("25400|400|25000|0", Q("SELECT printf('%g|%g|%g|%d', TotalAmount, TDS, NetPayment, IFNULL(IsAdvance,0)) FROM StaffPaymentTable"));
             Assert.Equal("1|3|" + Year + "|200|2400|25400", Q("SELECT printf('%d|%d|%d|%g|%g|%g', pf.TrainerID, Months, Years, PT, PF, NetTotal) FROM PaymentTypeWise_Fixed pf INNER JOIN StaffPaymentTable sp ON sp.PayId = pf.PayId"));
 
             // The same month cannot be paid twice.
             frm = SalaryScreen(3);
-            Assert.Equal(new[] { "Salary of March " + Year + " is already paid to 'Asha Rao'." }, Replying(() => Click(frm, "btnSave_Click")));
+            Assert.Equal(new[] { "Salary of March " + Year + " is already paid to 'Asha Rao'." }, Answering(() => Click(frm, "btnSave_Click")));
         }
 
         [Fact]
@@ -417,23 +376,23 @@ namespace SM.Tests
             frmTrainerSalary frm = SalaryScreen(3);
             Field<RadioButton>(frm, "rdbAdvance").Checked = true;
             Field<TextBox>(frm, "txtAmount").Text = "5000";
-            Assert.Single(Replying(() => Click(frm, "btnSave_Click")));
+            Assert.Single(Answering(() => Click(frm, "btnSave_Click")));
             Field<TextBox>(frm, "txtDeductAmount").Text = "1000";
-            Assert.Equal(new[] { "Advance Payment Details Saved Successfully." }, Replying(() => Click(frm, "btnSave_Click")));
+            Assert.Equal(new[] { "Advance Payment Details Saved Successfully." }, Answering(() => Click(frm, "btnSave_Click")));
             string sAdvance = Q("SELECT PayId FROM StaffPaymentTable WHERE IsAdvance=-1");
             Assert.Equal("5000|1000", Q("SELECT printf('%g|%g', Balance, DeductAmount) FROM StaffPaymentTable WHERE PayId=" + sAdvance));
 
             frm = SalaryScreen(3);
             SaveSlip(frm);
             Assert.Equal("24400", Field<TextBox>(frm, "txtAmount").Text);
-            Replying(() => Click(frm, "btnSave_Click"));
+            Answering(() => Click(frm, "btnSave_Click"));
             Assert.Equal("4000", Q("SELECT printf('%g', Balance) FROM StaffPaymentTable WHERE PayId=" + sAdvance));
 
             // Found through the search screen and deleted there.
             frmTrainerSalarySearch search = new frmTrainerSalarySearch();
             search.Show();
             Field<DateTimePicker>(search, "dtFromDate").Value = DateTime.Today.AddYears(-1);
-            Replying(() => Click(search, "btnGo_Click"));
+            Answering(() => Click(search, "btnGo_Click"));
             DataGridView dgv = Field<DataGridView>(search, "dgvTrainerList");
             Assert.Equal(2, dgv.Rows.Count);
 
@@ -441,7 +400,7 @@ namespace SM.Tests
             search.GetType().GetMethod("dgvTrainerList_CellDoubleClick", Own).Invoke(search, new object[] { dgv, new DataGridViewCellEventArgs(2, row.Index) });
             frm = Application.OpenForms.OfType<frmTrainerSalary>().Single(f => f.isupdate);
             Assert.Equal("24400", Field<TextBox>(frm, "txtAmount").Text);
-            Assert.Equal(new[] { "Do you want to delete this payment?", "Payment Details Deleted Successfully." }, Replying(() => Click(frm, "btnDelete_Click"), "Yes"));
+            Assert.Equal(new[] { "Do you want to delete this payment?", "Payment Details Deleted Successfully." }, Answering(() => Click(frm, "btnDelete_Click"), "Yes"));
             Assert.Equal("5000|1", Q("SELECT printf('%g|%d', Balance, COUNT(*)) FROM StaffPaymentTable"));
             Assert.Equal("0", Q("SELECT COUNT(*) FROM PaymentTypeWise_Fixed WHERE IFNULL(PayId_Advance,0) > 0"));
             Assert.Equal(1, dgv.Rows.Count);
@@ -485,7 +444,7 @@ namespace SM.Tests
             Field<TextBox>(frm, "txtDesignation").Text = "Teacher";
             Field<TextBox>(frm, "txtAttendanceId").Text = "103";
             Field<ListView>(frm, "lstCourses").Items["7"].Checked = true;
-            Assert.Equal(new[] { "Staff Added Successfully.\nDo you want to print staff registration?" }, Replying(() => Click(frm, "btnSave_Click"), "No"));
+            Assert.Equal(new[] { "Staff Added Successfully.\nDo you want to print staff registration?" }, Answering(() => Click(frm, "btnSave_Click"), "No"));
             Assert.Equal("3|Meera|Iyer|Teacher|103|1", Q("SELECT TrainerID || '|' || F_Name || '|' || L_Name || '|' || Designation || '|' || AttendanceId || '|' || Status FROM TrainerDetails WHERE Contact='9000000003'"));
             Assert.Equal("7", Q("SELECT SubjectId FROM Trainer_Subjects WHERE TrainerId=3"));
 
@@ -498,14 +457,14 @@ namespace SM.Tests
             Field<TextBox>(frm, "txtLName").Text = "Nair";
             Field<RadioButton>(frm, "rdbInactive").Checked = true;
             Assert.Equal(new[] { "Do You Want To Update the Staff Information?", "Staff Information Updated Successfully." },
-                Replying(() => Click(frm, "btnSave_Click"), "Yes"));
+                Answering(() => Click(frm, "btnSave_Click"), "Yes"));
             Assert.Equal("Nair|0", Q("SELECT L_Name || '|' || Status FROM TrainerDetails WHERE TrainerID=3"));
 
             frm = RegisterScreen();
             frm.TrainerID = 3;
             frm.isupdate = true;
             frm.GetType().GetMethod("SetFields", Own).Invoke(frm, null);
-            Assert.Equal(new[] { "Are you sure to delete this record ?", "Record Deleted successfully." }, Replying(() => Click(frm, "btnDelete_Click"), "Yes"));
+            Assert.Equal(new[] { "Are you sure to delete this record ?", "Record Deleted successfully." }, Answering(() => Click(frm, "btnDelete_Click"), "Yes"));
             Assert.Equal("0", Q("SELECT COUNT(*) FROM TrainerDetails WHERE TrainerID=3"));
             Assert.Equal("TrainerDetails", Q("SELECT DeleteType FROM DeleteDetails WHERE DeleteId=3"));
         }
@@ -515,14 +474,14 @@ namespace SM.Tests
         {
             frmTrainerRegister frm = RegisterScreen();
             Person(frm, "", "Iyer", "9000000003");
-            Assert.Equal(new[] { "Please Enter Staff's First Name." }, Replying(() => Click(frm, "btnSave_Click")));
+            Assert.Equal(new[] { "Please Enter Staff's First Name." }, Answering(() => Click(frm, "btnSave_Click")));
             Person(frm, "Meera", "Iyer", "abc");
-            Assert.Equal(new[] { "Please enter valid contact number." }, Replying(() => Click(frm, "btnSave_Click")));
+            Assert.Equal(new[] { "Please enter valid contact number." }, Answering(() => Click(frm, "btnSave_Click")));
             Person(frm, "Meera", "Iyer", "9000000001");
-            Assert.Equal(new[] { "Contact No already exists" }, Replying(() => Click(frm, "btnSave_Click")));
+            Assert.Equal(new[] { "Contact No already exists" }, Answering(() => Click(frm, "btnSave_Click")));
             Person(frm, "Meera", "Iyer", "9000000003");
             Field<TextBox>(frm, "txtAadhar").Text = "1234";
-            Assert.Equal(new[] { "Aadhar Card No. Should Be 12 Digits." }, Replying(() => Click(frm, "btnSave_Click")));
+            Assert.Equal(new[] { "Aadhar Card No. Should Be 12 Digits." }, Answering(() => Click(frm, "btnSave_Click")));
             Assert.Equal("2", Q("SELECT COUNT(*) FROM TrainerDetails"));
         }
 

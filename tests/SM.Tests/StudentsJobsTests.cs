@@ -440,7 +440,7 @@ namespace SM.Tests
             {
                 sLoaded = Field<TextBox>(upd, "txtFName").Text;
                 Field<TextBox>(upd, "txtLName").Text = "Iyer";
-                texts = StudentsTests.Replying(() => Click(upd, "btnSave_Click"), "Yes", "OK");
+                texts = Answering(() => Click(upd, "btnSave_Click"), "Yes", "OK");
             });
             Assert.Equal("Asha", sLoaded);
             Assert.Contains("Student Details Updated Successfully.", texts);
@@ -448,7 +448,7 @@ namespace SM.Tests
 
             PickedForUpdate(frm, upd =>
             {
-                texts = StudentsTests.Replying(() => Click(upd, "btnDelete_Click"), "Yes", "OK");
+                texts = Answering(() => Click(upd, "btnDelete_Click"), "Yes", "OK");
                 upd.Close();
             });
             Assert.Contains("The student information deleted successfully.", texts);

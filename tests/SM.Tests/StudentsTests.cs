@@ -56,33 +56,6 @@ namespace SM.Tests
             o.GetType().GetMethod(method, Own).Invoke(o, args);
         }
 
-        /// <summary>
-        /// Runs the action; each message box is answered with the next answer ("Yes", "No") or
-        /// closed. Returns the message texts.
-        /// </summary>
-        internal static List<string> Replying(Action action, params string[] answers)
-        {
-            List<string> texts = new List<string>();
-            Queue<string> queue = new Queue<string>(answers);
-            Timer tmr = new Timer { Interval = 100 };
-            tmr.Tick += delegate
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                {
-                    var fi = f.GetType().GetField("msgbox_text", Own);
-                    if (fi == null || !f.Visible) continue;
-                    texts.Add((string)fi.GetValue(f));
-                    string sAnswer = queue.Count > 0 ? queue.Dequeue() : null;
-                    Button btn = f.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == sAnswer);
-                    if (btn != null) btn.PerformClick(); else f.Close();
-                }
-            };
-            tmr.Start();
-            try { action(); }
-            finally { tmr.Dispose(); }
-            return texts;
-        }
-
         static int Session { get { return getSettings.s_iSessionId; } }
 
         /// <summary>Class 1 with subjects 1 (compulsory) and 2 (optional), fees and section 1.</summary>
@@ -404,11 +377,11 @@ namespace SM.Tests
             Assert.Equal("Asha", Field<TextBox>(frm, "txtFName").Text);
             Field<TextBox>(frm, "txtLName").Text = "Rao-Shah";
             // the curriculum was never given: the screen asks for it and saves nothing
-            Assert.Equal(new[] { "Please Select CurriculumFollowed." }, Replying(() => Click(frm, "btnSave_Click")));
+            Assert.Equal(new[] { "Please Select CurriculumFollowed." }, Answering(() => Click(frm, "btnSave_Click")));
             Assert.Equal("Rao", Q("SELECT LName FROM StudentReg WHERE StudId=1"));
             Field<ComboBox>(frm, "cboCurriculumFollowed").SelectedIndex = 1;
             Field<ComboBox>(frm, "cboMedium").SelectedIndex = 1;
-            Assert.Contains("Student Details Updated Successfully.", Replying(() => Click(frm, "btnSave_Click"), "Yes", "OK"));
+            Assert.Contains("Student Details Updated Successfully.", Answering(() => Click(frm, "btnSave_Click"), "Yes", "OK"));
             Assert.Equal("Rao-Shah", Q("SELECT LName FROM StudentReg WHERE StudId=1"));
             Assert.Equal("1", Q("SELECT COUNT(*) FROM StudentClass WHERE StudID=1"));
 
@@ -417,10 +390,10 @@ namespace SM.Tests
             frm = new frmStudentAdmission();
             frm.isupdate = true;
             Answering(() => Call(frm, "frmStudentAdmission_Load", null, EventArgs.Empty));
-            Assert.Contains("The student has paid fees, so the student cannot be deleted.\nMake the student inactive instead.", Replying(() => Click(frm, "btnDelete_Click"), "Yes"));
+            Assert.Contains("The student has paid fees, so the student cannot be deleted.\nMake the student inactive instead.", Answering(() => Click(frm, "btnDelete_Click"), "Yes"));
             Assert.Equal("1", Q("SELECT COUNT(*) FROM StudentReg"));
             Exec("DELETE FROM InstallmentDetails");
-            Assert.Contains("The student information deleted successfully.", Replying(() => Click(frm, "btnDelete_Click"), "Yes", "OK"));
+            Assert.Contains("The student information deleted successfully.", Answering(() => Click(frm, "btnDelete_Click"), "Yes", "OK"));
             Assert.Equal("0", Q("SELECT COUNT(*) FROM StudentReg"));
             Assert.Equal("0", Q("SELECT COUNT(*) FROM StudentSubject"));
         }

@@ -29,14 +29,54 @@ namespace SM.Tests
         }
 
         /// <summary>
-        /// Runs the action and closes each message box it shows (Mono's MessageBoxForm keeps its text in
-        /// msgbox_text); returns their texts.
+        /// Runs the action; each message box it shows (Mono's MessageBoxForm keeps its text in
+        /// msgbox_text) is answered with the next of the answers ("Yes", "No", "OK"), or closed when
+        /// none is left. Returns the texts shown.
         /// </summary>
-        public static List<string> Answering(Action action)
+        public static List<string> Answering(Action action, params string[] answers)
+        {
+            return Answering(false, action, answers);
+        }
+
+        /// <summary>As Answering, and every other modal window but the progress box is closed.</summary>
+        public static List<string> AnsweringClosingDialogs(Action action, params string[] answers)
+        {
+            return Answering(true, action, answers);
+        }
+
+        static List<string> Answering(bool bCloseDialogs, Action action, string[] answers)
         {
             List<string> texts = new List<string>();
-            Timer tmr = new Timer();
-            tmr.Interval = 100;
+            Queue<string> queue = new Queue<string>(answers);
+            Timer tmr = new Timer { Interval = 100 };
+            tmr.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (!f.Visible) continue;
+                    FieldInfo fi = f.GetType().GetField("msgbox_text", Own);
+                    if (fi == null)
+                    {
+                        if (bCloseDialogs && f.Modal && !(f is processing)) f.Close();
+                        continue;
+                    }
+                    texts.Add((string)fi.GetValue(f));
+                    string sAnswer = queue.Count > 0 ? queue.Dequeue() : null;
+                    Button btn = f.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == sAnswer);
+                    if (btn != null) btn.PerformClick(); else f.Close();
+                }
+            };
+            tmr.Start();
+            try { action(); }
+            finally { tmr.Dispose(); }
+            return texts;
+        }
+
+        /// <summary>As Answering, but a message box that asks is answered Yes.</summary>
+        public static List<string> AnsweringYes(Action action)
+        {
+            List<string> texts = new List<string>();
+            Timer tmr = new Timer { Interval = 100 };
             tmr.Tick += delegate
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
@@ -45,6 +85,7 @@ namespace SM.Tests
                     if (fi != null)
                     {
                         texts.Add((string)fi.GetValue(f));
+                        f.DialogResult = DialogResult.Yes;
                         f.Close();
                     }
                 }
@@ -53,6 +94,15 @@ namespace SM.Tests
             try { action(); }
             finally { tmr.Dispose(); }
             return texts;
+        }
+
+        public static IEnumerable<Control> AllControls(Control c)
+        {
+            foreach (Control child in c.Controls)
+            {
+                yield return child;
+                foreach (Control grand in AllControls(child)) yield return grand;
+            }
         }
 
         /// <summary>

@@ -57,48 +57,6 @@ namespace SM.Tests
             return o.GetType().GetMethod(method, Own).Invoke(o, args);
         }
 
-        /// <summary>
-        /// Runs the action; each message box is answered with the next answer ("Yes", "No", "OK")
-        /// or closed, other modal windows (the board number dialog) are closed; returns the texts.
-        /// </summary>
-        static List<string> Replying(Action action, params string[] answers)
-        {
-            List<string> texts = new List<string>();
-            Queue<string> queue = new Queue<string>(answers);
-            Timer tmr = new Timer();
-            tmr.Interval = 100;
-            tmr.Tick += delegate
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                {
-                    if (!f.Visible || !f.Modal || f is processing) continue;
-                    var fi = f.GetType().GetField("msgbox_text", Own);
-                    if (fi == null) { f.Close(); continue; }
-                    texts.Add((string)fi.GetValue(f));
-                    Button btn = null;
-                    if (queue.Count > 0)
-                    {
-                        string sAnswer = queue.Dequeue();
-                        btn = AllControls(f).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == sAnswer);
-                    }
-                    if (btn != null) btn.PerformClick(); else f.Close();
-                }
-            };
-            tmr.Start();
-            try { action(); }
-            finally { tmr.Dispose(); }
-            return texts;
-        }
-
-        static IEnumerable<Control> AllControls(Control c)
-        {
-            foreach (Control child in c.Controls)
-            {
-                yield return child;
-                foreach (Control grand in AllControls(child)) yield return grand;
-            }
-        }
-
         static void Pick(ComboBox cbo, string sText)
         {
             for (int i = 0; i < cbo.Items.Count; i++)
@@ -155,7 +113,7 @@ namespace SM.Tests
             ClassWithStudents();
             foreach (Form frm in new Form[] { new CreateTest(), new frmTest(), new frmCBSE_CCE(), new frmCBSE_R_Card() })
             {
-                Assert.Empty(Replying(() => frm.Show()));
+                Assert.Empty(AnsweringClosingDialogs(() => frm.Show()));
                 Assert.True(frm.Visible);
                 frm.Close();
             }
@@ -171,7 +129,7 @@ namespace SM.Tests
             Field<TextBox>(frm, "txtName").Text = "Unit 1";
             Field<TextBox>(frm, "txtMaxMarks").Text = "25";
             Pick(Field<ComboBox>(frm, "ddlBatch"), "Morning");
-            Assert.Equal(new[] { "Test 'Unit 1' has been Created." }, Replying(() => Click(frm, "btnSave_Click")));
+            Assert.Equal(new[] { "Test 'Unit 1' has been Created." }, AnsweringClosingDialogs(() => Click(frm, "btnSave_Click")));
             Assert.Equal("25", Q("SELECT MaximumMarks FROM Tests WHERE TestName='Unit 1' AND BatchID=1"));
             // the grid is reloaded and the form cleared after a create
             DataGridView dgv = Field<DataGridView>(frm, "dgvTestgrid");
@@ -181,12 +139,12 @@ namespace SM.Tests
             Call(frm, "dgvTestgrid_CellClick", null, new DataGridViewCellEventArgs(1, 0));
             Assert.Equal("Update", Field<Button>(frm, "btnSave").Text);
             Field<TextBox>(frm, "txtMaxMarks").Text = "30";
-            Assert.Equal(new[] { "Test Information Updated Successfully." }, Replying(() => Click(frm, "btnSave_Click")));
+            Assert.Equal(new[] { "Test Information Updated Successfully." }, AnsweringClosingDialogs(() => Click(frm, "btnSave_Click")));
             Assert.Equal("30", Q("SELECT MaximumMarks FROM Tests WHERE TestName='Unit 1'"));
 
             Call(frm, "dgvTestgrid_CellClick", null, new DataGridViewCellEventArgs(1, 0));
             Assert.Equal(new[] { "Are you sure you want to delete this Test?", "Test Information Deleted Successfully." },
-                         Replying(() => Click(frm, "btndel_Click"), "Yes", "OK"));
+                         AnsweringClosingDialogs(() => Click(frm, "btndel_Click"), "Yes", "OK"));
             Assert.Equal("0", Q("SELECT COUNT(*) FROM Tests"));
         }
 
@@ -199,14 +157,14 @@ namespace SM.Tests
             frm.BindingContext = new BindingContext();
             Call(frm, "CreateTest_Load", null, EventArgs.Empty);
             Field<TextBox>(frm, "txtMaxMarks").Text = "25";
-            Assert.Equal(new[] { "Enter Name of the Test." }, Replying(() => Click(frm, "btnSave_Click")));
+            Assert.Equal(new[] { "Enter Name of the Test." }, AnsweringClosingDialogs(() => Click(frm, "btnSave_Click")));
             Field<TextBox>(frm, "txtName").Text = "unit 1";
             Field<TextBox>(frm, "txtMaxMarks").Text = "2x";
-            Assert.Equal(new[] { "Invalid Maximum Marks." }, Replying(() => Click(frm, "btnSave_Click")));
+            Assert.Equal(new[] { "Invalid Maximum Marks." }, AnsweringClosingDialogs(() => Click(frm, "btnSave_Click")));
             Field<TextBox>(frm, "txtMaxMarks").Text = "25";
-            Assert.Equal(new[] { "Please select the batch." }, Replying(() => Click(frm, "btnSave_Click")));
+            Assert.Equal(new[] { "Please select the batch." }, AnsweringClosingDialogs(() => Click(frm, "btnSave_Click")));
             Pick(Field<ComboBox>(frm, "ddlBatch"), "Morning");
-            Assert.Equal(new[] { "Test with this name already exist." }, Replying(() => Click(frm, "btnSave_Click")));
+            Assert.Equal(new[] { "Test with this name already exist." }, AnsweringClosingDialogs(() => Click(frm, "btnSave_Click")));
             Assert.Equal("1", Q("SELECT COUNT(*) FROM Tests"));
         }
         #endregion
@@ -226,7 +184,7 @@ namespace SM.Tests
             Field<TextBox>(frm, "txtMinMarks").Text = "7";
             dgv.Rows[0].Cells["Mark"].Value = 18;
             dgv.Rows[1].Cells["chkAbsent"].Value = true;
-            Assert.Equal(new[] { "Test Details Saved Successfully." }, Replying(() => Click(frm, "btnSaveTest_Click")));
+            Assert.Equal(new[] { "Test Details Saved Successfully." }, AnsweringClosingDialogs(() => Click(frm, "btnSaveTest_Click")));
             string sTestId = Q("SELECT TestID FROM Tests WHERE ExamId=1 AND SectionId=1 AND SubjectId=1 AND TestType='T'");
             Assert.Equal("20", Q("SELECT MaxMarks FROM Tests WHERE TestID=" + sTestId));
             Assert.Equal("18", Q("SELECT MarksObtained FROM StudentTest WHERE TestId=" + sTestId + " AND StudID=1"));
@@ -237,7 +195,7 @@ namespace SM.Tests
             Assert.Equal("Update", Field<Button>(frm, "btnSaveTest").Text);
             Assert.Equal("18", Convert.ToString(dgv.Rows[0].Cells["Mark"].Value));
             dgv.Rows[0].Cells["Mark"].Value = 15;
-            Assert.Equal(new[] { "Test Details Updated Successfully." }, Replying(() => Click(frm, "btnSaveTest_Click")));
+            Assert.Equal(new[] { "Test Details Updated Successfully." }, AnsweringClosingDialogs(() => Click(frm, "btnSaveTest_Click")));
             Assert.Equal("15", Q("SELECT MarksObtained FROM StudentTest WHERE TestId=" + sTestId + " AND StudID=1"));
         }
 
@@ -246,14 +204,14 @@ namespace SM.Tests
         {
             ClassWithStudents();
             frmTest frm = TestScreen();
-            Assert.Equal(new[] { "Please Select Exam." }, Replying(() => Click(frm, "btnSaveTest_Click")));
+            Assert.Equal(new[] { "Please Select Exam." }, AnsweringClosingDialogs(() => Click(frm, "btnSaveTest_Click")));
             Pick(Field<ComboBox>(frm, "cboExam"), "FA-I");
             Pick(Field<ComboBox>(frm, "cboSection"), "Std 1-A");
             Pick(Field<ComboBox>(frm, "cboSubject"), "Maths");
-            Assert.Equal(new[] { "Please Enter Maximum Marks For Test." }, Replying(() => Click(frm, "btnSaveTest_Click")));
+            Assert.Equal(new[] { "Please Enter Maximum Marks For Test." }, AnsweringClosingDialogs(() => Click(frm, "btnSaveTest_Click")));
             Field<TextBox>(frm, "txtMxMark").Text = "20";
             Field<DataGridView>(frm, "dgvStudentList").Rows[0].Cells["Mark"].Value = 21;
-            Assert.Equal(new[] { "Marks of Anu  Rao must be between 0 and 20." }, Replying(() => Click(frm, "btnSaveTest_Click")));
+            Assert.Equal(new[] { "Marks of Anu  Rao must be between 0 and 20." }, AnsweringClosingDialogs(() => Click(frm, "btnSaveTest_Click")));
             Assert.Equal("0", Q("SELECT COUNT(*) FROM Tests"));
         }
 
@@ -264,11 +222,11 @@ namespace SM.Tests
             frmTest frm = TestScreen();
             Call(frm, "tabControl1_Selected", null, new TabControlEventArgs(Field<TabPage>(frm, "tabExamTimeTable"), 3, TabControlAction.Selected));
             Pick(Field<ComboBox>(frm, "cboExamETT"), "SA-I");
-            Assert.Equal(new[] { "Please Select Subject of at least one Class." }, Replying(() => Click(frm, "btnSaveETT_Click")));
+            Assert.Equal(new[] { "Please Select Subject of at least one Class." }, AnsweringClosingDialogs(() => Click(frm, "btnSaveETT_Click")));
             List<ComboBox> lstSubjects = Field<List<ComboBox>>(frm, "lstClassSubjects");
             Assert.Single(lstSubjects);
             Pick(lstSubjects[0], "Maths");
-            Assert.Equal(new[] { "Exam Time Table Details Saved Successfully." }, Replying(() => Click(frm, "btnSaveETT_Click")));
+            Assert.Equal(new[] { "Exam Time Table Details Saved Successfully." }, AnsweringClosingDialogs(() => Click(frm, "btnSaveETT_Click")));
             Assert.Equal("1", Q("SELECT SubjectId FROM ExamTimeTable_T t INNER JOIN ExamTimeTable_M m ON m.ETT_Id=t.ETT_Id WHERE m.ExamId=2"));
             DataGridView dgvETT = Field<DataGridView>(frm, "dgvExamTimeTable");
             Assert.Equal(1, dgvETT.Rows.Count);
@@ -279,7 +237,7 @@ namespace SM.Tests
             Pick(Field<ComboBox>(frm, "cboSectionHT"), "Std 1-A");
             Assert.Equal(2, Field<DataGridView>(frm, "dgvPrintRpt").Rows.Count);
             Exec("UPDATE StudentSection SET HallTicketNo='HT' || StudID");
-            Replying(() => Click(frm, "btnPrintHT_Click"));
+            AnsweringClosingDialogs(() => Click(frm, "btnPrintHT_Click"));
             frmStdRecipt viewer = Application.OpenForms.OfType<frmStdRecipt>().Last();
             Assert.IsType<SM.Reports.RptReports.rptHallTicket>(viewer.crystalReport);
             viewer.Close();
@@ -298,7 +256,7 @@ namespace SM.Tests
             Assert.Equal("18", dgv.Rows[0].Cells["Marks Obtained/Grade"].Value.ToString());
             Field<CheckBox>(frm, "chkAllInGrade").Checked = true;
             Assert.Equal(new[] { "A", "B" }, dgv.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Marks Obtained/Grade"].Value.ToString()));
-            List<string> shown = Replying(() => Click(frm, "btnSendSms_Click"));
+            List<string> shown = AnsweringClosingDialogs(() => Click(frm, "btnSendSms_Click"));
             Assert.Single(shown);
             Assert.Contains("select", shown[0].ToLower());
         }
@@ -319,7 +277,7 @@ namespace SM.Tests
                 Pick(Field<ComboBox>(frm, "cmbExamMS"), "FA-I");
                 Field<DataGridView>(frm, "dgvSMStudentList").Rows[0].Cells["Select"].Value = true;
                 Click(frm, "btnDefaultMessage_Click");
-                Assert.Equal(new[] { "Message sent successfully" }, Replying(() => Click(frm, "btnSendSms_Click")));
+                Assert.Equal(new[] { "Message sent successfully" }, AnsweringClosingDialogs(() => Click(frm, "btnSendSms_Click")));
                 string sRecord = gateway.Messages.Items.Last();
                 Assert.Contains("mobile=9100000001", sRecord);
                 Assert.Contains("Anu Rao performance in FA-I 01/07/2024 Maths-18/20", sRecord);
@@ -342,7 +300,7 @@ namespace SM.Tests
                                        Tuple.Create("rdbTestReportList", typeof(frmrptTestReportList)) })
             {
                 Field<RadioButton>(frm, kv.Item1).Checked = true;
-                Replying(() => Click(frm, "btnGo_Click"));
+                AnsweringClosingDialogs(() => Click(frm, "btnGo_Click"));
                 Form opened = Application.OpenForms.Cast<Form>().Last(f => f.GetType() == kv.Item2);
                 Assert.True(opened.Visible);
                 opened.Close();
@@ -357,10 +315,10 @@ namespace SM.Tests
             frmrptStudentReportCard frm = new frmrptStudentReportCard();
             frm.BindingContext = new BindingContext();
             Call(frm, "frmrptSectionExam_Load", null, EventArgs.Empty);
-            Assert.Equal(new[] { "Please Select Section." }, Replying(() => Click(frm, "btnShow_Click")));
+            Assert.Equal(new[] { "Please Select Section." }, AnsweringClosingDialogs(() => Click(frm, "btnShow_Click")));
             Pick(Field<ComboBox>(frm, "cboSection"), "Std 1-A");
             Pick(Field<ComboBox>(frm, "cboStudent"), "Bala  Rao");
-            Replying(() => Click(frm, "btnShow_Click"));
+            AnsweringClosingDialogs(() => Click(frm, "btnShow_Click"));
             frmStdRecipt viewer = Application.OpenForms.OfType<frmStdRecipt>().Last();
             Assert.IsType<SM.Reports.RptReports.rptStudentReportCard>(viewer.crystalReport);
             Assert.Equal(new object[] { "1", "2", getSettings.s_Session }, viewer.paramValues);
@@ -379,10 +337,10 @@ namespace SM.Tests
             frm.BindingContext = new BindingContext();
             Call(frm, "frmrptSectionExam_Load", null, EventArgs.Empty);
             Pick(Field<ComboBox>(frm, "cboSection"), "Std 1-A");
-            Assert.Equal(new[] { "Please Select Exam." }, Replying(() => Click(frm, "btnExport_Click")));
+            Assert.Equal(new[] { "Please Select Exam." }, AnsweringClosingDialogs(() => Click(frm, "btnExport_Click")));
             Pick(Field<ComboBox>(frm, "cboExam"), "FA-I");
             string sFile = System.IO.Path.GetTempFileName();
-            Assert.Equal(new[] { "Test Report List Exported Successfully." }, Replying(() => Call(frm, "ExportList", sFile)));
+            Assert.Equal(new[] { "Test Report List Exported Successfully." }, AnsweringClosingDialogs(() => Call(frm, "ExportList", sFile)));
             string[] aLines = System.IO.File.ReadAllLines(sFile);
             Assert.Equal("Roll No\tStudent Name\tMaths\tArt\tTotal\tPercentage", aLines[3]);
             Assert.Equal("1\tAnu Rao\t18\tA\t18 / 20\t90", aLines[4]);
@@ -406,7 +364,7 @@ namespace SM.Tests
             Pick(Field<ComboBox>(frm, "cboSection_AP"), "Std 1-A");
             Pick(Field<ComboBox>(frm, "cboStudName_AP"), "Anu  Rao");
             Field<RadioButton>(frm, "rdbGrade").Checked = true;
-            Assert.Empty(Replying(() => Click(frm, "btnShow_AP_Click")));
+            Assert.Empty(AnsweringClosingDialogs(() => Click(frm, "btnShow_AP_Click")));
             DataGridView dgv = Field<DataGridView>(frm, "dgvTest");
             // 19 of 20 is A1; 60 of 80 is B1; the term 79 of 100 is B1, grade point 8
             Assert.Equal("A1", dgv.Rows[0].Cells["FA1"].Value.ToString());
@@ -415,11 +373,11 @@ namespace SM.Tests
 
             tab.SelectedTab = Field<TabPage>(frm, "tabPrint");
             Call(frm, "tabCBSC_CCE_SelectedIndexChanged", null, EventArgs.Empty);
-            Assert.Equal(new[] { "Please Select Section." }, Replying(() => Click(frm, "btnPrintCCE_Click")));
+            Assert.Equal(new[] { "Please Select Section." }, AnsweringClosingDialogs(() => Click(frm, "btnPrintCCE_Click")));
             Pick(Field<ComboBox>(frm, "cboSection_PrintCCE"), "Std 1-A");
             Call(frm, "dgvPrintCCE_CellDoubleClick", null, new DataGridViewCellEventArgs(1, 0));
             Field<RadioButton>(frm, "rbtnTermI").Checked = true;
-            Replying(() => Click(frm, "btnPrintCCE_Click"));
+            AnsweringClosingDialogs(() => Click(frm, "btnPrintCCE_Click"));
             frmStdRecipt viewer = Application.OpenForms.OfType<frmStdRecipt>().Last();
             Assert.IsType<SM.Reports.RptReports.rptCBSE_TermIMarksheet>(viewer.crystalReport);
             // the grade remark follows the overall grade (B1), not the first subject's
@@ -436,11 +394,11 @@ namespace SM.Tests
             tab.SelectedTab = Field<TabPage>(frm, "tabHealthStatus");
             Call(frm, "tabCBSC_CCE_SelectedIndexChanged", null, EventArgs.Empty);
             Pick(Field<ComboBox>(frm, "cboSectionHealthStatus"), "Std 1-A");
-            Assert.Equal(new[] { "Please select student !" }, Replying(() => Click(frm, "btnSaveHealthStatus_Click")));
+            Assert.Equal(new[] { "Please select student !" }, AnsweringClosingDialogs(() => Click(frm, "btnSaveHealthStatus_Click")));
             Call(frm, "dgvHealthStatus_CellDoubleClick", null, new DataGridViewCellEventArgs(1, 0));
             Field<TextBox>(frm, "txtHeight").Text = "120";
             Field<TextBox>(frm, "txtSpecificAilment").Text = "Hay fever (O'Neil's test)";
-            Replying(() => Click(frm, "btnSaveHealthStatus_Click"), "OK");
+            AnsweringClosingDialogs(() => Click(frm, "btnSaveHealthStatus_Click"), "OK");
             Assert.Equal("Hay fever (O'Neil's test)", Q("SELECT SpecificAilment FROM CCE_HealthStatus WHERE StudId=1 AND SessionId=" + Session));
             Assert.Equal("120", Q("SELECT Height FROM CCE_HealthStatus WHERE StudId=1"));
         }
@@ -464,11 +422,11 @@ namespace SM.Tests
             Assert.Equal(new[] { "tabCoScholasticDirect", "tabAttendanceDirect", "tabPrint" }, tab.TabPages.Cast<TabPage>().Select(t => t.Name));
 
             Pick(Field<ComboBox>(frm, "cboSectionDirect"), "Std 1-A");
-            Assert.Equal(new[] { "Please Select Student." }, Replying(() => Click(frm, "btnSaveDirect_Click")));
+            Assert.Equal(new[] { "Please Select Student." }, AnsweringClosingDialogs(() => Click(frm, "btnSaveDirect_Click")));
             Call(frm, "dgvStudentListDirect_CellDoubleClick", null, new DataGridViewCellEventArgs(2, 0));
             Field<TextBox>(frm, "txtWE_I").Text = "4.5";
             Field<TextBox>(frm, "txtAE_I").Text = "3";
-            Replying(() => Click(frm, "btnSaveDirect_Click"), "OK");
+            AnsweringClosingDialogs(() => Click(frm, "btnSaveDirect_Click"), "OK");
             Assert.Equal("4.5", Q("SELECT TermI_Marks FROM CoScholastic_Direct WHERE StudId=1 AND CoScholastic_Area=1"));
             Assert.Equal("A", Q("SELECT TermI_Grade FROM CoScholastic_Direct WHERE StudId=1 AND CoScholastic_Area=1"));
 
@@ -478,10 +436,10 @@ namespace SM.Tests
             Assert.Equal(2, dgv.Rows.Count);
             dgv.Rows[0].Cells["WDI"].Value = 100;
             dgv.Rows[0].Cells["ADI"].Value = 101;
-            Assert.Equal(new[] { "Working Days should be greater or equal to Attend Days!" }, Replying(() => Click(frm, "btnSave_A_Click")));
+            Assert.Equal(new[] { "Working Days should be greater or equal to Attend Days!" }, AnsweringClosingDialogs(() => Click(frm, "btnSave_A_Click")));
             Assert.Equal("0", Q("SELECT COUNT(*) FROM CCE_Attendance"));
             dgv.Rows[0].Cells["ADI"].Value = 90;
-            Replying(() => Click(frm, "btnSave_A_Click"), "Yes", "OK");
+            AnsweringClosingDialogs(() => Click(frm, "btnSave_A_Click"), "Yes", "OK");
             Assert.Equal("90", Q("SELECT AttendDaysI FROM CCE_Attendance WHERE StudId=1 AND SessionId=" + Session));
         }
 
@@ -495,10 +453,10 @@ namespace SM.Tests
             TabControl tab = Field<TabControl>(frm, "tabCBSE_CCE");
             tab.SelectedTab = Field<TabPage>(frm, "tabPrint");
             Pick(Field<ComboBox>(frm, "cboSection_PrintCCE"), "Std 1-A");
-            Assert.Equal(new[] { "Please Select Students." }, Replying(() => Click(frm, "btnPrintCCE_Click")));
+            Assert.Equal(new[] { "Please Select Students." }, AnsweringClosingDialogs(() => Click(frm, "btnPrintCCE_Click")));
             DataGridView dgv = Field<DataGridView>(frm, "dgvPrintCCE");
             dgv.Rows[1].Cells[0].Value = true;
-            Replying(() => Click(frm, "btnPrintCCE_Click"));
+            AnsweringClosingDialogs(() => Click(frm, "btnPrintCCE_Click"));
             frmStdRecipt viewer = Application.OpenForms.OfType<frmStdRecipt>().Last();
             Assert.IsType<SM.Reports.RptReports.rptCBSE_CCE_Quarterly>(viewer.crystalReport);
             // Bala: 25 of 100 in FA-I and SA-I, one subject under 33 percent
