@@ -5,7 +5,8 @@
 //                            sysdate, "from dual", nvl, decode, to_char, to_date, to_number);
 //   ep02_inq                 answers the value set code_class from table tep0002;
 //   <master>_inq/_ins/_upd/_del  of the master screens (smdta1..smdta5, smdfa9) act on the table of
-//                            the same name (tsmdta1 ...) with the columns of the request's block.
+//                            the same name (tsmdta1 ...) with the columns of the request's block
+//                            (SMDTA4 asks by its field ckdm, taken as tsmdta4's stock_code).
 // The server logic of the other typed services (sm01_ins, smdt43_res ...) is not in this project:
 // an inquiry (_inq*, _rpt, _prt) answers an empty block, any other service changes data here and
 // answers a failure flag saying it is not available.
@@ -116,7 +117,8 @@ namespace EI
 								{
 									string value = block.Get(1, c).Trim();
 									if (value.Length == 0) continue;
-									string col = cols.Find(delegate(string n) { return n.Equals(block.names[c], StringComparison.OrdinalIgnoreCase); });
+									string name = table == "tsmdta4" && block.names[c] == "ckdm" ? "stock_code" : block.names[c];
+									string col = cols.Find(delegate(string n) { return n.Equals(name, StringComparison.OrdinalIgnoreCase); });
 									if (col == null) return Failure(table + " 没有列 " + block.names[c]);
 									where += (where.Length == 0 ? " where " : " and ") + col + " = @" + col;
 									cmd.Parameters.AddWithValue("@" + col, value);

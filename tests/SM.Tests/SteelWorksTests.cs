@@ -331,6 +331,25 @@ namespace SM.Tests
         }
 
         [Fact]
+        public void Masters_SMDTA4_F2_QueriesByTheWarehouseCode()
+        {
+            lock (Gate)
+            {
+                Sql("delete from tsmdta4");
+                Sql("insert into tsmdta4 (stock_code, stock_name) values ('K1', '一库'), ('K2', '二库')");
+                EFForm form = EFForm.CreateForm("SMDTA4");
+                form.Show();
+                var grid = Field<EFGrid>(form, "efGrid1");
+                form.ButtonBar().Press("F2");                       // no code: every warehouse
+                Assert.Equal(new[] { "K1", "K2" }, Column(grid, "stock_code"));
+                Field<EFLabelText>(form, "ckdm").EFEnterText = "K1";
+                form.ButtonBar().Press("F2");
+                Assert.Equal(new[] { "K1" }, Column(grid, "stock_code"));
+                form.Close();
+            }
+        }
+
+        [Fact]
         public void Plans_SMDT43_F4_AServiceNotHereChangesNothingAndSaysSo()
         {
             lock (Gate)
