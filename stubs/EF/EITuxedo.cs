@@ -8,7 +8,7 @@
 //                            the same name (tsmdta1 ...) with the columns of the request's block
 //                            (SMDTA4 asks by its field ckdm, taken as tsmdta4's stock_code).
 // The server logic of the other typed services (sm01_ins, smdt43_res ...) is not in this project:
-// an inquiry (_inq*, _rpt, _prt) answers an empty block, any other service changes data here and
+// an inquiry (_inq*, _rpt, _prt) answers an empty block, any other service changes no data and
 // answers a failure flag saying it is not available.
 // The last call is kept (LastService, LastRequest), so a test sees the request a screen builds.
 using System;
