@@ -29,26 +29,6 @@ namespace SM.Tests
                 if (!(f is frmLogin)) f.Dispose();
         }
 
-        static void Exec(string sql)
-        {
-            using (var conn = TestDb.Open(ControlClass.s_getDBPath))
-            using (var cmd = conn.CreateCommand())
-            {
-                cmd.CommandText = sql;
-                cmd.ExecuteNonQuery();
-            }
-        }
-
-        static string Q(string sql)
-        {
-            using (var conn = TestDb.Open(ControlClass.s_getDBPath))
-            using (var cmd = conn.CreateCommand())
-            {
-                cmd.CommandText = sql;
-                return Convert.ToString(cmd.ExecuteScalar());
-            }
-        }
-
         static void Call(object o, string method, params object[] args)
         {
             o.GetType().GetMethod(method, Own).Invoke(o, args);
@@ -97,8 +77,8 @@ namespace SM.Tests
             F<TextBox>(frm, "txtMaxSubjects").Text = "6";
             List<string> shown = Answering(() => Click(frm, "btnSaveClass_Click"));
             Assert.Contains("Class Saved Successfully.", shown);
-            string sId = Q("SELECT ClassId FROM Class WHERE Name='Std 9'");
-            Assert.Equal("6", Q("SELECT MaxSubjects FROM Class_Details WHERE ClassId=" + sId + " AND SessionId=" + Session));
+            string sId = Scalar("SELECT ClassId FROM Class WHERE Name='Std 9'");
+            Assert.Equal("6", Scalar("SELECT MaxSubjects FROM Class_Details WHERE ClassId=" + sId + " AND SessionId=" + Session));
 
             // the class list's click loads it; "Update" changes the maximum
             DataGridView dgv = F<DataGridView>(frm, "dgvCourseList");
@@ -106,11 +86,11 @@ namespace SM.Tests
             Assert.Equal("Std 9", F<TextBox>(frm, "txtClass").Text);
             F<TextBox>(frm, "txtMaxSubjects").Text = "8";
             Assert.Contains("Class Updated Successfully.", Answering(() => Click(frm, "btnSaveClass_Click")));
-            Assert.Equal("8", Q("SELECT MaxSubjects FROM Class_Details WHERE ClassId=" + sId));
+            Assert.Equal("8", Scalar("SELECT MaxSubjects FROM Class_Details WHERE ClassId=" + sId));
 
             Call(frm, "dgvCourseList_CellClick", null, new DataGridViewCellEventArgs(0, 0));
             Assert.Contains("Class Deleted Successfully.", Answering(() => Click(frm, "btnDeleteClass_Click")));
-            Assert.Equal("", Q("SELECT ClassId FROM Class WHERE Name='Std 9'"));
+            Assert.Equal("", Scalar("SELECT ClassId FROM Class WHERE Name='Std 9'"));
         }
 
         [Fact]
@@ -122,7 +102,7 @@ namespace SM.Tests
             OneClassWithSection();
             F<TextBox>(frm, "txtClass").Text = "std 1";
             Assert.Contains("Class Name Already Exists.", Answering(() => Click(frm, "btnSaveClass_Click")));
-            Assert.Equal("1", Q("SELECT COUNT(*) FROM Class"));
+            Assert.Equal("1", Scalar("SELECT COUNT(*) FROM Class"));
         }
 
         [Fact]
@@ -132,7 +112,7 @@ namespace SM.Tests
             Form frm = ClassScreen("tpClass");
             Call(frm, "dgvCourseList_CellClick", null, new DataGridViewCellEventArgs(0, 0));
             Assert.Contains("Sections exist for this class, delete them first.", Answering(() => Click(frm, "btnDeleteClass_Click")));
-            Assert.Equal("1", Q("SELECT COUNT(*) FROM Class"));
+            Assert.Equal("1", Scalar("SELECT COUNT(*) FROM Class"));
         }
 
         [Fact]
@@ -146,14 +126,14 @@ namespace SM.Tests
             F<TextBox>(frm, "txtNoOfPeriods").Text = "5";
             F<CheckBox>(frm, "chkGradingSubject").Checked = true;
             Assert.Contains("Subject Saved Successfully.", Answering(() => Click(frm, "btnSaveSubject_Click")));
-            Assert.Equal("5", Q("SELECT NoOfPeriods FROM Subject WHERE Name='Maths' AND ClassId=1"));
-            Assert.Equal("-1", Q("SELECT IsGradeSubject+0 FROM Subject WHERE Name='Maths'"));
+            Assert.Equal("5", Scalar("SELECT NoOfPeriods FROM Subject WHERE Name='Maths' AND ClassId=1"));
+            Assert.Equal("-1", Scalar("SELECT IsGradeSubject+0 FROM Subject WHERE Name='Maths'"));
 
             F<ComboBox>(frm, "cmbCourse").SelectedValue = 1;
             F<TextBox>(frm, "txtsubjectname").Text = "Science";
             F<TextBox>(frm, "txtNoOfPeriods").Text = "4";
             Assert.Contains("Subject Count Reached Maximum Level", Answering(() => Click(frm, "btnSaveSubject_Click")));
-            Assert.Equal("1", Q("SELECT COUNT(*) FROM Subject"));
+            Assert.Equal("1", Scalar("SELECT COUNT(*) FROM Subject"));
 
             F<ComboBox>(frm, "cmbCourse").SelectedValue = 1;
             F<TextBox>(frm, "txtsubjectname").Text = "Science";
@@ -171,13 +151,13 @@ namespace SM.Tests
             Form frm = ClassScreen("tpSubject");
             Call(frm, "dgvSubjctList_CellClick", null, new DataGridViewCellEventArgs(0, 0));
             Assert.Contains(Answering(() => Click(frm, "btnAddStudentSubject_Click")), s => s.Contains("<2> students"));
-            Assert.Equal("2", Q("SELECT COUNT(*) FROM StudentSubject WHERE SubjectId=1"));
+            Assert.Equal("2", Scalar("SELECT COUNT(*) FROM StudentSubject WHERE SubjectId=1"));
             // a second time nobody is left to add
             Assert.Contains(Answering(() => Click(frm, "btnAddStudentSubject_Click")), s => s.StartsWith("Sorry!"));
 
             Assert.Contains("Subject removed successfully", Answering(() => Click(frm, "btnRemoveStudentSubject_Click")));
-            Assert.Equal("0", Q("SELECT COUNT(*) FROM StudentSubject"));
-            Assert.Equal("0", Q("SELECT COUNT(*) FROM Subject"));
+            Assert.Equal("0", Scalar("SELECT COUNT(*) FROM StudentSubject"));
+            Assert.Equal("0", Scalar("SELECT COUNT(*) FROM Subject"));
         }
 
         [Fact]
@@ -191,8 +171,8 @@ namespace SM.Tests
             F<RadioButton>(frm, "rdbMonthlyFees").Checked = true;
             F<TextBox>(frm, "txtMonthlyClassfee").Text = "750";
             Assert.Contains("Class Fees Saved Successfully.", Answering(() => Click(frm, "btnFeeCategorySave_Click")));
-            Assert.Equal("2", Q("SELECT FeesType FROM ClassFees WHERE ClassID=1 AND FeeCategoryID=1 AND SessionId=" + Session));
-            Assert.Equal("750", Q("SELECT CAST(FeeAmount AS INTEGER) FROM ClassFees"));
+            Assert.Equal("2", Scalar("SELECT FeesType FROM ClassFees WHERE ClassID=1 AND FeeCategoryID=1 AND SessionId=" + Session));
+            Assert.Equal("750", Scalar("SELECT CAST(FeeAmount AS INTEGER) FROM ClassFees"));
 
             // choosing the same class and category again loads the fee for an update
             F<ComboBox>(frm, "cboClass").SelectedValue = 1;
@@ -201,7 +181,7 @@ namespace SM.Tests
             F<RadioButton>(frm, "rdbTotalFees").Checked = true;
             F<TextBox>(frm, "txtTotalClassFee").Text = "9000";
             Assert.Contains("Class Fees Updated Successfully.", Answering(() => Click(frm, "btnFeeCategorySave_Click")));
-            Assert.Equal("1|9000", Q("SELECT FeesType || '|' || CAST(FeeAmount AS INTEGER) FROM ClassFees"));
+            Assert.Equal("1|9000", Scalar("SELECT FeesType || '|' || CAST(FeeAmount AS INTEGER) FROM ClassFees"));
 
             Assert.Contains("Select Class Name.", Answering(() => Click(frm, "btnFeeCategorySave_Click")));
         }
@@ -219,10 +199,10 @@ namespace SM.Tests
             F<TextBox>(frm, "txtPrefixMC").Text = "Std";
             F<TextBox>(frm, "txtNoOfSubjectsMC").Text = "7";
             Assert.Contains("Class(es) And Section(s) Created Successfully.", Answering(() => Click(frm, "btnSaveMC_Click")));
-            Assert.Equal("7", Q("SELECT MaxSubjects FROM Class_Details cd INNER JOIN Class c ON c.ClassId=cd.ClassId WHERE c.Name='Std 2'"));
+            Assert.Equal("7", Scalar("SELECT MaxSubjects FROM Class_Details cd INNER JOIN Class c ON c.ClassId=cd.ClassId WHERE c.Name='Std 2'"));
             // each section belongs to its new class, not to class 0
-            Assert.Equal("Std 1-A,Std 1-B", Q("SELECT group_concat(SectionName) FROM (SELECT cs.SectionName FROM Class_Section cs INNER JOIN Class c ON c.ClassId=cs.ClassId WHERE c.Name='Std 1' ORDER BY cs.SectionName)"));
-            Assert.Equal("0", Q("SELECT COUNT(*) FROM Class_Section WHERE ClassId=0"));
+            Assert.Equal("Std 1-A,Std 1-B", Scalar("SELECT group_concat(SectionName) FROM (SELECT cs.SectionName FROM Class_Section cs INNER JOIN Class c ON c.ClassId=cs.ClassId WHERE c.Name='Std 1' ORDER BY cs.SectionName)"));
+            Assert.Equal("0", Scalar("SELECT COUNT(*) FROM Class_Section WHERE ClassId=0"));
 
             Assert.Contains("Please Select Class.", Answering(() => Click(frm, "btnSaveMC_Click")));
         }
@@ -239,7 +219,7 @@ namespace SM.Tests
             F<TextBox>(frm, "txtNoOfPeriodsMCS").Text = "2";
             F<CheckBox>(frm, "chkOptionalMCS").Checked = true;
             Assert.Contains("Subject Saved Successfully.", Answering(() => Click(frm, "btnSaveMCS_Click")));
-            Assert.Equal("1,2", Q("SELECT group_concat(ClassId) FROM (SELECT ClassId FROM Subject WHERE Name='Drawing' AND IsOptional=-1 ORDER BY ClassId)"));
+            Assert.Equal("1,2", Scalar("SELECT group_concat(ClassId) FROM (SELECT ClassId FROM Subject WHERE Name='Drawing' AND IsOptional=-1 ORDER BY ClassId)"));
         }
 
         [Fact]
@@ -259,8 +239,8 @@ namespace SM.Tests
                 Click(frm, "btnAddSyllabus_Click");
             }
             Assert.Contains("Syllabus Details Saved Successfully.", Answering(() => Call(frm, "btnSaveSyllabus_Click", btnSave, EventArgs.Empty)));
-            string sChapter = Q("SELECT ChapterId FROM Syllabus WHERE Chapter='Euclid''s geometry' AND SessionId=" + Session);
-            Assert.Equal("Lines,Points", Q("SELECT group_concat(Topic) FROM (SELECT Topic FROM SyllabusTopic WHERE ChapterId=" + sChapter + " ORDER BY Topic)"));
+            string sChapter = Scalar("SELECT ChapterId FROM Syllabus WHERE Chapter='Euclid''s geometry' AND SessionId=" + Session);
+            Assert.Equal("Lines,Points", Scalar("SELECT group_concat(Topic) FROM (SELECT Topic FROM SyllabusTopic WHERE ChapterId=" + sChapter + " ORDER BY Topic)"));
 
             // open it again, drop a topic and add one
             F<ComboBox>(frm, "cboClassSyllabus").SelectedValue = 1;
@@ -271,7 +251,7 @@ namespace SM.Tests
             F<TextBox>(frm, "txtTopicNameSyllabus").Text = "Planes";
             Click(frm, "btnAddSyllabus_Click");
             Assert.Contains("Syllabus Details Updated Successfully.", Answering(() => Call(frm, "btnSaveSyllabus_Click", btnSave, EventArgs.Empty)));
-            Assert.Equal("Lines,Planes", Q("SELECT group_concat(Topic) FROM (SELECT Topic FROM SyllabusTopic WHERE ChapterId=" + sChapter + " ORDER BY Topic)"));
+            Assert.Equal("Lines,Planes", Scalar("SELECT group_concat(Topic) FROM (SELECT Topic FROM SyllabusTopic WHERE ChapterId=" + sChapter + " ORDER BY Topic)"));
         }
         #endregion
 
@@ -318,8 +298,8 @@ namespace SM.Tests
         {
             frmCreateTimeTable frm = TimetableScreen();
             SaveWeek(frm);
-            Assert.Equal("5|20", Q("SELECT COUNT(*) || '|' || SUM(Periods) FROM TTDays WHERE SessionId=" + Session));
-            Assert.Equal("1", Q("SELECT Days FROM TTDays WHERE StartDay=1"));
+            Assert.Equal("5|20", Scalar("SELECT COUNT(*) || '|' || SUM(Periods) FROM TTDays WHERE SessionId=" + Session));
+            Assert.Equal("1", Scalar("SELECT Days FROM TTDays WHERE StartDay=1"));
             DataTable dt = new cClass().getTTDays_Details();
             Assert.Equal(20, Convert.ToInt32(dt.Rows[0]["TotPeriods"]));
         }
@@ -334,8 +314,8 @@ namespace SM.Tests
             F<TextBox>(frm, "txtVersionName").Text = "Term 1";
             Assert.Empty(Answering(() => Click(frm, "btnShowInGrid_Click")));
             Assert.Contains("Timetable Saved Successfully.", Answering(() => Click(frm, "btnSaveGenerator_Click")));
-            string sTTM = Q("SELECT TTM_Id FROM TTMaster WHERE VersionName='Term 1' AND DefaultSet=-1 AND SessionId=" + Session);
-            Assert.Equal("20", Q("SELECT COUNT(*) FROM TTDetails WHERE TTM_Id=" + sTTM + " AND SectionId=1"));
+            string sTTM = Scalar("SELECT TTM_Id FROM TTMaster WHERE VersionName='Term 1' AND DefaultSet=-1 AND SessionId=" + Session);
+            Assert.Equal("20", Scalar("SELECT COUNT(*) FROM TTDetails WHERE TTM_Id=" + sTTM + " AND SectionId=1"));
 
             // Maths with Asha on Monday, period 2, saved as the manual tab saves its edits (that tab's
             // subject lists are drawn in a random order with Rnd, which the OleDb stand-in does not serve yet)
@@ -350,7 +330,7 @@ namespace SM.Tests
             SetProperty(aPeriods[0, 2], "SubjectId", 1);
             cClass oManual = new cClass { TTM_Id = Convert.ToInt32(sTTM) };
             Assert.Contains("Timetable Saved Successfully.", Answering(() => oManual.TimeTable2_IUD(4, aPeriods)));
-            Assert.Equal("1|1", Q("SELECT TrainerId || '|' || SubjectId FROM TTDetails WHERE TTM_Id=" + sTTM + " AND Periods=2"));
+            Assert.Equal("1|1", Scalar("SELECT TrainerId || '|' || SubjectId FROM TTDetails WHERE TTM_Id=" + sTTM + " AND Periods=2"));
             DataRow drPeriod = new cClass { TTM_Id = Convert.ToInt32(sTTM) }.getTimeTable_Details(" AND TTD.Periods=2").Tables[0].Rows[0];
             Assert.Equal("Maths|Asha Rao|Std 1-A", drPeriod["Name"] + "|" + drPeriod["Trainer"].ToString().Replace("  ", " ") + "|" + drPeriod["SectionName"]);
 
@@ -433,7 +413,7 @@ namespace SM.Tests
             OnTab(frm, "tpGenerateTimeTable");
             F<RadioButton>(frm, "rbtnEmptyStructure").Checked = true;
             Assert.Contains("Please Enter Version Name.", Answering(() => Click(frm, "btnShowInGrid_Click")));
-            Assert.Equal("0", Q("SELECT COUNT(*) FROM TTMaster"));
+            Assert.Equal("0", Scalar("SELECT COUNT(*) FROM TTMaster"));
         }
 
         [Fact]
@@ -449,13 +429,13 @@ namespace SM.Tests
             int iFirst = oClass.TTM_Id;
             cClass oSecond = new cClass { VersionName = "B''s", DefaultSet = true };
             Answering(() => oSecond.TimeTable2_IUD(1, aPeriods));
-            Assert.Equal("B's", Q("SELECT VersionName FROM TTMaster WHERE DefaultSet=-1"));
-            Assert.Equal("2", Q("SELECT COUNT(*) FROM TTDetails WHERE TTM_Id=" + oSecond.TTM_Id));
+            Assert.Equal("B's", Scalar("SELECT VersionName FROM TTMaster WHERE DefaultSet=-1"));
+            Assert.Equal("2", Scalar("SELECT COUNT(*) FROM TTDetails WHERE TTM_Id=" + oSecond.TTM_Id));
 
             oSecond.DefaultSet = true;
             Answering(() => oSecond.TimeTable2_IUD(3, null));
-            Assert.Equal(iFirst.ToString(), Q("SELECT TTM_Id FROM TTMaster WHERE DefaultSet=-1"));
-            Assert.Equal("0", Q("SELECT COUNT(*) FROM TTDetails WHERE TTM_Id=" + oSecond.TTM_Id));
+            Assert.Equal(iFirst.ToString(), Scalar("SELECT TTM_Id FROM TTMaster WHERE DefaultSet=-1"));
+            Assert.Equal("0", Scalar("SELECT COUNT(*) FROM TTDetails WHERE TTM_Id=" + oSecond.TTM_Id));
         }
         #endregion
 
@@ -472,7 +452,7 @@ namespace SM.Tests
             dtDays.Rows.Add(1, 1, 6);
             dtDays.Rows.Add(2, 0, 4);
             Answering(() => new cClass().TTDays_I(dtDays));
-            Assert.Equal("0", Q("SELECT COUNT(*) FROM TTMaster"));
+            Assert.Equal("0", Scalar("SELECT COUNT(*) FROM TTMaster"));
             // the longest day sets the periods of every day row: 6 x 2
             Assert.Equal(12, Convert.ToInt32(new cClass().getTTDays_Details().Rows[1]["TotPeriods"]));
         }
@@ -486,7 +466,7 @@ namespace SM.Tests
             dt.Columns.Add("Minutes", typeof(int));
             dt.Rows.Add("Lunch''s break", 4, 30);
             Assert.Contains("Recess Details Saved Successfully.", Answering(() => new cClass().TTRecess_I(dt)));
-            Assert.Equal("1|Lunch's break|4|30", Q("SELECT SrNo || '|' || RecessName || '|' || RecessAfter || '|' || Minutes FROM TTRecess WHERE SessionId=" + Session));
+            Assert.Equal("1|Lunch's break|4|30", Scalar("SELECT SrNo || '|' || RecessName || '|' || RecessAfter || '|' || Minutes FROM TTRecess WHERE SessionId=" + Session));
         }
 
         #region cClass for other screens
@@ -495,11 +475,11 @@ namespace SM.Tests
         {
             cClass oFee = new cClass { Discription = "Bus''s fee", DisplayName = "Bus", Fees = 300, FeeCategory = "2", FeeFrequency = "2", ExcludedMonthsIds = "5,6" };
             Assert.Contains("Other fees details saved successfully.", Answering(() => oFee.OptionalFee_IUD(1, "3#7")));
-            Assert.Equal("Bus's fee|5,6", Q("SELECT Discription || '|' || ExcludedMonthsIds FROM OptionalFees WHERE FeesId=" + oFee.FeesId));
-            Assert.Equal("3,7", Q("SELECT group_concat(ClassId) FROM (SELECT ClassId FROM OptionalFeesClass WHERE FeesId=" + oFee.FeesId + " ORDER BY ClassId)"));
+            Assert.Equal("Bus's fee|5,6", Scalar("SELECT Discription || '|' || ExcludedMonthsIds FROM OptionalFees WHERE FeesId=" + oFee.FeesId));
+            Assert.Equal("3,7", Scalar("SELECT group_concat(ClassId) FROM (SELECT ClassId FROM OptionalFeesClass WHERE FeesId=" + oFee.FeesId + " ORDER BY ClassId)"));
             Answering(() => new cClass { FeesId = oFee.FeesId }.OptionalFee_IUD(3, ""));
-            Assert.Equal("0", Q("SELECT COUNT(*) FROM OptionalFeesClass"));
-            Assert.Equal("0", Q("SELECT COUNT(*) FROM OptionalFees"));
+            Assert.Equal("0", Scalar("SELECT COUNT(*) FROM OptionalFeesClass"));
+            Assert.Equal("0", Scalar("SELECT COUNT(*) FROM OptionalFees"));
         }
 
         [Fact]
@@ -509,7 +489,7 @@ namespace SM.Tests
             Answering(() => oLate.LateFee_IUD(1));
             oLate.GracePeriod = 7;
             Answering(() => oLate.LateFee_IUD(2));
-            Assert.Equal("1|7|2.5", Q("SELECT COUNT(*) || '|' || MAX(GracePeriod) || '|' || MAX(PerDayLateFee) FROM LateFees WHERE SessionId=" + Session));
+            Assert.Equal("1|7|2.5", Scalar("SELECT COUNT(*) || '|' || MAX(GracePeriod) || '|' || MAX(PerDayLateFee) FROM LateFees WHERE SessionId=" + Session));
         }
 
         [Fact]
@@ -523,7 +503,7 @@ namespace SM.Tests
             Assert.Contains("Please select student.", Answering(() => Assert.False(new cClass().Update_RemindFollowup(dgv))));
             dgv.Rows[0].Cells[0].Value = true;
             Assert.True(new cClass().Update_RemindFollowup(dgv));
-            Assert.Equal("0", Q("SELECT Remind+0 FROM FollowupDetails WHERE CallId=5"));
+            Assert.Equal("0", Scalar("SELECT Remind+0 FROM FollowupDetails WHERE CallId=5"));
         }
         #endregion
     }

@@ -68,10 +68,10 @@ namespace SM.Tests
             Assert.Equal("2000.00", Field<TextBox>(frm, "txtTotalMonthlyPay").Text);
             List<string> msgs = Replying(() => Click(frm, "btnSaveMonthlyPay_Click"), "OK", "No");
             Assert.Contains("Monthly Payment Details Saved Successfully.", msgs);
-            Assert.Equal("2", Q("SELECT COUNT(*) FROM StudentsMonthFees WHERE StudId=1"));
-            Assert.Equal("2000", Q("SELECT CAST(StudPay AS INTEGER) FROM InstallmentDetails WHERE StudId=1"));
-            Assert.StartsWith("1/", Q("SELECT ReceiptNo FROM InstallmentDetails WHERE StudId=1"));
-            Assert.Equal("2", Q("SELECT CurrentReceiptNo FROM Configuration"));
+            Assert.Equal("2", Scalar("SELECT COUNT(*) FROM StudentsMonthFees WHERE StudId=1"));
+            Assert.Equal("2000", Scalar("SELECT CAST(StudPay AS INTEGER) FROM InstallmentDetails WHERE StudId=1"));
+            Assert.StartsWith("1/", Scalar("SELECT ReceiptNo FROM InstallmentDetails WHERE StudId=1"));
+            Assert.Equal("2", Scalar("SELECT CurrentReceiptNo FROM Configuration"));
 
             // The months paid are shown red and stay ticked; the next ones are open.
             cbo.SelectedValue = 0;
@@ -101,8 +101,8 @@ namespace SM.Tests
             Assert.Equal("4000", pnl.Controls.Find("txtInst1", false)[0].Text);
             Assert.Equal(getSettings.dtStartDate.AddMonths(1), ((DateTimePicker)pnl.Controls.Find("dtpInst2", false)[0]).Value.Date);
             Assert.Contains("Installment Schedule Details Saved Successfully.", Replying(() => Click(frm, "btnSaveSchedule_Click"), "OK"));
-            Assert.Equal("3", Q("SELECT COUNT(*) FROM InstallmentDetails WHERE StudID=2"));
-            Assert.Equal("0", Q("SELECT PaymentMode FROM PaymentDetails WHERE StudId=2"));
+            Assert.Equal("3", Scalar("SELECT COUNT(*) FROM InstallmentDetails WHERE StudID=2"));
+            Assert.Equal("0", Scalar("SELECT PaymentMode FROM PaymentDetails WHERE StudId=2"));
 
             tc.SelectedTab = Field<TabPage>(frm, "tpPayInstallment");
             Invoke(frm, "tcInstallmentPayment_Selected", tc, new TabControlEventArgs(tc.SelectedTab, tc.SelectedIndex, TabControlAction.Selected));
@@ -111,8 +111,8 @@ namespace SM.Tests
             Assert.Equal("4000.00", Field<TextBox>(frm, "txtPITotalPayableAmount").Text);
             List<string> msgs = Replying(() => Click(frm, "btnPISave_Click"), "OK", "No");
             Assert.Contains(msgs, m => m.Contains("Saved Successfully"));
-            Assert.Equal("4000", Q("SELECT CAST(SUM(StudPay) AS INTEGER) FROM InstallmentDetails WHERE StudID=2 AND PayDate IS NOT NULL"));
-            Assert.StartsWith("1/", Q("SELECT ReceiptNo FROM InstallmentDetails WHERE StudID=2 AND PayDate IS NOT NULL"));
+            Assert.Equal("4000", Scalar("SELECT CAST(SUM(StudPay) AS INTEGER) FROM InstallmentDetails WHERE StudID=2 AND PayDate IS NOT NULL"));
+            Assert.StartsWith("1/", Scalar("SELECT ReceiptNo FROM InstallmentDetails WHERE StudID=2 AND PayDate IS NOT NULL"));
         }
 
         /// <summary>Student 1 pays the first two months in cash (2000), as the monthly tab takes it.</summary>
@@ -149,8 +149,8 @@ namespace SM.Tests
             cbo.SelectedValue = 1;
             Assert.Equal("750", Field<TextBox>(frm, "txtTotalOthFPayAmt").Text.Split('.')[0]);
             Assert.Contains(Replying(() => Click(frm, "btnOthFSave_Click"), "OK", "No"), m => m.Contains("Saved Successfully"));
-            Assert.Equal("750", Q("SELECT CAST(Amount AS INTEGER) FROM StudentsOtherFees WHERE StudId=1 AND OtherFeesId=1"));
-            Assert.Equal("0", Q("SELECT PayId FROM InstallmentDetails WHERE StudID=1"));
+            Assert.Equal("750", Scalar("SELECT CAST(Amount AS INTEGER) FROM StudentsOtherFees WHERE StudId=1 AND OtherFeesId=1"));
+            Assert.Equal("0", Scalar("SELECT PayId FROM InstallmentDetails WHERE StudID=1"));
         }
 
         [Fact]
@@ -164,7 +164,7 @@ namespace SM.Tests
             Assert.Contains(Replying(() => Click(frm, "btnRefundSave_Click")), m => m.StartsWith("Refund amount can not be more"));
             Field<TextBox>(frm, "txtRefundAmount").Text = "500";
             Assert.Contains("Refund Details Saved Successfully.", Replying(() => Click(frm, "btnRefundSave_Click"), "OK", "No"));
-            Assert.Equal("500", Q("SELECT CAST(RefundAmount AS INTEGER) FROM Refund WHERE StudId=1"));
+            Assert.Equal("500", Scalar("SELECT CAST(RefundAmount AS INTEGER) FROM Refund WHERE StudId=1"));
             Assert.Equal("1500.00", Field<Label>(frm, "lblRefundableAmount").Text);
             Assert.Equal(1, Field<DataGridView>(frm, "dgvRefundDetails").Rows.Count);
         }
@@ -181,7 +181,7 @@ namespace SM.Tests
             Field<ComboBox>(frm, "cmbBank").SelectedIndex = 1;
             Assert.Equal("12345678", Field<TextBox>(frm, "txtAccountNo").Text);
             Assert.Contains("Fees Deposit details Added successfully.", Replying(() => Click(frm, "btnSaveDeposit_Click")));
-            Assert.Equal("Deposited|2000", Q("SELECT Status || '|' || CAST(CashAmount AS INTEGER) FROM BankFeeDepositDetails"));
+            Assert.Equal("Deposited|2000", Scalar("SELECT Status || '|' || CAST(CashAmount AS INTEGER) FROM BankFeeDepositDetails"));
 
             // Nothing is left to deposit.
             Assert.Contains("No fees found for given search criteria.", Replying(() => Click(frm, "btnGo_Click")));
@@ -196,7 +196,7 @@ namespace SM.Tests
             Assert.Contains("Not Deposited", cboStatus.Items.Cast<object>().Select(o => o.ToString()));
             cboStatus.Text = "Not Deposited";
             Assert.Contains("Payment processing updated successfully.", Replying(() => Click(frm, "btnProcessingSave_Click")));
-            Assert.Equal("Not Deposited", Q("SELECT Status FROM BankFeeDepositDetails"));
+            Assert.Equal("Not Deposited", Scalar("SELECT Status FROM BankFeeDepositDetails"));
         }
 
         [Fact]

@@ -110,22 +110,22 @@ namespace SM.Tests
             Field<DataGridView>(frm, "dgvSearchStudent").Rows[0].Cells["Select"].Value = true;
             Field<ComboBox>(frm, "cmbBank").SelectedIndex = 1;
             Assert.Contains("Fees Deposit details Added successfully.", Replying(() => Click(frm, "btnSaveDeposit_Click")));
-            Assert.Equal("2000", Q("SELECT CAST(ChequeAmount AS INTEGER) FROM BankFeeDepositDetails"));
+            Assert.Equal("2000", Scalar("SELECT CAST(ChequeAmount AS INTEGER) FROM BankFeeDepositDetails"));
 
             OpenDeposit(frm, "Clear");
             Assert.Contains("Bounced", Field<ComboBox>(frm, "cboStatus").Items.Cast<object>().Select(o => o.ToString()));
             Assert.Contains("Payment processing updated successfully.", Replying(() => Click(frm, "btnProcessingSave_Click")));
-            Assert.Equal("Clear", Q("SELECT Status FROM BankFeeDepositDetails"));
-            Assert.Equal(DateTime.Today, DateTime.Parse(Q("SELECT ChequeBounceDate FROM BankFeeDepositDetails")).Date);
+            Assert.Equal("Clear", Scalar("SELECT Status FROM BankFeeDepositDetails"));
+            Assert.Equal(DateTime.Today, DateTime.Parse(Scalar("SELECT ChequeBounceDate FROM BankFeeDepositDetails")).Date);
             Assert.Equal("2000", BankBalance(frm));
 
             // The same cheque bounces: the payment is undone, only its history stays.
             OpenDeposit(frm, "Bounced");
             Assert.Contains("Payment processing updated successfully.", Replying(() => Click(frm, "btnProcessingSave_Click"), "Yes"));
-            Assert.Equal("0", Q("SELECT COUNT(*) FROM BankFeeDepositDetails"));
-            Assert.Equal("0", Q("SELECT COUNT(*) FROM InstallmentDetails WHERE StudId=1"));
-            Assert.Equal("0", Q("SELECT COUNT(*) FROM StudentsMonthFees WHERE StudId=1"));
-            Assert.Equal("123456|2000", Q("SELECT ChequeNo || '|' || CAST(Amount AS INTEGER) FROM BouncedChequeHistory WHERE StudId=1"));
+            Assert.Equal("0", Scalar("SELECT COUNT(*) FROM BankFeeDepositDetails"));
+            Assert.Equal("0", Scalar("SELECT COUNT(*) FROM InstallmentDetails WHERE StudId=1"));
+            Assert.Equal("0", Scalar("SELECT COUNT(*) FROM StudentsMonthFees WHERE StudId=1"));
+            Assert.Equal("123456|2000", Scalar("SELECT ChequeNo || '|' || CAST(Amount AS INTEGER) FROM BouncedChequeHistory WHERE StudId=1"));
             Assert.Equal("0", BankBalance(frm));
             DataTable dtLedger = new cPayment().getBankLedger(1);
             Assert.Contains(dtLedger.Rows.Cast<DataRow>(), r => r["StringCol2"].ToString().StartsWith("<i>(Cheque Bounced)"));
@@ -213,7 +213,7 @@ namespace SM.Tests
             Assert.Equal(new[] { "Please enter the refund amount." }, Replying(() => Click(frm, "btnRefundSave_Click")));
             Field<TextBox>(frm, "txtRefundAmount").Text = "500";
             Assert.Contains("Refund Details Saved Successfully.", Replying(() => Click(frm, "btnRefundSave_Click"), "OK", "Yes"));
-            string sVoucher = Q("SELECT ReceiptNo FROM Refund WHERE StudId=1");
+            string sVoucher = Scalar("SELECT ReceiptNo FROM Refund WHERE StudId=1");
             Assert.NotEqual("", sVoucher);
 
             ObjectClass obj = Field<ObjectClass>(frm, "obj");
@@ -249,15 +249,15 @@ namespace SM.Tests
             Field<TextBox>(frm, "txtMonthlyRemarks").Text = "sibling discount";
             Assert.Equal("1900.00", Text(frm, "txtTotalMonthlyPay"));
             Assert.Contains("Monthly Payment Details Updated Successfully.", Replying(() => Click(frm, "btnSaveMonthlyPay_Click"), "Yes", "OK", "No"));
-            Assert.Equal("1900|100|sibling discount", Q("SELECT CAST(StudPay AS INTEGER) || '|' || CAST(Discount AS INTEGER) || '|' || Remark FROM InstallmentDetails WHERE StudId=1"));
-            Assert.Equal("2", Q("SELECT COUNT(*) FROM StudentsMonthFees WHERE StudId=1"));
+            Assert.Equal("1900|100|sibling discount", Scalar("SELECT CAST(StudPay AS INTEGER) || '|' || CAST(Discount AS INTEGER) || '|' || Remark FROM InstallmentDetails WHERE StudId=1"));
+            Assert.Equal("2", Scalar("SELECT COUNT(*) FROM StudentsMonthFees WHERE StudId=1"));
 
             // The discount typed for the edit stays in its box and is checked against the cleared fees.
             Replying(() => { Field<ComboBox>(frm, "cboStudNmMonthly").SelectedValue = 0; Field<ComboBox>(frm, "cboStudNmMonthly").SelectedValue = 1;
                 Invoke(frm, "dgvMonthlyDetails_CellDoubleClick", dgv, new DataGridViewCellEventArgs(1, 0)); });
             Replying(() => Click(frm, "btnMonthlyDelete_Click"), "Yes", "OK");
-            Assert.Equal("0", Q("SELECT COUNT(*) FROM InstallmentDetails WHERE StudId=1"));
-            Assert.Equal("0", Q("SELECT COUNT(*) FROM StudentsMonthFees WHERE StudId=1"));
+            Assert.Equal("0", Scalar("SELECT COUNT(*) FROM InstallmentDetails WHERE StudId=1"));
+            Assert.Equal("0", Scalar("SELECT COUNT(*) FROM StudentsMonthFees WHERE StudId=1"));
             Assert.Equal(0, dgv.Rows.Count);
             Assert.Equal("Save", Text(frm, "btnSaveMonthlyPay"));
         }
@@ -280,7 +280,7 @@ namespace SM.Tests
             Assert.Equal(sPayable, Text(frm, "txtTotalMonthlyPay"));
             Field<TextBox>(frm, "txtMonthlyRemarks").Text = "bus pass";
             Assert.Contains("Monthly Payment Details Updated Successfully.", Replying(() => Click(frm, "btnSaveMonthlyPay_Click"), "Yes", "OK", "No"));
-            Assert.Equal(double.Parse(sPayable) + "|bus pass", Q("SELECT CAST(StudPay AS INTEGER) || '|' || Remark FROM InstallmentDetails WHERE StudId=1"));
+            Assert.Equal(double.Parse(sPayable) + "|bus pass", Scalar("SELECT CAST(StudPay AS INTEGER) || '|' || Remark FROM InstallmentDetails WHERE StudId=1"));
         }
 
         #endregion
@@ -319,7 +319,7 @@ namespace SM.Tests
             Assert.Equal("0.40", Text(frm, "txtRoundOffM"));
             Assert.Equal("2067.00", Text(frm, "txtTotalMonthlyPay"));
             Assert.Contains("Monthly Payment Details Saved Successfully.", Replying(() => Click(frm, "btnSaveMonthlyPay_Click"), "OK", "No"));
-            Assert.Equal("2067|0.4", Q("SELECT CAST(StudPay AS INTEGER) || '|' || ROUND(RoundOff,2) FROM InstallmentDetails WHERE StudId=1"));
+            Assert.Equal("2067|0.4", Scalar("SELECT CAST(StudPay AS INTEGER) || '|' || ROUND(RoundOff,2) FROM InstallmentDetails WHERE StudId=1"));
 
             // Off, the payable keeps its paise.
             Exec("UPDATE Configuration SET IsRoundOff=0");
@@ -374,8 +374,8 @@ namespace SM.Tests
             Invoke(frm, "CalculateMonthlyPayment", true);
             Assert.Equal("400.00", Text(frm, "txtRemainingMonthly"));
             Assert.Contains("Monthly Payment Details Saved Successfully.", Replying(() => Click(frm, "btnSaveMonthlyPay_Click"), "OK", "No"));
-            Assert.Equal("400", Q("SELECT CAST(SUM(Remaining) AS INTEGER) FROM StudentsMonthFees WHERE StudId=1"));
-            Assert.Equal("2", Q("SELECT COUNT(*) FROM StudentsMonthFees WHERE StudId=1"));
+            Assert.Equal("400", Scalar("SELECT CAST(SUM(Remaining) AS INTEGER) FROM StudentsMonthFees WHERE StudId=1"));
+            Assert.Equal("2", Scalar("SELECT COUNT(*) FROM StudentsMonthFees WHERE StudId=1"));
 
             Assert.True(mdi.OpenMenuScreen(mdi.mnuFees, "Monthly Dues Reminder"));
             MonthlyPaymentReminder frmReminder = mdi.OwnedForms.OfType<MonthlyPaymentReminder>().Last();

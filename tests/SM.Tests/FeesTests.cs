@@ -52,26 +52,6 @@ namespace SM.Tests
             Exec("INSERT INTO BankDetail(BankID,BankName,AccountNo,Address,StartBalance) VALUES(1,'State Bank','12345678','Main Road',0)");
         }
 
-        internal static void Exec(string sql)
-        {
-            using (var conn = TestDb.Open(ControlClass.s_getDBPath))
-            using (var cmd = conn.CreateCommand())
-            {
-                cmd.CommandText = sql;
-                cmd.ExecuteNonQuery();
-            }
-        }
-
-        internal static string Q(string sql)
-        {
-            using (var conn = TestDb.Open(ControlClass.s_getDBPath))
-            using (var cmd = conn.CreateCommand())
-            {
-                cmd.CommandText = sql;
-                return Convert.ToString(cmd.ExecuteScalar());
-            }
-        }
-
         /// <summary>
         /// Runs the action; each message box is answered with the next answer ("Yes", "No", "OK")
         /// or closed; dialogs of the desk (foot note, popups) are closed with their first button
@@ -136,8 +116,8 @@ namespace SM.Tests
             Field<ComboBox>(frm, "cmbBank").SelectedIndex = 1;
             Assert.Equal("12345678", Field<TextBox>(frm, "txtAccountNo").Text);
             Assert.Equal(new[] { "Bank Deposit details saved successfully." }, Replying(() => Click(frm, "btnSaveDeposit_Click")));
-            Assert.Equal("2500", Q("SELECT CAST(Amount AS INTEGER) FROM BankDepositDetails"));
-            Assert.Equal("Deposited", Q("SELECT Status FROM BankDepositDetails"));
+            Assert.Equal("2500", Scalar("SELECT CAST(Amount AS INTEGER) FROM BankDepositDetails"));
+            Assert.Equal("Deposited", Scalar("SELECT Status FROM BankDepositDetails"));
 
             // Search, open it, mark it, then delete it.
             Replying(() => Click(frm, "btnGo_Click"));
@@ -148,11 +128,11 @@ namespace SM.Tests
             Field<TextBox>(frm, "txtAmount").Text = "2600";
             Field<TextBox>(frm, "txtRemark").Text = "corrected";
             Assert.Contains("Bank Deposit details updated successfully.", Replying(() => Click(frm, "btnSaveDeposit_Click"), "Yes"));
-            Assert.Equal("2600|corrected", Q("SELECT CAST(Amount AS INTEGER) || '|' || Remark FROM BankDepositDetails"));
+            Assert.Equal("2600|corrected", Scalar("SELECT CAST(Amount AS INTEGER) || '|' || Remark FROM BankDepositDetails"));
 
             Invoke(frm, "dgvSearchDeposit_CellDoubleClick", dgv, new DataGridViewCellEventArgs(1, 0));
             Assert.Contains("Deposit Details Deleted Successfully.", Replying(() => Click(frm, "btnDelete_Click"), "Yes"));
-            Assert.Equal("0", Q("SELECT COUNT(*) FROM BankDepositDetails"));
+            Assert.Equal("0", Scalar("SELECT COUNT(*) FROM BankDepositDetails"));
         }
 
         #endregion

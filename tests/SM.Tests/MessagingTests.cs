@@ -48,26 +48,6 @@ namespace SM.Tests
                 if (!(f is SM.Forms.frmLogin)) f.Dispose();
         }
 
-        static void Exec(string sql)
-        {
-            using (var conn = TestDb.Open(ControlClass.s_getDBPath))
-            using (var cmd = conn.CreateCommand())
-            {
-                cmd.CommandText = sql;
-                cmd.ExecuteNonQuery();
-            }
-        }
-
-        static string Q(string sql)
-        {
-            using (var conn = TestDb.Open(ControlClass.s_getDBPath))
-            using (var cmd = conn.CreateCommand())
-            {
-                cmd.CommandText = sql;
-                return Convert.ToString(cmd.ExecuteScalar());
-            }
-        }
-
         #region SMS
         [Fact]
         public void Sms_GoesThroughTheGatewayAndIsLogged()
@@ -83,7 +63,7 @@ namespace SM.Tests
             Assert.Contains("user=school\tsender=SCHOOL\tmobile=9845011111,9845022222\tmessage=Fees due: Rs 500 & more?", sRecord);
 
             Assert.True(sms.Insert_SMSDetails(new[] { "1&9845011111,9845022222&It's due", "" }, sms.smsmode, "Fees"));
-            Assert.Equal("9845011111,9845022222|It's due|BULK|Fees|0", Q("SELECT ContactNo||'|'||Sms||'|'||SmsMode||'|'||SmsType||'|'||RecipientType FROM SmsLog WHERE StudId=1"));
+            Assert.Equal("9845011111,9845022222|It's due|BULK|Fees|0", Scalar("SELECT ContactNo||'|'||Sms||'|'||SmsMode||'|'||SmsType||'|'||RecipientType FROM SmsLog WHERE StudId=1"));
         }
 
         [Fact]
@@ -111,7 +91,7 @@ namespace SM.Tests
                 frm.chkSelectAll.Checked = true;
                 frm.txtMessage.Text = "School closed tomorrow";
                 Assert.Equal(new[] { "Could not send message. Please check your internet connection Or Invalid URL." }, Answering(() => Click(frm, "btnSend_Click")));
-                Assert.Equal("0", Q("SELECT COUNT(*) FROM SmsLog"));
+                Assert.Equal("0", Scalar("SELECT COUNT(*) FROM SmsLog"));
                 frmMainMDI.boolForceToClose = true;
                 try { mdi.Close(); }
                 finally { frmMainMDI.boolForceToClose = false; }
@@ -151,7 +131,7 @@ namespace SM.Tests
             Assert.Equal("Received 750 from Bina Shah, receipt RC-9", new cEntity().sendAutoSMS("Payment", 11));
             Assert.Equal(iBefore + 1, s_Gateway.Value.Messages.Items.Count);
             Assert.Contains("mobile=9845033333\tmessage=Received 750 from Bina Shah, receipt RC-9", s_Gateway.Value.Messages.Items.Last());
-            Assert.Equal("Payment", Q("SELECT SmsType FROM SmsLog WHERE StudId=2"));
+            Assert.Equal("Payment", Scalar("SELECT SmsType FROM SmsLog WHERE StudId=2"));
             Assert.False(cEntity.IsAutoSMS("Admission"));
         }
         #endregion
@@ -280,8 +260,8 @@ namespace SM.Tests
             cTallyIntegration tally = new cTallyIntegration();
             new DataSync().Myquery(tally.getTallyIntegration_U_SQL("Receipt", "Student", 12, (int)cTallyIntegration.enumSyncAction.Modify, getSettings.get_set_Date_MMddyyyy(new DateTime(2024, 6, 3))));
             new DataSync().Myquery(tally.getTallyIntegration_U_SQL("Payment", "O'Brien", 4, 3, null, null, null));
-            Assert.Equal("Receipt|Student|12|2|2024-06-03 00:00:00|0", Q("SELECT MasterType||'|'||Description||'|'||ReferenceId||'|'||SyncAction||'|'||VoucherDate||'|'||IsSynced FROM TallyIntegration WHERE ReferenceId=12"));
-            Assert.Equal("O'Brien||3", Q("SELECT Description||'|'||IFNULL(VoucherDate,'')||'|'||SyncAction FROM TallyIntegration WHERE ReferenceId=4"));
+            Assert.Equal("Receipt|Student|12|2|2024-06-03 00:00:00|0", Scalar("SELECT MasterType||'|'||Description||'|'||ReferenceId||'|'||SyncAction||'|'||VoucherDate||'|'||IsSynced FROM TallyIntegration WHERE ReferenceId=12"));
+            Assert.Equal("O'Brien||3", Scalar("SELECT Description||'|'||IFNULL(VoucherDate,'')||'|'||SyncAction FROM TallyIntegration WHERE ReferenceId=4"));
         }
         #endregion
 
@@ -342,7 +322,7 @@ namespace SM.Tests
         public void Sync_MapsTheInstituteAndPushesChangedRowsInBatches()
         {
             string sRef = MapNewInstitute();
-            Assert.Equal(sRef + "|5|-1", Q("SELECT ReferenceNo||'|'||AutoDataSyncMinutes||'|'||IsSendOnlineMessages FROM InstituteMapping"));
+            Assert.Equal(sRef + "|5|-1", Scalar("SELECT ReferenceNo||'|'||AutoDataSyncMinutes||'|'||IsSendOnlineMessages FROM InstituteMapping"));
             string sId = Online("SELECT InstituteMappingId FROM InstituteMapping WHERE ReferenceNo=@0 AND IsMapped=1", sRef);
 
             cAutoDataSync.IsLastTimeSyncIterate = false;
@@ -358,7 +338,7 @@ namespace SM.Tests
             Assert.True(cAutoDataSync.IsLastTimeSyncIterate);
             Assert.Equal(4, cAutoDataSync.iTotalSync);
 
-            Assert.Equal("0", Q("SELECT COUNT(*) FROM StudentReg WHERE DataSync<>0"));
+            Assert.Equal("0", Scalar("SELECT COUNT(*) FROM StudentReg WHERE DataSync<>0"));
             Assert.Equal("Anil,Bina,Chetan", Online("SELECT GROUP_CONCAT(FName ORDER BY StudId) FROM StudentReg WHERE InstituteMappingId=@0", sId));
             Assert.Equal("9845033333", Online("SELECT FMob FROM StudentReg WHERE InstituteMappingId=@0 AND StudId=2", sId));
             Assert.Equal("Asha", Online("SELECT F_Name FROM TrainerDetails WHERE InstituteMappingId=@0", sId));
@@ -389,7 +369,7 @@ namespace SM.Tests
 
             cInstituteMapping wrong = new cInstituteMapping { ReferenceNo = "NO-SUCH", URL = "", Password = "x" };
             Assert.False(wrong.InstituteMapping_IU(1));
-            Assert.Equal("0", Q("SELECT COUNT(*) FROM InstituteMapping"));
+            Assert.Equal("0", Scalar("SELECT COUNT(*) FROM InstituteMapping"));
 
             string sRef = MapNewInstitute();
             Online("UPDATE InstituteMapping SET IsDisconnected=1 WHERE ReferenceNo=@0", sRef);
@@ -419,7 +399,7 @@ namespace SM.Tests
             tick.Invoke(service, new object[] { null, null });
             string sLog = File.ReadAllText(Path.Combine(ControlClass.s_getDBPath, "DataServiceLog.txt"));
             Assert.Contains("Result : Data Sync Completed Successfully.", sLog);
-            Assert.Equal("0", Q("SELECT COUNT(*) FROM TrainerDetails WHERE DataSync<>0"));
+            Assert.Equal("0", Scalar("SELECT COUNT(*) FROM TrainerDetails WHERE DataSync<>0"));
 
             Exec("UPDATE InstituteMapping SET LastDataSyncDate='2020-01-01 10:00:00'");
             tick.Invoke(service, new object[] { null, null });

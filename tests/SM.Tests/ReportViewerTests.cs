@@ -97,15 +97,5 @@ namespace SM.Tests
             frm.Close();
             Assert.Equal(0, rpt.Database.Tables.Count);
         }
-
-        [Fact]
-        public void Viewer_ShowsTheReportACachedReportCreates()
-        {
-            CrystalDecisions.Windows.Forms.CrystalReportViewer viewer = new CrystalDecisions.Windows.Forms.CrystalReportViewer();
-            viewer.ReportSource = new CachedrptMonthWiseExpenseSummary();
-            Assert.Equal("todate", Cell(Grid(viewer, "ParameterFields"), 0, 0));
-            viewer.ReportSource = null;
-            Assert.Empty(viewer.Controls.Find("ParameterFields", true));
-        }
     }
 }

@@ -39,16 +39,6 @@ namespace SM.Tests
             return DateTime.Today.AddDays(-iDaysAgo).ToString("yyyy-MM-dd HH:mm:ss");
         }
 
-        static void Exec(string sql)
-        {
-            using (var conn = TestDb.Open(ControlClass.s_getDBPath))
-            using (var cmd = conn.CreateCommand())
-            {
-                cmd.CommandText = sql;
-                cmd.ExecuteNonQuery();
-            }
-        }
-
         static object Call(object o, string method, params object[] args)
         {
             return o.GetType().GetMethod(method, Own).Invoke(o, args);

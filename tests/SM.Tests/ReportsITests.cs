@@ -84,16 +84,6 @@ namespace SM.Tests
                 iInstId + "," + iStudId + ",'" + Day(dPay) + "','" + Day(dPay) + "'," + dPaid + "," + sByCheque + ",'" + sReceipt + "','','" + dEntered.ToString("yyyy-MM-dd 10:00:00") + "'," + getSettings.s_iSessionId + "," + sValues + ")");
         }
 
-        internal static void Exec(string sql)
-        {
-            using (var conn = TestDb.Open(ControlClass.s_getDBPath))
-            using (var cmd = conn.CreateCommand())
-            {
-                cmd.CommandText = sql;
-                cmd.ExecuteNonQuery();
-            }
-        }
-
         /// <summary>The report form opened as its hub opens it: a child of the main window.</summary>
         internal static T Open<T>(frmMainMDI mdi, T frm) where T : Form
         {

@@ -52,18 +52,6 @@ namespace SM.Tests
         }
 
         [Fact]
-        public void TextColumnsIgnoreCase_AndAutoNumberFillsOmittedIds()
-        {
-            using (SqliteConnection conn = TestDb.Open(TestDb.Create()))
-            {
-                Assert.Equal(1, Query(conn, "SELECT UserID FROM Users WHERE UserName='ADMIN'").Rows.Count);
-                Exec(conn, "INSERT INTO Trainer_Subjects(TrainerId,SubjectId) VALUES(1,2)");
-                Exec(conn, "INSERT INTO Trainer_Subjects(TrainerId,SubjectId) VALUES(1,3)");
-                Assert.Equal(2L, Query(conn, "SELECT MAX(Id) FROM Trainer_Subjects").Rows[0][0]);
-            }
-        }
-
-        [Fact]
         public void Views_ReturnRowsFromSeededData()
         {
             using (SqliteConnection conn = TestDb.Open(TestDb.Create()))

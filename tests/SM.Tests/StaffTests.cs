@@ -40,26 +40,6 @@ namespace SM.Tests
                 if (!(f is frmLogin)) f.Dispose();
         }
 
-        static void Exec(string sql)
-        {
-            using (var conn = TestDb.Open(ControlClass.s_getDBPath))
-            using (var cmd = conn.CreateCommand())
-            {
-                cmd.CommandText = sql;
-                cmd.ExecuteNonQuery();
-            }
-        }
-
-        static string Q(string sql)
-        {
-            using (var conn = TestDb.Open(ControlClass.s_getDBPath))
-            using (var cmd = conn.CreateCommand())
-            {
-                cmd.CommandText = sql;
-                return Convert.ToString(cmd.ExecuteScalar());
-            }
-        }
-
         #region Attendance
 
         static frmTrainerAttendance AttendanceScreen()
@@ -78,7 +58,7 @@ namespace SM.Tests
 
         static string DayRows()
         {
-            return Q("SELECT GROUP_CONCAT(r, ' ') FROM (SELECT t.trainerID || ':' || t.Present || ':' || printf('%g', t.Duration) AS r FROM TrainerAttendanceTransaction t " +
+            return Scalar("SELECT GROUP_CONCAT(r, ' ') FROM (SELECT t.trainerID || ':' || t.Present || ':' || printf('%g', t.Duration) AS r FROM TrainerAttendanceTransaction t " +
                      "INNER JOIN TrainerAttendanceMaster m ON m.tAttendanceID = t.tAttendanceID WHERE m.AttendanceDate = '2024-03-04 00:00:00' ORDER BY t.trainerID)");
         }
 
@@ -93,7 +73,7 @@ namespace SM.Tests
             List<string> msgs = Answering(() => Click(frm, "btnAttSave_Click_1"), "Yes");
             Assert.Equal(new[] { "Do You Want To save the attendance? ", "Staff attendance saved successfully." }, msgs);
             Assert.Equal("1:-1:7.5 2:0:0", DayRows());
-            Assert.Equal("1", Q("SELECT COUNT(*) FROM TrainerAttendanceMaster"));
+            Assert.Equal("1", Scalar("SELECT COUNT(*) FROM TrainerAttendanceMaster"));
 
             // Opened again on that day, the saved marks come back.
             frm = AttendanceScreen();
@@ -109,8 +89,8 @@ namespace SM.Tests
             // An emptied hours cell counts as 0 hours; nothing is written while the user says No.
             StaffRow(frm, "Ravi").Cells["tduration"].Value = "";
             Assert.Equal(new[] { "Do You Want To save the attendance? " }, Answering(() => Click(frm, "btnAttSave_Click_1"), "No"));
-            Assert.Equal("0", Q("SELECT COUNT(*) FROM TrainerAttendanceTransaction"));
-            Assert.Equal("0", Q("SELECT COUNT(*) FROM TrainerAttendanceMaster"));
+            Assert.Equal("0", Scalar("SELECT COUNT(*) FROM TrainerAttendanceTransaction"));
+            Assert.Equal("0", Scalar("SELECT COUNT(*) FROM TrainerAttendanceMaster"));
 
             Answering(() => Click(frm, "btnAttSave_Click_1"), "Yes");
             Assert.Equal("1:-1:0 2:-1:0", DayRows());
@@ -119,8 +99,8 @@ namespace SM.Tests
             StaffRow(frm, "Asha").Cells["tPresent"].Value = false;
             Answering(() => Click(frm, "btnAttSave_Click_1"), "Yes");
             Assert.Equal("1:0:0 2:-1:0", DayRows());
-            Assert.Equal("1", Q("SELECT COUNT(*) FROM TrainerAttendanceMaster"));
-            Assert.Equal("2", Q("SELECT COUNT(*) FROM TrainerAttendanceTransaction"));
+            Assert.Equal("1", Scalar("SELECT COUNT(*) FROM TrainerAttendanceMaster"));
+            Assert.Equal("2", Scalar("SELECT COUNT(*) FROM TrainerAttendanceTransaction"));
         }
 
         [Fact]
@@ -132,7 +112,7 @@ namespace SM.Tests
             StaffRow(frm, "Asha").Cells["tduration"].Value = "6";
             StaffRow(frm, "Asha").Cells["tPresent"].Value = false;
             Assert.Equal(new[] { "Duration(Hours) value not allowed if trainer is absent." }, Answering(() => Click(frm, "btnAttSave_Click_1")));
-            Assert.Equal("0", Q("SELECT COUNT(*) FROM TrainerAttendanceTransaction"));
+            Assert.Equal("0", Scalar("SELECT COUNT(*) FROM TrainerAttendanceTransaction"));
         }
 
         [Fact]
@@ -142,7 +122,7 @@ namespace SM.Tests
             frmTrainerAttendance frm = AttendanceScreen();
             Assert.Equal("Selected date is a holiday(Spring break).", Field<Label>(frm, "lblHolidaychk").Text);
             Assert.Equal(new[] { "Selected date is a holiday(Spring break).\nDo you want to continue?" }, Answering(() => Click(frm, "btnAttSave_Click_1"), "No"));
-            Assert.Equal("0", Q("SELECT COUNT(*) FROM TrainerAttendanceMaster"));
+            Assert.Equal("0", Scalar("SELECT COUNT(*) FROM TrainerAttendanceMaster"));
         }
 
         #endregion
@@ -185,7 +165,7 @@ namespace SM.Tests
             Assert.Equal("1:-1:0 2:0:0", DayRows());
             // The punch 3 minutes after the first is dropped; the others make an in/out pair.
             Assert.Equal("1|101|2024-03-04 09:00:00|2024-03-04 17:30:00",
-                Q("SELECT TrainerId || '|' || staffid || '|' || InTime || '|' || OutTime FROM TrainerAttendanceTime"));
+                Scalar("SELECT TrainerId || '|' || staffid || '|' || InTime || '|' || OutTime FROM TrainerAttendanceTime"));
         }
 
         [Fact]
@@ -232,18 +212,18 @@ namespace SM.Tests
             Assert.Equal(new[] { "Attendance Details Saved Successfully." },
                 Answering(() => Assert.True(oAtt.Attendance_Details_IUD(1, Students(11, 12), Students(13), Times()))));
             int iAttendId = oAtt.AttendId;
-            Assert.Equal("5|2024-03-04 00:00:00", Q("SELECT SectionId || '|' || AttendDate FROM Attendance WHERE AttendId=" + iAttendId));
-            Assert.Equal("2024-03-04 09:00:00|2024-03-04 13:00:00", Q("SELECT InTime || '|' || OutTime FROM StudentAttendance WHERE StudId=13"));
-            Assert.Equal("11:-1 12:-1 13:0", Q("SELECT GROUP_CONCAT(r, ' ') FROM (SELECT StudId || ':' || IsPresent AS r FROM StudentAttendance WHERE AttendId=" + iAttendId + " ORDER BY StudId)"));
+            Assert.Equal("5|2024-03-04 00:00:00", Scalar("SELECT SectionId || '|' || AttendDate FROM Attendance WHERE AttendId=" + iAttendId));
+            Assert.Equal("2024-03-04 09:00:00|2024-03-04 13:00:00", Scalar("SELECT InTime || '|' || OutTime FROM StudentAttendance WHERE StudId=13"));
+            Assert.Equal("11:-1 12:-1 13:0", Scalar("SELECT GROUP_CONCAT(r, ' ') FROM (SELECT StudId || ':' || IsPresent AS r FROM StudentAttendance WHERE AttendId=" + iAttendId + " ORDER BY StudId)"));
 
             // 12 turns absent and 13 leaves the section: 13 is kept, marked Status=1.
             Answering(() => Assert.True(oAtt.Attendance_Details_IUD(2, Students(11), Students(12), Times())));
-            Assert.Equal("11:-1:0 12:0:0 13:0:1", Q("SELECT GROUP_CONCAT(r, ' ') FROM (SELECT StudId || ':' || IsPresent || ':' || IFNULL(Status,0) AS r FROM StudentAttendance WHERE AttendId=" + iAttendId + " ORDER BY StudId)"));
+            Assert.Equal("11:-1:0 12:0:0 13:0:1", Scalar("SELECT GROUP_CONCAT(r, ' ') FROM (SELECT StudId || ':' || IsPresent || ':' || IFNULL(Status,0) AS r FROM StudentAttendance WHERE AttendId=" + iAttendId + " ORDER BY StudId)"));
 
             Assert.Equal(new[] { "Attendance Details Deleted Successfully." },
                 Answering(() => Assert.True(oAtt.Attendance_Details_IUD(3, Students(), Students(), new System.Collections.Hashtable()))));
-            Assert.Equal("0", Q("SELECT COUNT(*) FROM StudentAttendance"));
-            Assert.Equal("Attendance", Q("SELECT DeleteType FROM DeleteDetails WHERE DeleteId=" + iAttendId));
+            Assert.Equal("0", Scalar("SELECT COUNT(*) FROM StudentAttendance"));
+            Assert.Equal("Attendance", Scalar("SELECT DeleteType FROM DeleteDetails WHERE DeleteId=" + iAttendId));
         }
 
         #endregion
@@ -271,15 +251,15 @@ namespace SM.Tests
             frmTrainerSalarySet frm = SalarySetScreen("Asha  Rao");
             SalaryHeads(frm, "20000", "8000");
             Assert.Equal(new[] { "Staff salary setup saved successfully." }, Answering(() => Click(frm, "btnInstSalSave_Click_1")));
-            Assert.Equal("20000|8000|0|28000|0|-1", Q("SELECT printf('%g|%g|%g|%g|%d|%d', basicsalary, HRA, CCA, TotalPayment, IsGrossSalary, IsPFApplicable) FROM TrainerFixedSalary WHERE trainerid=1"));
-            Assert.Equal("Fixed", Q("SELECT SalaryType FROM TrainerDetails WHERE TrainerID=1"));
+            Assert.Equal("20000|8000|0|28000|0|-1", Scalar("SELECT printf('%g|%g|%g|%g|%d|%d', basicsalary, HRA, CCA, TotalPayment, IsGrossSalary, IsPFApplicable) FROM TrainerFixedSalary WHERE trainerid=1"));
+            Assert.Equal("Fixed", Scalar("SELECT SalaryType FROM TrainerDetails WHERE TrainerID=1"));
 
             frm = SalarySetScreen("Asha  Rao");
             Assert.Equal("20000", Field<TextBox>(frm, "txtBasicSal").Text);
             Field<RadioButton>(frm, "rdbGrossSalary").Checked = true;
             SalaryHeads(frm, "21000", "8000");
             Assert.Equal(new[] { "Staff Salary Setup Updated Successfully" }, Answering(() => Click(frm, "btnInstSalSave_Click_1")));
-            Assert.Equal("21000|29000|-1|1", Q("SELECT printf('%g|%g|%d|%d', basicsalary, TotalPayment, IsGrossSalary, COUNT(*)) FROM TrainerFixedSalary"));
+            Assert.Equal("21000|29000|-1|1", Scalar("SELECT printf('%g|%g|%d|%d', basicsalary, TotalPayment, IsGrossSalary, COUNT(*)) FROM TrainerFixedSalary"));
         }
 
         [Fact]
@@ -296,8 +276,8 @@ namespace SM.Tests
             getSettings.bIsAdd_UP = false;
             try { Assert.Single(Answering(() => Click(frm, "btnInstSalSave_Click_1"))); }
             finally { getSettings.bIsAdd_UP = true; }
-            Assert.Equal("", Q("SELECT SalaryType FROM TrainerDetails WHERE TrainerID=2"));
-            Assert.Equal("0", Q("SELECT COUNT(*) FROM TrainerFixedSalary"));
+            Assert.Equal("", Scalar("SELECT SalaryType FROM TrainerDetails WHERE TrainerID=2"));
+            Assert.Equal("0", Scalar("SELECT COUNT(*) FROM TrainerFixedSalary"));
         }
 
         #endregion
@@ -361,8 +341,8 @@ namespace SM.Tests
             Field<TextBox>(frm, "txtTDS").Text = "400";
             Assert.Equal("25000.00", Field<Label>(frm, "lblShowNetPayment").Text);
             Assert.Equal(new[] { "Payment Details Saved Successfully." }, Answering(() => Click(frm, "btnSave_Click")));
-            Assert.Equal("25400|400|25000|0", Q("SELECT printf('%g|%g|%g|%d', TotalAmount, TDS, NetPayment, IFNULL(IsAdvance,0)) FROM StaffPaymentTable"));
-            Assert.Equal("1|3|" + Year + "|200|2400|25400", Q("SELECT printf('%d|%d|%d|%g|%g|%g', pf.TrainerID, Months, Years, PT, PF, NetTotal) FROM PaymentTypeWise_Fixed pf INNER JOIN StaffPaymentTable sp ON sp.PayId = pf.PayId"));
+            Assert.Equal("25400|400|25000|0", Scalar("SELECT printf('%g|%g|%g|%d', TotalAmount, TDS, NetPayment, IFNULL(IsAdvance,0)) FROM StaffPaymentTable"));
+            Assert.Equal("1|3|" + Year + "|200|2400|25400", Scalar("SELECT printf('%d|%d|%d|%g|%g|%g', pf.TrainerID, Months, Years, PT, PF, NetTotal) FROM PaymentTypeWise_Fixed pf INNER JOIN StaffPaymentTable sp ON sp.PayId = pf.PayId"));
 
             // The same month cannot be paid twice.
             frm = SalaryScreen(3);
@@ -379,14 +359,14 @@ namespace SM.Tests
             Assert.Single(Answering(() => Click(frm, "btnSave_Click")));
             Field<TextBox>(frm, "txtDeductAmount").Text = "1000";
             Assert.Equal(new[] { "Advance Payment Details Saved Successfully." }, Answering(() => Click(frm, "btnSave_Click")));
-            string sAdvance = Q("SELECT PayId FROM StaffPaymentTable WHERE IsAdvance=-1");
-            Assert.Equal("5000|1000", Q("SELECT printf('%g|%g', Balance, DeductAmount) FROM StaffPaymentTable WHERE PayId=" + sAdvance));
+            string sAdvance = Scalar("SELECT PayId FROM StaffPaymentTable WHERE IsAdvance=-1");
+            Assert.Equal("5000|1000", Scalar("SELECT printf('%g|%g', Balance, DeductAmount) FROM StaffPaymentTable WHERE PayId=" + sAdvance));
 
             frm = SalaryScreen(3);
             SaveSlip(frm);
             Assert.Equal("24400", Field<TextBox>(frm, "txtAmount").Text);
             Answering(() => Click(frm, "btnSave_Click"));
-            Assert.Equal("4000", Q("SELECT printf('%g', Balance) FROM StaffPaymentTable WHERE PayId=" + sAdvance));
+            Assert.Equal("4000", Scalar("SELECT printf('%g', Balance) FROM StaffPaymentTable WHERE PayId=" + sAdvance));
 
             // Found through the search screen and deleted there.
             frmTrainerSalarySearch search = new frmTrainerSalarySearch();
@@ -401,8 +381,8 @@ namespace SM.Tests
             frm = Application.OpenForms.OfType<frmTrainerSalary>().Single(f => f.isupdate);
             Assert.Equal("24400", Field<TextBox>(frm, "txtAmount").Text);
             Assert.Equal(new[] { "Do you want to delete this payment?", "Payment Details Deleted Successfully." }, Answering(() => Click(frm, "btnDelete_Click"), "Yes"));
-            Assert.Equal("5000|1", Q("SELECT printf('%g|%d', Balance, COUNT(*)) FROM StaffPaymentTable"));
-            Assert.Equal("0", Q("SELECT COUNT(*) FROM PaymentTypeWise_Fixed WHERE IFNULL(PayId_Advance,0) > 0"));
+            Assert.Equal("5000|1", Scalar("SELECT printf('%g|%d', Balance, COUNT(*)) FROM StaffPaymentTable"));
+            Assert.Equal("0", Scalar("SELECT COUNT(*) FROM PaymentTypeWise_Fixed WHERE IFNULL(PayId_Advance,0) > 0"));
             Assert.Equal(1, dgv.Rows.Count);
         }
 
@@ -445,8 +425,8 @@ namespace SM.Tests
             Field<TextBox>(frm, "txtAttendanceId").Text = "103";
             Field<ListView>(frm, "lstCourses").Items["7"].Checked = true;
             Assert.Equal(new[] { "Staff Added Successfully.\nDo you want to print staff registration?" }, Answering(() => Click(frm, "btnSave_Click"), "No"));
-            Assert.Equal("3|Meera|Iyer|Teacher|103|1", Q("SELECT TrainerID || '|' || F_Name || '|' || L_Name || '|' || Designation || '|' || AttendanceId || '|' || Status FROM TrainerDetails WHERE Contact='9000000003'"));
-            Assert.Equal("7", Q("SELECT SubjectId FROM Trainer_Subjects WHERE TrainerId=3"));
+            Assert.Equal("3|Meera|Iyer|Teacher|103|1", Scalar("SELECT TrainerID || '|' || F_Name || '|' || L_Name || '|' || Designation || '|' || AttendanceId || '|' || Status FROM TrainerDetails WHERE Contact='9000000003'"));
+            Assert.Equal("7", Scalar("SELECT SubjectId FROM Trainer_Subjects WHERE TrainerId=3"));
 
             // Picked in the list, edited and saved.
             frm = RegisterScreen();
@@ -458,15 +438,15 @@ namespace SM.Tests
             Field<RadioButton>(frm, "rdbInactive").Checked = true;
             Assert.Equal(new[] { "Do You Want To Update the Staff Information?", "Staff Information Updated Successfully." },
                 Answering(() => Click(frm, "btnSave_Click"), "Yes"));
-            Assert.Equal("Nair|0", Q("SELECT L_Name || '|' || Status FROM TrainerDetails WHERE TrainerID=3"));
+            Assert.Equal("Nair|0", Scalar("SELECT L_Name || '|' || Status FROM TrainerDetails WHERE TrainerID=3"));
 
             frm = RegisterScreen();
             frm.TrainerID = 3;
             frm.isupdate = true;
             frm.GetType().GetMethod("SetFields", Own).Invoke(frm, null);
             Assert.Equal(new[] { "Are you sure to delete this record ?", "Record Deleted successfully." }, Answering(() => Click(frm, "btnDelete_Click"), "Yes"));
-            Assert.Equal("0", Q("SELECT COUNT(*) FROM TrainerDetails WHERE TrainerID=3"));
-            Assert.Equal("TrainerDetails", Q("SELECT DeleteType FROM DeleteDetails WHERE DeleteId=3"));
+            Assert.Equal("0", Scalar("SELECT COUNT(*) FROM TrainerDetails WHERE TrainerID=3"));
+            Assert.Equal("TrainerDetails", Scalar("SELECT DeleteType FROM DeleteDetails WHERE DeleteId=3"));
         }
 
         [Fact]
@@ -482,7 +462,7 @@ namespace SM.Tests
             Person(frm, "Meera", "Iyer", "9000000003");
             Field<TextBox>(frm, "txtAadhar").Text = "1234";
             Assert.Equal(new[] { "Aadhar Card No. Should Be 12 Digits." }, Answering(() => Click(frm, "btnSave_Click")));
-            Assert.Equal("2", Q("SELECT COUNT(*) FROM TrainerDetails"));
+            Assert.Equal("2", Scalar("SELECT COUNT(*) FROM TrainerDetails"));
         }
 
         #endregion

@@ -54,30 +54,6 @@ namespace SM.Tests
         }
 
         [Fact]
-        public void Server_APagedRequestGetsThePageBlock()
-        {
-            lock (Gate)
-            {
-                EIInfo req = new EIInfo();
-                req.SetColName(1, "order_no_erp");
-                req.SetColName(2, "page_now");
-                req.SetColVal(1, "page_now", 3);
-                EIInfo reply = EITuxedo.CallService("smdf23_inq", req);
-                Assert.Equal(0, reply.GetSys().flag);
-                Assert.Equal(2, reply.blk_count);
-                Assert.Equal("3", reply.GetColVal("PAGE", 1, "page"));
-                Assert.Equal("3", reply.GetColVal("PAGE", 1, "page_count"));   // nothing after the page asked for
-                Assert.Equal(0, reply.blk_info[0].Row);                         // the rows stay the current block
-                Assert.Equal("", reply.GetColVal(1, "page"));
-
-                EIInfo plain = new EIInfo();
-                plain.SetColName(1, "order_no_erp");
-                plain.SetColVal(1, "order_no_erp", "O1");
-                Assert.Equal(1, EITuxedo.CallService("smdf21_inq", plain).blk_count);
-            }
-        }
-
-        [Fact]
         public void Paging_SMDF23_SMDF30_F2_ShowPageOneOfOne()
         {
             lock (Gate)

@@ -60,16 +60,6 @@ namespace SM.Tests
             return frm;
         }
 
-        static void Exec(string sql)
-        {
-            using (var conn = TestDb.Open(ControlClass.s_getDBPath))
-            using (var cmd = conn.CreateCommand())
-            {
-                cmd.CommandText = sql;
-                cmd.ExecuteNonQuery();
-            }
-        }
-
         /// <summary>Class V (Maths, Science) with section V-A, fee category General and its class fee.</summary>
         static void ClassV()
         {

@@ -34,16 +34,6 @@ namespace SM.Tests
                 if (!(f is frmLogin)) f.Dispose();
         }
 
-        static void Exec(string sql)
-        {
-            using (var conn = TestDb.Open(ControlClass.s_getDBPath))
-            using (var cmd = conn.CreateCommand())
-            {
-                cmd.CommandText = sql;
-                cmd.ExecuteNonQuery();
-            }
-        }
-
         static void Call(object o, string method, params object[] args)
         {
             o.GetType().GetMethod(method, Own).Invoke(o, args);

@@ -31,26 +31,6 @@ namespace SM.Tests
                 if (!(f is frmLogin)) f.Dispose();
         }
 
-        static void Exec(string sql)
-        {
-            using (var conn = TestDb.Open(ControlClass.s_getDBPath))
-            using (var cmd = conn.CreateCommand())
-            {
-                cmd.CommandText = sql;
-                cmd.ExecuteNonQuery();
-            }
-        }
-
-        static string Q(string sql)
-        {
-            using (var conn = TestDb.Open(ControlClass.s_getDBPath))
-            using (var cmd = conn.CreateCommand())
-            {
-                cmd.CommandText = sql;
-                return Convert.ToString(cmd.ExecuteScalar());
-            }
-        }
-
         static void Call(object o, string method, params object[] args)
         {
             o.GetType().GetMethod(method, Own).Invoke(o, args);
@@ -113,14 +93,14 @@ namespace SM.Tests
         {
             OneClass();
             Admit(1, "Asha", "Rao");
-            Assert.Equal("Asha", Q("SELECT FName FROM StudentReg WHERE StudId=1"));
-            Assert.Equal("12, O'Neil Road", Q("SELECT Address FROM StudentReg WHERE StudId=1"));
-            Assert.Equal("1", Q("SELECT Reg FROM StudentReg WHERE StudId=1"));
-            Assert.Equal("1", Q("SELECT ClassId FROM StudentClass WHERE StudID=1 AND SessionId=" + Session));
-            Assert.Equal("2", Q("SELECT COUNT(*) FROM StudentSubject WHERE StudId=1 AND SessionId=" + Session));
-            Assert.Equal("O+", Q("SELECT BloodGroup FROM HealthInformation WHERE StudId=1"));
-            Assert.Equal("2024-03-15", Q("SELECT substr(IronTablet,1,10) FROM HealthInformation WHERE StudId=1"));
-            Assert.Equal("", Q("SELECT TT FROM HealthInformation WHERE StudId=1"));
+            Assert.Equal("Asha", Scalar("SELECT FName FROM StudentReg WHERE StudId=1"));
+            Assert.Equal("12, O'Neil Road", Scalar("SELECT Address FROM StudentReg WHERE StudId=1"));
+            Assert.Equal("1", Scalar("SELECT Reg FROM StudentReg WHERE StudId=1"));
+            Assert.Equal("1", Scalar("SELECT ClassId FROM StudentClass WHERE StudID=1 AND SessionId=" + Session));
+            Assert.Equal("2", Scalar("SELECT COUNT(*) FROM StudentSubject WHERE StudId=1 AND SessionId=" + Session));
+            Assert.Equal("O+", Scalar("SELECT BloodGroup FROM HealthInformation WHERE StudId=1"));
+            Assert.Equal("2024-03-15", Scalar("SELECT substr(IronTablet,1,10) FROM HealthInformation WHERE StudId=1"));
+            Assert.Equal("", Scalar("SELECT TT FROM HealthInformation WHERE StudId=1"));
         }
 
         [Fact]
@@ -135,13 +115,13 @@ namespace SM.Tests
             s.ClassId_old = 1;
             s.BloodGroup = "A+";
             Answering(() => Assert.True(s.Student_Details_IU(2, 2, Subjects(), Subjects(), true)));
-            Assert.Equal("Rao-Shah", Q("SELECT LName FROM StudentReg WHERE StudId=1"));
-            Assert.Equal("2", Q("SELECT ClassId FROM StudentClass WHERE StudID=1"));
-            Assert.Equal("1", Q("SELECT COUNT(*) FROM StudentClass WHERE StudID=1"));
-            Assert.Equal("0", Q("SELECT COUNT(*) FROM StudentSection WHERE StudID=1"));
-            Assert.Equal("0", Q("SELECT COUNT(*) FROM StudentSubject WHERE StudId=1"));
-            Assert.Equal("1", Q("SELECT COUNT(*) FROM HealthInformation WHERE StudId=1"));
-            Assert.Equal("A+", Q("SELECT BloodGroup FROM HealthInformation WHERE StudId=1"));
+            Assert.Equal("Rao-Shah", Scalar("SELECT LName FROM StudentReg WHERE StudId=1"));
+            Assert.Equal("2", Scalar("SELECT ClassId FROM StudentClass WHERE StudID=1"));
+            Assert.Equal("1", Scalar("SELECT COUNT(*) FROM StudentClass WHERE StudID=1"));
+            Assert.Equal("0", Scalar("SELECT COUNT(*) FROM StudentSection WHERE StudID=1"));
+            Assert.Equal("0", Scalar("SELECT COUNT(*) FROM StudentSubject WHERE StudId=1"));
+            Assert.Equal("1", Scalar("SELECT COUNT(*) FROM HealthInformation WHERE StudId=1"));
+            Assert.Equal("A+", Scalar("SELECT BloodGroup FROM HealthInformation WHERE StudId=1"));
         }
 
         [Fact]
@@ -150,9 +130,9 @@ namespace SM.Tests
             OneClass();
             cStudent s = NewStudent(3, "Ravi", "K");
             Answering(() => Assert.True(s.Student_Details_IU(1, 1, Subjects("1"), Subjects(), false)));
-            Assert.Equal("0", Q("SELECT Reg FROM StudentReg WHERE StudId=3"));
-            Assert.Equal("1", Q("SELECT ClassId FROM StudentEnquiryClass WHERE StudId=3"));
-            Assert.Equal("0", Q("SELECT COUNT(*) FROM StudentClass WHERE StudID=3"));
+            Assert.Equal("0", Scalar("SELECT Reg FROM StudentReg WHERE StudId=3"));
+            Assert.Equal("1", Scalar("SELECT ClassId FROM StudentEnquiryClass WHERE StudId=3"));
+            Assert.Equal("0", Scalar("SELECT COUNT(*) FROM StudentClass WHERE StudID=3"));
         }
 
         [Fact]
@@ -171,9 +151,9 @@ namespace SM.Tests
             dgv.Rows.Add(false, "Lab", 8, 200, "OneTime", null);
             cStudent s = new cStudent { Stud_ID = 1 };
             Answering(() => Assert.True(s.StudentSpecific_IUD(1, dgv)));
-            Assert.Equal("1", Q("SELECT COUNT(*) FROM StudentSpecific WHERE StudId=1"));
-            Assert.Equal("500", Q("SELECT OtherFees FROM StudentSpecific WHERE StudId=1 AND OtherFeeID=7"));
-            Assert.Equal("4", Q("SELECT StartMonth FROM StudentSpecific WHERE StudId=1"));
+            Assert.Equal("1", Scalar("SELECT COUNT(*) FROM StudentSpecific WHERE StudId=1"));
+            Assert.Equal("500", Scalar("SELECT OtherFees FROM StudentSpecific WHERE StudId=1 AND OtherFeeID=7"));
+            Assert.Equal("4", Scalar("SELECT StartMonth FROM StudentSpecific WHERE StudId=1"));
             // no student chosen: a warning, nothing written
             Assert.Contains("Please select student name.", Answering(() => Assert.False(new cStudent().StudentSpecific_IUD(1, dgv))));
         }
@@ -189,10 +169,10 @@ namespace SM.Tests
             Exec("UPDATE StudentReg SET ParentId=0, F_FName='Arun', F_LName='Das', FMob='9800000001' WHERE StudId=3");
             DataTable dt = new clsGetData().getInfo("SELECT sr.StudID,(sr.FName&' '&sr.MName&' '&sr.LName) AS StudentName, sr.FMob, sr.MMob, sr.EmailID, sr.F_FName, sr.F_MName, sr.F_LName, sr.M_FName, sr.M_MName, sr.M_LName, sr.ParentId, sr.Contact FROM StudentReg AS sr WHERE sr.ParentId=0 ORDER BY sr.StudID", "StudentReg").Tables[0];
             string sNotAdded = new cStudent().ParentDetails_I_Upgrade(dt);
-            Assert.Equal("1", Q("SELECT COUNT(*) FROM ParentDetails"));
-            Assert.Equal(Q("SELECT ParentId FROM StudentReg WHERE StudId=1"), Q("SELECT ParentId FROM StudentReg WHERE StudId=2"));
+            Assert.Equal("1", Scalar("SELECT COUNT(*) FROM ParentDetails"));
+            Assert.Equal(Scalar("SELECT ParentId FROM StudentReg WHERE StudId=1"), Scalar("SELECT ParentId FROM StudentReg WHERE StudId=2"));
             Assert.Contains("Mira", sNotAdded);
-            Assert.Equal("0", Q("SELECT ParentId FROM StudentReg WHERE StudId=3"));
+            Assert.Equal("0", Scalar("SELECT ParentId FROM StudentReg WHERE StudId=3"));
             // the sibling list of Asha names Anil
             DataTable dtSib = new cStudent().getSiblingDetails(0, 1);
             Assert.Single(dtSib.Rows);
@@ -227,8 +207,8 @@ namespace SM.Tests
             Assert.Equal(2, dgv.Rows.Count);
             Click(frm, "btnAuto_Click");
             Assert.Contains("Roll No. Assigned Successfully.", Answering(() => Click(frm, "btnSave_Click")));
-            Assert.Equal("1", Q("SELECT RollNo FROM StudentSection WHERE StudID=2"));
-            Assert.Equal("2", Q("SELECT RollNo FROM StudentSection WHERE StudID=1"));
+            Assert.Equal("1", Scalar("SELECT RollNo FROM StudentSection WHERE StudID=2"));
+            Assert.Equal("2", Scalar("SELECT RollNo FROM StudentSection WHERE StudID=1"));
         }
 
         [Fact]
@@ -239,15 +219,15 @@ namespace SM.Tests
             DataGridView dgv = Field<DataGridView>(frm, "dgvStudents");
             dgv.Rows[0].Cells["BoardRegNo"].Value = "B-77";
             Answering(() => Click(frm, "btnSave_Click"));
-            Assert.Equal("B-77", Q("SELECT BoardRegNo FROM StudentSection WHERE StudID=2"));
-            Assert.Equal("", Q("SELECT RollNo FROM StudentSection WHERE StudID=2"));
+            Assert.Equal("B-77", Scalar("SELECT BoardRegNo FROM StudentSection WHERE StudID=2"));
+            Assert.Equal("", Scalar("SELECT RollNo FROM StudentSection WHERE StudID=2"));
 
             frm = RollNoScreen(1);
             dgv = Field<DataGridView>(frm, "dgvStudents");
             dgv.Rows[0].Cells["RollNo"].Value = "3";
             dgv.Rows[1].Cells["RollNo"].Value = "3";
             Assert.Contains("The same Roll No. is given to more than one student.", Answering(() => Click(frm, "btnSave_Click")));
-            Assert.Equal("", Q("SELECT RollNo FROM StudentSection WHERE StudID=1"));
+            Assert.Equal("", Scalar("SELECT RollNo FROM StudentSection WHERE StudID=1"));
 
             Field<ComboBox>(frm, "cboSection").SelectedIndex = 0;
             Assert.Contains("Please Select Section.", Answering(() => Click(frm, "btnSave_Click")));
@@ -311,9 +291,9 @@ namespace SM.Tests
             cboNew.SelectedValue = 2;
             string sPromoted = lst.Items[0].Name;
             Assert.Contains("1 students out of 2 promoted successfully to class Std 2 for Next.", Answering(() => Click(frm, "btnSave_Click")));
-            Assert.Equal("2", Q("SELECT SectionId FROM StudentSection WHERE StudID=" + sPromoted + " AND SessionId=" + iNew + " AND Status=0"));
-            Assert.Equal("2", Q("SELECT ClassId FROM StudentClass WHERE StudID=" + sPromoted + " AND SessionId=" + iNew));
-            Assert.Equal("3", Q("SELECT SubjectId FROM StudentSubject WHERE StudId=" + sPromoted + " AND SessionId=" + iNew));
+            Assert.Equal("2", Scalar("SELECT SectionId FROM StudentSection WHERE StudID=" + sPromoted + " AND SessionId=" + iNew + " AND Status=0"));
+            Assert.Equal("2", Scalar("SELECT ClassId FROM StudentClass WHERE StudID=" + sPromoted + " AND SessionId=" + iNew));
+            Assert.Equal("3", Scalar("SELECT SubjectId FROM StudentSubject WHERE StudId=" + sPromoted + " AND SessionId=" + iNew));
             // the promoted student is no longer offered
             Field<ComboBox>(frm, "cboSectionCurrent").SelectedValue = 1;
             Assert.Single(lst.Items.Cast<ListViewItem>());
@@ -351,14 +331,14 @@ namespace SM.Tests
             lstO.Items[0].Checked = true;
             // a new admission is counted against the licence; there is none here
             Answering(() => Click(frm, "btnSave_Click"));
-            Assert.Equal("0", Q("SELECT COUNT(*) FROM StudentReg"));
+            Assert.Equal("0", Scalar("SELECT COUNT(*) FROM StudentReg"));
             // what the save does once the licence allows it
             bool bSaved = false;
             Answering(() => bSaved = (bool)frm.GetType().GetMethod("Save_Update_Registration", Own).Invoke(frm, new object[] { 1, 0 }));
             Assert.True(bSaved);
-            Assert.Equal("Asha", Q("SELECT FName FROM StudentReg"));
-            Assert.Equal("1", Q("SELECT ClassFeeID FROM StudentClass"));
-            Assert.Equal("2", Q("SELECT COUNT(*) FROM StudentSubject"));
+            Assert.Equal("Asha", Scalar("SELECT FName FROM StudentReg"));
+            Assert.Equal("1", Scalar("SELECT ClassFeeID FROM StudentClass"));
+            Assert.Equal("2", Scalar("SELECT COUNT(*) FROM StudentSubject"));
         }
 
         [Fact]
@@ -378,12 +358,12 @@ namespace SM.Tests
             Field<TextBox>(frm, "txtLName").Text = "Rao-Shah";
             // the curriculum was never given: the screen asks for it and saves nothing
             Assert.Equal(new[] { "Please Select CurriculumFollowed." }, Answering(() => Click(frm, "btnSave_Click")));
-            Assert.Equal("Rao", Q("SELECT LName FROM StudentReg WHERE StudId=1"));
+            Assert.Equal("Rao", Scalar("SELECT LName FROM StudentReg WHERE StudId=1"));
             Field<ComboBox>(frm, "cboCurriculumFollowed").SelectedIndex = 1;
             Field<ComboBox>(frm, "cboMedium").SelectedIndex = 1;
             Assert.Contains("Student Details Updated Successfully.", Answering(() => Click(frm, "btnSave_Click"), "Yes", "OK"));
-            Assert.Equal("Rao-Shah", Q("SELECT LName FROM StudentReg WHERE StudId=1"));
-            Assert.Equal("1", Q("SELECT COUNT(*) FROM StudentClass WHERE StudID=1"));
+            Assert.Equal("Rao-Shah", Scalar("SELECT LName FROM StudentReg WHERE StudId=1"));
+            Assert.Equal("1", Scalar("SELECT COUNT(*) FROM StudentClass WHERE StudID=1"));
 
             // fees paid: the student stays
             Exec("INSERT INTO InstallmentDetails(InstID,StudID,StudPay,SessionId) VALUES(1,1,500," + Session + ")");
@@ -391,11 +371,11 @@ namespace SM.Tests
             frm.isupdate = true;
             Answering(() => Call(frm, "frmStudentAdmission_Load", null, EventArgs.Empty));
             Assert.Contains("The student has paid fees, so the student cannot be deleted.\nMake the student inactive instead.", Answering(() => Click(frm, "btnDelete_Click"), "Yes"));
-            Assert.Equal("1", Q("SELECT COUNT(*) FROM StudentReg"));
+            Assert.Equal("1", Scalar("SELECT COUNT(*) FROM StudentReg"));
             Exec("DELETE FROM InstallmentDetails");
             Assert.Contains("The student information deleted successfully.", Answering(() => Click(frm, "btnDelete_Click"), "Yes", "OK"));
-            Assert.Equal("0", Q("SELECT COUNT(*) FROM StudentReg"));
-            Assert.Equal("0", Q("SELECT COUNT(*) FROM StudentSubject"));
+            Assert.Equal("0", Scalar("SELECT COUNT(*) FROM StudentReg"));
+            Assert.Equal("0", Scalar("SELECT COUNT(*) FROM StudentSubject"));
         }
 
         [Fact]
@@ -463,8 +443,8 @@ namespace SM.Tests
             Assert.Equal(new[] { "Please enter first name." }, Answering(() => Click(frm, "btnSave_Click")));
             Field<TextBox>(frm, "txtFName").Text = "Kiran";
             Answering(() => Click(frm, "btnSave_Click"));
-            Assert.Equal("0", Q("SELECT Reg FROM StudentReg WHERE FName='Kiran'"));
-            Assert.Equal("1", Q("SELECT ClassId FROM StudentEnquiryClass"));
+            Assert.Equal("0", Scalar("SELECT Reg FROM StudentReg WHERE FName='Kiran'"));
+            Assert.Equal("1", Scalar("SELECT ClassId FROM StudentEnquiryClass"));
 
             frm.dtEnquiryFrom.Value = DateTime.Today.AddDays(-1);
             frm.btnshow_Click_1(null, EventArgs.Empty);
@@ -474,7 +454,7 @@ namespace SM.Tests
             Field<TextBox>(frm, "txtCallRemarks").Text = "Call after exams";
             Assert.Contains("Follow-up Saved Successfully.", Answering(() => Click(frm, "btnSaveFollowup_Click")));
             Assert.Equal("Call after exams", dgv.Rows[0].Cells["Last Remark"].Value.ToString());
-            Assert.Equal("-1", Q("SELECT Remind+0 FROM FollowupDetails"));
+            Assert.Equal("-1", Scalar("SELECT Remind+0 FROM FollowupDetails"));
         }
 
         [Fact]
@@ -498,12 +478,12 @@ namespace SM.Tests
                 lstAllotted.Items.Add(itm);
             }
             Answering(() => Assert.True(oSection.Section_Details_IU(1, lstAllotted)));
-            string sSection = Q("SELECT SectionId FROM Class_Section WHERE SectionName='Std 1-B'");
-            Assert.Equal("2", Q("SELECT COUNT(*) FROM StudentSection WHERE Status=0 AND SectionId=" + sSection));
+            string sSection = Scalar("SELECT SectionId FROM Class_Section WHERE SectionName='Std 1-B'");
+            Assert.Equal("2", Scalar("SELECT COUNT(*) FROM StudentSection WHERE Status=0 AND SectionId=" + sSection));
             // Zara taken out again: released, and suggested once more
             lstAllotted.Items.RemoveByKey("1");
             Answering(() => Assert.True(oSection.Section_Details_IU(2, lstAllotted)));
-            Assert.Equal("1", Q("SELECT Status FROM StudentSection WHERE StudID=1"));
+            Assert.Equal("1", Scalar("SELECT Status FROM StudentSection WHERE StudID=1"));
             oSection.GetStudent_Details(lstSuggested, lstAllotted, 1, Convert.ToInt32(sSection));
             Assert.Equal(new[] { "1" }, lstSuggested.Items.Cast<ListViewItem>().Select(i => i.Name));
             Assert.Equal(new[] { "2" }, lstAllotted.Items.Cast<ListViewItem>().Select(i => i.Name));

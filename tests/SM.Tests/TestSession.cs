@@ -134,6 +134,17 @@ namespace SM.Tests
             finally { tmr.Dispose(); }
         }
 
+        /// <summary>Runs sql on the database file itself, beside the program's connection.</summary>
+        public static void Exec(string sql)
+        {
+            using (var conn = TestDb.Open(ControlClass.s_getDBPath))
+            using (var cmd = conn.CreateCommand())
+            {
+                cmd.CommandText = sql;
+                cmd.ExecuteNonQuery();
+            }
+        }
+
         public static string Scalar(string sql)
         {
             return new clsGetData().getInfo(sql);

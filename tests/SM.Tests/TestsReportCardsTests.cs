@@ -32,26 +32,6 @@ namespace SM.Tests
 
         static int Session { get { return getSettings.s_iSessionId; } }
 
-        static void Exec(string sql)
-        {
-            using (var conn = TestDb.Open(ControlClass.s_getDBPath))
-            using (var cmd = conn.CreateCommand())
-            {
-                cmd.CommandText = sql;
-                cmd.ExecuteNonQuery();
-            }
-        }
-
-        static string Q(string sql)
-        {
-            using (var conn = TestDb.Open(ControlClass.s_getDBPath))
-            using (var cmd = conn.CreateCommand())
-            {
-                cmd.CommandText = sql;
-                return Convert.ToString(cmd.ExecuteScalar());
-            }
-        }
-
         static object Call(object o, string method, params object[] args)
         {
             return o.GetType().GetMethod(method, Own).Invoke(o, args);
@@ -130,7 +110,7 @@ namespace SM.Tests
             Field<TextBox>(frm, "txtMaxMarks").Text = "25";
             Pick(Field<ComboBox>(frm, "ddlBatch"), "Morning");
             Assert.Equal(new[] { "Test 'Unit 1' has been Created." }, AnsweringClosingDialogs(() => Click(frm, "btnSave_Click")));
-            Assert.Equal("25", Q("SELECT MaximumMarks FROM Tests WHERE TestName='Unit 1' AND BatchID=1"));
+            Assert.Equal("25", Scalar("SELECT MaximumMarks FROM Tests WHERE TestName='Unit 1' AND BatchID=1"));
             // the grid is reloaded and the form cleared after a create
             DataGridView dgv = Field<DataGridView>(frm, "dgvTestgrid");
             Assert.Equal(1, dgv.Rows.Count);
@@ -140,12 +120,12 @@ namespace SM.Tests
             Assert.Equal("Update", Field<Button>(frm, "btnSave").Text);
             Field<TextBox>(frm, "txtMaxMarks").Text = "30";
             Assert.Equal(new[] { "Test Information Updated Successfully." }, AnsweringClosingDialogs(() => Click(frm, "btnSave_Click")));
-            Assert.Equal("30", Q("SELECT MaximumMarks FROM Tests WHERE TestName='Unit 1'"));
+            Assert.Equal("30", Scalar("SELECT MaximumMarks FROM Tests WHERE TestName='Unit 1'"));
 
             Call(frm, "dgvTestgrid_CellClick", null, new DataGridViewCellEventArgs(1, 0));
             Assert.Equal(new[] { "Are you sure you want to delete this Test?", "Test Information Deleted Successfully." },
                          AnsweringClosingDialogs(() => Click(frm, "btndel_Click"), "Yes", "OK"));
-            Assert.Equal("0", Q("SELECT COUNT(*) FROM Tests"));
+            Assert.Equal("0", Scalar("SELECT COUNT(*) FROM Tests"));
         }
 
         [Fact]
@@ -165,7 +145,7 @@ namespace SM.Tests
             Assert.Equal(new[] { "Please select the batch." }, AnsweringClosingDialogs(() => Click(frm, "btnSave_Click")));
             Pick(Field<ComboBox>(frm, "ddlBatch"), "Morning");
             Assert.Equal(new[] { "Test with this name already exist." }, AnsweringClosingDialogs(() => Click(frm, "btnSave_Click")));
-            Assert.Equal("1", Q("SELECT COUNT(*) FROM Tests"));
+            Assert.Equal("1", Scalar("SELECT COUNT(*) FROM Tests"));
         }
         #endregion
 
@@ -185,10 +165,10 @@ namespace SM.Tests
             dgv.Rows[0].Cells["Mark"].Value = 18;
             dgv.Rows[1].Cells["chkAbsent"].Value = true;
             Assert.Equal(new[] { "Test Details Saved Successfully." }, AnsweringClosingDialogs(() => Click(frm, "btnSaveTest_Click")));
-            string sTestId = Q("SELECT TestID FROM Tests WHERE ExamId=1 AND SectionId=1 AND SubjectId=1 AND TestType='T'");
-            Assert.Equal("20", Q("SELECT MaxMarks FROM Tests WHERE TestID=" + sTestId));
-            Assert.Equal("18", Q("SELECT MarksObtained FROM StudentTest WHERE TestId=" + sTestId + " AND StudID=1"));
-            Assert.Equal("1", Q("SELECT COUNT(*) FROM StudentTest WHERE StudAbsent=-1 AND TestId=" + sTestId + " AND StudID=2"));
+            string sTestId = Scalar("SELECT TestID FROM Tests WHERE ExamId=1 AND SectionId=1 AND SubjectId=1 AND TestType='T'");
+            Assert.Equal("20", Scalar("SELECT MaxMarks FROM Tests WHERE TestID=" + sTestId));
+            Assert.Equal("18", Scalar("SELECT MarksObtained FROM StudentTest WHERE TestId=" + sTestId + " AND StudID=1"));
+            Assert.Equal("1", Scalar("SELECT COUNT(*) FROM StudentTest WHERE StudAbsent=-1 AND TestId=" + sTestId + " AND StudID=2"));
 
             // picking the same exam, section and subject again opens the saved test for editing
             Pick(Field<ComboBox>(frm, "cboSubject"), "Maths");
@@ -196,7 +176,7 @@ namespace SM.Tests
             Assert.Equal("18", Convert.ToString(dgv.Rows[0].Cells["Mark"].Value));
             dgv.Rows[0].Cells["Mark"].Value = 15;
             Assert.Equal(new[] { "Test Details Updated Successfully." }, AnsweringClosingDialogs(() => Click(frm, "btnSaveTest_Click")));
-            Assert.Equal("15", Q("SELECT MarksObtained FROM StudentTest WHERE TestId=" + sTestId + " AND StudID=1"));
+            Assert.Equal("15", Scalar("SELECT MarksObtained FROM StudentTest WHERE TestId=" + sTestId + " AND StudID=1"));
         }
 
         [Fact]
@@ -212,7 +192,7 @@ namespace SM.Tests
             Field<TextBox>(frm, "txtMxMark").Text = "20";
             Field<DataGridView>(frm, "dgvStudentList").Rows[0].Cells["Mark"].Value = 21;
             Assert.Equal(new[] { "Marks of Anu  Rao must be between 0 and 20." }, AnsweringClosingDialogs(() => Click(frm, "btnSaveTest_Click")));
-            Assert.Equal("0", Q("SELECT COUNT(*) FROM Tests"));
+            Assert.Equal("0", Scalar("SELECT COUNT(*) FROM Tests"));
         }
 
         [Fact]
@@ -227,7 +207,7 @@ namespace SM.Tests
             Assert.Single(lstSubjects);
             Pick(lstSubjects[0], "Maths");
             Assert.Equal(new[] { "Exam Time Table Details Saved Successfully." }, AnsweringClosingDialogs(() => Click(frm, "btnSaveETT_Click")));
-            Assert.Equal("1", Q("SELECT SubjectId FROM ExamTimeTable_T t INNER JOIN ExamTimeTable_M m ON m.ETT_Id=t.ETT_Id WHERE m.ExamId=2"));
+            Assert.Equal("1", Scalar("SELECT SubjectId FROM ExamTimeTable_T t INNER JOIN ExamTimeTable_M m ON m.ETT_Id=t.ETT_Id WHERE m.ExamId=2"));
             DataGridView dgvETT = Field<DataGridView>(frm, "dgvExamTimeTable");
             Assert.Equal(1, dgvETT.Rows.Count);
             Assert.Equal("Maths", dgvETT.Rows[0].Cells["Std 1"].Value.ToString());
@@ -281,7 +261,7 @@ namespace SM.Tests
                 string sRecord = gateway.Messages.Items.Last();
                 Assert.Contains("mobile=9100000001", sRecord);
                 Assert.Contains("Anu Rao performance in FA-I 01/07/2024 Maths-18/20", sRecord);
-                Assert.Equal("Test", Q("SELECT SmsType FROM SmsLog WHERE StudId=1"));
+                Assert.Equal("Test", Scalar("SELECT SmsType FROM SmsLog WHERE StudId=1"));
             }
             finally
             {
@@ -399,8 +379,8 @@ namespace SM.Tests
             Field<TextBox>(frm, "txtHeight").Text = "120";
             Field<TextBox>(frm, "txtSpecificAilment").Text = "Hay fever (O'Neil's test)";
             AnsweringClosingDialogs(() => Click(frm, "btnSaveHealthStatus_Click"), "OK");
-            Assert.Equal("Hay fever (O'Neil's test)", Q("SELECT SpecificAilment FROM CCE_HealthStatus WHERE StudId=1 AND SessionId=" + Session));
-            Assert.Equal("120", Q("SELECT Height FROM CCE_HealthStatus WHERE StudId=1"));
+            Assert.Equal("Hay fever (O'Neil's test)", Scalar("SELECT SpecificAilment FROM CCE_HealthStatus WHERE StudId=1 AND SessionId=" + Session));
+            Assert.Equal("120", Scalar("SELECT Height FROM CCE_HealthStatus WHERE StudId=1"));
         }
         #endregion
 
@@ -427,8 +407,8 @@ namespace SM.Tests
             Field<TextBox>(frm, "txtWE_I").Text = "4.5";
             Field<TextBox>(frm, "txtAE_I").Text = "3";
             AnsweringClosingDialogs(() => Click(frm, "btnSaveDirect_Click"), "OK");
-            Assert.Equal("4.5", Q("SELECT TermI_Marks FROM CoScholastic_Direct WHERE StudId=1 AND CoScholastic_Area=1"));
-            Assert.Equal("A", Q("SELECT TermI_Grade FROM CoScholastic_Direct WHERE StudId=1 AND CoScholastic_Area=1"));
+            Assert.Equal("4.5", Scalar("SELECT TermI_Marks FROM CoScholastic_Direct WHERE StudId=1 AND CoScholastic_Area=1"));
+            Assert.Equal("A", Scalar("SELECT TermI_Grade FROM CoScholastic_Direct WHERE StudId=1 AND CoScholastic_Area=1"));
 
             tab.SelectedTab = Field<TabPage>(frm, "tabAttendanceDirect");
             Pick(Field<ComboBox>(frm, "cboSectionAttendance"), "Std 1-A");
@@ -437,10 +417,10 @@ namespace SM.Tests
             dgv.Rows[0].Cells["WDI"].Value = 100;
             dgv.Rows[0].Cells["ADI"].Value = 101;
             Assert.Equal(new[] { "Working Days should be greater or equal to Attend Days!" }, AnsweringClosingDialogs(() => Click(frm, "btnSave_A_Click")));
-            Assert.Equal("0", Q("SELECT COUNT(*) FROM CCE_Attendance"));
+            Assert.Equal("0", Scalar("SELECT COUNT(*) FROM CCE_Attendance"));
             dgv.Rows[0].Cells["ADI"].Value = 90;
             AnsweringClosingDialogs(() => Click(frm, "btnSave_A_Click"), "Yes", "OK");
-            Assert.Equal("90", Q("SELECT AttendDaysI FROM CCE_Attendance WHERE StudId=1 AND SessionId=" + Session));
+            Assert.Equal("90", Scalar("SELECT AttendDaysI FROM CCE_Attendance WHERE StudId=1 AND SessionId=" + Session));
         }
 
         [Fact]
