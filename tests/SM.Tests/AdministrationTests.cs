@@ -190,6 +190,40 @@ namespace SM.Tests
         }
 
         [Fact]
+        public void RoleAssign_NewRoleTwiceWithACollectionAfterEachListsBothRoles()
+        {
+            LogInAsAdmin();
+            frmRole_Assign frm = new frmRole_Assign();
+            frm.Show();
+            // Threads the New Role dialog is laid out on. Under Mono the finalizer of an undisposed
+            // dialog lays it out on its own thread, where a font finalized before it kills the program.
+            List<int> layoutThreads = new List<int>();
+            foreach (string sRole in new[] { "Driver", "Warden" })
+            {
+                Timer tmr = new Timer { Interval = 100 };
+                tmr.Tick += delegate
+                {
+                    frmRole_Master dlg = Application.OpenForms.OfType<frmRole_Master>().FirstOrDefault(f => f.Visible);
+                    if (dlg == null) return;
+                    tmr.Stop();
+                    dlg.Layout += delegate { layoutThreads.Add(Environment.CurrentManagedThreadId); };
+                    Field<TextBox>(dlg, "txtRole").Text = sRole;
+                    Click(dlg, "btnSave_Click");
+                    Click(dlg, "btnClose_Click");
+                };
+                tmr.Start();
+                Assert.Equal(new[] { "Role Saved Successfully." }, Answering(() => frm.GetType().GetMethod("lnkNewRole_LinkClicked", Own).Invoke(frm, new object[] { null, null })));
+                tmr.Dispose();
+                GC.Collect();
+                GC.WaitForPendingFinalizers();
+            }
+            Assert.All(layoutThreads, t => Assert.Equal(Environment.CurrentManagedThreadId, t));
+            Pick(Field<ComboBox>(frm, "cboRoleAP"), "Driver");
+            Pick(Field<ComboBox>(frm, "cboRoleAP"), "Warden");
+            frm.Close();
+        }
+
+        [Fact]
         public void UserManagement_PermissionTabListsModulesOnMono()
         {
             LogInAsAdmin();

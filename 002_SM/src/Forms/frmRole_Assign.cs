@@ -286,8 +286,8 @@ namespace SM.Forms
 
         private void lnkNewRole_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            frmRole_Master form = new frmRole_Master();
-            form.ShowDialog();
+            using (frmRole_Master form = new frmRole_Master())
+                form.ShowDialog();
             // Reloads the roles after the dialog closes so a newly created role shows up in the
             // combo.
             Fill_Role();

@@ -318,8 +318,8 @@ namespace SM.Forms
                 Class.getSettings.Message_UserPermission("Add");
                 return;
             }
-            frmRole_Master obj = new frmRole_Master();
-            obj.ShowDialog();
+            using (frmRole_Master obj = new frmRole_Master())
+                obj.ShowDialog();
             Fill_Role();
         }
         //----------------------------------------------------------------------------
