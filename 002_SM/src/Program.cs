@@ -14,9 +14,9 @@ namespace SM
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            frmLogin objLogin = new frmLogin();
-            if (objLogin.ShowDialog() == DialogResult.OK)
-                Application.Run(new frmMainMDI());
+            using (frmLogin objLogin = new frmLogin())
+                if (objLogin.ShowDialog() == DialogResult.OK)
+                    Application.Run(new frmMainMDI());
         }
     }
 }

@@ -414,6 +414,7 @@ namespace SM.Class
                         frmPayment.Width = iWidth - ((30 * iWidth) / 100);
                         frmPayment.Height = iHeight - ((10 * iHeight) / 100);
                         frmPayment.ShowDialog();
+                        frmPayment.Dispose();
                     }
                 }
             }

@@ -215,11 +215,11 @@ namespace SM.Forms
             // OK abandons the restore before anything else happens.
             if (getSettings.isAdmin == false)
             {
-                Administrator objAdmin = new Administrator();
-                if (objAdmin.ShowDialog() != DialogResult.OK)
-                {
-                    return;
-                }
+                using (Administrator objAdmin = new Administrator())
+                    if (objAdmin.ShowDialog() != DialogResult.OK)
+                    {
+                        return;
+                    }
             }
 
             if (string.IsNullOrEmpty(FilePath1))

@@ -87,6 +87,7 @@ namespace SM.Forms
             frmAnnouncement.chkSelectAll_CheckedChanged(null,null);
             frmAnnouncement.AutoScroll = true;
             frmAnnouncement.ShowDialog();
+            frmAnnouncement.Dispose();
             // This pop-up closes after the message dialog returns.
             this.Close();
         }

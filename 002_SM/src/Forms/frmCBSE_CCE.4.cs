@@ -560,6 +560,7 @@ namespace SM.Forms
             f.lblHeading.Text = "Assign Board Reg. No. ";
             f.m_iNavigateFrom = 2;
             f.ShowDialog();
+            f.Dispose();
         }
 
         private void rbtPrint_CheckedChanged(object sender, EventArgs e)

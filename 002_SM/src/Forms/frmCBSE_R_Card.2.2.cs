@@ -16,6 +16,7 @@ namespace SM.Forms
             oRn.lblHeading.Text = "Assign Board Reg. No. ";
             oRn.m_iNavigateFrom = 2;
             oRn.ShowDialog();
+            oRn.Dispose();
         }
 
         private void btnSaveSchoolSubName_Click(object sender, EventArgs e)

@@ -496,6 +496,7 @@ namespace SM.Forms
             // number mode.
             objfrm.m_iNavigateFrom = 2;
             objfrm.ShowDialog();
+            objfrm.Dispose();
         }
 
         private void rbtPrint_CheckedChanged(object sender, EventArgs e)

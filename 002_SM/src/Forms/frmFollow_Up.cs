@@ -117,6 +117,7 @@ namespace SM.Forms
             frm.btnshow_Click_1(null, null);
             frm.AutoScroll = true;
             frm.ShowDialog();
+            frm.Dispose();
             // This reminder form closes once the modal follow-up dialog returns.
             this.Close();
         }

@@ -1142,6 +1142,7 @@ namespace SM.Forms
             // m_RegId takes the dialog's id even when it is cancelled.
             txt.Text = dg.sName + (string.IsNullOrEmpty(dg.sRegNo) ? "" : " (" + dg.sRegNo + ")");
             m_RegId = dg.iRegId; //----Student/Staff Id
+            dg.Dispose();
         }
 
         private void pbMagn_Click(object sender, EventArgs e)

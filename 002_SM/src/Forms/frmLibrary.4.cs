@@ -110,6 +110,7 @@ namespace SM.Forms
             cboType_IB.SelectedValue = frmStudentStaffSearch.iRegId;
             if (cboType_IB.SelectedIndex == -1 && cboType_IB.Items.Count > 0)
                 cboType_IB.SelectedIndex = 0;
+            frmStudentStaffSearch.Dispose();
         }
 
         private void pbReturnSearch_Click(object sender, EventArgs e)
@@ -126,6 +127,7 @@ namespace SM.Forms
                 cboStudentName.SelectedValue = frmStudentStaffSearch.iRegId;
                 if (cboStudentName.SelectedIndex == -1 && cboStudentName.Items.Count > 0)
                     cboStudentName.SelectedIndex = 0;
+                frmStudentStaffSearch.Dispose();
             }
             else cboType_RBS.Focus();
         }

@@ -217,7 +217,7 @@ namespace SM
             if (getSettings.IsBackUpReminder)
                 ShowBackUpReminder();
             if (getSettings.IsEnquiryFollowupReminder)
-                new frmFollow_Up(null).ShowDialog(this);
+                using (frmFollow_Up objFollowUp = new frmFollow_Up(null)) objFollowUp.ShowDialog(this);
         }
 
         public void ShowBackUpReminder()
@@ -226,6 +226,7 @@ namespace SM
             objReminder.ShowDialog(this);
             if (objReminder.Take_BckUP == "TakeBackUp" && !OpenMenuScreen(mnuAdministration, "Backup"))
                 getSettings.Message_Warning("The backup screen is not part of this program.", "School Magica");
+            objReminder.Dispose();
         }
 
         private void frmMainMDI_FormClosing(object sender, FormClosingEventArgs e)

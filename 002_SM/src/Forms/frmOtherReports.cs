@@ -259,6 +259,7 @@ namespace SM.Forms
 
                 // Shown modally, so frm stays null and the shared MDI show at the end is skipped.
                 objBD.ShowDialog();
+                objBD.Dispose();
             }
             else if (rdbReminders.Checked && rdbInsuranceExpiry.Checked)
             {
@@ -281,6 +282,7 @@ namespace SM.Forms
                 objBD.iReminderType = 4;
                 objBD.dtIEx = dt.Copy();
                 objBD.ShowDialog();
+                objBD.Dispose();
             }
 
             else if (rdbVendorWiseBD.Checked && rdbTransportation.Checked)
@@ -642,6 +644,7 @@ namespace SM.Forms
                     // and the method returns before the MDI show.
                     frm = new birthdayPopUp(ds);
                     frm.ShowDialog();
+                    frm.Dispose();
                     return;
                 }
             }

@@ -296,6 +296,7 @@ namespace SM.Forms
                     }
                     else
                         item.Checked = false;
+                    frmMultipleMonth.Dispose();
                 }
                 if (!item.Checked)
                 {

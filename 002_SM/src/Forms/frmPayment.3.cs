@@ -342,6 +342,7 @@ namespace SM.Forms
                                     Mon = frmpopup.m_sMonths;
                                     MonthIds = frmpopup.m_sMonthIds;
                                 }
+                                frmpopup.Dispose();
                             }
                             // The flag prevents these writes from re-entering this handler.
                             ChangedBySystem = true;

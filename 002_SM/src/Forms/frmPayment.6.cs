@@ -729,6 +729,7 @@ namespace SM.Forms
                             }
                             istrue = true;
                         }
+                        fm.Dispose();
                     }
                     else
                     {

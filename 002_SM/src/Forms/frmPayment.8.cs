@@ -190,6 +190,7 @@ namespace SM.Forms
 
                                     item.Tag = tag;
                                     item.ToolTipText = getLIToolTipText(OtherFees[0].ToString(), OtherFees[1].ToString(), Convert.ToDouble(OtherFees[2]), Convert.ToDouble(frmMultipleMonth.m_sAmount), frmMultipleMonth.m_sMonths);
+                                    frmMultipleMonth.Dispose();
                                 }
                             }
                             dOtherFees += Convert.ToDouble(OtherFees[3]);

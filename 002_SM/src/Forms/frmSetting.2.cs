@@ -467,11 +467,11 @@ namespace SM.Forms
             // save with nothing written.
             if (!SM.Class.getSettings.isAdmin)
             {
-                Administrator adm = new Administrator();
-                if (adm.ShowDialog() != DialogResult.OK)
-                {
-                    return;
-                }
+                using (Administrator adm = new Administrator())
+                    if (adm.ShowDialog() != DialogResult.OK)
+                    {
+                        return;
+                    }
             }
             string sFinancialYear = "";
 

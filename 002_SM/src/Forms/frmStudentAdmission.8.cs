@@ -836,14 +836,16 @@ namespace SM.Forms
         /// </summary>
         private int showStudentStaffSearch(ComboBox cbo)
         {
-            frmStudentStaffSearch oStudStaffSearch = new frmStudentStaffSearch();
-            oStudStaffSearch.m_RegType = 1; // For Student Search
-            oStudStaffSearch.m_NavigationFrom = 0; // For Student Admission
-            oStudStaffSearch.ShowDialog();
-            SelectValue(cbo, oStudStaffSearch.iRegId);
-            if (cbo.SelectedIndex == -1 && cbo.Items.Count > 0)
-                cbo.SelectedIndex = 0;
-            return oStudStaffSearch.iRegId;
+            using (frmStudentStaffSearch oStudStaffSearch = new frmStudentStaffSearch())
+            {
+                oStudStaffSearch.m_RegType = 1; // For Student Search
+                oStudStaffSearch.m_NavigationFrom = 0; // For Student Admission
+                oStudStaffSearch.ShowDialog();
+                SelectValue(cbo, oStudStaffSearch.iRegId);
+                if (cbo.SelectedIndex == -1 && cbo.Items.Count > 0)
+                    cbo.SelectedIndex = 0;
+                return oStudStaffSearch.iRegId;
+            }
         }
         /// <summary>
         /// Opens the student search; the registered student picked there opens on an admission
@@ -851,17 +853,20 @@ namespace SM.Forms
         /// </summary>
         private void pbMagn_Click(object sender, EventArgs e)
         {
-            frmStudentStaffSearch oStudStaffSearch = new frmStudentStaffSearch();
-            oStudStaffSearch.m_RegType = 1; // For Student Search
-            oStudStaffSearch.m_NavigationFrom = 0; // For Student Admission
-            oStudStaffSearch.ShowDialog();
-            if (oStudStaffSearch.iRegId == 0)
-                return;
-            isreg = true;
-            ID = oStudStaffSearch.iRegId;
+            using (frmStudentStaffSearch oStudStaffSearch = new frmStudentStaffSearch())
+            {
+                oStudStaffSearch.m_RegType = 1; // For Student Search
+                oStudStaffSearch.m_NavigationFrom = 0; // For Student Admission
+                oStudStaffSearch.ShowDialog();
+                if (oStudStaffSearch.iRegId == 0)
+                    return;
+                isreg = true;
+                ID = oStudStaffSearch.iRegId;
+            }
             frmStudentAdmission frmUpdate = new frmStudentAdmission();
             frmUpdate.isupdate = true;
             frmUpdate.ShowDialog();
+            frmUpdate.Dispose();
             isreg = false;
             ID = maxID.MaxID("StudentReg", "StudID");
         }
@@ -920,6 +925,7 @@ namespace SM.Forms
             oPD.nvg_ParentId = m_ParentId;
             oPD.ShowDialog();
             this.m_ParentId = oPD.nvg_ParentId;
+            oPD.Dispose();
             if (m_ParentId > 0)
             {
                 DataTable dt = GetData.getInfo("Select * FROM ParentDetails WHERE ParentId=" + m_ParentId, "ParentDetails").Tables[0];

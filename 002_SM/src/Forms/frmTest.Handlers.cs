@@ -566,6 +566,7 @@ namespace SM.Forms
             if (cboSectionHT.SelectedIndex > 0)
                 f.SectionId = Convert.ToInt32(cboSectionHT.SelectedValue);
             f.ShowDialog();
+            f.Dispose();
             if (cboSectionHT.SelectedIndex > 0)
                 cboSectionHT_SelectedIndexChanged(sender, e);
         }

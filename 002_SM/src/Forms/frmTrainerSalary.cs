@@ -434,6 +434,7 @@ namespace SM.Forms
             frmFixedSalary.iPayId = payID;
             if (frmFixedSalary.ShowDialog() == DialogResult.OK)
                 txtAmount.Text = netFees.ToString();
+            frmFixedSalary.Dispose();
         }
 
         private void btnSave_Click(object sender, EventArgs e)

@@ -494,6 +494,7 @@ namespace SM.Forms
             ddlTrainerNameSal.SelectedValue = ssearch.iRegId;
             if (ddlTrainerNameSal.SelectedIndex==-1 && ddlTrainerNameSal.Items.Count > 0 )
                 ddlTrainerNameSal.SelectedIndex = 0;
+            ssearch.Dispose();
         }             
     }
 }

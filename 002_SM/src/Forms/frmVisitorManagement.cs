@@ -131,6 +131,7 @@ namespace SM.Forms
             // If the search dialog is closed without a choice, iRegId decides whether m_RegId
             // stays valid; validation rejects 0.
             m_RegId = objSearch.iRegId;
+            objSearch.Dispose();
         }
 
         private void dtpInDateTime_ValueChanged(object sender, EventArgs e)

@@ -393,6 +393,7 @@ namespace SM.Forms
                 lbtnUpgdToPrem.Text = "";
                 lblExpireDate.Text = "";
             }
+            frmlicense.Dispose();
         }
         public bool FindAndKillProcess(string name)
         {

@@ -766,8 +766,8 @@ namespace SM.Forms
             }
             else
             {
-                frmAssignRollNo frmARN = new frmAssignRollNo();
-                frmARN.ShowDialog();
+                using (frmAssignRollNo frmARN = new frmAssignRollNo())
+                    frmARN.ShowDialog();
             }
         }
 
