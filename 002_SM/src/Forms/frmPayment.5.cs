@@ -528,18 +528,17 @@ namespace SM.Forms
             // When a tagged page name is set, the search dialog is skipped and the current iSId is
             // returned.
             if (!string.IsNullOrEmpty(frmMainMDI.OpenTagPageName)) return iSId;
-            using (frmStudentStaffSearch f = new frmStudentStaffSearch())
-            {
-                f.m_RegType = 1;
-                f.m_NavigationFrom = 0;
-                f.m_For = iPaymentType;
-                f.ShowDialog();
-                cbo.SelectedValue = f.iRegId;
-                // If the chosen id is not in the list, SelectedIndex becomes -1, so the first
-                // entry is selected to keep the combo on a valid item.
-                if (cbo.SelectedIndex == -1 && cbo.Items.Count > 0) cbo.SelectedIndex = 0;
-                return f.iRegId;
-            }
+            frmStudentStaffSearch f = new frmStudentStaffSearch();
+            f.m_RegType = 1;
+            f.m_NavigationFrom = 0;
+            f.m_For = iPaymentType;
+            f.ShowDialog();
+            f.Dispose();
+            cbo.SelectedValue = f.iRegId;
+            // If the chosen id is not in the list, SelectedIndex becomes -1, so the first entry is
+            // selected to keep the combo on a valid item.
+            if (cbo.SelectedIndex == -1 && cbo.Items.Count > 0) cbo.SelectedIndex = 0;
+            return f.iRegId;
         }
 
         private void pbStudNmOtherFees_Click(object sender, EventArgs e)

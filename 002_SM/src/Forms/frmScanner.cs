@@ -115,19 +115,18 @@ namespace SM.Forms
         /// </summary>
         private int showStudentStaffSearch(ComboBox cbo, int iPaymentType)
         {
-            using (frmStudentStaffSearch objForm = new frmStudentStaffSearch())
-            {
-                objForm.m_RegType = 1;
-                objForm.m_NavigationFrom = 0;
-                objForm.m_For = iPaymentType;
+            frmStudentStaffSearch objForm = new frmStudentStaffSearch();
+            objForm.m_RegType = 1;
+            objForm.m_NavigationFrom = 0;
+            objForm.m_For = iPaymentType;
            
-                objForm.ShowDialog();
-                // Selecting by value leaves SelectedIndex at -1 when no item has this id.
-                cbo.SelectedValue = objForm.iRegId;
-                if (cbo.SelectedIndex == -1 && cbo.Items.Count > 0)
-                    cbo.SelectedIndex = 0;
-                return objForm.iRegId;
-            }
+            objForm.ShowDialog();
+            objForm.Dispose();
+            // Selecting by value leaves SelectedIndex at -1 when no item has this id.
+            cbo.SelectedValue = objForm.iRegId;
+            if (cbo.SelectedIndex == -1 && cbo.Items.Count > 0)
+                cbo.SelectedIndex = 0;
+            return objForm.iRegId;
         }
        
         private void pbStudNmSearchInstallment_Click(object sender, EventArgs e)

@@ -836,16 +836,15 @@ namespace SM.Forms
         /// </summary>
         private int showStudentStaffSearch(ComboBox cbo)
         {
-            using (frmStudentStaffSearch oStudStaffSearch = new frmStudentStaffSearch())
-            {
-                oStudStaffSearch.m_RegType = 1; // For Student Search
-                oStudStaffSearch.m_NavigationFrom = 0; // For Student Admission
-                oStudStaffSearch.ShowDialog();
-                SelectValue(cbo, oStudStaffSearch.iRegId);
-                if (cbo.SelectedIndex == -1 && cbo.Items.Count > 0)
-                    cbo.SelectedIndex = 0;
-                return oStudStaffSearch.iRegId;
-            }
+            frmStudentStaffSearch oStudStaffSearch = new frmStudentStaffSearch();
+            oStudStaffSearch.m_RegType = 1; // For Student Search
+            oStudStaffSearch.m_NavigationFrom = 0; // For Student Admission
+            oStudStaffSearch.ShowDialog();
+            oStudStaffSearch.Dispose();
+            SelectValue(cbo, oStudStaffSearch.iRegId);
+            if (cbo.SelectedIndex == -1 && cbo.Items.Count > 0)
+                cbo.SelectedIndex = 0;
+            return oStudStaffSearch.iRegId;
         }
         /// <summary>
         /// Opens the student search; the registered student picked there opens on an admission
@@ -853,16 +852,15 @@ namespace SM.Forms
         /// </summary>
         private void pbMagn_Click(object sender, EventArgs e)
         {
-            using (frmStudentStaffSearch oStudStaffSearch = new frmStudentStaffSearch())
-            {
-                oStudStaffSearch.m_RegType = 1; // For Student Search
-                oStudStaffSearch.m_NavigationFrom = 0; // For Student Admission
-                oStudStaffSearch.ShowDialog();
-                if (oStudStaffSearch.iRegId == 0)
-                    return;
-                isreg = true;
-                ID = oStudStaffSearch.iRegId;
-            }
+            frmStudentStaffSearch oStudStaffSearch = new frmStudentStaffSearch();
+            oStudStaffSearch.m_RegType = 1; // For Student Search
+            oStudStaffSearch.m_NavigationFrom = 0; // For Student Admission
+            oStudStaffSearch.ShowDialog();
+            oStudStaffSearch.Dispose();
+            if (oStudStaffSearch.iRegId == 0)
+                return;
+            isreg = true;
+            ID = oStudStaffSearch.iRegId;
             frmStudentAdmission frmUpdate = new frmStudentAdmission();
             frmUpdate.isupdate = true;
             frmUpdate.ShowDialog();
