@@ -51,6 +51,17 @@ namespace System.Data.OleDb
             "DELETE", "CASE", "WHEN", "THEN", "ELSE", "END"
         };
 
+        // Functions (as named after the rewrite) whose result is text, and whose result is a whole number.
+        private static readonly HashSet<string> s_textFunctions = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
+        {
+            "ACC_CONCAT", "ACC_FORMAT", "ACC_LEFT", "ACC_RIGHT", "ACC_MONTHNAME", "substr", "char", "trim", "ltrim", "rtrim"
+        };
+
+        private static readonly HashSet<string> s_integerFunctions = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
+        {
+            "COUNT", "ACC_MONTH", "ACC_DATEPART", "ACC_DATEDIFF", "ACC_ISNUMERIC", "ACC_INSTRREV"
+        };
+
         private static readonly HashSet<string> s_joinWords = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
         {
             "INNER", "LEFT", "RIGHT", "OUTER", "JOIN"
@@ -72,6 +83,14 @@ namespace System.Data.OleDb
             get { return _markers; }
         }
 
+        /// <summary>
+        /// One entry per column of the (first) select list: the type Access gives it from its
+        /// expression (TEXT, INTEGER, REAL, DATETIME), or "" when the expression does not tell, as
+        /// for a table's column. SQLite declares no type for an expression, so the reader takes
+        /// this one when no row gives it a value.
+        /// </summary>
+        internal IList<string> ColumnTypes { get; private set; }
+
         internal static string MarkerName(int index)
         {
             return "@__p" + index.ToString(CultureInfo.InvariantCulture);
@@ -88,6 +107,7 @@ namespace System.Data.OleDb
                     List<Token> tokens = translated.Group(translated.Tokenize(sql));
                     Rewrite(tokens, true);
                     translated.Sql = Emit(tokens);
+                    translated.ColumnTypes = SelectTypes(tokens);
                     if (s_cache.Count > 2000)
                     {
                         s_cache.Clear();
@@ -630,6 +650,85 @@ namespace System.Data.OleDb
                     conditions.Add(condition);
                 }
             }
+        }
+
+        private static List<string> SelectTypes(List<Token> tokens)
+        {
+            List<string> types = new List<string>();
+            int start = tokens.FindIndex(t => t.Is("SELECT")) + 1;
+            if (start == 0)
+            {
+                return types;
+            }
+            if (start < tokens.Count && (tokens[start].Is("DISTINCT") || tokens[start].Is("ALL")))
+            {
+                start++;
+            }
+            int end = start;
+            while (end < tokens.Count && !tokens[end].Is("FROM") && !tokens[end].Is("UNION") && !tokens[end].Is("ORDER") && !tokens[end].Is("LIMIT") && !tokens[end].Is(";"))
+            {
+                end++;
+            }
+            foreach (List<Token> column in Split(tokens.GetRange(start, end - start), ","))
+            {
+                int alias = column.FindIndex(t => t.Is("AS"));
+                types.Add(ExpressionType(alias < 0 ? column : column.GetRange(0, alias)));
+            }
+            return types;
+        }
+
+        /// <summary>
+        /// Strings joined, a text function or a string are TEXT; a count, a date part or a whole
+        /// number INTEGER; Val, Round, CDbl or a number with a point REAL; Date() and Now()
+        /// DATETIME. Sum, Max and Min have their argument's type; IIf is TEXT when a branch is,
+        /// else the type both branches have.
+        /// </summary>
+        private static string ExpressionType(List<Token> expression)
+        {
+            if (expression.Count == 1 && expression[0].Kind == Kind.Group)
+            {
+                return ExpressionType(expression[0].Items);
+            }
+            if (expression.Count == 1)
+            {
+                return expression[0].Kind == Kind.Text ? "TEXT" : expression[0].Kind != Kind.Number ? "" : expression[0].Text.IndexOfAny(new[] { '.', 'e', 'E' }) >= 0 ? "REAL" : "INTEGER";
+            }
+            if (expression.Count > 1 && (expression[0].Is("date") || expression[0].Is("datetime")) && expression[1].Kind == Kind.Group)
+            {
+                return "DATETIME";
+            }
+            if (expression.Any(t => t.Is("||")))
+            {
+                return "TEXT";
+            }
+            if (expression.Count != 2 || expression[0].Kind != Kind.Word || expression[1].Kind != Kind.Group)
+            {
+                return "";
+            }
+            Token function = expression[0];
+            List<List<Token>> arguments = Split(expression[1].Items, ",");
+            if (s_textFunctions.Contains(function.Text))
+            {
+                return "TEXT";
+            }
+            if (s_integerFunctions.Contains(function.Text))
+            {
+                return "INTEGER";
+            }
+            if (function.Is("ACC_VAL") || function.Is("ROUND") || function.Is("CAST"))
+            {
+                return "REAL";
+            }
+            if ((function.Is("SUM") || function.Is("MAX") || function.Is("MIN")) && arguments.Count == 1)
+            {
+                return ExpressionType(arguments[0]);
+            }
+            if (function.Is("IIF") && arguments.Count == 3)
+            {
+                string whenTrue = ExpressionType(arguments[1]), whenFalse = ExpressionType(arguments[2]);
+                return whenTrue == "TEXT" || whenFalse == "TEXT" ? "TEXT" : whenTrue == whenFalse ? whenTrue : "";
+            }
+            return "";
         }
 
         private static List<List<Token>> Split(List<Token> tokens, string separator)

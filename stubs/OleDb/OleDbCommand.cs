@@ -168,7 +168,7 @@ namespace System.Data.OleDb
                     }
                     using (SqliteDataReader reader = command.ExecuteReader())
                     {
-                        return OleDbDataReader.Create(reader, (behavior & CommandBehavior.CloseConnection) != 0 ? _connection : null);
+                        return OleDbDataReader.Create(reader, (behavior & CommandBehavior.CloseConnection) != 0 ? _connection : null, sql.ColumnTypes);
                     }
                 }
             }

@@ -16,6 +16,7 @@ namespace System.Data.OleDb
         {
             public string[] Names;
             public string[] DeclaredTypes;
+            public IList<string> ExpressionTypes;
             public Type[] Types;
             public List<object[]> Rows = new List<object[]>();
         }
@@ -29,31 +30,32 @@ namespace System.Data.OleDb
         private int _row = -1;
         private bool _closed;
 
-        private OleDbDataReader(SqliteDataReader reader, OleDbConnection closeConnection)
+        private OleDbDataReader(SqliteDataReader reader, OleDbConnection closeConnection, IList<string> columnTypes)
         {
             _closeConnection = closeConnection;
             do
             {
                 if (reader.FieldCount > 0)
                 {
-                    _results.Add(Load(reader));
+                    _results.Add(Load(reader, _results.Count == 0 ? columnTypes : null));
                 }
             }
             while (reader.NextResult());
             _recordsAffected = reader.RecordsAffected;
         }
 
-        internal static OleDbDataReader Create(SqliteDataReader reader, OleDbConnection closeConnection)
+        internal static OleDbDataReader Create(SqliteDataReader reader, OleDbConnection closeConnection, IList<string> columnTypes)
         {
-            return new OleDbDataReader(reader, closeConnection);
+            return new OleDbDataReader(reader, closeConnection, columnTypes);
         }
 
         #region Loading
 
-        private static Result Load(SqliteDataReader reader)
+        private static Result Load(SqliteDataReader reader, IList<string> columnTypes)
         {
             Result result = new Result();
             int count = reader.FieldCount;
+            result.ExpressionTypes = columnTypes != null && columnTypes.Count == count ? columnTypes : new string[count];
             result.Names = new string[count];
             result.DeclaredTypes = new string[count];
             result.Types = new Type[count];
@@ -160,8 +162,15 @@ namespace System.Data.OleDb
                 allDate &= value is DateTime;
                 fitsInt &= !(value is long) || ((long)value >= int.MinValue && (long)value <= int.MaxValue);
             }
+            Affinity affinity = FromDeclaredType(result.DeclaredTypes[column]);
+            if (affinity == Affinity.None && !any)
+            {
+                // SQLite declares no type for an expression: with no value to go by, the column
+                // takes the type AccessSql read from the expression, as Access types it.
+                affinity = FromDeclaredType(result.ExpressionTypes[column] ?? "");
+            }
             Type type;
-            switch (FromDeclaredType(result.DeclaredTypes[column]))
+            switch (affinity)
             {
                 case Affinity.Integer:
                     type = !allNumber ? typeof(string) : !allLong ? typeof(double) : fitsInt ? typeof(int) : typeof(long);

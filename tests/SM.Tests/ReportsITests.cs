@@ -369,6 +369,22 @@ namespace SM.Tests
         }
 
         [Fact]
+        public void SummaryMonthlyPayment_AMonthNobodyPaidListsTheSectionsStudents()
+        {
+            using (frmMainMDI mdi = new frmMainMDI())
+            {
+                mdi.Show();
+                frmrptSummaryMonthlyPayment frm = Open(mdi, new frmrptSummaryMonthlyPayment());
+                Pick(Field<ComboBox>(frm, "cboSection"), "First A");
+                Field<ComboBox>(frm, "cboMonth").SelectedIndex = 1;
+                string[] lines = Report(frm).Split('\n');
+                Assert.StartsWith("1,Anu  Shah,,0,", lines.Single(l => l.StartsWith("1,")));
+                Assert.StartsWith("2,Bala  Iyer,,0,", lines.Single(l => l.StartsWith("2,")));
+                CloseMdi(mdi);
+            }
+        }
+
+        [Fact]
         public void PaymentReceivedReports_TotalByClassAndInstallmentOutstanding()
         {
             Exec("INSERT INTO InstallmentDetails(InstId,StudID,InstallmentNo,InstallmentAmount,InstallmentDate,StudPay,SessionId,ReceiptNo) VALUES(4,2,2,3000,'" + Day(D.AddDays(60)) + "',0," + getSettings.s_iSessionId + ",'')");
