@@ -16,10 +16,14 @@ namespace SM.Tests
             get { return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SMDB.sql"); }
         }
 
-        /// <summary>Creates SMDB.accdb in a new temp folder and returns the folder.</summary>
+        /// <summary>
+        /// Creates SMDB.accdb in a new folder under the temp folder's sm-tests and returns the folder. They
+        /// stay out of the temp folder itself, where Mono's file dialogs open: once runs add up to thousands of
+        /// folders, their list grows too wide to paint (a GDI+ error that ends the program's message loop).
+        /// </summary>
         public static string Create()
         {
-            string sFolder = Path.Combine(Path.GetTempPath(), "SMDB_" + Guid.NewGuid().ToString("N"));
+            string sFolder = Path.Combine(Path.GetTempPath(), "sm-tests", "SMDB_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(sFolder);
             using (SqliteConnection conn = Open(sFolder))
             using (SqliteCommand cmd = conn.CreateCommand())
