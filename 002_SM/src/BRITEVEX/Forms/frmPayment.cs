@@ -55,6 +55,29 @@ namespace SM.Forms
 
             string Validation = null;
 
+            // Date checks for every selected row run before any insert, so a rejected row leaves
+            // nothing written.
+            for (int i = 0; i < dgvSearchStudent.Rows.Count; i++)
+            {
+                if (dgvSearchStudent.Rows[i].Cells["Select"].Value != DBNull.Value && Convert.ToBoolean(dgvSearchStudent.Rows[i].Cells["Select"].Value) == true)
+                {
+                    DateTime dtRowPayment;
+                    DateTime.TryParse(dgvSearchStudent.Rows[i].Cells["PayDate"].FormattedValue.ToString(), out dtRowPayment);
+                    if (dtDeposit < dtRowPayment)
+                    {
+                        getSettings.Message_Warning("Deposite date can not be prior than payment date.", "MeltaTec");
+                        dtDepositDate.Value = DateTime.Now;
+                        return;
+                    }
+                    else if (dtDeposit > dtRowPayment && dtDepositDate.Value.Date > DateTime.Now.Date)
+                    {
+                        getSettings.Message_Warning("Deposit date should not be future date.", "MeltaTec");
+                        dtDepositDate.Value = DateTime.Now;
+                        return;
+                    }
+                }
+            }
+
             for (int i = 0; i < dgvSearchStudent.Rows.Count; i++)
             {
                 if (dgvSearchStudent.Rows[i].Cells["Select"].Value != DBNull.Value)
@@ -93,8 +116,8 @@ namespace SM.Forms
                         // row.
                         if (DateTime.TryParse(dgvSearchStudent.Rows[i].Cells["PayDate"].FormattedValue.ToString(), out dtPaymentdate)) ;
 
-                        // A return here or below leaves rows inserted by earlier iterations in
-                        // place. The future-date check runs only when the deposit date is after
+                        // Every selected row passed these checks before the loop, so a return here
+                        // or below fires before any insert. The future-date check runs only when the deposit date is after
                         // the payment date; equal dates skip it.
                         if (dtDeposit < dtPaymentdate)
                         {
