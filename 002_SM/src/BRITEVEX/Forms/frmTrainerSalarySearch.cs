@@ -124,6 +124,7 @@ namespace SM.Forms
             if (txtTFName.Text != "" || txtTLName.Text != "")
             {
                 MInfo = GetData.getInfo("Select TrainerID from PaymentTypeWise_Fixed where TrainerID in (" + trainerIds.TrimEnd(',') + ")", "PaymentTypeWise_Fixed");
+                trainerIds = "";
                 if (MInfo.Tables[0].Rows.Count >= 1)
                 {
                     for (int x = 0; x < MInfo.Tables[0].Rows.Count; x++)
