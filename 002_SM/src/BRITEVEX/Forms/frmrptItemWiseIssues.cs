@@ -215,6 +215,11 @@ namespace SM.Forms
         private void worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             this.process.Close();
+            if (e.Error != null)
+            {
+                getSettings.Message_Warning("Unable to load report data: " + e.Error.Message, "School Belrerex");
+                return;
+            }
             if (chkStudent.Checked == true && chkStaff.Checked == true)
             {
                 if (studentfound == false && stafffound == false)
