@@ -139,6 +139,12 @@ namespace SM.Class
             return isSuccess;
         }
 
+        private bool IsWholeNumber(string str)
+        {
+            short value;
+            return short.TryParse(str, out value);
+        }
+
         /// <summary>
         /// Checks a DD/MM/YYYY text box. On a failed check it warns, clears the box and puts focus
         /// back; it returns nothing.
@@ -183,11 +189,10 @@ namespace SM.Class
                 {
                     str2 = mtbDate.Text;
                     strArray = str2.Split(ch);
-                    if (((!string.IsNullOrEmpty(strArray[0]) & !string.IsNullOrEmpty(strArray[1])) & !string.IsNullOrEmpty(strArray[2])) & ((IsNumeric(strArray[0]) & IsNumeric(strArray[1])) & IsNumeric(strArray[2])))
+                    if (((!string.IsNullOrEmpty(strArray[0]) & !string.IsNullOrEmpty(strArray[1])) & !string.IsNullOrEmpty(strArray[2])) & ((IsWholeNumber(strArray[0]) & IsWholeNumber(strArray[1])) & IsWholeNumber(strArray[2])))
                     {
                         // Day is only checked against 1..31 (0x1f), not against the month, so
-                        // 31/02 gets through. A number outside the Int16 range makes
-                        // Convert.ToInt16 throw.
+                        // 31/02 gets through.
                         if (((Convert.ToInt16(strArray[0]) <= 0) | (Convert.ToInt16(strArray[0]) > 0x1f)))
                         {
                             SM.Class.getSettings.Message_Warning("Date is not Valid Please use DD/MM/YYYY format.", "School Magica");
