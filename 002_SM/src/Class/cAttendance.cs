@@ -168,7 +168,8 @@ namespace SM.Class
                             if (drStudAtt.Length > 0)
                             {
                                 drStudAtt[0]["Checked"] = 1;
-                                if ((Convert.ToBoolean(drStudAtt[0]["IsPresent"]) == bIsPresent) && hsGetLastAtt.Count==0)
+                                if ((Convert.ToBoolean(drStudAtt[0]["IsPresent"]) == bIsPresent) && hsGetLastAtt.Count==0 &&
+                                    (drStudAtt[0]["Status"] == DBNull.Value || Convert.ToInt32(drStudAtt[0]["Status"]) == 0))
                                 {
                                     continue;
                                 }
