@@ -44,7 +44,7 @@ namespace SM.Class
                 sCourseId = oGetData.getInfo("SELECT CourseId FROM Course WHERE Name='" + SqlText(dt.Rows[i]["Course"].ToString().Trim()) + "' ");
                 if (string.IsNullOrEmpty(sCourseId.Trim()) && !string.IsNullOrEmpty(dt.Rows[i]["course"].ToString().Trim()))
                 {
-                    sSql = "INSERT INTO Course(CourseId,Name) VALUES("+maxID.MaxID("Course", "CourseId")+",'"+SqlText(dt.Rows[i]["Course"].ToString())+"');";
+                    sSql = "INSERT INTO Course(CourseId,Name) VALUES("+maxID.MaxID("Course", "CourseId")+",'"+SqlText(dt.Rows[i]["Course"].ToString().Trim())+"');";
                     sCourseId = InsertData("Course", sSql, "CourseId");
                 }
                 
@@ -116,16 +116,16 @@ namespace SM.Class
                         sBatchId = oGetData.getInfo("SELECT nBatchID FROM Batch WHERE BatchName='" + SqlText(sBa) + "' AND nCourseId=" + arrSubIds[j].ToString());
                         if (string.IsNullOrEmpty(sBatchId) && !string.IsNullOrEmpty(dt.Rows[i]["Batch"].ToString().Trim()))
                         {
-                            // sTrainerId can be empty when the sheet has no trainer, which leaves
-                            // a blank value in the INSERT.
-                            sSql = "INSERT INTO Batch(nBatchId,nCourseId,nInstructorId,BatchName) VALUES(" + maxID.MaxID("Batch", "nBatchId") + "," + arrSubIds[j] + "," + sTrainerId + ",'" + SqlText(sBa) + "')";
+                            // sTrainerId can be empty when the sheet has no trainer, in which
+                            // case NULL is written as the instructor.
+                            sSql = "INSERT INTO Batch(nBatchId,nCourseId,nInstructorId,BatchName) VALUES(" + maxID.MaxID("Batch", "nBatchId") + "," + arrSubIds[j] + "," + (string.IsNullOrEmpty(sTrainerId) || sTrainerId.Trim().Length == 0 ? "NULL" : sTrainerId) + ",'" + SqlText(sBa) + "')";
                             sBatchId = InsertData("Batch", sSql, "nBatchId");
                         }
                     }
                 }
                 
                 //College
-                sColId = oGetData.getInfo("SELECT nColID FROM CollegeDetails WHERE ColName='" + SqlText(dt.Rows[i]["COLLEGE"].ToString()) + "' ");
+                sColId = oGetData.getInfo("SELECT nColID FROM CollegeDetails WHERE ColName='" + SqlText(dt.Rows[i]["COLLEGE"].ToString().Trim()) + "' ");
                 if (string.IsNullOrEmpty(sColId) && !string.IsNullOrEmpty(dt.Rows[i]["COLLEGE"].ToString().Trim()))
                 {
                     sSql = "INSERT INTO CollegeDetails(nColId,ColName) VALUES(" + maxID.MaxID("CollegeDetails", "nColId") + ",'" + SqlText(dt.Rows[i]["COLLEGE"].ToString().Trim()) + "')";
@@ -330,9 +330,9 @@ namespace SM.Class
             // date are fetched. The To date is not used here.
             if (!string.IsNullOrEmpty(sPopup_StudIds)) sDate = " AND CallBackDateTime = #"+getSettings.get_set_Date_MMddyyyy(dFromdt.Date)+"# ";
             // sTmp1 starts as "0" and gains "id," for each new student, so it always ends with a
-            // comma, e.g. "0" becomes "012,45,". The id list goes into IN(...) just as it is
-            // built.
-            ds1 = oGetData.getInfo("select StudID, CallDate,Remarks from FollowupDetails where  StudID IN(" + sTmp1 + ")"+sDate, "FollowupDetails");
+            // comma, e.g. "0" becomes "012,45,". The trailing comma is removed before the id
+            // list goes into IN(...).
+            ds1 = oGetData.getInfo("select StudID, CallDate,Remarks from FollowupDetails where  StudID IN(" + sTmp1.TrimEnd(',') + ")"+sDate, "FollowupDetails");
             DataTable dt1 = new DataTable("FollowupDetails");
             dt1.Columns.Add("StudID");
             dt1.Columns.Add("LastCallDateTime");
