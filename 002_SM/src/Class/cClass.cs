@@ -36,7 +36,7 @@ namespace SM.Class
                 {
                     excelConnectionString = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" +
                     sFileNm + ";Extended Properties=" +
-                    Convert.ToChar(34).ToString() + "Excel 8.0;Imex=1; HDR=Yes; " +
+                    Convert.ToChar(34).ToString() + "Excel 12.0 Xml;Imex=1; HDR=Yes; " +
                     Convert.ToChar(34).ToString();
                 }
                 else
@@ -205,7 +205,7 @@ namespace SM.Class
                         string sBatchId = "";
                         string sColl = "";
                         string sTrainer = "";
-                        sCourse = oGetData.getInfo("SELECT CourseId FROM Course WHERE Name='" + EscapeSql(dttbl.Rows[iExcel]["Course"].ToString()) + "' ");
+                        sCourse = oGetData.getInfo("SELECT CourseId FROM Course WHERE Name='" + EscapeSql(dttbl.Rows[iExcel]["Course"].ToString().Trim()) + "' ");
                         string[] csubjects = dttbl.Rows[iExcel]["Subject"].ToString().Split(',');
                         string[] ssubject = new string[csubjects.Length];
                         for (int i = 0; i < csubjects.Length;i++ )
@@ -226,7 +226,7 @@ namespace SM.Class
                                 sbatch.SetValue(sBatchId, i);
                             }
                          }
-                        sColl = oGetData.getInfo("SELECT nColID FROM CollegeDetails WHERE ColName='" + EscapeSql(dttbl.Rows[iExcel]["COLLEGE"].ToString()) + "' ");
+                        sColl = oGetData.getInfo("SELECT nColID FROM CollegeDetails WHERE ColName='" + EscapeSql(dttbl.Rows[iExcel]["COLLEGE"].ToString().Trim()) + "' ");
                         string sTrainerFName = "";
                         string sTrainerMName = "";
                         string sTrainerLName = "";
@@ -253,12 +253,12 @@ namespace SM.Class
                             }
                         }
                         sTrainer = oGetData.getInfo("SELECT TrainerId FROM TrainerDetails WHERE F_Name='" + EscapeSql(sTrainerFName) + "' AND M_Name='" + EscapeSql(sTrainerMName) + "' AND L_Name='" + EscapeSql(sTrainerLName) + "'");
-                        if (string.IsNullOrEmpty(sCourse) || string.IsNullOrEmpty(sSubjectId) || string.IsNullOrEmpty(sBatchId) || string.IsNullOrEmpty(sTrainer))
+                        if (string.IsNullOrEmpty(sCourse) || Array.Exists(ssubject, string.IsNullOrEmpty) || Array.Exists(sbatch, string.IsNullOrEmpty) || string.IsNullOrEmpty(sTrainer))
                         {
                             string sNote = "";
                             if (string.IsNullOrEmpty(sCourse)) sNote = sNote + ":: Course Required. ";
-                            if (string.IsNullOrEmpty(sSubjectId)) sNote = sNote + ":: Subject Required. "; 
-                            if (string.IsNullOrEmpty(sBatchId)) sNote = sNote + ":: Batch Required. ";
+                            if (Array.Exists(ssubject, string.IsNullOrEmpty)) sNote = sNote + ":: Subject Required. "; 
+                            if (Array.Exists(sbatch, string.IsNullOrEmpty)) sNote = sNote + ":: Batch Required. ";
                             if (string.IsNullOrEmpty(sTrainer) ) sNote = sNote + ":: Trainer Required. ";
                             sNotImported = sNotImported + dttbl.Rows[iExcel]["SN"] + " | " + dttbl.Rows[iExcel]["GM_Id"] + " | " + dttbl.Rows[iExcel]["Name"] + " | " + sNote + " " + "\n";
                             continue;
@@ -272,10 +272,10 @@ namespace SM.Class
                         query += "class,Reg,JoinDate,Reference,RegistrationNumber,StudStatus";
                         query += ",StatusDate,Semester) VALUES(";
                         query += ID + ",'" + EscapeSql(FName) + "','" + EscapeSql(MName) + "','" + EscapeSql(LName) + "'," + gender + ",#";
-                        query += date1 + "#,'" + sAddress + "','" + sCity + "','" + EscapeSql(dttbl.Rows[iExcel]["MOBILE"].ToString()) + "','" + sFatherMob + "','" + sMotherMob + "','" + sHome + "','" + sEmail;
+                        query += date1.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#,'" + sAddress + "','" + sCity + "','" + EscapeSql(dttbl.Rows[iExcel]["MOBILE"].ToString()) + "','" + sFatherMob + "','" + sMotherMob + "','" + sHome + "','" + sEmail;
                         query += "'," + sColl + ",'" + sStream + "','" + EscapeSql(dttbl.Rows[iExcel]["YEAR_OF_COURSE"].ToString()) + "',1,#";
-                        query += date + "#,'" + sReference + "','" + EscapeSql(dttbl.Rows[iExcel]["GM_Id"].ToString()) + "',1,#";
-                        query += System.DateTime.Now + "#,'" + EscapeSql(dttbl.Rows[iExcel]["Sem"].ToString()) + "') ;";
+                        query += date.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#,'" + sReference + "','" + EscapeSql(dttbl.Rows[iExcel]["GM_Id"].ToString()) + "',1,#";
+                        query += System.DateTime.Now.ToString("MM/dd/yyyy HH:mm:ss", CultureInfo.InvariantCulture) + "#,'" + EscapeSql(dttbl.Rows[iExcel]["Sem"].ToString()) + "') ;";
                         cmd.CommandText = query;
                         iImport = cmd.ExecuteNonQuery();
                         if (iImport == 0)
@@ -357,7 +357,7 @@ namespace SM.Class
 
                         double dFeeAmount = Convert.ToInt32(dttbl.Rows[iExcel]["FEES"])/sbatch.Length;
                         iNoInst = BatiPayId;
-                        int iRemainingAmount = Convert.ToInt32(dttbl.Rows[iExcel]["Payment_Due"]);
+                        int iRemainingAmount = Convert.IsDBNull(dttbl.Rows[iExcel]["Payment_Due"]) ? 0 : Convert.ToInt32(dttbl.Rows[iExcel]["Payment_Due"]);
                         if (iRemainingAmount > 0)
                         {
                             iRemainingAmount = iRemainingAmount / sbatch.Length;
@@ -397,8 +397,8 @@ namespace SM.Class
                             query += SqlNumber(dbInst[a, 1]);
                             query += "," + SqlNumber(dbInst[a, 1]);
                             query += "," + (a + 1);
-                            query += ",#" + date + "#,0,#";
-                            query += date + "#,'" + EscapeSql(dbInst[a, 0].ToString()) + "')";
+                            query += ",#" + date.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#,0,#";
+                            query += date.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#,'" + EscapeSql(dbInst[a, 0].ToString()) + "')";
 
                             
                             cmd.CommandText = query;
@@ -410,7 +410,7 @@ namespace SM.Class
                                 trns.Dispose();
                                 return;
                             }
-                            int iPaidAmount = Convert.ToInt32(dbInst[a, 1])/sbatch.Length;
+                            int iPaidAmount = Convert.ToInt32(Convert.ToDecimal(dbInst[a, 1]))/sbatch.Length;
                             
                             for (int i = 0; i < sbatch.Length; i++)
                             {
@@ -440,8 +440,8 @@ namespace SM.Class
                                 query += ",InstallmentDate,ProvReceipt) VALUES(";
                                 query += cc1 + "," + iPayIdPaymntDetails + "," + ID + ",";
                                 query += 0;
-                                query += "," + iRemainingAmount + "," + iNoInst + ",#" + date + "#,-1,#";
-                                query += date + "#,'')";
+                                query += "," + iRemainingAmount + "," + iNoInst + ",#" + date.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#,-1,#";
+                                query += date.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#,'')";
 
 
                                 cmd.CommandText = query;
