@@ -97,12 +97,12 @@ namespace SM.Class
                             }
                             parameter.Value = value;
                             detErrors += " : " + value;
-                            // StatusDate is sent as a #...# date literal; an empty source value
+                            // StatusDate is sent as a date value; an empty source value
                             // becomes the current time.
                             if (parameter.SourceColumn.Equals("StatusDate"))
                             {
-                                if (string.IsNullOrEmpty(reader[parameter.SourceColumn].ToString())) parameter.Value = "#"+ System.DateTime.Now + "#";
-                                else parameter.Value = "#" + reader[parameter.SourceColumn]+ "#";
+                                if (string.IsNullOrEmpty(reader[parameter.SourceColumn].ToString())) parameter.Value = System.DateTime.Now;
+                                else parameter.Value = reader[parameter.SourceColumn];
                             }
                         }                        
                         destinationCommand.ExecuteNonQuery();
@@ -486,6 +486,7 @@ namespace SM.Class
                     try
                     {
                         int cntr = 0;
+                        string sPair = null;
                         foreach (IDataParameter parameter in destinationCommand2.Parameters)
                         {
                             object value = dsOrgTable.Tables[0].Rows[rCnt][parameter.SourceColumn];
@@ -506,7 +507,7 @@ namespace SM.Class
                             {
                                 clsID objID = new clsID();
                                 int imaxid = MaxID(destinationTableName, parameter.SourceColumn, destination);
-                                myList.Add(imaxid + "," + dsOrgTable.Tables[0].Rows[rCnt][0].ToString());
+                                sPair = imaxid + "," + dsOrgTable.Tables[0].Rows[rCnt][0].ToString();
                                 parameter.Value = imaxid;
                             }
                             else
@@ -515,6 +516,7 @@ namespace SM.Class
                             cntr += 1;
                         }
                         destinationCommand2.ExecuteNonQuery();
+                        if (sPair != null) myList.Add(sPair);
                         iSucessRows += 1;
 
                     }
@@ -633,7 +635,10 @@ namespace SM.Class
 
                 // The flags are reset once all pairs are applied, so the next merge starts with
                 // every row eligible.
-                destinationCommand = destination.CreateCommand();
+                if (dsDestChclT.Tables[0].Rows.Count > 0)
+                    destinationCommand = destination.CreateCommand();
+                else
+                    destinationCommand = source.CreateCommand();
                 destinationCommand.CommandText = "UPDATE " + sDestinationTblColName + " SET UpdatedFlag=0";
                 destinationCommand.ExecuteNonQuery();
 
