@@ -49,6 +49,11 @@ namespace zkemkeeper
             return m_bConnected;
         }
 
+        public void Disconnect()
+        {
+            m_bConnected = false;
+        }
+
         public bool RegEvent(int dwMachineNumber, int EventMask)
         {
             return m_bConnected;

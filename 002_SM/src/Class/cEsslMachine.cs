@@ -298,11 +298,11 @@ namespace SM.Class
                                             }
                                         }
                                     }
-                                    // This is reached only after a successful read. The port is
-                                    // closed only if re-enabling succeeds.
-                                    CloseDevice(1);
                                 }
                             }
+                            // This is reached whether or not the read succeeded. The port is
+                            // closed only if re-enabling succeeds.
+                            CloseDevice(1);
                         }
                     }
                     else
@@ -473,6 +473,7 @@ namespace SM.Class
                                 cEntity.cwWriteToFile("ESSL Machine Steps 11 : GetLastError " + idwErrorCode);
                             }
                             axCZKEM1.EnableDevice(iMachineNumber, true);//enable the device
+                            axCZKEM1.Disconnect();
                             //-----------------------------------
                         }
                         else
