@@ -17,9 +17,9 @@ namespace SM.Class
         /// </summary>
         private DataTable getSpecificANDRequiredOtherFees(int iStudId, int iClassId)
         {
-            // UNION ALL keeps duplicates, so a required fee that is also assigned to the student
-            // is listed twice and billed twice.
-            sSQL = "SELECT of1.Discription, ss.OtherFeeId,of1.FeeFrequency,of1.FeeCategory,of1.Amount from studentspecific ss INNER JOIN OptionalFees of1 ON ss.OtherFeeId=of1.FeesId\r\n                 WHERE ss.StudId=" + iStudId + "  \r\n                 UNION ALL\r\n                 SELECT of1.Discription, of1.FeesId,of1.FeeFrequency,of1.FeeCategory,of1.Amount from  OptionalFees of1 LEFT JOIN OptionalFeesClass ofc  ON ofc.Feesid=of1.FeesId \r\n                 WHERE of1.IsRequired=true AND (of1.FeeCategory='1' OR of1.FeeCategory='' OR of1.FeeCategory IS NULL) AND( of1.IsClassId=0 OR ofc.ClassId=" + iClassId + ") ";
+            // UNION drops duplicate rows, so a required fee that is also assigned to the student
+            // is listed and billed once.
+            sSQL = "SELECT of1.Discription, ss.OtherFeeId,of1.FeeFrequency,of1.FeeCategory,of1.Amount from studentspecific ss INNER JOIN OptionalFees of1 ON ss.OtherFeeId=of1.FeesId\r\n                 WHERE ss.StudId=" + iStudId + "  \r\n                 UNION\r\n                 SELECT of1.Discription, of1.FeesId,of1.FeeFrequency,of1.FeeCategory,of1.Amount from  OptionalFees of1 LEFT JOIN OptionalFeesClass ofc  ON ofc.Feesid=of1.FeesId \r\n                 WHERE of1.IsRequired=true AND (of1.FeeCategory='1' OR of1.FeeCategory='' OR of1.FeeCategory IS NULL) AND( of1.IsClassId=0 OR ofc.ClassId=" + iClassId + ") ";
             DataTable dtOtherFee = GetData.getInfo(sSQL, "OtherFees").Tables[0];
             DataTable dtLedger = new DataTable();
             dtLedger.Columns.Add("Date", typeof(DateTime));
