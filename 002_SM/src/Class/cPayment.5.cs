@@ -407,7 +407,7 @@ namespace SM.Class
 
             //Extra Income (BankDepositDetails)
             sSQL = "SELECT IIF(ISNULL(SUM(Amount)),0,SUM(Amount)) AS Amount,Category FROM BankDepositDetails"
-                    + " WHERE  IncomeId=0 AND DepositDate " + sWhere + " GROUP BY Category ";
+                    + " WHERE  IncomeId=0 AND Status<>'Bounced' AND DepositDate " + sWhere + " GROUP BY Category ";
             dtRes = GetData.getInfo(sSQL, "BankDepositDetails").Tables[0];
             // Only deposits with IncomeId=0 count here. Deposits tied to an Incomes record are
             // covered by the Incomes query, which avoids counting them twice.
