@@ -123,7 +123,7 @@ namespace SM.Class
                             if (i == dt.Rows.Count - 1) diffvalue = ValueDifference; //-----It will run in last record
                             else diffvalue = instAmount;
                         }
-                        else if (ValueDifference < instAmount) diffvalue = ValueDifference;
+                        else diffvalue = ValueDifference;
                     }
                     else if (ValueDifference < 0 || isReduced)
                     {
@@ -462,7 +462,7 @@ namespace SM.Class
             if (iOType == 3) sOpType = "Delete";
             //---Payment Bank Depost Process
             GetData = new clsGetData();
-            if(iOType==2) if (GetData.getIntergerValue("Max(InstId)", "BankFeeDepositDetails", "InstId=" + iInstId) > 0)
+            if(iOType==2 || iOType==3) if (GetData.getIntergerValue("Max(InstId)", "BankFeeDepositDetails", "InstId=" + iInstId) > 0)
                 {
                     getSettings.Message_Warning("This Payment Details Can't Be " + sOpType + "," + Environment.NewLine + "To " + sOpType + " Payment Details Delete Entry From Payment Processing.", "School Magica");
                     return true;
