@@ -138,7 +138,7 @@ namespace SM.Class
                 Discount = sumOfDiscount;
                 // The tax rate is worked out on the net fee. For example, tax 18 on fees 120 with
                 // discount 20 gives 18*100/100 = 18.00.
-                TaxPercent = Convert.ToSingle(Math.Round((sumOfClassTax * 100) / (Fees - Discount), 2, MidpointRounding.AwayFromZero));
+                TaxPercent = (Fees - Discount) == 0 ? 0 : Convert.ToSingle(Math.Round((sumOfClassTax * 100) / (Fees - Discount), 2, MidpointRounding.AwayFromZero));
 
                 double amtFee = 0, amtTax = 0, amtPaid = 0, amtLate = 0, amtDis = 0;
                 bool isFirstRow = true;
@@ -355,9 +355,9 @@ namespace SM.Class
                         }
                     }
                 }
-                // The receipt is prefixed with the current configuration counter. This uses the
-                // InstId last set, which is the last installment row in installment orders.
-                sSQL = "UPDATE InstallmentDetails AS id,Configuration AS c SET id.ReceiptNo=c.CurrentReceiptNo &'" + SqlText(ReceiptNo) + "' WHERE id.InstId=" + InstId;
+                // The receipt is prefixed with the current configuration counter. In installment
+                // orders this uses the first installment row, which holds the payment.
+                sSQL = "UPDATE InstallmentDetails AS id,Configuration AS c SET id.ReceiptNo=c.CurrentReceiptNo &'" + SqlText(ReceiptNo) + "' WHERE id.InstId=" + (iFeeType == 1 && firstInstId != 0 ? firstInstId : InstId);
                 
                 InsertIntoDataTable(dtQuery, drQuery, sSQL);
                 
