@@ -269,6 +269,8 @@ namespace SM.Class
                     sRollNo = "0"; sBoardRegNo = ""; sHallTicketNo = "";
                     if (!string.IsNullOrEmpty(dgv.Rows[i].Cells["StudId"].FormattedValue.ToString()))
                         iStudID = Convert.ToInt32(dgv.Rows[i].Cells["StudId"].FormattedValue);
+                    else
+                        continue;
                     if (!string.IsNullOrEmpty(dgv.Rows[i].Cells["RollNo"].FormattedValue.ToString()))
                         sRollNo = dgv.Rows[i].Cells["RollNo"].FormattedValue.ToString().Replace("'", "''");
                     if (!string.IsNullOrEmpty(dgv.Rows[i].Cells["BoardRegNo"].FormattedValue.ToString()))
