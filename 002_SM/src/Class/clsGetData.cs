@@ -514,7 +514,7 @@ namespace SM.Class
                             else
                             {
                                 DateTime dtSetdate = (DateTime)AndValue[i];
-                                Finalsql += " #" + dtSetdate.Date + "#";
+                                Finalsql += " #" + dtSetdate.Date.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "#";
                             }
 
                         }
@@ -555,7 +555,7 @@ namespace SM.Class
 
             if (AndField[0] != null)
             {
-                Finalsql = Finalsql + " From [" + TableName + "] where ";
+                Finalsql = Finalsql + " From [" + TableName + "] ";
 
                 for (int i = 0; i <= AndCount; i++)
                 {
@@ -617,7 +617,8 @@ namespace SM.Class
                 Finalsql = Finalsql + " From [" + TableName + "] ";
             }
 
-            Finalsql += sPopulate;
+            if (sPopulate.Length > 0)
+                Finalsql += " where " + sPopulate;
 
             OleDbDataAdapter ad = new OleDbDataAdapter(Finalsql, DataManager.conn);
             ad.SelectCommand.Parameters.AddRange(parameters.ToArray());
@@ -691,7 +692,7 @@ namespace SM.Class
                             else
                             {
                                 DateTime dtSetdate = (DateTime)AndValue[i];
-                                Finalsql += " #" + dtSetdate.Date + "#";
+                                Finalsql += " #" + dtSetdate.Date.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "#";
                             }
                         }
                     }
@@ -779,7 +780,7 @@ namespace SM.Class
                         else
                         {
                             DateTime dtSetdate = (DateTime)AndValue[i];
-                            Finalsql += " #" + dtSetdate.ToShortDateString() + "#";
+                            Finalsql += " #" + dtSetdate.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "#";
                         }
 
                     }
