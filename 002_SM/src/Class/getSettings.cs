@@ -273,7 +273,7 @@ namespace SM.Class
             }
             else 
             {
-                sDate = Convert.ToDateTime(dDate, culture).ToString("d/M/yyyy hh:mm:ss", ci);
+                sDate = Convert.ToDateTime(dDate, culture).ToString("d/M/yyyy hh:mm:ss tt", ci);
             }
             return sDate;
         }
@@ -344,6 +344,7 @@ namespace SM.Class
         //For DML Permission
         public static void UserPermission(int iModule_Id)
         {
+            bIsAdd_UP = bIsEdit_UP = bIsDelete_UP = bIsPrint_UP = true;
             if (dtUserPermission_DML.Rows.Count > 0 & !isAdmin)
             {
                 DataRow[] dr = dtUserPermission_DML.Select("Module_Id=" + iModule_Id);
