@@ -540,10 +540,14 @@ namespace SM
 				efGrid1.Cols[blk_id].TextAlignFixed = TextAlignEnum.CenterCenter;
 				efGrid1.SetCellStyle(0,blk_id,efGrid1.Styles["Normal"]);
 			}
-			// Only the ready_resource_wt column stays editable, marked in red. The service result
-			// must contain a column with this name, or the lookup fails.
-			efGrid1.Cols["ready_resource_wt"].AllowEditing = true;
-			efGrid1.SetCellStyle(0,efGrid1.Cols["ready_resource_wt"].Index,efGrid1.Styles["CustomStyle1"]);
+			// Only the ready_resource_wt column stays editable, marked in red. When the service
+			// result has no column with this name, this step is skipped.
+			Column readyCol = efGrid1.Cols["ready_resource_wt"];
+			if (readyCol != null)
+			{
+				readyCol.AllowEditing = true;
+				efGrid1.SetCellStyle(0,readyCol.Index,efGrid1.Styles["CustomStyle1"]);
+			}
 			EI.EIInfo.eiinfo_sys sys = outinfo.GetSys();
 			if (sys.flag==0)
 			{
