@@ -401,7 +401,7 @@ namespace SM
 
 			inInfo.SetColName(1,"cust_mat_no");
 			for (;i<=efGrid1.EFUserRows;i++)
-				if (efGrid1.GetData(i,"check_option").ToString() == "True")
+				if (Convert.ToBoolean(efGrid1.GetData(i,"check_option")))
 				{
 					// Each checked material number becomes its own row in column 1, so j ends one
 					// past the number of selected rows.
