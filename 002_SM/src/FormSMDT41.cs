@@ -871,7 +871,13 @@ namespace SM
 			{
 				if (Convert.ToBoolean(efGrid1.GetData(i,"check_option")))
 				{
-					sum_weight += Convert.ToDouble(efGrid1[i,"now_weight"]);
+					try
+					{
+						sum_weight += Convert.ToDouble(efGrid1[i,"now_weight"]);
+					}
+					catch (FormatException)
+					{
+					}
 					sum_count++;
 				}
 			}
