@@ -31,6 +31,7 @@ namespace SM
 		private EF.EFGrid efGrid3;
 		private EF.EFButton efButton1;
 		private EF.EFButton efButton2;
+		private bool keep_grid3 = false;
 		/// <summary>
 		/// 必需的设计器变量。
 		/// </summary>
@@ -532,7 +533,10 @@ namespace SM
 			{
 				base.EFMsgInfo	=" 查询提单档成功! " + ei_info.blk_info[0].Row + "条记录"; 
 				efGrid2.EFUserRows = 0;
-				efGrid3.EFUserRows = 0;		
+				if (!keep_grid3)
+				{
+					efGrid3.EFUserRows = 0;
+				}
 			}
 			else
 			{
@@ -607,9 +611,17 @@ namespace SM
 			if(  ei_sys.flag  ==  0  )
 			{
 				// refresh() runs before the success message is set, because refresh() writes its
-				// own message and would overwrite it. Its success branch also resets both material
-				// grids to zero user rows.
-				refresh();
+				// own message and would overwrite it. Here the confirmation grid is kept so that
+				// only its checked rows are removed below.
+				keep_grid3 = true;
+				try
+				{
+					refresh();
+				}
+				finally
+				{
+					keep_grid3 = false;
+				}
 				base.EFMsgInfo	=" 产成品按量出厂处理成功! " + ei_sys.msg;
 				VEHICLE_NO.Text="";
 
