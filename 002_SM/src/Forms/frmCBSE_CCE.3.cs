@@ -865,7 +865,7 @@ namespace SM.Forms
 
             // The upgrade runs in marks mode too, unlike the old method, which also required
             // bIsGrade.
-            if ((iByWho > 0))
+            if ((iByWho > 0 && dt.Rows.Count > 0))
             {
                 float fGrade = 0;
                 float fGrade_1 = 0;
@@ -915,9 +915,9 @@ namespace SM.Forms
                 dt.Rows[i_iByWho]["GPGrade"] = !string.IsNullOrEmpty(sGrade) ? (fGrade + 1).ToString() : "";
                 sUpgradeNote = sUpgradeNote + "  Upgraded Subject 1)" + dt1.Rows[0]["Subject"].ToString();
 
-                // This reads Rows[1], so it assumes the student has at least two subject rows
-                // whenever UpscaleGrade returns 2.
-                if ((iByWho == 2))
+                // This reads Rows[1], so it runs only when the student has at least two subject
+                // rows and UpscaleGrade returns 2.
+                if ((iByWho == 2 && dt1.Rows.Count > 1))
                 {
                     fGrade_1 = Convert.ToSingle(dt1.Rows[1]["GPGrade"]);
                     i_iByWho_1 = Convert.ToInt16(dt1.Rows[1]["RowIndex"]);
