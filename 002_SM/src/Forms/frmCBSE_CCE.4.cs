@@ -26,7 +26,7 @@ namespace SM.Forms
             repds.Tables.Add(dsConfiguration.Tables[0].Copy());
             string sGrade = ""; 
             float fPercentage=0f;
-            sSQL = "SELECT sr.StudID, sr.RegistrationNumber AS AdmNo, cs.SectionName AS [Section], ss.RollNo, ss.BoardRegNo AS RegNo, (sr.FName&' '&sr.MName&' '&sr.LName) AS StudName, sr.DOB, (sr.M_FName&' '&sr.M_MName&' '&sr.M_LName) AS MotherName, (sr.F_FName&' '&sr.F_MName&' '&sr.F_LName) AS FatherName, (sr.Address +IIF(ISNULL(sr.Address) OR sr.Address ='','',',')+sr.City+IIF(ISNULL(sr.City) OR sr.City='','','-')+sr.Pincode+IIF(ISNULL(sr.Pincode) OR sr.Pincode='','',',')+sr.State) AS [Address], sr.Contact AS TelephoneNo, [Sessions].[Sessions],c.Name AS [Class] FROM ((StudentReg AS sr INNER JOIN StudentSection AS ss ON (sr.StudID = ss.StudID AND ss.Status=0)) INNER JOIN (Class_Section AS cs INNER JOIN [Class] AS c ON cs.ClassID = c.ClassID) ON ss.SectionID = cs.SectionID) INNER JOIN [Sessions]  ON ss.SessionId = [Sessions].SessionId WHERE sr.StudId=" + mStudId + " AND ss.SectionId=" + iSectionId + " AND ss.SessionId=" + Class.getSettings.s_iSessionId ;
+            sSQL = "SELECT sr.StudID, sr.RegistrationNumber AS AdmNo, cs.SectionName AS [Section], ss.RollNo, ss.BoardRegNo AS RegNo, (sr.FName&' '&sr.MName&' '&sr.LName) AS StudName, sr.DOB, (sr.M_FName&' '&sr.M_MName&' '&sr.M_LName) AS MotherName, (sr.F_FName&' '&sr.F_MName&' '&sr.F_LName) AS FatherName, (sr.Address &IIF(ISNULL(sr.Address) OR sr.Address ='','',',')&sr.City&IIF(ISNULL(sr.City) OR sr.City='','','-')&sr.Pincode&IIF(ISNULL(sr.Pincode) OR sr.Pincode='','',',')&sr.State) AS [Address], sr.Contact AS TelephoneNo, [Sessions].[Sessions],c.Name AS [Class] FROM ((StudentReg AS sr INNER JOIN StudentSection AS ss ON (sr.StudID = ss.StudID AND ss.Status=0)) INNER JOIN (Class_Section AS cs INNER JOIN [Class] AS c ON cs.ClassID = c.ClassID) ON ss.SectionID = cs.SectionID) INNER JOIN [Sessions]  ON ss.SessionId = [Sessions].SessionId WHERE sr.StudId=" + mStudId + " AND ss.SectionId=" + iSectionId + " AND ss.SessionId=" + Class.getSettings.s_iSessionId ;
             dStudProfile = GetData.getInfo(sSQL, "CCE_StudentProfile");
             repds.Tables.Add(dStudProfile.Tables[0].Copy());
             sSQL = "SELECT * FROM CCE_Attendance WHERE StudId=" + mStudId + " AND SectionId=" + iSectionId + " AND SessionId=" + Class.getSettings.s_iSessionId ; 
@@ -139,7 +139,7 @@ namespace SM.Forms
             repds.Tables.Add(dsConfiguration.Tables[0].Copy());
             string sGrade = ""; 
             float fPercentage=0f;
-            sSQL = "SELECT sr.StudID, sr.RegistrationNumber AS AdmNo, cs.SectionName AS [Section], ss.RollNo, ss.BoardRegNo AS RegNo, (sr.FName&' '&sr.MName&' '&sr.LName) AS StudName, sr.DOB, (sr.M_FName&' '&sr.M_MName&' '&sr.M_LName) AS MotherName, (sr.F_FName&' '&sr.F_MName&' '&sr.F_LName) AS FatherName, (sr.Address +IIF(ISNULL(sr.Address) OR sr.Address ='','',',')+sr.City+IIF(ISNULL(sr.City) OR sr.City='','','-')+sr.Pincode+IIF(ISNULL(sr.Pincode) OR sr.Pincode='','',',')+sr.State) AS [Address], sr.Contact AS TelephoneNo, [Sessions].[Sessions],c.Name AS [Class],Caste, AadharCardNo,  Category FROM ((StudentReg AS sr INNER JOIN StudentSection AS ss ON (sr.StudID = ss.StudID AND ss.Status=0)) INNER JOIN (Class_Section AS cs INNER JOIN [Class] AS c ON cs.ClassID = c.ClassID) ON ss.SectionID = cs.SectionID) INNER JOIN [Sessions]  ON ss.SessionId = [Sessions].SessionId WHERE sr.StudId=" + mStudId + " AND ss.SectionId=" + iSectionId + " AND ss.SessionId=" + Class.getSettings.s_iSessionId ;
+            sSQL = "SELECT sr.StudID, sr.RegistrationNumber AS AdmNo, cs.SectionName AS [Section], ss.RollNo, ss.BoardRegNo AS RegNo, (sr.FName&' '&sr.MName&' '&sr.LName) AS StudName, sr.DOB, (sr.M_FName&' '&sr.M_MName&' '&sr.M_LName) AS MotherName, (sr.F_FName&' '&sr.F_MName&' '&sr.F_LName) AS FatherName, (sr.Address &IIF(ISNULL(sr.Address) OR sr.Address ='','',',')&sr.City&IIF(ISNULL(sr.City) OR sr.City='','','-')&sr.Pincode&IIF(ISNULL(sr.Pincode) OR sr.Pincode='','',',')&sr.State) AS [Address], sr.Contact AS TelephoneNo, [Sessions].[Sessions],c.Name AS [Class],Caste, AadharCardNo,  Category FROM ((StudentReg AS sr INNER JOIN StudentSection AS ss ON (sr.StudID = ss.StudID AND ss.Status=0)) INNER JOIN (Class_Section AS cs INNER JOIN [Class] AS c ON cs.ClassID = c.ClassID) ON ss.SectionID = cs.SectionID) INNER JOIN [Sessions]  ON ss.SessionId = [Sessions].SessionId WHERE sr.StudId=" + mStudId + " AND ss.SectionId=" + iSectionId + " AND ss.SessionId=" + Class.getSettings.s_iSessionId ;
             dStudProfile = GetData.getInfo(sSQL, "CCE_StudentProfile");
             repds.Tables.Add(dStudProfile.Tables[0].Copy());
             sSQL = "SELECT * FROM CCE_Attendance WHERE StudId=" + mStudId + " AND SectionId=" + iSectionId + " AND SessionId=" + Class.getSettings.s_iSessionId ; 
@@ -278,6 +278,11 @@ namespace SM.Forms
         private void worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             process.Close();
+            if (e.Error != null)
+            {
+                getSettings.Message_Warning(e.Error.Message, "School Magica");
+                return;
+            }
             obj.studReceipt.Show();
         }
         string getRank(int iStudId)
