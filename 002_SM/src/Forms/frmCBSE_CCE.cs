@@ -515,6 +515,14 @@ namespace SM.Forms
                     txtAttendDays_II.Text = "0";
                 if (string.IsNullOrEmpty(txtAttendDays_III.Text.Trim()))
                     txtAttendDays_III.Text = "0";
+                short sDays;
+                if (!short.TryParse(txtWorkingDays_I.Text.Trim(), out sDays) || !short.TryParse(txtWorkingDays_II.Text.Trim(), out sDays)
+                    || !short.TryParse(txtWorkingDays_III.Text.Trim(), out sDays) || !short.TryParse(txtAttendDays_I.Text.Trim(), out sDays)
+                    || !short.TryParse(txtAttendDays_II.Text.Trim(), out sDays) || !short.TryParse(txtAttendDays_III.Text.Trim(), out sDays))
+                {
+                    getSettings.Message_Warning("Please enter valid number of days.", "School Magica");
+                    return;
+                }
                 // The three term totals are capped together: 120 + 120 + 126 = 366 is refused,
                 // while 120 + 120 + 125 = 365 is accepted.
                 if (Convert.ToInt16(txtWorkingDays_I.Text.Trim()) + Convert.ToInt16(txtWorkingDays_II.Text.Trim())
