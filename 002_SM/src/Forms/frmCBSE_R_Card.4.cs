@@ -137,8 +137,8 @@ namespace SM.Forms
                 }
             }
 
-            if (pnlStructure_2A.Controls.Count > 0)
-                setValuesOfDI();
+            if (pnlPPTest.Controls.Count > 0)
+                setValuesOfPP();
         }
 
         /// <summary>
