@@ -497,7 +497,7 @@ namespace SM.Forms
                     {
                         // Breaks and other unavailable periods are skipped without consuming a
                         // subject period.
-                        if (IsNotAvailablePeriods(icSecCol, false) == true)
+                        if (aSectionPeriods[i, icSecCol] != null || IsNotAvailablePeriods(icSecCol, false) == true)
                         {
                             continue;
                         }
@@ -572,11 +572,11 @@ namespace SM.Forms
                     }
 
                     // When the walk ran past the last period, the next subject starts one slot
-                    // later than this one did, spreading subjects across the day instead of
-                    // stacking them on the same column.
+                    // later than this one did (after the day's last slot, the first again),
+                    // spreading subjects across the day instead of stacking them on the same column.
                     if (icSecCol > icSecCnt)
                     {
-                        icSecColLow += 1;
+                        icSecColLow = (icSecColLow % iMaxPeriods) + 1;
                         icSecCol = icSecColLow;
                     }
                 }
