@@ -399,9 +399,12 @@ namespace SM.Forms
                                                         // getIndexOf has to find both trainer ids in
                                                         // aTrainerPeriods.
                                                         int X = getIndexOf(aTrainerPeriods, NextSec.TrainerId);
+                                                        int Y = getIndexOf(aTrainerPeriods, CurrentSec.TrainerId);
+                                                        if (object.ReferenceEquals(aTrainerPeriods[X, ipMinRange], NextSec)) aTrainerPeriods[X, ipMinRange] = null;
+                                                        if (object.ReferenceEquals(aTrainerPeriods[Y, iMinRange], CurrentSec)) aTrainerPeriods[Y, iMinRange] = null;
                                                         aTrainerPeriods[X, iMinRange] = NextSec;
 
-                                                        X = getIndexOf(aTrainerPeriods, CurrentSec.TrainerId);
+                                                        X = Y;
                                                         aTrainerPeriods[X, ipMinRange] = CurrentSec;
 
                                                         // Only one swap is made for each "M" period, and the
@@ -532,9 +535,12 @@ namespace SM.Forms
                                                         aSectionPeriods[iSecIndex, ipMinRange] = CurrentSec;
 
                                                         int X = getIndexOf(aTrainerPeriods, NextSec.TrainerId);
+                                                        int Y = getIndexOf(aTrainerPeriods, CurrentSec.TrainerId);
+                                                        if (object.ReferenceEquals(aTrainerPeriods[X, ipMinRange], NextSec)) aTrainerPeriods[X, ipMinRange] = null;
+                                                        if (object.ReferenceEquals(aTrainerPeriods[Y, iMinRange], CurrentSec)) aTrainerPeriods[Y, iMinRange] = null;
                                                         aTrainerPeriods[X, iMinRange] = NextSec;
 
-                                                        X = getIndexOf(aTrainerPeriods, CurrentSec.TrainerId);
+                                                        X = Y;
                                                         aTrainerPeriods[X, ipMinRange] = CurrentSec;
 
                                                         break;
@@ -641,9 +647,12 @@ namespace SM.Forms
                                                     aSectionPeriods[iSecIndex, ipMinRange] = CurrentSec;
 
                                                     int X = getIndexOf(aTrainerPeriods, NextSec.TrainerId);
+                                                    int Y = getIndexOf(aTrainerPeriods, CurrentSec.TrainerId);
+                                                    if (object.ReferenceEquals(aTrainerPeriods[X, ipMinRange], NextSec)) aTrainerPeriods[X, ipMinRange] = null;
+                                                    if (object.ReferenceEquals(aTrainerPeriods[Y, iMinRange], CurrentSec)) aTrainerPeriods[Y, iMinRange] = null;
                                                     aTrainerPeriods[X, iMinRange] = NextSec;
 
-                                                    X = getIndexOf(aTrainerPeriods, CurrentSec.TrainerId);
+                                                    X = Y;
                                                     aTrainerPeriods[X, ipMinRange] = CurrentSec;
 
                                                     break;
