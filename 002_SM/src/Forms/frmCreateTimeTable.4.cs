@@ -56,12 +56,12 @@ namespace SM.Forms
                             if (IsNotAvailablePeriods(iCellIndexF, true) || IsNotAvailablePeriods(iCellIndexT, true)) goto LblFinaly;
 
                             // Each trainer is checked against the slot they would move into, so
-                            // objT's trainer is tested at the "from" cell. An empty cell on either
-                            // side skips this check.
-                            if (objF != null && objT != null)
+                            // objT's trainer is tested at the "from" cell. An empty cell has no
+                            // trainer to test.
+                            if (objT != null)
                                 if (IsNotAvailableTrainer(iCellIndexF, objT.TrainerId, true, objT.TrainerName)) goto LblFinaly;
 
-                            if (objT != null && objF != null)
+                            if (objF != null)
                                 if (IsNotAvailableTrainer(iCellIndexT, objF.TrainerId, true, objF.TrainerName)) goto LblFinaly;
 
                             bool IsM = false, IsN = false;
@@ -788,9 +788,8 @@ namespace SM.Forms
             if (aSectionPeriods != null)
                 if (aSectionPeriods.Length > 0)
                 {
-                    // The warning shows only when both are unselected. With one of them missing,
-                    // saving goes on, and version id 0 is used if no version is chosen.
-                    if (cboVersionsAR.SelectedIndex <= 0 && cboTTSection.SelectedIndex <= 0)
+                    // The warning shows when either of them is unselected, and saving stops.
+                    if (cboVersionsAR.SelectedIndex <= 0 || cboTTSection.SelectedIndex <= 0)
                     {
                         getSettings.Message_Warning("Please Select Section And Version","School Magica");
                         goto EndSavingReset;
