@@ -103,19 +103,17 @@ namespace SM.Forms
                         schedule.Add( new PeriodDetails(iSectionId, iTrainerId, iSubjectId, sRoomNo, sSectionName, sTrainerName, sSubjectName, "0",iPeriod,i));
                     }
 
-                    // Only X values 0 to 4 are kept. With 8 periods, entries for X = 5, 6 and 7
-                    // are dropped from the final chromosome.
-                    List<PeriodDetails>[] arrList = new List<PeriodDetails>[5];
+                    // One list is kept for each X value from 0 to the number of periods - 1.
+                    List<PeriodDetails>[] arrList = new List<PeriodDetails>[iNoOfPeriods];
 
-                    for (int j=0; j<5; j += 1)
+                    for (int j=0; j<iNoOfPeriods; j += 1)
                     {
                         arrList[j] = schedule.Where(r => r.X == j).OrderBy(r => r.Y).ToList<PeriodDetails>();
                          
                     }
 
-                    // Union uses reference equality on PeriodDetails, so it acts as a
-                    // concatenation of the five day lists in X order.
-                    List<PeriodDetails> FinalChromosome = arrList[0].Union(arrList[1]).Union(arrList[2]).Union(arrList[3]).Union(arrList[4]).ToList();
+                    // The per-X lists are concatenated in X order.
+                    List<PeriodDetails> FinalChromosome = arrList.SelectMany(r => r).ToList();
 
                     Chromosomes.Add(FinalChromosome);
                 }
@@ -148,14 +146,14 @@ namespace SM.Forms
                 {
                     //Select Teacher Schedule to Check Teacher Busy or Not In Particular Period
                     int iTrainerId = Convert.ToInt32(drTrainer["TrainerId"]);
-                    // The busy array is indexed by Y. An index outside the range 0 to txtPeriods -
-                    // 1 throws IndexOutOfRangeException.
+                    // The busy array is indexed by X, which stays in the range 0 to txtPeriods -
+                    // 1.
                     htTrainerBusy.Add(iTrainerId, new bool[Convert.ToInt32(txtPeriods.Text)]);
 
                     IEnumerable<PeriodDetails> result = TimeTabledetails.Where(periodObject => periodObject.TrainerId == iTrainerId);
                     foreach (PeriodDetails tmpPeriod in result)
                     { 
-                        ((bool[])htTrainerBusy[iTrainerId])[tmpPeriod.Y] = true;
+                        ((bool[])htTrainerBusy[iTrainerId])[tmpPeriod.X] = true;
                     }
 
                     // This stores the lazy query, not a list. It is enumerated again below, so it
@@ -175,6 +173,7 @@ namespace SM.Forms
                 {
                     
                     IEnumerable<PeriodDetails> result = (IEnumerable<PeriodDetails>)trainer.Value;
+                    teamCheckGap.Clear();
 
 
                     // The first entry per trainer only seeds lastPeriod. Comparisons start from
@@ -187,16 +186,17 @@ namespace SM.Forms
                         if (!bStartTrack)
                         {
                             bStartTrack = true;
-                            lastPeriod = t.Y;
+                            lastPeriod = t.X;
                             continue;
                         }
 
-                        // This compares the current X with the previous entry's Y.
-                        if (((bool[])htTrainerBusy[t.TrainerId])[t.Y] == true 
-                            && t.X == lastPeriod)
+                        // A lesson in the period right after the trainer's previous one (X one
+                        // more) counts.
+                        if (((bool[])htTrainerBusy[t.TrainerId])[t.X] == true 
+                            && t.X == lastPeriod + 1)
                             teamCheckGap.Add(t);
 
-                        lastPeriod = t.Y;
+                        lastPeriod = t.X;
                     }
                     
                     //Fitness Value
@@ -215,8 +215,8 @@ namespace SM.Forms
                 //SectionId == ClassId
                 HashSet<int> setSectionIds = new HashSet<int>(lstSectionIds);
                 // Entries are added to RepeatSectionCheck whether or not they repeat. The score
-                // pass below therefore penalises every entry of each section processed so far, and
-                // earlier sections are penalised again on each loop.
+                // pass below penalises only entries of the current section whose slot occurs more
+                // than once.
                 foreach (var item in  setSectionIds)
                 {
 
@@ -237,7 +237,7 @@ namespace SM.Forms
 
 
                     //Fitness Value
-                    TimeTabledetails.Where(s => RepeatSectionCheck.Any(s1 => s1.SectionId == s.SectionId && s1.Y == s.Y && s1.X == s.X)).Select(s => { s.Score += iConsecutiveLesson; return s; }).ToList();
+                    TimeTabledetails.Where(s => s.SectionId == item && result.Count(s1 => s1.Y == s.Y && s1.X == s.X) > 1).Select(s => { s.Score += iConsecutiveLesson; return s; }).ToList();
 
 
 
@@ -272,14 +272,13 @@ namespace SM.Forms
                         }
                     }
 
-                    RepeatPeriodList.Clear();
-                    // After this assignment RepeatPeriodList and RepeatSubject are the same list
-                    // object. The AddRange below therefore also grows RepeatSubject.
-                    RepeatPeriodList = RepeatSubject;
+                    // Only entries that repeat a subject already on the same X are kept; the
+                    // double bookings below are added to them.
+                    RepeatPeriodList = RepeatSubject.Where((s, k) => RepeatSubject.Take(k).Any(s1 => s1.X == s.X && s1.SubjectId == s.SubjectId)).ToList();
 
 
                     //Fitness Value
-                    TimeTabledetails.Where(s => RepeatSubject.Any(s1 => s1.SubjectId == s.SubjectId && s1.X == s.X)).Select(s => { s.Score += iRepeatSubject; return s; }).ToList();
+                    TimeTabledetails.Where(s => s.SubjectId == item.SubjectId && s.X == item.X && result.Count() > 1).Select(s => { s.Score += iRepeatSubject; return s; }).ToList();
 
 
 
@@ -312,13 +311,12 @@ namespace SM.Forms
                         }
                     }
 
-                    // Every entry for this trainer is appended, including first occurrences, not
-                    // only the double-booked ones.
-                    RepeatPeriodList.AddRange(DoubleBookingTeacher);
+                    // Only entries that repeat an earlier slot for this trainer are appended.
+                    RepeatPeriodList.AddRange(DoubleBookingTeacher.Where((s, k) => DoubleBookingTeacher.Take(k).Any(s1 => s1.X == s.X && s1.Y == s.Y)).ToList());
 
 
                     //Fitness Value
-                    TimeTabledetails.Where(s => DoubleBookingTeacher.Any(s1 => s1.TrainerId == s.TrainerId && s1.Y == s.Y && s1.X == s.X)).Select(s => { s.Score += iTeacherAwaysBusy; return s; }).ToList();
+                    TimeTabledetails.Where(s => s.TrainerId == item && result.Count(s1 => s1.Y == s.Y && s1.X == s.X) > 1).Select(s => { s.Score += iTeacherAwaysBusy; return s; }).ToList();
                     
                     
                 
@@ -345,8 +343,8 @@ namespace SM.Forms
             
 		}
 		/// <summary>
-		/// Reads indices 0 and 1, so Selection must return at least two chromosomes. Picking 4
-		/// distinct cut points needs end &gt;= 4, otherwise the while loop never ends. The
+		/// Reads index 0, and index 1 when Selection returns more than one chromosome. At most
+		/// end distinct cut points are picked, up to 4. The
 		/// crossoverrate argument is not used.
 		/// </summary>
 		private void Crossover(List<List<PeriodDetails>> chromsomeToCross, int crossoverrate)
@@ -355,13 +353,13 @@ namespace SM.Forms
             Random rand = new Random();
 
             List<PeriodDetails> Chrom1 = chromsomeToCross[0];
-            List<PeriodDetails> Chrom2 = chromsomeToCross[1];
+            List<PeriodDetails> Chrom2 = chromsomeToCross.Count > 1 ? chromsomeToCross[1] : chromsomeToCross[0];
             List<PeriodDetails> t = null;
 
             List<int> poins = new List<int>();
-            int end = (Math.Min(chromsomeToCross[0].Count, chromsomeToCross[1].Count));
+            int end = (Math.Min(Chrom1.Count, Chrom2.Count));
 
-            while (poins.Count < Noofpoints)
+            while (poins.Count < Math.Min(Noofpoints, end))
             {
                 int x = rand.Next(0, end);
                 if (!poins.Contains(x))
@@ -385,7 +383,7 @@ namespace SM.Forms
                         // with points {2,5,7,9} and end 12 it takes 10 elements starting at index
                         // 2.
                         t = Chrom1.GetRange(poins[j], end - poins[j]);
-                        Chromosomes.Add(Xrossover(Chrom1,t));
+                        Chromosomes.Add(Xrossover(new List<PeriodDetails>(Chrom1),t));
                     }
                     else
                     {
@@ -396,7 +394,7 @@ namespace SM.Forms
                         // these are [2,5), [5,7) and [7,9). The segment after the last point is
                         // never used.
                         t = Chrom2.GetRange(poins[j - 1], cnt);
-                        Chromosomes.Add(Xrossover(Chrom2,t));
+                        Chromosomes.Add(Xrossover(new List<PeriodDetails>(Chrom2),t));
                     }
 
                 }
@@ -406,8 +404,8 @@ namespace SM.Forms
         }
 
         /// <summary>
-        /// Mutates OriginalChromosome in place and returns the same instance. Every chromosome
-        /// added from one parent is therefore one shared list.
+        /// Mutates OriginalChromosome in place and returns the same instance. Crossover passes a
+        /// copy of each parent, so every added chromosome is its own list.
         /// </summary>
         private List<PeriodDetails> Xrossover(List<PeriodDetails> OriginalChromosome, List<PeriodDetails> NewGenes)
         {
@@ -483,10 +481,11 @@ namespace SM.Forms
                         //Switch Lesson for Different section **Priority on subject scheduling
                         if (bSwap == true)
                         {
-                            // The filter uses the loop index i as ChId. Chromosome indices and
-                            // ChId values can differ, and an empty match makes rand.Next(0) return
-                            // 0, so drGene[0] throws.
-                            drGene = dtGene.Select("ChId = " + i + " AND ClId = " + pickedSection.SectionId);
+                            // The filter uses the ChId that pickedSection's Y index refers to in
+                            // ascending ChId order. An empty match skips this pair.
+                            drGene = dtGene.Select("ChId = " + dtChrm.AsEnumerable().OrderBy(r => r.Field<int>("ChId")).Select(r => r.Field<int>("ChId")).ElementAt(pickedSection.Y) + " AND ClId = " + pickedSection.SectionId);
+                            if (drGene.Length == 0)
+                                continue;
                             iTrainerId = Convert.ToInt32(drGene[rand.Next(drGene.Length)]["TrainerId"]);
                             // Trainer and subject come from separate random draws, so they may
                             // come from different gene rows.
@@ -553,6 +552,8 @@ namespace SM.Forms
             dtRoomNo = ds.Tables[4];
             dtGene = ds.Tables[5];
 
+            Chromosomes.Clear();
+            dgvPeriodHistory.Rows.Clear();
             CreateTimeTable();
             FetchBestFitness();
             var x = Selection(Chromosomes);
