@@ -23,6 +23,8 @@ namespace SM.Forms
 
                 worker = new BackgroundWorker();
 
+                iReportType = 0;
+                sDayReport = "";
                 // Report data is loaded on the UI thread before the worker starts;
                 // worker_DoWork_TT only reads dtReport.
                 getVersionTimeTableDetails(m_TTM_Id, true, 1);
@@ -98,6 +100,11 @@ namespace SM.Forms
             // Closing the dialog releases the ShowDialog call in the click handler; the preview
             // opens only when the work found rows.
             process.Close();
+            if (e.Error != null)
+            {
+                getSettings.Message_Warning(e.Error.Message, "School Magica");
+                return;
+            }
             if (bRecords)
             {
                 obj.studReceipt.Show();
@@ -576,7 +583,7 @@ namespace SM.Forms
         private void dgvTrainerAvailability_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
             bool bSelect = false;
-            if (e.RowIndex >= 0)
+            if (e.RowIndex >= 0 && dgvTrainerAvailability.Columns[e.ColumnIndex].Name != "Days")
             {
                 if (!bBySystem)
                 {
