@@ -198,12 +198,13 @@ namespace SM.Forms
         {
             // The form is cleared before the header-row check. A double-click on a column header
             // still resets the form to "Save" mode.
+            int iRoomId = e.RowIndex < 0 ? 0 : Convert.ToInt32(dgvRoomManagement.Rows[e.RowIndex].Cells["RoomId"].FormattedValue);
             clearRM();
             if (e.RowIndex < 0)
                 return;
             // The hidden RoomId column supplies the key. The form is then refilled from the
             // database rather than from the grid row.
-            m_RoomId = Convert.ToInt32(dgvRoomManagement.Rows[e.RowIndex].Cells["RoomId"].FormattedValue);
+            m_RoomId = iRoomId;
             setValuesForUpdateRM();
         }
 
@@ -356,10 +357,11 @@ namespace SM.Forms
         private void dgvItemStock_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             // As with rooms, a header double-click still clears the form.
+            int iItemId = e.RowIndex < 0 ? 0 : Convert.ToInt32(dgvItemStock.Rows[e.RowIndex].Cells["ItemId"].FormattedValue);
             clearIS();
             if (e.RowIndex < 0)
                 return;
-            m_ItemId = Convert.ToInt32(dgvItemStock.Rows[e.RowIndex].Cells["ItemId"].FormattedValue);
+            m_ItemId = iItemId;
             setValuesForUpdateIS();
         }
 
