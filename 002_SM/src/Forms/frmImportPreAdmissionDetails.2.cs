@@ -779,7 +779,7 @@ namespace SM.Forms
                 // text.
                 if (filePath.EndsWith("xlsx"))
                 {
-                    Import_To_Grid = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + filePath + ";Extended Properties=" + Convert.ToChar(34).ToString() + "Excel 8.0;Imex=1; HDR=Yes; " + Convert.ToChar(34).ToString();
+                    Import_To_Grid = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + filePath + ";Extended Properties=" + Convert.ToChar(34).ToString() + "Excel 12.0 Xml;Imex=1; HDR=Yes; " + Convert.ToChar(34).ToString();
                 }
                 else
                 {
