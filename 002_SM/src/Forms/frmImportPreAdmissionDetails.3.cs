@@ -69,7 +69,7 @@ namespace SM.Forms
                     NoOfPeriods = divArray.Length.ToString();
 
                     string str = NoOfPeriods;
-                    string no = System.Text.RegularExpressions.Regex.Match(NoOfSections, @"\d+").Value;
+                    string no = System.Text.RegularExpressions.Regex.Match(NoOfSections, @"^\s*[-+]?\d+\s*$").Value;
 
                     if (no == "")
                     {
