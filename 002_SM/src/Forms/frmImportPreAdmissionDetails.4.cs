@@ -166,6 +166,8 @@ namespace SM.Forms
                                 arr = date.Split('-');
                                 DOB = arr[1] + "-" + arr[0] + "-" + arr[2];
                             }
+                            else
+                                throw new FormatException();
                         }
                         else
                             DOB = dtStaff.Rows[i]["DOB"].ToString();
@@ -173,10 +175,14 @@ namespace SM.Forms
                     }
                     else
                         DOB = "01/01/1900";
+                    if (DOB.Contains("#"))
+                        throw new FormatException();
 
                 }
                 catch
                 {
+                    errorLog = errorLog + (errorFlag ? "        " : "Row " + ctr + " - ") + "Invalid date of birth." + Environment.NewLine;
+                    errorFlag = true;
                 }
                 DateTime now = DateTime.Today;
 
@@ -200,17 +206,23 @@ namespace SM.Forms
                                 arr = date.Split('-');
                                 DOJ = arr[1] + "-" + arr[0] + "-" + arr[2];
                             }
+                            else
+                                throw new FormatException();
                         }
                         else
                             DOJ = dtStaff.Rows[i]["JOINDATE"].ToString();
                     }
                     else
                     {
-                        DOJ = now.ToString();
+                        DOJ = now.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture);
                     }
+                    if (DOJ.Contains("#"))
+                        throw new FormatException();
                 }
                 catch
                 {
+                    errorLog = errorLog + (errorFlag ? "        " : "Row " + ctr + " - ") + "Invalid join date." + Environment.NewLine;
+                    errorFlag = true;
                 }
 
                 if (dtStaff.Rows[i]["CLASS"].ToString().Trim() != "")
