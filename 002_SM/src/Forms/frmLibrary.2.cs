@@ -68,7 +68,7 @@ namespace SM.Forms
                 }
 
                 if (GetData.IsAlreadyExist("SubCategory", "L_SubCategory", "SubCategory='" + sSubCategory + "'  AND SubCat_Id<>" + iSubCat_Id + " AND Cat_Id=" + iCat_Id + " AND Status=1"))
-                    i_Ret = dbsync.Myquery("UPDATE L_SubCategory SET Status=0 WHERE SubCategory='" + sSubCategory + "'  AND SubCat_Id<>" + iSubCat_Id + " AND Status=1");
+                    i_Ret = dbsync.Myquery("UPDATE L_SubCategory SET Status=0 WHERE SubCategory='" + sSubCategory + "'  AND SubCat_Id<>" + iSubCat_Id + " AND Cat_Id=" + iCat_Id + " AND Status=1");
                 else
                 {
                     iSubCat_Id = maxID.MaxID("L_SubCategory", "SubCat_Id");
@@ -231,6 +231,8 @@ namespace SM.Forms
                 iCat_Id = Convert.ToInt32(cboCategory_B.SelectedValue);
             if (cboSubCategory_B.SelectedIndex > 0)
                 iSubCat_Id = Convert.ToInt32(cboSubCategory_B.SelectedValue);
+            else
+                iSubCat_Id = 0;
 
             if (string.IsNullOrEmpty(txtBookTitle.Text.Trim()))
             {
@@ -239,7 +241,8 @@ namespace SM.Forms
                 return;
             }
 
-            if (string.IsNullOrEmpty(txtNoOfCopies.Text.Trim()))
+            int iNoOfCopies;
+            if (!int.TryParse(txtNoOfCopies.Text.Trim(), out iNoOfCopies))
                 txtNoOfCopies.Text = "0";
 
             if (Convert.ToInt32(txtNoOfCopies.Text.Trim()) <= 0)
@@ -317,9 +320,10 @@ namespace SM.Forms
 
                 if (GetData.IsAlreadyExist("B_Title", "L_Books", "B_Title='" + sBookTitle + "'  AND Book_Id<>" + iBook_Id + " AND Status=1"))
                 {
+                    iBook_Id = Convert.ToInt32(GetData.getInfo("SELECT Book_Id FROM L_Books WHERE B_Title='" + sBookTitle + "' AND Status=1"));
                     //Barcode
                     sBarcodeName = SM.Class.cEntity.GenerateBarcode(Convert.ToString(iBook_Id), 3);
-                    sSqlQry = "UPDATE L_Books SET Status=0,BarcodePath='" + sBarcodeName + "' WHERE B_Title='" + sBookTitle + "'  AND Book_Id<>" + iBook_Id + " AND Status=1";
+                    sSqlQry = "UPDATE L_Books SET Status=0,BarcodePath='" + sBarcodeName + "' WHERE Book_Id=" + iBook_Id;
 
                     dbsync.m_sBookId = iBook_Id.ToString();
                     i_Ret = dbsync.Myquery(sSqlQry);
@@ -529,7 +533,7 @@ namespace SM.Forms
 
         private void txtNoOfDays_IB_KeyPress(object sender, KeyPressEventArgs e)
         {
-            e.Handled = !(char.IsDigit(e.KeyChar)) && !(char.IsSeparator(e.KeyChar)) && !(char.IsControl(e.KeyChar)); /*only number*/
+            e.Handled = !(char.IsDigit(e.KeyChar)) && !(char.IsControl(e.KeyChar)); /*only number*/
         }
 
         private void getBooks()
