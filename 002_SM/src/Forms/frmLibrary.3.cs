@@ -284,6 +284,7 @@ namespace SM.Forms
                         rdbStudent_IB.Checked = true;
 
                     cboType_IB.SelectedValue = Convert.ToInt32(ds.Tables[0].Rows[0]["Id"]);
+                    dtpIssueDate_IB.Value = Convert.ToDateTime(ds.Tables[0].Rows[0]["IssueDate"]);
                     txtNoOfDays_IB.Text = ds.Tables[0].Rows[0]["NoOfDays"].ToString();
                     txtRemarks_IB.Text = ds.Tables[0].Rows[0]["Remarks"].ToString();
 
