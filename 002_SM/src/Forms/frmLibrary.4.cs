@@ -47,10 +47,10 @@ namespace SM.Forms
                     txtVendor.Text = DS.Tables[0].Rows[0]["B_Vendor"].ToString();
                     dtpPurDate.Value = Convert.ToDateTime(DS.Tables[0].Rows[0]["B_PurDate"]);
 
-                    // The stored category is applied only when the combo already has a selection,
-                    // so an empty or unselected list keeps its state.
-                    if (cboCategory_B.SelectedIndex >= 0) { cboCategory_B.SelectedValue = Convert.ToInt32(DS.Tables[0].Rows[0]["Cat_Id"]); }
-                    if (cboSubCategory_B.SelectedIndex >= 0) { cboSubCategory_B.SelectedValue = Convert.ToInt32(DS.Tables[0].Rows[0]["SubCat_Id"]); }
+                    // The stored category is applied only when the combo has items,
+                    // so an empty list keeps its state.
+                    if (cboCategory_B.Items.Count > 0) { cboCategory_B.SelectedValue = Convert.ToInt32(DS.Tables[0].Rows[0]["Cat_Id"]); }
+                    if (cboSubCategory_B.Items.Count > 0) { cboSubCategory_B.SelectedValue = Convert.ToInt32(DS.Tables[0].Rows[0]["SubCat_Id"]); }
                     txtDescription_B.Text = DS.Tables[0].Rows[0]["Description"].ToString();
                     //Barcode
                     string strBarcode = DS.Tables[0].Rows[0]["Barcode"].ToString();
