@@ -199,8 +199,11 @@ namespace SM.Forms
                                     // intRes is overwritten by the DELETE, so the success message
                                     // below depends on the deposit row being removed.
                                     intRes = dbsync.Myquery(sSQL);
-                                    sSQL = @"DELETE FROM BankFeeDepositDetails WHERE FeeDepositID=" + iFeeDepositid;
-                                    intRes = dbsync.Myquery(sSQL);
+                                    if (intRes > 0)
+                                    {
+                                        sSQL = @"DELETE FROM BankFeeDepositDetails WHERE FeeDepositID=" + iFeeDepositid;
+                                        intRes = dbsync.Myquery(sSQL);
+                                    }
                                 }
                             }
                             else
