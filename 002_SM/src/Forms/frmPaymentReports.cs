@@ -31,8 +31,8 @@ namespace SM.Forms
                 // DataTable expressions accept that as a boolean literal.
                 DataRow[] dv = SM.Class.getSettings.dtUserPermission_DML.Select("(IsPrint=" + true + " AND (Name='Payment' OR Name='Pay Sal' OR Name='Search Sal'))");
 
-                // With no matching row, nothing is hidden. A non-admin user with no print rights
-                // still sees both sections.
+                // With no matching row, both sections are hidden. A non-admin user with no print
+                // rights sees neither section.
                 if (dv.Length > 0)
                 {
                     bool bnut = false, bnut1 = false;
@@ -74,6 +74,11 @@ namespace SM.Forms
                         // position, below the student box.
                         grpbStaffPaymentRpt.Location = new Point(44, 30);
                     }
+                }
+                else
+                {
+                    gbStudent.Visible = false;
+                    grpbStaffPaymentRpt.Visible = false;
                 }
             }
                 
