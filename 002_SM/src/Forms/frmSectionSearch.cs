@@ -59,9 +59,9 @@ namespace SM.Forms
 
         private void cmbClass_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // Index 0 is excluded here. SetSectionGrid also treats index 0 as "no class filter",
-            // so selecting it does not trigger a reload.
-            if (this.cboClass.SelectedIndex != 0)
+            // SetSectionGrid treats index 0 as "no class filter", so selecting it reloads the
+            // unfiltered section list.
+            if (this.cboClass.SelectedIndex >= 0)
             {
                 this.SetSectionGrid();
             }
