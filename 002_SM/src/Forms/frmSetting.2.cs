@@ -230,8 +230,9 @@ namespace SM.Forms
                 }
 
                 getCurrentStatus();
-                // The print handler is attached again on each visit, so after several visits one
-                // print runs it several times.
+                // The print handler is detached before being attached, so it stays attached once
+                // however often the tab is visited.
+                printDocument1.PrintPage -= new PrintPageEventHandler(printDocument1_PrintPage);
                 printDocument1.PrintPage += new PrintPageEventHandler(printDocument1_PrintPage);
             }
             else if (t.SelectedTab.Name == "tabAutoSMS")
