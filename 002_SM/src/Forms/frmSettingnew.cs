@@ -314,7 +314,7 @@ namespace SM.Forms
                     return;
                 }
 
-                txtDiscription.Text = txtDiscription.Text.Replace("'", "''");
+                string strItemName = txtDiscription.Text.Replace("'", "''");
                 string strMessage = "";
                 if (MaterialID == 0)
                 {
@@ -325,14 +325,14 @@ namespace SM.Forms
                     }
 
                     DataSet ds = new DataSet();
-                    ds = GetData.getInfo("select Name from IssueMaterial where Name = '" + txtDiscription.Text.Trim() + "'", "IssueMaterial");
+                    ds = GetData.getInfo("select Name from IssueMaterial where Name = '" + strItemName.Trim() + "'", "IssueMaterial");
                     if (ds.Tables[0].Rows.Count == 0 && MaterialID == 0)
                     {
                         //Query to insert data into the table queries coming from DataSync Class
                         if (txtQuantity.Text.Trim() == "")
                             txtQuantity.Text = "0";
 
-                        result = dbsync.Myquery("insert into IssueMaterial(Name,Details,Quantity) values('" + txtDiscription.Text.Trim() + "', '" + txtItemDetails.Text.Trim().Replace("'", "''") + "'," + Convert.ToInt32 (txtQuantity.Text) + ")");
+                        result = dbsync.Myquery("insert into IssueMaterial(Name,Details,Quantity) values('" + strItemName.Trim() + "', '" + txtItemDetails.Text.Trim().Replace("'", "''") + "'," + Convert.ToInt32 (txtQuantity.Text) + ")");
                         strMessage = "Item information saved successfully.";
                     }
                     else
@@ -375,7 +375,7 @@ namespace SM.Forms
                             if (txtQuantity.Text.Trim() == "")
                                 txtQuantity.Text = "0";
 
-                            result = dbsync.Myquery("update IssueMaterial set Name = '" + txtDiscription.Text.Trim() + "', Details='" + txtItemDetails.Text.Trim().Replace("'", "''") + "',Quantity=" + Convert.ToInt32(txtQuantity.Text.Trim()) + " where ID=" + MaterialID + "");
+                            result = dbsync.Myquery("update IssueMaterial set Name = '" + strItemName.Trim() + "', Details='" + txtItemDetails.Text.Trim().Replace("'", "''") + "',Quantity=" + Convert.ToInt32(txtQuantity.Text.Trim()) + " where ID=" + MaterialID + "");
                             btnSaveMaterial.Text = "Save";
                             strMessage = "Item information updated successfully.";
                         }
@@ -385,7 +385,7 @@ namespace SM.Forms
                         if (txtQuantity.Text.Trim() == "")
                             txtQuantity.Text = "0";
 
-                        result = dbsync.Myquery("update IssueMaterial set Name = '" + txtDiscription.Text.Trim() + "', Details='" + txtItemDetails.Text.Trim().Replace("'", "''") + "',Quantity=" + Convert.ToInt32(txtQuantity.Text.Trim()) + " where ID=" + MaterialID + "");
+                        result = dbsync.Myquery("update IssueMaterial set Name = '" + strItemName.Trim() + "', Details='" + txtItemDetails.Text.Trim().Replace("'", "''") + "',Quantity=" + Convert.ToInt32(txtQuantity.Text.Trim()) + " where ID=" + MaterialID + "");
                         btnSaveMaterial.Text = "Save";
                         strMessage = "Item information updated successfully.";
                     }
