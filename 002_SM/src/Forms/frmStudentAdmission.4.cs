@@ -21,7 +21,7 @@ namespace SM.Forms
             " (sr.FName&' '&sr.MName&' '&sr.LName) AS StudName, sr.DOB, " +
             " (sr.M_FName&' '&sr.M_MName&' '&sr.M_LName) AS MotherName, " +
             " (sr.F_FName&' '&sr.F_MName&' '&sr.F_LName) AS FatherName, " +
-            " (sr.Address +IIF(ISNULL(sr.Address) OR sr.Address ='','',',')+sr.City+IIF(ISNULL(sr.City) OR sr.City='','','-')+sr.Pincode+IIF(ISNULL(sr.Pincode) OR sr.Pincode='','',',')+sr.State)  AS [Address], " +
+            " (sr.Address &IIF(ISNULL(sr.Address) OR sr.Address ='','',',')&sr.City&IIF(ISNULL(sr.City) OR sr.City='','','-')&sr.Pincode&IIF(ISNULL(sr.Pincode) OR sr.Pincode='','',',')&sr.State)  AS [Address], " +
             " sr.Contact AS TelephoneNo, " +
             " [Sessions].[Sessions],c.Name AS [Class]" +
             " FROM ((StudentReg AS sr INNER JOIN StudentSection AS ss ON (sr.StudID = ss.StudID AND ss.Status=0)) " +
@@ -35,7 +35,7 @@ namespace SM.Forms
             {
                 sSQL = "SELECT  sr.StudID, sr.RegistrationNumber AS AdmNo, '' AS [Section], '0' AS RollNo, '' AS RegNo, " +
                 "(sr.FName&' '&sr.MName&' '&sr.LName) AS StudName, sr.DOB, (sr.M_FName&' '&sr.M_MName&' '&sr.M_LName) AS MotherName, " +
-                "(sr.F_FName&' '&sr.F_MName&' '&sr.F_LName) AS FatherName, (sr.Address +IIF(ISNULL(sr.Address) OR sr.Address ='','',',')+sr.City+IIF(ISNULL(sr.City) OR sr.City='','','-')+sr.Pincode+IIF(ISNULL(sr.Pincode) OR sr.Pincode='','',',')+sr.State) AS [Address]," +
+                "(sr.F_FName&' '&sr.F_MName&' '&sr.F_LName) AS FatherName, (sr.Address &IIF(ISNULL(sr.Address) OR sr.Address ='','',',')&sr.City&IIF(ISNULL(sr.City) OR sr.City='','','-')&sr.Pincode&IIF(ISNULL(sr.Pincode) OR sr.Pincode='','',',')&sr.State) AS [Address]," +
                 " sr.Contact AS TelephoneNo, s.[Sessions],c.Name AS [Class]" +
                 " FROM ((StudentReg AS sr INNER JOIN StudentClass sc ON sr.StudID = sc.StudID) INNER JOIN Class c ON sc.ClassID = c.ClassID)" +
                 "  INNER JOIN [Sessions] s ON sc.SessionId = s.SessionId WHERE sr.StudId=" + ID + " AND sc.SessionId=" + SM.Class.getSettings.s_iSessionId + "";
@@ -87,7 +87,7 @@ namespace SM.Forms
                    " (SELECT sum((sof.Amount-sof.Discount)) FROM StudentsOtherFees sof INNER JOIN InstallmentDetails ids ON  (ids.instid=sof.instid AND  sof.SessionId=" + session_Id + ") WHERE ids.studid=sr.studid) AS PaidOtherFees," +
                    "(SELECT SUM(idt.TaxAmount) FROM InstallmentDetails idt  WHERE idt.studid=sr.studid AND idt.payid=pd.payid) AS TaxAmount," +
                    " (SELECT IIF(SUM(idd.Discount) Is NUll,0,SUM(idd.Discount))FROM  InstallmentDetails idd " +
-                   " WHERE idd.studid=sr.studid AND idd.payid=pd.payid)+(Select IIF(SUM(Sof.Discount) Is NUll,0,SUM(Sof.Discount)) from StudentsOtherFees sof inner Join StudentReg sr on (sr.studid=sof.studid and sof.sessionid=" + session_Id + ")" +
+                   " WHERE idd.studid=sr.studid AND idd.payid IN (SELECT pdd.PayId FROM PaymentDetails pdd WHERE pdd.studid=sr.studid AND pdd.SessionId=" + session_Id + " AND pdd.PaymentMode<>3))+(Select IIF(SUM(Sof.Discount) Is NUll,0,SUM(Sof.Discount)) from StudentsOtherFees sof inner Join StudentReg sr on (sr.studid=sof.studid and sof.sessionid=" + session_Id + ")" +
                    "Where PayId=0 and sof.studId=" + ID + ") AS Discount, " +
 
                    "(SELECT SUM(iid.TaxAmount) FROM InstallmentDetails iid WHERE iid.studid=sr.studid AND iid.SessionId=" + session_Id + ") AS TAXX," +
@@ -225,6 +225,11 @@ namespace SM.Forms
             // The dialog is closed before the warning, so the message is not hidden behind the
             // modal progress window.
             this.process.Close();
+            if (e.Error != null)
+            {
+                SM.Class.getSettings.Message_Warning(e.Error.Message, "School Magica");
+                return;
+            }
             if (nostudent)
             {
                 SM.Class.getSettings.Message_Warning("There are no students found.", "School Magica");
