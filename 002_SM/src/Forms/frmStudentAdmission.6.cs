@@ -411,9 +411,11 @@ namespace SM.Forms
             int last = 0;
             string sql = "select MAX(StudID) from StudentReg";
             DataSet ds = GetData.getInfo(sql, "StudentReg");
-            // MAX returns NULL on an empty StudentReg table. Its ToString is "", which
-            // Convert.ToInt32 cannot parse.
-            last = Convert.ToInt32(ds.Tables[0].Rows[0][0].ToString());
+            // MAX returns NULL on an empty StudentReg table. Its ToString is "", and then 0 is
+            // returned.
+            string sMax = ds.Tables[0].Rows[0][0].ToString();
+            if (sMax != "")
+                last = Convert.ToInt32(sMax);
             return last;
         }
 
