@@ -175,7 +175,10 @@ namespace SM.Forms
             oStudRegistration.FamilyId = txtFamilyId.Text.Trim();
             if (iClassId_old > 0)
                 bresult = true;
-            return oStudRegistration.Student_Details_IU(2, iOType, lstSubjectC, lstSubjectO, bresult);
+            bool bSaved = oStudRegistration.Student_Details_IU(2, iOType, lstSubjectC, lstSubjectO, bresult);
+            // The id is taken from its other holder only once this student has been saved.
+            if (bSaved && !string.IsNullOrEmpty(sAttendClearSQL)) dbsync.Myquery(sAttendClearSQL);
+            return bSaved;
         }
 
         private void btnClose_Click(object sender, EventArgs e)
@@ -439,10 +442,15 @@ namespace SM.Forms
 
             int width = i.Width;
             int height = i.Height;
-            if (width / e.MarginBounds.Width > height / e.MarginBounds.Height)
+            if ((double)width / e.MarginBounds.Width > (double)height / e.MarginBounds.Height && width > e.MarginBounds.Width)
             {
                 width = e.MarginBounds.Width;
                 height = i.Height * e.MarginBounds.Width / i.Width;
+            }
+            else if (height > e.MarginBounds.Height)
+            {
+                height = e.MarginBounds.Height;
+                width = i.Width * e.MarginBounds.Height / i.Height;
             }
             else
             {
@@ -470,11 +478,14 @@ namespace SM.Forms
 
         private void txtAttendanceId_KeyPress(object sender, KeyPressEventArgs e)
         {
-            e.Handled = !char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar) && !char.IsSeparator(e.KeyChar);
+            e.Handled = !char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar);
         }
+
+        string sAttendClearSQL = "";
 
         private bool IsAttendanceIdAlreadyExist(bool bByBtnClick)
         {
+            sAttendClearSQL = "";
             string sSql = "SELECT StudId,(FName&' ' &MName&' '&LName) AS Name,  AttendanceId,'Student' AS Type FROM StudentReg WHERE AttendanceId<>0 UNION ALL "
                         + "SELECT TrainerId,(F_Name&' '&M_Name&' '&L_Name) AS Name, AttendanceID ,'Staff' AS Type From TrainerDetails WHERE AttendanceId<>0  ";
             DataSet ds = new DataSet();
@@ -495,7 +506,7 @@ namespace SM.Forms
                             {
                                 if (bByBtnClick)
                                 {
-                                    dbsync.Myquery("UPDATE TrainerDetails SET AttendanceId=0 WHERE TrainerId=" + Convert.ToInt32(dsRows[0]["StudID"]));                                
+                                    sAttendClearSQL = "UPDATE TrainerDetails SET AttendanceId=0 WHERE TrainerId=" + Convert.ToInt32(dsRows[0]["StudID"]);
                                 }
                                 return false;
                             }
@@ -511,7 +522,7 @@ namespace SM.Forms
                                 return false;
                             if (getSettings.Message_WarningConfirmation("The attendance ID is already allocated to " + dsRows1[0]["Name"].ToString() + "(" + dsRows1[0]["Type"].ToString() + ")" + "\nDo You Want To Replace It?", "School Magica (Warning)") == DialogResult.Yes)
                             {
-                                dbsync.Myquery("UPDATE StudentReg SET AttendanceId=0 WHERE StudId=" + Convert.ToInt32(dsRows1[0]["StudId"]));
+                                sAttendClearSQL = "UPDATE StudentReg SET AttendanceId=0 WHERE StudId=" + Convert.ToInt32(dsRows1[0]["StudId"]);
                                 return false;
                             }
                             else
