@@ -702,7 +702,7 @@ namespace SM.Forms
                     // mixed-type columns as text, and HDR=Yes takes the first row as column names.
                     if (fileloc.EndsWith("xlsx"))
                     {
-                        strCon = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + fileloc + ";Extended Properties=" + Convert.ToChar(34).ToString() + "Excel 8.0;Imex=1; HDR=Yes; " + Convert.ToChar(34).ToString();
+                        strCon = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + fileloc + ";Extended Properties=" + Convert.ToChar(34).ToString() + "Excel 12.0 Xml;Imex=1; HDR=Yes; " + Convert.ToChar(34).ToString();
                     }
                     else
                     {
@@ -795,11 +795,11 @@ namespace SM.Forms
                                 {
                                     if (Excelcol == "Mark")
                                     {
-                                        int Max = 0;
+                                        float Max = 0;
                                         float Mark = 0;
-                                        // Max is parsed as an int, so a decimal max mark fails to
-                                        // parse and stays 0, and that Mark is then stored as 0.
-                                        int.TryParse(dr1[0]["MaxMarks"].ToString(), out Max);
+                                        // Max is parsed as a float, so a decimal max mark is kept
+                                        // as it stands.
+                                        float.TryParse(dr1[0]["MaxMarks"].ToString(), out Max);
                                         float.TryParse(dr1[0]["Mark"].ToString(), out Mark);
 
                                         // A mark above the sheet's maximum, or a maximum of 0 or
