@@ -109,6 +109,11 @@ namespace SM.Forms
             // The progress window is closed first so the warning or viewer is not hidden behind
             // it.
             process.Close();
+            if (e.Error != null)
+            {
+                getSettings.Message_Warning("Unable to generate the report. " + e.Error.Message, "School Magica");
+                return;
+            }
             if (noStudent)
             {
                 getSettings.Message_Warning("No record found", "School Magica");
