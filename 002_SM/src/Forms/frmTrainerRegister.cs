@@ -33,6 +33,7 @@ namespace SM.Forms
         }
 
         int iPrvAttendId = 0;
+        string sAttendClearSQL = "";
         bool ctrlS = false;
         bool tDefaultPhoto = true;
 
@@ -888,6 +889,7 @@ namespace SM.Forms
                     // exactly one row.
                     if (status == 1)
                     {
+                        if (!string.IsNullOrEmpty(sAttendClearSQL)) dbsync.Myquery(sAttendClearSQL);
                         // Either saves the new photo or removes any file already at the computed
                         // path, never both.
                         if (content != null && !string.IsNullOrEmpty(sPhotoPath))
@@ -1118,6 +1120,7 @@ namespace SM.Forms
                 result = dbsync.funUpdateTrainerReg();
                 if (result == 1)
                 {
+                    if (!string.IsNullOrEmpty(sAttendClearSQL)) dbsync.Myquery(sAttendClearSQL);
                     valSaveCourse[0] = m_trainerid;
 
                     object[] valind = new object[1];
@@ -1559,8 +1562,8 @@ namespace SM.Forms
 
         private void txtAttendanceId_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // Only digits, separator characters and control keys such as Backspace are accepted.
-            e.Handled = !(Char.IsDigit(e.KeyChar) | Char.IsSeparator(e.KeyChar) | Char.IsControl(e.KeyChar));
+            // Only digits and control keys such as Backspace are accepted.
+            e.Handled = !(Char.IsDigit(e.KeyChar) | Char.IsControl(e.KeyChar));
         }
         /// <summary>
         /// Returns false when saving may go ahead with the typed attendance id. Returns true when
@@ -1577,6 +1580,7 @@ namespace SM.Forms
                         "AttendanceID ,'Staff' AS Type From TrainerDetails WHERE AttendanceId<>0  ";
 
             DataSet dsNew = GetData.getInfo(sSQL, "Temp");
+            sAttendClearSQL = "";
             if (string.IsNullOrEmpty(txtAttendanceId.Text.Trim())) txtAttendanceId.Text = "0";
             int AttendId = Convert.ToInt32(txtAttendanceId.Text);
             // An id of 0 never conflicts. An empty box has already been turned into "0" above, and
@@ -1599,9 +1603,9 @@ namespace SM.Forms
                                 if(bByBtnClick)
                                 {
                                 // The student only loses the id when this is called from the Save
-                                // button. The staff record then takes it through the normal save.
-                                dbsync.Myquery("UPDATE StudentReg SET AttendanceId=0 WHERE StudId="
-                                    + Convert.ToInt32(dr[0]["StudID"]));
+                                // button, and only once this staff record has been saved.
+                                sAttendClearSQL = "UPDATE StudentReg SET AttendanceId=0 WHERE StudId="
+                                    + Convert.ToInt32(dr[0]["StudID"]);
                                 }
                                 return false;
                             }
@@ -1619,10 +1623,10 @@ namespace SM.Forms
                             if (getSettings.Message_WarningConfirmation("The attendance ID is already allocated to "
                                 + dr1[0]["Name"].ToString() + "(" + dr1[0]["Type"].ToString() + ")\nDo You Want To Replace It?", "School Magica (Warning)") == DialogResult.Yes)
                             {
-                                // The other staff member's attendance id is set to 0 straight
-                                // away, before this record is saved.
-                                dbsync.Myquery("UPDATE TrainerDetails SET AttendanceId=0 WHERE TrainerId="
-                                    + Convert.ToInt32(dr1[0]["StudID"]));
+                                // The other staff member's attendance id is set to 0 once this
+                                // record has been saved.
+                                sAttendClearSQL = "UPDATE TrainerDetails SET AttendanceId=0 WHERE TrainerId="
+                                    + Convert.ToInt32(dr1[0]["StudID"]);
                                 return false;
                             }
                             txtAttendanceId.Text =iPrvAttendId.ToString();
@@ -2045,10 +2049,11 @@ namespace SM.Forms
             int width = img.Width;
             int height = img.Height;
 
-            // Integer division, so each ratio is rounded down. For example, a 1600×1000 image on a
-            // 650×900 margin gives 2 > 1, so it is drawn 650 wide and 1000×650/1600 = 406 high.
-            // When the ratios are equal, the image is drawn at full pixel size.
-            if ((width / e.MarginBounds.Width) > (height / e.MarginBounds.Height))
+            // An image wider than the margin, and wider in proportion than tall, is drawn at the
+            // margin width. For example, a 1600×1000 image on a 650×900 margin is drawn 650 wide
+            // and 1000×650/1600 = 406 high. Otherwise it is drawn at full pixel size, or scaled to
+            // the margin height when taller.
+            if ((double)width / e.MarginBounds.Width > (double)height / e.MarginBounds.Height && width > e.MarginBounds.Width)
             {
                 //Image is too wide for page, constrain to width
                 width = e.MarginBounds.Width;
@@ -2058,6 +2063,12 @@ namespace SM.Forms
             {
                 height = this.pbDocument.Image.Height;
                 width = this.pbDocument.Image.Width;
+                if (height > e.MarginBounds.Height)
+                {
+                    //Image is too tall for page, constrain to height
+                    height = e.MarginBounds.Height;
+                    width = (img.Width * e.MarginBounds.Height) / img.Height;
+                }
             }
 
             Rectangle destrect = new Rectangle(x, y, width, height);
