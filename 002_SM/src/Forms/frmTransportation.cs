@@ -482,8 +482,8 @@ namespace SM.Forms
             ClearBR();
             if (!(cmbBusNumber.SelectedIndex == 0))
             {
-                busId = Convert.ToInt32(cmbBusNumber.SelectedValue);
-                fillBusStopName(busId);
+                int routeBusId = Convert.ToInt32(cmbBusNumber.SelectedValue);
+                fillBusStopName(routeBusId);
             }
             else
             {
@@ -696,9 +696,9 @@ namespace SM.Forms
             ClearBR();
             if (e.RowIndex < 0)
                 return;
-            busId = Convert.ToInt32(dgvBusRuote.Rows[e.RowIndex].Cells["BusId"].FormattedValue);
-            fillBusStopName(busId);
-            cmbBusNumber.SelectedValue = busId;
+            int routeBusId = Convert.ToInt32(dgvBusRuote.Rows[e.RowIndex].Cells["BusId"].FormattedValue);
+            fillBusStopName(routeBusId);
+            cmbBusNumber.SelectedValue = routeBusId;
         }
         private void btnDeleteBR_Click(object sender, EventArgs e)
         {
@@ -706,10 +706,10 @@ namespace SM.Forms
             {
                 if (Class.getSettings.bIsDelete_UP == false)
                 { Class.getSettings.Message_UserPermission("Delete"); return; }
-                busId = Convert.ToInt32(cmbBusNumber.SelectedValue);
+                int routeBusId = Convert.ToInt32(cmbBusNumber.SelectedValue);
                 var ocdataSync = new DataSync();
-                ocdataSync.deleteQuery("DELETE FROM BusRoute Where BusId=" + busId + "");
-                ocdataSync.Myquery("INSERT INTO DeleteDetails(DeleteId,DeleteType,DataSync,DOLU,SessionId) VALUES(" + busId + ",'BusRoute',1,now()," + Class.getSettings.s_iSessionId + ")");
+                ocdataSync.deleteQuery("DELETE FROM BusRoute Where BusId=" + routeBusId + "");
+                ocdataSync.Myquery("INSERT INTO DeleteDetails(DeleteId,DeleteType,DataSync,DOLU,SessionId) VALUES(" + routeBusId + ",'BusRoute',1,now()," + Class.getSettings.s_iSessionId + ")");
                 ClearBR();
                 fillGridViewBR();
                 Class.getSettings.Message_Success_Info("Bus Route Deleted Successfully!", "School Magica");
