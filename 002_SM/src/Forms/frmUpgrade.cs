@@ -296,10 +296,10 @@ namespace SM.Forms
                             System.IO.File.Copy(ControlClass.s_getDBPath + @"/SMDB.accdb", ControlClass.s_getDBPath + @"/" + DBBackup + @"/SMDB.accdb", true);
                             System.IO.File.Copy(ControlClass.s_getDBPath + @"/SMDB_Temp.accdb", ControlClass.s_getDBPath + @"/SMDB.accdb", true);
                             System.IO.File.Delete(ControlClass.s_getDBPath + @"/SMDB_Temp.accdb");
-                            // Only the ".accdb" form of the source name is replaced here. The
+                            // Both the ".mdb" and ".accdb" forms of the source name are replaced here. The
                             // backup's images are merged into the live SMImages folder after the
                             // old images were saved to the backup folder.
-                            cCopyTable.copyDirectory(sSource.Replace("SMDB.accdb", "SMImages"), ControlClass.s_getDBPath + @"/SMImages");
+                            cCopyTable.copyDirectory(sSource.Replace("SMDB.mdb", "SMImages").Replace("SMDB.accdb", "SMImages"), ControlClass.s_getDBPath + @"/SMImages");
 
                             DataManager.conn.Close();
                             connSource.Close();
@@ -973,9 +973,9 @@ namespace SM.Forms
                             System.IO.File.Copy(ControlClass.s_getDBPath + @"/SMDB.accdb", ControlClass.s_getDBPath + @"/" + DBBackup + @"/SMDB.accdb", true);
                             System.IO.File.Copy(ControlClass.s_getDBPath + @"/SMDB_Temp.accdb", ControlClass.s_getDBPath + @"/SMDB.accdb", true);
                             System.IO.File.Delete(ControlClass.s_getDBPath + @"/SMDB_Temp.accdb");
-                            // Only the ".accdb" form of the SMS source name is replaced when the
+                            // Both the ".mdb" and ".accdb" forms of the SMS source name are replaced when the
                             // backup's SMSImages folder is merged into the live SMImages.
-                            cCopyTable.copyDirectory(sSource.Replace("SMSDB.accdb", "SMSImages"), ControlClass.s_getDBPath + @"/SMImages");
+                            cCopyTable.copyDirectory(sSource.Replace("SMSDB.mdb", "SMSImages").Replace("SMSDB.accdb", "SMSImages"), ControlClass.s_getDBPath + @"/SMImages");
 
                             DataManager.conn.Close();
                             connSource.Close();
