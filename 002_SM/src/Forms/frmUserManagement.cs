@@ -75,7 +75,7 @@ namespace SM.Forms
                 btnDelete.Enabled = true;
                 slaveauserid = Convert.ToInt32(dgvUser.Rows[e.RowIndex].Cells[0].Value);
                 txtusername.Text = dgvUser.Rows[e.RowIndex].Cells[1].Value.ToString();
-                txtpassword.Text = encryptpassword.decrypt(dgvUser.Rows[e.RowIndex].Cells[2].Value.ToString());
+                txtpassword.Text = "";
                 if (Convert.ToBoolean(dgvUser.Rows[e.RowIndex].Cells[3].Value) == true)
                     cboRole.SelectedValue = 1; // Admin
                 chkChangePassword.Visible = true; 
