@@ -345,10 +345,10 @@ namespace SM.Forms
                 txtVisiting.Text = row["RegName"].ToString();
 
                 dtpInDateTime.Value = Convert.ToDateTime(row["InDateTime"]);
-                // Only a null or empty OutDateTime leaves the checkbox off, with the picker set
-                // five minutes after the in time to match clear(); any stored date, including the
-                // 1900 placeholder, turns the checkbox on.
-                if (String.IsNullOrEmpty(row["OutDateTime"].ToString()))
+                // A null, empty or 1900 placeholder OutDateTime leaves the checkbox off, with the
+                // picker set five minutes after the in time to match clear(); any other stored
+                // date turns the checkbox on.
+                if (String.IsNullOrEmpty(row["OutDateTime"].ToString()) || Convert.ToDateTime(row["OutDateTime"]).Year <= 1900)
                     dtpOutDateTime.Value = Convert.ToDateTime(row["InDateTime"]).AddMinutes(5);
                 else
                 {
