@@ -147,6 +147,11 @@ namespace SM.Forms
         void worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             process.Close(); 
+            if (e.Error != null)
+            {
+                Class.getSettings.Message_Warning(e.Error.Message, "School Magica");
+                return;
+            }
             if (noStudent)
             {
                 Class.getSettings.Message_Warning("There are no book found matching the specified criteria.", "School Magica");
