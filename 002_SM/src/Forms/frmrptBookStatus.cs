@@ -88,7 +88,11 @@ namespace SM.Forms
         private void worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             process.Close();
-            if (noStudent)
+            if (e.Error != null)
+            {
+                Class.getSettings.Message_Warning(e.Error.Message, "School Magica");
+            }
+            else if (noStudent)
             {
                 Class.getSettings.Message_Warning("There are no book found matching the specified criteria.", "School Magica");
             }
@@ -122,9 +126,9 @@ namespace SM.Forms
             }
             if (cboBook.SelectedIndex > 0)
             {
-                // This filters on t.Book_Id, the joined transaction column, so a book with no
-                // transactions drops out when a book is picked.
-                sCond = sCond + " AND t.Book_Id=" + Convert.ToInt32(cboBook.SelectedValue);
+                // This filters on b.Book_Id, the book's own column, so a book with no
+                // transactions still appears when a book is picked.
+                sCond = sCond + " AND b.Book_Id=" + Convert.ToInt32(cboBook.SelectedValue);
                 sReportHeader = sReportHeader + "<b>Book :</b>  " + cboBook.Text + "<br>";
             }
             if (!String.IsNullOrEmpty(txtISBN.Text.Trim()))
