@@ -232,7 +232,11 @@ namespace SM.Forms
         private void worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             process.Close();
-            if (!followupfound)
+            if (e.Error != null)
+            {
+                Class.getSettings.Message_Warning(e.Error.Message, "School Magica");
+            }
+            else if (!followupfound)
             {
                 Class.getSettings.Message_Warning(norowswarning, "School Magica");
             }
