@@ -108,7 +108,7 @@ namespace SM.Forms
                 worker = new BackgroundWorker();
                 worker.DoWork += new DoWorkEventHandler(worker_DoWork);
                 worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(worker_RunWorkerCompleted);
-                worker.RunWorkerAsync();
+                worker.RunWorkerAsync(new object[] { dtpFromDt.Value.Date, dtpToDt.Value.Date, dtpFromDt.Text, dtpToDt.Text });
                 // ShowDialog blocks here until worker_RunWorkerCompleted closes the dialog. The
                 // worker is started first so the dialog cannot wait on work that never began.
                 process.ShowDialog();
@@ -116,18 +116,19 @@ namespace SM.Forms
         }
 
         /// <summary>
-        /// Runs on a worker thread, but it reads the pickers and writes shared fields that
+        /// Runs on a worker thread. It takes the picker values from the argument and writes shared fields that
         /// worker_RunWorkerCompleted later uses on the UI thread.
         /// </summary>
         void worker_DoWork(object sender, DoWorkEventArgs e)
         {
+            object[] args = (object[])e.Argument;
             string dayend = "";
             // Both bounds are whole dates wrapped in # literals, and BETWEEN includes both ends.
             // Picking 05/03 to 05/03 therefore returns that single day's payments.
-            dayend = " AND sof.PayDate BETWEEN #" + Class.getSettings.get_set_Date_MMddyyyy(dtpFromDt.Value.Date) + "#  AND #" + Class.getSettings.get_set_Date_MMddyyyy(dtpToDt.Value.Date) + "# ";
+            dayend = " AND sof.PayDate BETWEEN #" + Class.getSettings.get_set_Date_MMddyyyy((DateTime)args[0]) + "#  AND #" + Class.getSettings.get_set_Date_MMddyyyy((DateTime)args[1]) + "# ";
             // The header keeps the pickers' dd/MM/yyyy text, while the query uses MM/dd/yyyy. Both
             // describe the same range.
-            this.sReportHeader = this.sReportHeader + "<p align=right><b> From : </b>" + dtpFromDt.Text + "     <b> To : </b> " + dtpToDt.Text + "</p>";
+            this.sReportHeader = this.sReportHeader + "<p align=right><b> From : </b>" + (string)args[2] + "     <b> To : </b> " + (string)args[3] + "</p>";
             // sCond is reset only in cmdShow_Click, so the date clause must be appended here once
             // per run. Appending it twice would repeat the same filter.
             sCond += dayend;
@@ -164,6 +165,11 @@ namespace SM.Forms
         void worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             process.Close();
+            if (e.Error != null)
+            {
+                Class.getSettings.Message_Warning(e.Error.Message, "School Magica");
+                return;
+            }
             if (!paymentfound)
             {
                 Class.getSettings.Message_Warning("No other fees is available for selected criteria.", "School Magica");
