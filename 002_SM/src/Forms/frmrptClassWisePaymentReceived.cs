@@ -294,6 +294,11 @@ namespace SM.Forms
         void worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             process.Close();
+            if (e.Error != null)
+            {
+                Class.getSettings.Message_Warning(e.Error.Message, "School Magica");
+                return;
+            }
             // With no rows, only a warning is shown and the receipt form is not displayed.
             if (!paymentfound)
             {
