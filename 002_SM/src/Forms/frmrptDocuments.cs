@@ -410,7 +410,11 @@ namespace SM.Forms
         private void worker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
             process.Close();
-            if (noStudent)
+            if (e.Error != null)
+            {
+                Class.getSettings.Message_Warning(e.Error.Message, "School Magica");
+            }
+            else if (noStudent)
             {
                 Class.getSettings.Message_Warning("There are no records found matching the specified criteria.", "School Magica");
             }
