@@ -173,6 +173,11 @@ namespace SM.Forms
             // Closing the dialog first lets ShowDialog in btnView_Click return, whether or not a
             // report is shown.
             process.Close();
+            if (e.Error != null)
+            {
+                getSettings.Message_Warning(e.Error.Message, "School Magica");
+                return;
+            }
             if (!attendancetaken)
             {
                 getSettings.Message_Warning("No attendance record by biometric machine is found for selected date", "School Magica");
