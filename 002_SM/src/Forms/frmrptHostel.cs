@@ -267,7 +267,9 @@ namespace SM.Forms
         private void worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             process.Close();
-            if (noStudent == true)
+            if (e.Error != null)
+                getSettings.Message_Warning(e.Error.Message, "School Belrerex");
+            else if (noStudent == true)
             {
                 if (iReport == 2)
                     getSettings.Message_Warning("No Records Found.", "School Belrerex");
