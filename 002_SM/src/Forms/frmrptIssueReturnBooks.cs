@@ -167,13 +167,19 @@ namespace SM.Forms
                 sOrder = "DESC";
             else
                 sOrder = "";
-            // Only "Book Name" sets an ORDER BY; for any other group choice sOrderBy keeps the
-            // value from an earlier run, or stays empty if none set it.
+            // "Book Name" and "Name" each set an ORDER BY; any other group choice leaves it empty.
             if (sGroupName == "Book Name")
             {
                 sOrderView = "B_Title";
                 sOrderBy = " ORDER BY b.B_Title " + sOrder + ", t.Issue_Id " + sOrder;
             }
+            else if (sGroupName == "Name")
+            {
+                sOrderView = "PartyName";
+                sOrderBy = " ORDER BY ib.Type_IB " + sOrder + ", ib.Id " + sOrder + ", t.Issue_Id " + sOrder;
+            }
+            else
+                sOrderBy = "";
             // A new worker is created on every click and the processing dialog is shown modally
             // afterwards, so the handlers must be attached before RunWorkerAsync and the dialog
             // closes only in RunWorkerCompleted.
@@ -232,6 +238,11 @@ namespace SM.Forms
         void worker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
             process.Close();
+            if (e.Error != null)
+            {
+                SM.Class.getSettings.Message_Warning(e.Error.Message, "School Magica");
+                return;
+            }
             if (noStudent)
             {
                 SM.Class.getSettings.Message_Warning("There are no students found matching the specified criteria.", "School Magica");
