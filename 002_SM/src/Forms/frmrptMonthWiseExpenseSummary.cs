@@ -233,7 +233,11 @@ namespace SM.Forms
             // This must run first so the modal dialog shown in cmdShow_Click returns before any
             // message or viewer appears.
             this.process.Close();
-            if (!this.Expensefound)
+            if (e.Error != null)
+            {
+                getSettings.Message_Warning(e.Error.Message, "School Magica");
+            }
+            else if (!this.Expensefound)
             {
                 getSettings.Message_Warning("No expenses found within seleceted date range.", "School Magica");
             }
