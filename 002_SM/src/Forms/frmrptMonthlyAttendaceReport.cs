@@ -278,7 +278,11 @@ namespace SM.Forms
             // The progress dialog is closed first so that the warning, or the report, is not
             // hidden behind it.
             process.Close();
-            if (!studentfound)
+            if (e.Error != null)
+            {
+                getSettings.Message_Warning(e.Error.Message, "School Magica");
+            }
+            else if (!studentfound)
             {
                 getSettings.Message_Warning("No student in selected Section.", "School Magica");
             }
