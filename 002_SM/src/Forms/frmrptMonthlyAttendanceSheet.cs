@@ -176,8 +176,12 @@ namespace SM.Forms
         private void worker_RunWorkerCompleted_Details(object sender, RunWorkerCompletedEventArgs e)
         {
             this.process.Close();
+            if (e.Error != null)
+            {
+                Class.getSettings.Message_Warning(e.Error.Message, "School Magica");
+            }
             // nostudent is set on the worker thread and read only after the work has completed.
-            if (nostudent)
+            else if (nostudent)
             {
                 Class.getSettings.Message_Warning("No student in selected section.", "School Magica");
             }
