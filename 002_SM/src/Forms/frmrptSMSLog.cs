@@ -107,6 +107,11 @@ namespace SM.Forms
         private void worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             process.Close();
+            if (e.Error != null)
+            {
+                SM.Class.getSettings.Message_Warning(e.Error.Message, "School Magica");
+                return;
+            }
             if (!smsfound)
             {
                 SM.Class.getSettings.Message_Warning("No Sms details found for given criteria.", "School Magica");
@@ -117,6 +122,11 @@ namespace SM.Forms
         private void worker_RunWorkerCompleted_EnquirySource(object sender, RunWorkerCompletedEventArgs e)
         {
             process.Close();
+            if (e.Error != null)
+            {
+                SM.Class.getSettings.Message_Warning(e.Error.Message, "School Magica");
+                return;
+            }
             if (!bEnquirySource)
             {
                 SM.Class.getSettings.Message_Warning("No Enquiry Source found for given criteria.", "School Magica");
