@@ -118,6 +118,11 @@ namespace SM.Forms
         private void worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             process.Close();
+            if (e.Error != null)
+            {
+                Class.getSettings.Message_Warning(e.Error.Message, "School Magica");
+                return;
+            }
             if (norecords == true)
             {
                 Class.getSettings.Message_Warning("There are no students found matching the specified criteria.", "School Magica");
