@@ -50,7 +50,6 @@ namespace SM.Forms
         }
         private void viewOutStandingBath_Click(object sender, System.EventArgs e)
         {
-            payment = new DataTable();
             // Index 0 is treated as no section chosen, here and in Print and Send.
             if (cboSection.SelectedIndex > 0)
             {
@@ -61,6 +60,7 @@ namespace SM.Forms
                     return;
                 }
 
+                payment = new DataTable();
                 sSectionName = cboSection.Text;
                 this.dcet = new DataSet();
                 DataSet ParTemp = new DataSet();
@@ -356,6 +356,11 @@ namespace SM.Forms
             // The processing dialog is closed first, because ShowDialog in the caller blocks until
             // this point.
             obj.process.Close();
+            if (e.Error != null)
+            {
+                getSettings.Message_Warning(e.Error.Message, "School Magica");
+                return;
+            }
             if (task == "send")
             {
                 if (rdbByEmail.Checked)
@@ -636,8 +641,10 @@ namespace SM.Forms
         private void worker_RunWorkerCompletedAndroid(object sender, RunWorkerCompletedEventArgs e)
         {
             obj.process.Close();
+            if (e.Error != null)
+                getSettings.Message_Warning(e.Error.Message, "School Magica");
             // NoParentDetails is only read here. Nothing in this form sets it.
-            if (NoParentDetails)
+            else if (NoParentDetails)
             {
                 getSettings.Message_Warning("No Parent Details Found.", "School Magica");
             }
