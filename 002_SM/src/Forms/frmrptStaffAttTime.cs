@@ -215,6 +215,11 @@ namespace SM.Forms
         private void worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             process.Close();
+            if (e.Error != null)
+            {
+                Class.getSettings.Message_Warning(e.Error.Message, "School Magica");
+                return;
+            }
             if (!attendancetaken)
             {
                 Class.getSettings.Message_Warning("No attendance record by biometric machine is found for selected date", "School Magica");
