@@ -154,7 +154,11 @@ namespace SM.Forms
         void worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             process.Close();
-            if (this.attendancetaken == false)
+            if (e.Error != null)
+            {
+                getSettings.Message_Warning(e.Error.Message, "School Magica");
+            }
+            else if (this.attendancetaken == false)
             {
                 getSettings.Message_Warning("No Attendance Taken For the Selected Staff on the Date Range Entered", "School Magica");
             }
