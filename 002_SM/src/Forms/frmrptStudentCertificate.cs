@@ -1152,7 +1152,12 @@ namespace SM.Forms
         private void worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             process.Close();
-            if (noRecord)
+            if (e.Error != null)
+            {
+                getSettings.Message_Warning(e.Error.Message, "School Magica");
+                noRecord = false;
+            }
+            else if (noRecord)
             {
                 getSettings.Message_Warning("No fees details are available for selected student.", "School Magica");
                 noRecord = false;
