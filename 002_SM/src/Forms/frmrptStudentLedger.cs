@@ -103,7 +103,7 @@ namespace SM.Forms
                 // Builds the student's profile row for the current session only; the ss.Status=0
                 // filter keeps just one section row per student, so Rows[0] below is the student's
                 // active placement.
-                sSQL = "SELECT sr.StudID, sr.RegistrationNumber AS AdmNo, cs.SectionName AS [Section], ss.RollNo, ss.BoardRegNo AS RegNo, (sr.FName&' '&sr.MName&' '&sr.LName) AS StudName, sr.DOB, (sr.M_FName&' '&sr.M_MName&' '&sr.M_LName) AS MotherName, (sr.F_FName&' '&sr.F_MName&' '&sr.F_LName) AS FatherName, (sr.Address +IIF(ISNULL(sr.Address) OR sr.Address ='','',',')+sr.City+IIF(ISNULL(sr.City) OR sr.City='','','-')+sr.Pincode+IIF(ISNULL(sr.Pincode) OR sr.Pincode='','',',')+sr.State) AS [Address], sr.Contact AS TelephoneNo, [Sessions].[Sessions],c.Name AS [Class] FROM ((StudentReg AS sr INNER JOIN StudentSection AS ss ON (sr.StudID = ss.StudID AND ss.Status=0)) INNER JOIN (Class_Section AS cs INNER JOIN [Class] AS c ON cs.ClassID = c.ClassID) ON ss.SectionID = cs.SectionID) INNER JOIN [Sessions]  ON ss.SessionId = [Sessions].SessionId WHERE sr.StudId=" + iStudId + " AND ss.SessionId=" + SM.Class.getSettings.s_iSessionId;
+                sSQL = "SELECT sr.StudID, sr.RegistrationNumber AS AdmNo, cs.SectionName AS [Section], ss.RollNo, ss.BoardRegNo AS RegNo, (sr.FName&' '&sr.MName&' '&sr.LName) AS StudName, sr.DOB, (sr.M_FName&' '&sr.M_MName&' '&sr.M_LName) AS MotherName, (sr.F_FName&' '&sr.F_MName&' '&sr.F_LName) AS FatherName, (sr.Address &IIF(ISNULL(sr.Address) OR sr.Address ='','',',')&sr.City&IIF(ISNULL(sr.City) OR sr.City='','','-')&sr.Pincode&IIF(ISNULL(sr.Pincode) OR sr.Pincode='','',',')&sr.State) AS [Address], sr.Contact AS TelephoneNo, [Sessions].[Sessions],c.Name AS [Class] FROM ((StudentReg AS sr INNER JOIN StudentSection AS ss ON (sr.StudID = ss.StudID AND ss.Status=0)) INNER JOIN (Class_Section AS cs INNER JOIN [Class] AS c ON cs.ClassID = c.ClassID) ON ss.SectionID = cs.SectionID) INNER JOIN [Sessions]  ON ss.SessionId = [Sessions].SessionId WHERE sr.StudId=" + iStudId + " AND ss.SessionId=" + SM.Class.getSettings.s_iSessionId;
                 DataTable dtStudInfo = GetData.getInfo(sSQL, "CCE_StudentProfile").Tables[0];
                 if (dtStudInfo.Rows.Count > 0)
                 {
@@ -165,6 +165,11 @@ namespace SM.Forms
         private void worker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
             process.Close();
+            if (e.Error != null)
+            {
+                SM.Class.getSettings.Message_Warning(e.Error.Message, "School Magica");
+                return;
+            }
             if (paymentfound == false)
             {
                 SM.Class.getSettings.Message_Warning("No payments details found matching the specified criteria.", "School Magica");
