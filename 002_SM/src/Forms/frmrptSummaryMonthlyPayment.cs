@@ -396,6 +396,11 @@ namespace SM.Forms
         private void worker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
             process.Close();
+            if (e.Error != null)
+            {
+                getSettings.Message_Warning(e.Error.Message, "School Magica");
+                return;
+            }
             // RunWorkerCompleted runs on the UI thread, so closing the dialog and showing forms
             // here is allowed.
             if (bNoStudent)
