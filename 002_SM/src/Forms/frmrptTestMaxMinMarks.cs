@@ -165,7 +165,11 @@ namespace SM.Forms
         private void worker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
             process.Close();
-            if (noStudent)
+            if (e.Error != null)
+            {
+                getSettings.Message_Warning(e.Error.Message, getSettings.ApplicationName);
+            }
+            else if (noStudent)
             {
                 getSettings.Message_Warning("There are no students found matching the specified criteria.", getSettings.ApplicationName);
             }
