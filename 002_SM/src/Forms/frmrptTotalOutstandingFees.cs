@@ -117,7 +117,7 @@ namespace SM.Forms
                         // 1700. Because pd.RemainingAmount is in the GROUP BY, one student can
                         // produce several rows, and these are summed per student later.
                         sQuery = @"SELECT sc.StudID, ((cf.FeeAmount*(12-IIf(IsNull(Count(MonthId)),0,Count(MonthId)))) +IIF(ISNULL( pd.RemainingAmount),0,pd.RemainingAmount)) AS FeeBalance, Sum(IIf(smf.MonthId>0,1,0)) AS CountOfMonthId
-                         ,IIF(ISNULL( pd.RemainingAmount),0,pd.RemainingAmount)
+                         ,IIF(ISNULL( pd.RemainingAmount),0,pd.RemainingAmount), cf.FeeAmount
                         FROM ((StudentClass AS sc LEFT JOIN StudentsMonthFees AS smf ON (sc.SessionId = smf.SessionId) AND (sc.StudID = smf.StudID)) INNER JOIN ClassFees AS cf ON (sc.SessionId = cf.SessionId) AND (sc.ClassID = cf.ClassID) AND (sc.ClassFeeID = cf.ClassFeeID)) LEFT JOIN PaymentDetails AS pd ON smf.PAyID = pd.PayID
                         WHERE  sc.SessionId=" + getSettings.s_iSessionId + @" AND cf.FeesType='2'  AND sc.ClassId=" + cboClass.SelectedValue + " GROUP BY sc.StudID,cf.FeesType,cf.FeeAmount,pd.RemainingAmount ";
                     }
@@ -207,10 +207,9 @@ namespace SM.Forms
                                 foreach (DataRow drFeesType in dtFeesType.Rows)
                                 {
                                     sFeesType = drFeesType["FeesType"].ToString();
-                                    // A fee type string containing a single quote would break this
-                                    // Select filter, because the value is placed inside quotes
-                                    // without escaping.
-                                    DataRow[] dr = dtPayment.Select("StudId='" + iStudId + "' AND FeesType='" + sFeesType + "'");
+                                    // Single quotes in the fee type are doubled so the value stays
+                                    // inside the quotes of this Select filter.
+                                    DataRow[] dr = dtPayment.Select("StudId='" + iStudId + "' AND FeesType='" + sFeesType.Replace("'", "''") + "'");
                                     double dSubTotalFees = 0;
 
                                     foreach (DataRow dr1 in dr)
@@ -276,7 +275,12 @@ namespace SM.Forms
                         // dt still holds the class fee balance query at this point. It is
                         // reassigned to the optional fee query further down, so this loop has to
                         // run before that reassignment.
-                        dr["Balance_Fee"] = dt.Compute("SUM(FeeBalance)", " StudId='" + dr["StudId"] + "'");
+                        object objBalance = dt.Compute("SUM(FeeBalance)", " StudId='" + dr["StudId"] + "'");
+                        // On the monthly plan each row charges 12 minus its own months, so the
+                        // 12-month charge is taken back for every row after the first.
+                        if (iFeesType == 2 && objBalance != DBNull.Value)
+                            objBalance = Convert.ToDouble(objBalance) - Convert.ToDouble(dt.Compute("MAX(FeeAmount)", " StudId='" + dr["StudId"] + "'")) * 12 * (Convert.ToInt32(dt.Compute("COUNT(StudID)", " StudId='" + dr["StudId"] + "'")) - 1);
+                        dr["Balance_Fee"] = objBalance;
                     }
 
                     // FeeFrequency 2 marks optional fees charged per month. A fee with no
@@ -307,7 +311,7 @@ namespace SM.Forms
                                 // category 1 fee with several StudentSpecific rows appears several
                                 // times in dtOtherFees and is added once for each row.
                                 DataRow[] drOtherCheck = dtOtherFees.Select("FeesId='" + dr["FeesId"].ToString() + "' AND StudId='" + dr1["StudId"].ToString() + "' AND FeeCategory='2'");
-                                if (drOtherCheck.Length > 0 || dr["FeeCategory"].ToString() == "1")
+                                if ((drOtherCheck.Length > 0 && dr["StudId"].ToString() == dr1["StudId"].ToString()) || dr["FeeCategory"].ToString() == "1")
                                 {
                                     object objAmount = dt.Compute("SUM(CountOfMonthId)", "FeesId='" + dr["FeesId"].ToString() + "' AND StudId='" + dr1["StudId"].ToString() + "'");
                                     int iMonthCount = 0;
@@ -481,6 +485,11 @@ namespace SM.Forms
         private void worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             process.Close();
+            if (e.Error != null)
+            {
+                getSettings.Message_Warning(e.Error.Message, "School Magica");
+                return;
+            }
             // When the report has no rows, it is not shown, and the prepared report document is
             // left unused.
             if (!paymentfound)
