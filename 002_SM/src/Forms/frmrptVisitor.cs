@@ -180,6 +180,12 @@ namespace SM.Forms
             // behind it.
             process.Close();
 
+            if (e.Error != null)
+            {
+                SM.Class.getSettings.Message_Warning(e.Error.Message, "School Magica");
+                return;
+            }
+
             if (!paymentfound)
             {
                 SM.Class.getSettings.Message_Warning("No records found for given search criteria.", "School Magica");
