@@ -47,9 +47,12 @@ namespace SM.UserComponents
         {
             base.OnLostFocus(e);
             val.FunUnsetFormat(this);
-            // On leaving, any non-digit left after trimming clears the whole box. '0123 456' or
-            // '(012)345' becomes empty, while '0123456' and an empty box are kept.
-            if (!IsDigitsOnly(this.Text.Trim())) this.Text = "";
+            // On leaving, spaces, '(', ')' and '-' are removed, so the box keeps digits only:
+            // '0123 456' and '(012)345' become '0123456' and '012345'. Any other non-digit clears
+            // the whole box; an empty box is kept.
+            string digits = System.Text.RegularExpressions.Regex.Replace(this.Text, @"[\s()\-]", "");
+            if (!IsDigitsOnly(digits)) this.Text = "";
+            else if (digits != this.Text) this.Text = digits;
         }
 
         private bool IsDigitsOnly(string str)
