@@ -49,9 +49,9 @@ namespace SM.UserComponents
             base.OnKeyUp(e);
             String slash = "/";
             // Adds the separators as digits are typed: '12' becomes '12/', and '12/03' becomes
-            // '12/03/'. KeyUp fires for every key, so Backspace from '12/' to '12' puts the slash
-            // straight back.
-            if (this.Text.Trim().Length == 2 || this.Text.Trim().Length == 5)
+            // '12/03/'. KeyUp fires for every key, so Backspace and Delete are skipped to let a
+            // separator be removed.
+            if (e.KeyCode != Keys.Back && e.KeyCode != Keys.Delete && (this.Text.Trim().Length == 2 || this.Text.Trim().Length == 5))
             {
                 // AppendText also moves the caret to the end.
                 this.AppendText(slash);
