@@ -11,6 +11,7 @@ namespace SM_AutoDataSyncService
     public partial class AutoDataSync : ServiceBase
     {
         private Timer TimerObj = null;
+        private readonly object syncLock = new object();
         private string sAutoBackupPath = "";
         private double iSyncMicroSeconds = 1000;
         cAutoDataSync backup = new cAutoDataSync();
@@ -52,6 +53,8 @@ namespace SM_AutoDataSyncService
         /// </summary>
         protected void OnElapsedTime(object source, ElapsedEventArgs e)
         {
+            if (!System.Threading.Monitor.TryEnter(syncLock))
+                return;
             try
             {
                 string result = "";
@@ -77,6 +80,10 @@ namespace SM_AutoDataSyncService
             catch (Exception ex)
             {
                 WriteToFile("OnElaspedTime : 1)" + ex.Message + " 2)" + ex.InnerException + " 3)" + ex.StackTrace);
+            }
+            finally
+            {
+                System.Threading.Monitor.Exit(syncLock);
             }
         }
 
@@ -115,7 +122,7 @@ namespace SM_AutoDataSyncService
 
             using (StreamWriter writer = new StreamWriter(path, true))
             {
-                writer.WriteLine(string.Format(text + " {0}", DateTime.Now.ToString("dd/MM/yyyy hh:mm:ss tt")));
+                writer.WriteLine(text + " " + DateTime.Now.ToString("dd/MM/yyyy hh:mm:ss tt"));
                 writer.Close();
             }
         }
