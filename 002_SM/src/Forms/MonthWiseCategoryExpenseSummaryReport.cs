@@ -203,7 +203,9 @@ namespace SM.Forms
             // The progress dialog must close first. ShowDialog in cmdShow_Click returns only after
             // this, so the click handler stays blocked until the work is done.
             this.process.Close();
-            if (!this.Expensefound)
+            if (e.Error != null)
+                getSettings.Message_Warning(e.Error.Message, "School Magica");
+            else if (!this.Expensefound)
             {
                 getSettings.Message_Warning("No expenses found in seleceted month.", "School Magica");
             }
