@@ -321,7 +321,10 @@ namespace SM.Forms
         private void worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             this.process.Close();
-            this.obj.studReceipt.Show();
+            if (e.Error != null)
+                getSettings.Message_Warning(e.Error.Message, "School Magica");
+            else
+                this.obj.studReceipt.Show();
         }
 
         protected override void Dispose(bool disposing)
