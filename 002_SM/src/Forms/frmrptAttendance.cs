@@ -288,7 +288,9 @@ namespace SM.Forms
         private void worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             process.Close();
-            if (noStudent)
+            if (e.Error != null)
+                SM.Class.getSettings.Message_Warning(e.Error.Message, "School Magica");
+            else if (noStudent)
             {
                 SM.Class.getSettings.Message_Warning("There are no students found matching the specified criteria.", "School Magica");
             }
