@@ -200,7 +200,9 @@ namespace SM.Forms
         private void worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             process.Close();
-            if (!bFound)
+            if (e.Error != null)
+                getSettings.Message_Warning(e.Error.Message, "School Magica");
+            else if (!bFound)
                 getSettings.Message_Warning(sNoRowsMessage, "School Magica");
             else
                 obj.studReceipt.Show();
