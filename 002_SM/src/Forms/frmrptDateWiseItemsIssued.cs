@@ -214,6 +214,11 @@ namespace SM.Forms
         void worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             process.Close();
+            if (e.Error != null)
+            {
+                getSettings.Message_Warning(e.Error.Message, "School Magica");
+                return;
+            }
             if (chkStudent.Checked && chkStaff.Checked)
             {
                 if (studentfound == false && stafffound == false)
