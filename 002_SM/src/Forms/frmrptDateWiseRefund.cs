@@ -119,6 +119,11 @@ namespace SM.Forms
         void worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             process.Close();
+            if (e.Error != null)
+            {
+                getSettings.Message_Warning(e.Error.Message, "School Magica");
+                return;
+            }
             // The refund check comes first, so its warning wins whenever no rows were found.
             if (refundfound == false)
             {
