@@ -154,7 +154,9 @@ namespace SM.Forms
         private void worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             process.Close();
-            if (!attendancetaken)
+            if (e.Error != null)
+                Class.getSettings.Message_Warning(e.Error.Message, "School Magica");
+            else if (!attendancetaken)
             {
                 Class.getSettings.Message_Warning("No Attendance Taken on the Date Range Entered",
                     "School Magica");
