@@ -155,6 +155,11 @@ namespace SM.Forms
             // Closes the modal processing dialog that cmdShow_Click opened, which returns control
             // to the form.
             process.Close();
+            if (e.Error != null)
+            {
+                getSettings.Message_Warning(e.Error.Message, "School Magica");
+                return;
+            }
             if (!followupfound)
             {
                 getSettings.Message_Warning("No followup details found for given criteria.", "School Magica");
