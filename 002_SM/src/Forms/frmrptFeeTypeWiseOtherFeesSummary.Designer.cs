@@ -104,7 +104,9 @@ namespace SM.Forms
         private void worker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
             process.Close();
-            if (!paymentfound)
+            if (e.Error != null)
+                Class.getSettings.Message_Warning(e.Error.Message, "School Magica");
+            else if (!paymentfound)
             {
                 Class.getSettings.Message_Warning("No records for given search criteria.", "School Magica");
                 return;
