@@ -222,7 +222,9 @@ namespace SM.Forms
             // The dialog is closed first so the warning or report does not open behind it.
             process.Close();
 
-            if (!paymentfound)
+            if (e.Error != null)
+                SM.Class.getSettings.Message_Warning(e.Error.Message, "School Magica");
+            else if (!paymentfound)
             {
                 SM.Class.getSettings.Message_Warning("No records found for given search criteria.", "School Magica");                
             }
