@@ -405,7 +405,10 @@ namespace SM.Forms
             else
             {
                 process.Close();
-                obj.studReceipt.Show();
+                if (e.Error != null)
+                    getSettings.Message_Warning(e.Error.Message, "School Magica");
+                else
+                    obj.studReceipt.Show();
             }
         }
 
