@@ -571,6 +571,11 @@ namespace SM.Forms
         private void worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             process.Close();
+            if (e.Error != null)
+            {
+                getSettings.Message_Warning(e.Error.Message, "School Magica");
+                return;
+            }
             if (!paymentfound)
             {
                 getSettings.Message_Warning("No records for given search criteria.", "School Magica");
