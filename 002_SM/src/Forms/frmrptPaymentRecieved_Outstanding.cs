@@ -261,7 +261,9 @@ namespace SM.Forms
         private void worker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
             process.Close();
-            if (!paymentfound)
+            if (e.Error != null)
+                getSettings.Message_Warning(e.Error.Message, "School Magica");
+            else if (!paymentfound)
             {
                 getSettings.Message_Warning("No payments details found matching the specified criteria.", "School Magica");
             }
