@@ -211,7 +211,9 @@ namespace SM.Forms
             // ShowDialog call in btnView_Click.
             process.Close();
 
-            if (!bIsRecord)
+            if (e.Error != null)
+                Class.getSettings.Message_Warning(e.Error.Message, "School Magica");
+            else if (!bIsRecord)
             {
                 Class.getSettings.Message_Warning("No Records Found", "School Magica");
             }
