@@ -110,7 +110,9 @@ namespace SM.Forms
             private void worker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
             {
                 process.Close();
-                if (!stafffound)
+                if (e.Error != null)
+                    getSettings.Message_Warning(e.Error.Message, getSettings.ApplicationName);
+                else if (!stafffound)
                 {
                     getSettings.Message_Warning("No item issued to selected staff.", getSettings.ApplicationName);
                 }
