@@ -180,7 +180,9 @@ namespace SM.Forms
         void worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             process.Close();
-            if (this.salaryPaid == false)
+            if (e.Error != null)
+                SM.Class.getSettings.Message_Warning(e.Error.Message, "School Magica");
+            else if (this.salaryPaid == false)
             {
                 SM.Class.getSettings.Message_Warning("No salary paid in selected date range.", "School Magica");
             }
