@@ -128,7 +128,9 @@ namespace SM.Forms
 		void worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
 		{
 			process.Close();
-			if (noTest)
+			if (e.Error != null)
+				getSettings.Message_Warning(e.Error.Message, "School Magica");
+			else if (noTest)
 				getSettings.Message_Warning("No Test Found For Given Search Criteria.", "School Magica");
 			else
 				obj.studReceipt.Show();
