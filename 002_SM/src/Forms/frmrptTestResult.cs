@@ -245,6 +245,11 @@ namespace SM.Forms
         private void worker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
             process.Close();
+            if (e.Error != null)
+            {
+                SM.Class.getSettings.Message_Warning(e.Error.Message, "School Magica");
+                return;
+            }
 
             // The report form is shown only when at least one row matched.
             if (noStudent)
