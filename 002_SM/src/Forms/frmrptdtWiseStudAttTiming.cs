@@ -200,7 +200,9 @@ namespace SM.Forms
         {
             // The dialog is closed before any message box so the warning is not hidden behind it.
             process.Close();
-            if(attendancetaken==false)
+            if (e.Error != null)
+                getSettings.Message_Warning(e.Error.Message, "School Magica");
+            else if(attendancetaken==false)
                 getSettings.Message_Warning("No attendance record by biometric machine is found for selected date", "School Magica");
             else
                 obj.studReceipt.Show();
