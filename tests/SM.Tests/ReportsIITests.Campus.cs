@@ -70,6 +70,18 @@ namespace SM.Tests
         }
 
         [Fact]
+        public void BookStatus_APickedBookNeverIssuedShowsAllItsCopiesInStock()
+        {
+            Library();
+            Exec("INSERT INTO L_Books(Book_Id,B_Title,B_Author,B_ISBN,B_Code,B_NoOfCopy,B_Type,Cat_Id,SubCat_Id,B_PubDate,B_PurDate,Status) VALUES(3,'Gora','Tagore','333','G1',2,1,1,1,'1910-05-01 00:00:00','" + Day(10) + "',0)");
+            frmrptBookStatus frm = Opened(new frmrptBookStatus());
+            Pick(Field<ComboBox>(frm, "cboBook"), "Gora");
+            string sText = Text(Report(frm, "btnView_Click").crystalReport);
+            Assert.Contains("3,Gora,2,0,0,2,0", sText);
+            Assert.DoesNotContain("Kim", sText);
+        }
+
+        [Fact]
         public void IssueReturnBooks_ListsIssues_AndNotReturnedOnly()
         {
             Library();
