@@ -564,6 +564,38 @@ namespace SM.Tests
             }
         }
 
+        [Fact]
+        public void TotalOutstandingFees_BalancesCountEachChargeOnce()
+        {
+            int s = getSettings.s_iSessionId;
+            // Anu pays April in full on one receipt and May on another, leaving 200 of it.
+            Exec("INSERT INTO PaymentDetails(PayID,StudId,ClassId,SessionId,PaymentMode,RemainingAmount) VALUES(1,1,1," + s + ",2,0)");
+            Exec("INSERT INTO PaymentDetails(PayID,StudId,ClassId,SessionId,PaymentMode,RemainingAmount) VALUES(2,1,1," + s + ",2,200)");
+            Exec("INSERT INTO StudentsMonthFees(StudID,MonthId,MonthName,Amount,PayId,SessionId,ClassId) VALUES(1,4,'April',1000,1," + s + ",1)");
+            Exec("INSERT INTO StudentsMonthFees(StudID,MonthId,MonthName,Amount,Remaining,PayId,SessionId,ClassId) VALUES(1,5,'May',800,200,2," + s + ",1)");
+            // A monthly lab fee of 100 charged to both students only.
+            Exec("INSERT INTO OptionalFees(FeesId,Discription,Amount,FeeCategory,FeeFrequency) VALUES(2,'Lab',100,'2','2')");
+            Exec("INSERT INTO StudentSpecific(OtherFeeID,OtherFees,StartMonth,StudId) VALUES(2,100,4,1)");
+            Exec("INSERT INTO StudentSpecific(OtherFeeID,OtherFees,StartMonth,StudId) VALUES(2,100,4,2)");
+            using (frmMainMDI mdi = new frmMainMDI())
+            {
+                mdi.Show();
+                frmrptTotalOutstandingFees frm = new frmrptTotalOutstandingFees();
+                frm.iReport = 1;
+                Open(mdi, frm);
+                Pick(Field<ComboBox>(frm, "cboClass"), "First");
+                Assert.Empty(Answering(() => Click(frm, "btnShow_Click")));
+                DataTable dt = (DataTable)((BindingSource)Field<DataGridView>(frm, "dgvListOfStudents").DataSource).DataSource;
+                // 1000 a month: Anu owes the 10 unpaid months and the 200 left of May, Bala the whole year.
+                Assert.Equal(10200, Convert.ToDouble(dt.Select("StudentName LIKE 'Anu%'").Single()["Balance_Fee"]));
+                Assert.Equal(12000, Convert.ToDouble(dt.Select("StudentName LIKE 'Bala%'").Single()["Balance_Fee"]));
+                // Other fees: the bus (300, April paid by Anu) and the lab fee, each once for the year.
+                Assert.Equal(3300 + 1200, Convert.ToDouble(dt.Select("StudentName LIKE 'Anu%'").Single()["Balance_OtherFee"]));
+                Assert.Equal(3600 + 1200, Convert.ToDouble(dt.Select("StudentName LIKE 'Bala%'").Single()["Balance_OtherFee"]));
+                CloseMdi(mdi);
+            }
+        }
+
         /// <summary>Runs the action; a save dialog it opens gets sFile and is confirmed, message boxes are closed.</summary>
         internal static List<string> Saving(string sFile, Action action)
         {
