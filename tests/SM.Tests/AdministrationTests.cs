@@ -190,6 +190,27 @@ namespace SM.Tests
         }
 
         [Fact]
+        public void Permissions_OfTheLastUserAreNotLeftForTheNext()
+        {
+            Run("INSERT INTO Role_Master(Role_Id,Role,Predefined,Status) VALUES(5,'Clerk',0,0)");
+            Run("INSERT INTO Role_Assign(Module_Id,Role_Id,IsModule,IsView,IsAdd,IsEdit,IsDelete,IsPrint,Status) VALUES(15,5,-1,-1,0,-1,-1,-1,0)");
+            Run("INSERT INTO Users(UserID,UserName,Password1,admin,Role_Id) VALUES(2,'clerk1','" + Encrypted("secret1") + "',0,5)");
+            frmLogin login = LoginScreen("clerk1", "secret1");
+            Assert.Empty(Answering(() => Click(login, "btnLogin_Click")));
+            new getSettings();
+            // what Staff > Attendance asks on opening
+            getSettings.UserPermission(15);
+            Assert.False(getSettings.bIsAdd_UP);
+            Assert.True(getSettings.bIsEdit_UP);
+
+            // the admin who logs in next may add there
+            LogInAsAdmin();
+            new getSettings();
+            getSettings.UserPermission(15);
+            Assert.True(getSettings.bIsAdd_UP);
+        }
+
+        [Fact]
         public void RoleAssign_NewRoleTwiceWithACollectionAfterEachListsBothRoles()
         {
             LogInAsAdmin();
