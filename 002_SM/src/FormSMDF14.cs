@@ -442,8 +442,12 @@ namespace SM
 				}
 				// After all detail columns are locked, only PLAN_WT stays editable. Its header
 				// gets CustomStyle1, red text, to mark it as the one column users may change.
-				this.efGrid2.Cols["PLAN_WT"].AllowEditing = true ;
-				this.efGrid2.SetCellStyle(0,this.efGrid2.Cols["PLAN_WT"].Index,this.efGrid2.Styles["CustomStyle1"]);
+				// When the service result has no column with this name, this step is skipped.
+				if (this.efGrid2.Cols["PLAN_WT"] != null)
+				{
+					this.efGrid2.Cols["PLAN_WT"].AllowEditing = true ;
+					this.efGrid2.SetCellStyle(0,this.efGrid2.Cols["PLAN_WT"].Index,this.efGrid2.Styles["CustomStyle1"]);
+				}
 				
 
 				EI.EIInfo.eiinfo_sys st = sf.GetSys();
