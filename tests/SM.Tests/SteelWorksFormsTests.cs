@@ -147,6 +147,40 @@ namespace SM.Tests
         }
 
         [Fact]
+        public void SMDF13_F2_AReplyWithoutRows_IsReportedAsAFailedQuery()
+        {
+            lock (Gate)
+            {
+                EFForm form = EFForm.CreateForm("SMDF13");
+                form.Show();
+                Field<EFComboBox>(form, "out_stock_code").Text = "S1";
+                form.ButtonBar().Press("F2");
+                Assert.Equal("smdf13_inq", EITuxedoServer.LastService);
+                Assert.StartsWith(" 查询失败", form.EFMsgInfo);
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void SMDT41_Totals_CountARowWhoseWeightIsNotTypedYet()
+        {
+            lock (Gate)
+            {
+                EFForm form = EFForm.CreateForm("SMDT41");
+                form.Show();
+                EFGrid grid = Field<EFGrid>(form, "efGrid1");
+                grid.EFUserRows = 2;                                // both ticked, the weight of row 2 not typed yet
+                grid[1, "check_option"] = grid[2, "check_option"] = true;
+                grid[1, "now_weight"] = "2.5";
+                grid[2, "now_weight"] = "";
+                form.GetType().GetMethod("efGrid1_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { grid, EventArgs.Empty });
+                Assert.Equal("2.5", Field<EFLabelText>(form, "efLabelText1").EFEnterText);
+                Assert.Equal("2", Field<EFLabelText>(form, "efLabelText3").EFEnterText);
+                form.Close();
+            }
+        }
+
+        [Fact]
         public void EveryFormsKeys_EndWithoutAnErrorStatus()
         {
             lock (Gate)
