@@ -184,6 +184,21 @@ namespace SM.Tests
             Assert.Equal("0.00", desk.CalculateLateFeeInstallment(new DateTime(2026, 4, 10), new DateTime(2026, 4, 15)));
         }
 
+        [Fact]
+        public void Setting_IssueMaterialNamedWithAQuote_IsRefusedAgainAsTheSameItem()
+        {
+            frmSetting frm = SettingFromMenu("IssueMaterial");
+            TextBox txtName = Field<TextBox>(frm, "txtDiscription");
+            txtName.Text = "Children's Atlas";
+            Assert.Equal(new[] { "Item information saved successfully." }, Answering(() => Click(frm, "btnSaveMaterial_Click")));
+            txtName.Text = "Children's Atlas";
+            Assert.Equal(new[] { "Item already exists." }, Answering(() => Click(frm, "btnSaveMaterial_Click")));
+            Assert.Equal("Children's Atlas", txtName.Text);
+            // Saved again as it stands, it is still the stored item.
+            Assert.Equal(new[] { "Item already exists." }, Answering(() => Click(frm, "btnSaveMaterial_Click")));
+            Assert.Equal("Children's Atlas", Scalar("SELECT GROUP_CONCAT(Name) FROM IssueMaterial"));
+        }
+
         /// <summary>The entry sText of the Options grid double-clicked, as a user picks it to edit.</summary>
         static void PickOption(frmSetting frm, string sText)
         {

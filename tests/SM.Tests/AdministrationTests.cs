@@ -108,7 +108,7 @@ namespace SM.Tests
             DataGridView dgvUser = Field<DataGridView>(frm, "dgvUser");
             frm.GetType().GetMethod("dgvUser_CellClick", Own).Invoke(frm, new object[] { dgvUser, new DataGridViewCellEventArgs(1, 0) });
             Assert.Equal(AdminName(), Field<TextBox>(frm, "txtusername").Text);
-            Assert.Equal("admin", Field<TextBox>(frm, "txtpassword").Text);
+            Assert.Equal("", Field<TextBox>(frm, "txtpassword").Text);
             Assert.Equal(new[] { "Can't delete last admin user." }, Answering(() => Click(frm, "btnDelete_Click")));
             Assert.Equal("1", Scalar("SELECT COUNT(*) FROM Users WHERE admin=True"));
             frm.Close();
