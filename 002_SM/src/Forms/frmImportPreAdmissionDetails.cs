@@ -40,7 +40,7 @@ namespace SM.Forms
 
             string connectionString;
             if (fileName.EndsWith("xlsx"))
-                connectionString = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + fileName + ";Extended Properties=\"Excel 8.0;Imex=1; HDR=Yes; \"";
+                connectionString = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + fileName + ";Extended Properties=\"Excel 12.0 Xml;Imex=1; HDR=Yes; \"";
             else
                 connectionString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + fileName + ";Extended Properties=\"Excel 8.0;Imex=1; HDR=Yes; \"";
 
