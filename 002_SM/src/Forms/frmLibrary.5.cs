@@ -180,7 +180,7 @@ namespace SM.Forms
             DataTable dtBooks = new DataTable();
             try
             {
-                using (OleDbConnection xlConn = new OleDbConnection("Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + txtBookPath.Text.Trim() + ";Extended Properties=\"Excel 8.0;HDR=Yes;IMEX=1\""))
+                using (OleDbConnection xlConn = new OleDbConnection("Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + txtBookPath.Text.Trim() + ";Extended Properties=\"" + (txtBookPath.Text.Trim().EndsWith("xlsx") ? "Excel 12.0 Xml" : "Excel 8.0") + ";HDR=Yes;IMEX=1\""))
                 {
                     xlConn.Open();
                     DataTable dtSheets = xlConn.GetOleDbSchemaTable(OleDbSchemaGuid.Tables, null);
