@@ -404,7 +404,7 @@ namespace SM.Forms
                     
                     if (sPath.EndsWith("xlsx"))
                     {
-                        connectionString = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + sPath + ";Extended Properties=" + Convert.ToChar(34).ToString() + "Excel 8.0;Imex=1; HDR=Yes; " + Convert.ToChar(34).ToString();
+                        connectionString = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + sPath + ";Extended Properties=" + Convert.ToChar(34).ToString() + "Excel 12.0 Xml;Imex=1; HDR=Yes; " + Convert.ToChar(34).ToString();
                     }
                     else
                     {
@@ -466,7 +466,7 @@ namespace SM.Forms
 
                     if (sPath.EndsWith("xlsx"))
                     {
-                        connectionString = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + sPath + ";Extended Properties=" + Convert.ToChar(34).ToString() + "Excel 8.0;Imex=1; HDR=Yes; " + Convert.ToChar(34).ToString();
+                        connectionString = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + sPath + ";Extended Properties=" + Convert.ToChar(34).ToString() + "Excel 12.0 Xml;Imex=1; HDR=Yes; " + Convert.ToChar(34).ToString();
                     }
                     else
                     {
@@ -580,7 +580,7 @@ namespace SM.Forms
 
                     if (sPath.EndsWith("xlsx"))
                     {
-                        connectionString = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + sPath + ";Extended Properties=" + Convert.ToChar(34).ToString() + "Excel 8.0;Imex=1; HDR=Yes; " + Convert.ToChar(34).ToString();
+                        connectionString = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + sPath + ";Extended Properties=" + Convert.ToChar(34).ToString() + "Excel 12.0 Xml;Imex=1; HDR=Yes; " + Convert.ToChar(34).ToString();
                     }
                     else
                     {
