@@ -159,7 +159,7 @@ namespace SM.Forms
                 if (dtFees.Rows[i]["AMOUNT"].ToString().Trim() != "")
                 {
                     Amount = dtFees.Rows[i]["AMOUNT"].ToString();
-                    string Num = System.Text.RegularExpressions.Regex.Match(Amount, @"\d+").Value;
+                    string Num = System.Text.RegularExpressions.Regex.Match(Amount, @"^\s*[-+]?\d+\s*$").Value;
                     if (sFeesId != "")
                     {
                         if (sClassId != "")
