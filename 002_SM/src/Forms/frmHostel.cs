@@ -1233,11 +1233,12 @@ namespace SM.Forms
 
         private void dgvHostelRegister_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
+            int iRegisterId = e.RowIndex < 0 ? 0 : Convert.ToInt32(dgvHostelRegister.Rows[e.RowIndex].Cells["registerid"].FormattedValue);
             Clear_HR();
 
             if (e.RowIndex < 0) return;
 
-            m_RegisterId = Convert.ToInt32(dgvHostelRegister.Rows[e.RowIndex].Cells["registerid"].FormattedValue);
+            m_RegisterId = iRegisterId;
             setValuesForUpdate_HR();
         }
 
