@@ -580,7 +580,7 @@ namespace SM.Forms
 
         private void txtIssueQuantity_KeyPress(object sender, KeyPressEventArgs e)
         {
-            e.Handled = (!char.IsDigit(e.KeyChar) && !char.IsSeparator(e.KeyChar) && !char.IsControl(e.KeyChar));
+            e.Handled = (!char.IsDigit(e.KeyChar) && !char.IsControl(e.KeyChar));
         }
 
         #endregion
