@@ -94,6 +94,25 @@ namespace SM.Tests
                 CloseMdi(mdi);
             }
         }
+
+        [Fact]
+        public void DeadStock_TheRoomDoubleClickedIsTheOneOpened()
+        {
+            Run("INSERT INTO DS_RoomManagement(RoomId,Floor,RoomNo,Description) VALUES(1,'First','A-1','')");
+            Run("INSERT INTO DS_RoomManagement(RoomId,Floor,RoomNo,Description) VALUES(2,'Second','B-2','')");
+            using (frmMainMDI mdi = new frmMainMDI())
+            {
+                mdi.Show();
+                frmDeadStock frm = FromMenu(mdi, "Dead Stock", () => new frmDeadStock());
+                Field<TextBox>(frm, "txtNameSearch_HR").Text = "B-2";
+                DataGridView dgv = Field<DataGridView>(frm, "dgvRoomManagement");
+                // Sorted by room number, with a search typed in: clearing the search on the double-click rebinds the grid.
+                dgv.Sort(dgv.Columns["RoomNo"], System.ComponentModel.ListSortDirection.Descending);
+                frm.GetType().GetMethod("dgvRoomManagement_CellDoubleClick", Own).Invoke(frm, new object[] { dgv, new DataGridViewCellEventArgs(0, 0) });
+                Assert.Equal("B-2", Field<TextBox>(frm, "txtRoomNo").Text);
+                CloseMdi(mdi);
+            }
+        }
         #endregion
 
         #region Item issue reports
@@ -246,6 +265,37 @@ namespace SM.Tests
                 Field<TextBox>(frm, "txtChargePerMonth").Text = "300";
                 Assert.Single(Answering(() => Click(frm, "btnSaveASB_Click")));
                 Assert.Equal("300", Scalar("SELECT ChargePerMonth FROM BusStudent WHERE StudId=1 AND SessionId=" + getSettings.s_iSessionId));
+                CloseMdi(mdi);
+            }
+        }
+
+        [Fact]
+        public void Transportation_PickingARouteBusKeepsTheBusBeingEdited()
+        {
+            using (frmMainMDI mdi = new frmMainMDI())
+            {
+                mdi.Show();
+                frmTransportation frm = FromMenu(mdi, "Transportation", () => new frmTransportation());
+                foreach (string sNo in new[] { "7", "8" })
+                {
+                    Field<TextBox>(frm, "txtBusNo").Text = sNo;
+                    Field<TextBox>(frm, "txtBusCapacity").Text = "40";
+                    Field<TextBox>(frm, "txtBusRTORegistration").Text = "MH-" + sNo;
+                    Field<TextBox>(frm, "txtDriver").Text = "Driver " + sNo;
+                    Field<TextBox>(frm, "txtConductor").Text = "Ravi";
+                    Field<TextBox>(frm, "txtpassword").Text = "bus";
+                    Field<TextBox>(frm, "txtconfirmpass").Text = "bus";
+                    Assert.Equal(new[] { "Bus Details Saved Successfully!" }, Answering(() => Click(frm, "btnSaveBD_Click")));
+                }
+                // Bus 7 is opened for edit; bus 8 is picked on the route tab before it is saved.
+                DataGridView dgv = Field<DataGridView>(frm, "dgvBusDetails");
+                frm.GetType().GetMethod("dgvBusDetails_CellDoubleClick", Own).Invoke(frm, new object[] { dgv, new DataGridViewCellEventArgs(0, 0) });
+                frm.GetType().GetMethod("fillComboBusNumberBR", Own).Invoke(frm, null);
+                Pick(Field<ComboBox>(frm, "cmbBusNumber"), "8");
+                Field<TextBox>(frm, "txtDriver").Text = "Iqbal";
+                Assert.Equal(new[] { "Bus Details Updated Successfully!" }, Answering(() => Click(frm, "btnSaveBD_Click")));
+                Assert.Equal("Iqbal", Scalar("SELECT Driver FROM BusDetails WHERE BusNo='7'"));
+                Assert.Equal("Driver 8", Scalar("SELECT Driver FROM BusDetails WHERE BusNo='8'"));
                 CloseMdi(mdi);
             }
         }
