@@ -217,6 +217,26 @@ namespace SM.Tests
         }
 
         [Fact]
+        public void LibraryScreen_UpdatingAnIssueKeepsItsIssueDate()
+        {
+            AddStaff(1, "Meena", new DateTime(1980, 1, 2), new DateTime(2005, 3, 4));
+            DateTime dIssued = DateTime.Today.AddDays(-10);
+            Run("INSERT INTO L_Books(Book_Id,B_Title,B_NoOfCopy,B_PurDate,Status) VALUES(1,'Gitanjali',1,#01/01/2020#,0)");
+            Run("INSERT INTO L_IssueBooks(Issue_Id,Type_IB,Id,IssueDate,NoOfDays,DueDate,Remarks,UserId) VALUES(1,2,1,#" + dIssued.ToString("MM/dd/yyyy") + "#,7,#" + dIssued.AddDays(7).ToString("MM/dd/yyyy") + "#,'',1)");
+            Run("INSERT INTO L_Transaction(Issue_Id,Book_Id) VALUES(1,1)");
+            frmLibrary frm = new frmLibrary();
+            frm.Show();
+            Field<TabControl>(frm, "tabControlLibrary").SelectedTab = Field<TabPage>(frm, "tabIssueBook");
+            Field<CheckBox>(frm, "chkByIssueDate").Checked = false;
+            DataGridView dgvIssued = Field<DataGridView>(frm, "dgvIssueBooks_IB");
+            frm.GetType().GetMethod("dgvIssueBooks_IB_CellDoubleClick", Own).Invoke(frm, new object[] { dgvIssued, new DataGridViewCellEventArgs(0, 0) });
+            Field<TextBox>(frm, "txtRemarks_IB").Text = "cover torn";
+            Assert.Equal(new[] { "Are you sure you want to update this record?", "Book Issue Details Updated Successfully." }, AnsweringClosingDialogs(() => Click(frm, "btnSave_IB_Click"), "Yes", "OK"));
+            Assert.Equal(dIssued, Convert.ToDateTime(Scalar("SELECT IssueDate FROM L_IssueBooks WHERE Remarks='cover torn'")));
+            frm.Close();
+        }
+
+        [Fact]
         public void LibraryScreen_ImportsBooksFromAWorkbook()
         {
             string[] heads = { "BookID", "BooksISBN", "BookCode", "BooksTitle", "Author", "Publisher", "ShelfLocation", "PublishDate", "NoOfCopies", "Price", "Vendor", "PurchaseDate", "Category", "SubCategory", "Description" };
