@@ -271,6 +271,24 @@ namespace SM.Tests
         }
 
         [Fact]
+        public void Staff_ABirthDateOfAnotherFormIsReportedNotTakenFromTheRowBefore()
+        {
+            Exec("INSERT INTO Class(ClassId,Name) VALUES(1,'V')");
+            Exec("INSERT INTO Subject(SubjectId,Name,ClassId,IsOptional,NoOfPeriods) VALUES(1,'Maths',1,0,6)");
+            string[] heads = { "STAFF_FNAME", "STAFF_MNAME", "STAFF_LNAME", "CONTACTNO", "ADDRESS", "GENDER", "DOB", "E-MAILID", "JOINDATE", "CLASS", "SUBJECT" };
+            string sFile = Workbook("Sheet1", heads,
+                new[] { "Meena", "", "Iyer", "9845000001", "Pune", "Female", "02/01/1980", "", "04/03/2005", "V", "Maths" },
+                new[] { "Ravi", "", "Rao", "9845000002", "Pune", "Male", "15.06.1981", "", "04/03/2005", "V", "Maths" });
+            frmImportPreAdmissionDetails frm = OpenScreen("tabStaffDetails");
+            Browse(frm, "btnStaffBrowse_Click", sFile);
+            Field<ComboBox>(frm, "dtStaffDateFormat").SelectedIndex = 1;
+            string sLog = Path.Combine(_folder, "staff-log.txt");
+            AnsweringWithFile(sLog, () => Click(frm, "btnStaffDetailsImport_Click"));
+            Assert.Equal("1", Scalar("SELECT Count(*) & '' FROM TrainerDetails"));
+            Assert.Contains("Row 2 - Invalid date of birth.", File.ReadAllText(sLog));
+        }
+
+        [Fact]
         public void TestData_EnquiriesAreImported()
         {
             string[] heads = { "FIRSTNAME", "MIDDLENAME", "LASTNAME", "GENDER", "DATE", "ADDRESS", "CITY", "PERSONALCONTACT", "FATHERSMOBILE",
