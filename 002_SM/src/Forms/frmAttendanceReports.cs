@@ -211,7 +211,7 @@ namespace SM.Forms
             if (!getSettings.isAdmin)
             {
                 // Non-admins get group visibility from their print permissions. If no row grants
-                // print on Attendance, nothing is hidden and both groups stay visible.
+                // print on Attendance, both groups are hidden.
                 DataRow[] rowArray = getSettings.dtUserPermission_DML.Select("IsPrint=True AND Name='Attendance'");
                 if (rowArray.Length > 0)
                 {
@@ -251,6 +251,11 @@ namespace SM.Forms
                         // 30), so a staff-only user doesn't see an empty gap above it.
                         grpbStaffAttRpt.Location = new Point(0x2c, 0x1e);
                     }
+                }
+                else
+                {
+                    gbStudent.Visible = false;
+                    grpbStaffAttRpt.Visible = false;
                 }
             }
         }
