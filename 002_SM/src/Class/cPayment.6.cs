@@ -72,7 +72,7 @@ namespace SM.Class
                    UNION ALL
                    SELECT bdd.DepositDate, SUM(bdd.Amount),bdd.Category AS Incomes,'Extra Deposit' AS Type ,'' AS VNo,'' AS CBFNo
                    FROM BankDepositDetails AS bdd  
-                   WHERE bdd.IncomeId=0 AND bdd.Category<>'INCOME' AND bdd.DepositDate " + sFromTo_Dt + @" GROUP BY bdd.Category,bdd.DepositDate;
+                   WHERE bdd.IncomeId=0 AND bdd.Category<>'INCOME' AND bdd.Status<>'Bounced' AND bdd.DepositDate " + sFromTo_Dt + @" GROUP BY bdd.Category,bdd.DepositDate;
                    UNION ALL
                    SELECT spt.PaymentDate, SUM(ptw.PF) AS Amount,'PF Contribution By Staff '& '('& IIF(ptw.Months BETWEEN 1 AND 12, MonthName(ptw.Months,true),'')
                    &' '&ptw.Years&')'   AS Incomes,'PF' AS Type ,'' AS VNo,'' AS CBFNo
