@@ -465,6 +465,21 @@ namespace SM.Tests
             Assert.Equal("2", Scalar("SELECT COUNT(*) FROM TrainerDetails"));
         }
 
+        [Fact]
+        public void Register_AnAttendanceIdMovesFromItsHolderOnlyWhenTheSaveGoesThrough()
+        {
+            frmTrainerRegister frm = RegisterScreen();
+            Person(frm, "Meera", "Iyer", "9000000001");
+            Field<TextBox>(frm, "txtAttendanceId").Text = "101";
+            // Asha's id is given over, but the save is refused for her contact number: she keeps it.
+            Assert.Equal("Contact No already exists", Answering(() => Click(frm, "btnSave_Click"), "Yes").Last());
+            Assert.Equal("101", Scalar("SELECT AttendanceId FROM TrainerDetails WHERE TrainerID=1"));
+
+            Person(frm, "Meera", "Iyer", "9000000003");
+            Answering(() => Click(frm, "btnSave_Click"), "Yes", "No");
+            Assert.Equal("0|101", Scalar("SELECT GROUP_CONCAT(AttendanceId, '|') FROM (SELECT AttendanceId FROM TrainerDetails WHERE TrainerID IN (1,3) ORDER BY TrainerID)"));
+        }
+
         #endregion
     }
 }
