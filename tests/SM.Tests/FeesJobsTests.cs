@@ -263,6 +263,26 @@ namespace SM.Tests
         }
 
         [Fact]
+        public void Monthly_ADepositedPaymentIsNotDeleted()
+        {
+            frmPayment frm = Desk("tabMonthlyPayment");
+            TickMonths(frm, 2);
+            Replying(() => Click(frm, "btnSaveMonthlyPay_Click"), "OK", "No");
+            Tab(frm, "tabFeeDeposits");
+            Click(frm, "btnGo_Click");
+            Field<DataGridView>(frm, "dgvSearchStudent").Rows[0].Cells["Select"].Value = true;
+            Field<ComboBox>(frm, "cmbBank").SelectedIndex = 1;
+            Assert.Contains("Fees Deposit details Added successfully.", Replying(() => Click(frm, "btnSaveDeposit_Click")));
+
+            Tab(frm, "tabMonthlyPayment");
+            Field<ComboBox>(frm, "cboStudNmMonthly").SelectedValue = 0;
+            Field<ComboBox>(frm, "cboStudNmMonthly").SelectedValue = 1;
+            Invoke(frm, "dgvMonthlyDetails_CellDoubleClick", Field<DataGridView>(frm, "dgvMonthlyDetails"), new DataGridViewCellEventArgs(1, 0));
+            Assert.StartsWith("This Payment Details Can't Be Delete,", Replying(() => Click(frm, "btnMonthlyDelete_Click"), "Yes", "OK").Single());
+            Assert.Equal("1|1", Scalar("SELECT (SELECT COUNT(*) FROM InstallmentDetails WHERE StudId=1) || '|' || (SELECT COUNT(*) FROM BankFeeDepositDetails)"));
+        }
+
+        [Fact]
         public void Monthly_PaymentWithOtherFeesIsUpdatedWithItsAmounts()
         {
             // A required one-time fee and a required monthly fee are ticked with the months.
