@@ -200,6 +200,29 @@ namespace SM.Tests
         }
 
         [Fact]
+        public void Deposit_ARowDatedAfterTheDepositLeavesNothingWritten()
+        {
+            // Anu paid three days ago, Bala today.
+            Exec("INSERT INTO InstallmentDetails(InstId,PayId,StudId,StudPay,PayDate,PayMode,SessionId) VALUES(1,1,1,1000,'" + DateTime.Today.AddDays(-3).ToString("yyyy-MM-dd 00:00:00") + "','Cash'," + getSettings.s_iSessionId + ")");
+            Exec("INSERT INTO InstallmentDetails(InstId,PayId,StudId,StudPay,PayDate,PayMode,SessionId) VALUES(2,2,2,500,'" + DateTime.Today.ToString("yyyy-MM-dd 00:00:00") + "','Cash'," + getSettings.s_iSessionId + ")");
+            frmPayment frm = Desk("tabFeeDeposits");
+            Field<DateTimePicker>(frm, "dtFromDate").Value = DateTime.Today.AddDays(-5);
+            Click(frm, "btnGo_Click");
+            DataGridView dgv = Field<DataGridView>(frm, "dgvSearchStudent");
+            Assert.Equal(2, dgv.Rows.Count);
+            dgv.Rows[0].Cells["Select"].Value = true;
+            dgv.Rows[1].Cells["Select"].Value = true;
+            Field<ComboBox>(frm, "cmbBank").SelectedIndex = 1;
+            // Deposited yesterday: before Bala's payment, so refused, and Anu's row is not written either.
+            Field<DateTimePicker>(frm, "dtDepositDate").Value = DateTime.Today.AddDays(-1);
+            Assert.Equal(new[] { "Deposite date can not be prior than payment date." }, Replying(() => Click(frm, "btnSaveDeposit_Click")));
+            Assert.Equal("0", Scalar("SELECT COUNT(*) FROM BankFeeDepositDetails"));
+            // Saved again deposited today: each payment once.
+            Assert.Contains("Fees Deposit details Added successfully.", Replying(() => Click(frm, "btnSaveDeposit_Click")));
+            Assert.Equal("1,2", Scalar("SELECT GROUP_CONCAT(InstID) FROM (SELECT InstID FROM BankFeeDepositDetails ORDER BY InstID)"));
+        }
+
+        [Fact]
         public void LateFee_CountsWholeDaysAfterTheDueDay()
         {
             // Due on the 31st (a short month falls on its last day), no grace, 10 a day, 50 once.
