@@ -183,6 +183,11 @@ namespace SM.Forms
         private void worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             process.Close();
+            if (e.Error != null)
+            {
+                SM.Class.getSettings.Message_Warning(e.Error.Message, "School Magica");
+                return;
+            }
             // When notest is set, only a warning is shown and the report viewer stays hidden.
             if (notest)
             {
