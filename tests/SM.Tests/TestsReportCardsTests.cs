@@ -364,6 +364,42 @@ namespace SM.Tests
             Assert.Equal("Good. Try to get A1 in all the subjects.", viewer.paramValues[1]);
             viewer.Close();
         }
+        /// <summary>The text of the report the action opens in a viewer (which is then closed).</summary>
+        static string PrintedText(Action print)
+        {
+            AnsweringClosingDialogs(print);
+            frmStdRecipt viewer = Application.OpenForms.OfType<frmStdRecipt>().Last();
+            string sPath = System.IO.Path.GetTempFileName();
+            viewer.crystalReport.ExportToDisk(CrystalDecisions.Shared.ExportFormatType.CharacterSeparatedValues, sPath);
+            viewer.Close();
+            return System.IO.File.ReadAllText(sPath);
+        }
+
+        [Fact]
+        public void TheReportCardsPrintTheAddressOfAStudentWithoutAPincode()
+        {
+            ClassWithStudents();
+            MarksOf(1, 1, 1, 20, 19, 9);
+            Exec("UPDATE StudentReg SET Address='Main Road',City='Pune',Pincode=NULL,State='MH'");
+            frmCBSE_CCE frm = new frmCBSE_CCE();
+            frm.BindingContext = new BindingContext();
+            TabControl tab = Field<TabControl>(frm, "tabCBSC_CCE");
+            tab.SelectedTab = Field<TabPage>(frm, "tabPrint");
+            Call(frm, "tabCBSC_CCE_SelectedIndexChanged", null, EventArgs.Empty);
+            Pick(Field<ComboBox>(frm, "cboSection_PrintCCE"), "Std 1-A");
+            Call(frm, "dgvPrintCCE_CellDoubleClick", null, new DataGridViewCellEventArgs(1, 0));
+            // the two term and the three term report cards
+            Assert.Contains("Main Road,Pune-MH", PrintedText(() => Click(frm, "btnPrintCCE_Click")));
+            Field<RadioButton>(frm, "rdbSessionTerms3").Checked = true;
+            Assert.Contains("Main Road,Pune-MH", PrintedText(() => Click(frm, "btnPrintCCE_Click")));
+
+            frmCBSE_R_Card frmR = ReportCardScreen();
+            Field<TabControl>(frmR, "tabCBSE_CCE").SelectedTab = Field<TabPage>(frmR, "tabPrint");
+            Pick(Field<ComboBox>(frmR, "cboSection_PrintCCE"), "Std 1-A");
+            Field<DataGridView>(frmR, "dgvPrintCCE").Rows[0].Cells[0].Value = true;
+            Assert.Contains("Main Road,Pune-MH", PrintedText(() => Click(frmR, "btnPrintCCE_Click")));
+        }
+
         [Fact]
         public void SavesHealthStatusOnceQuotedAndAsksForAStudent()
         {
