@@ -11,7 +11,7 @@ using SM.Reports.ReportsForm;
 namespace SM.Forms
 {
     /// <summary>
-    /// The handlers the designer (frmTest.4.cs) wires and the helpers the other pieces call.
+    /// The handlers the designer (frmTest.Designer.cs) wires and the helpers the other pieces call.
     /// </summary>
     public partial class frmTest : Form
     {
