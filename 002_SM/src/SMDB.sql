@@ -1727,7 +1727,7 @@ CREATE TABLE [WorkingDays] (
 -- Saved queries of the Access database, worked out from their callers
 -- (frmrptClassWisePaymentReceived, frmrptPaymentRecieved_Outstanding, frmrptSectionWiseOutstandingMSG).
 -- One row per installment; PaymentType is 'Monthly' for monthly fee plans (PaymentMode 2),
--- 'OtherFee' for receipts that only pay other fees (PayId 0, no fee plan, as frmPayment.5 reads them),
+-- 'OtherFee' for receipts that only pay other fees (PayId 0, no fee plan, as frmPayment.ChequeProcessing reads them),
 -- otherwise 'Installment', whatever other fees it also takes. Months is filled in by the callers.
 CREATE VIEW V_Payment AS
 SELECT id.StudID AS StudID, id.PayId AS PayID, id.InstId AS InstId,
@@ -1753,7 +1753,7 @@ FROM InstallmentDetails id
     LEFT JOIN StudentClass sc ON sc.StudID = id.StudID AND sc.SessionId = id.SessionId AND sc.ClassId = cs.ClassId
     LEFT JOIN FeeCategory fc ON fc.FeeCategoryID = sc.FeeCategoryID;
 
--- Callers: frmrptAttendance, frmStudentAdmission.4. One row per student per attendance day.
+-- Callers: frmrptAttendance, frmStudentAdmission.DetailsReport. One row per student per attendance day.
 CREATE VIEW V_StudentAttendance AS
 SELECT sa.StudId AS StudId,
     (sr.FName || ' ' || IFNULL(sr.MName, '') || ' ' || IFNULL(sr.LName, '')) AS StudentName,
@@ -1767,7 +1767,7 @@ FROM StudentAttendance sa
     LEFT JOIN Class_Section cs ON cs.SectionID = a.SectionId
     LEFT JOIN StudentSection ss ON ss.StudID = sa.StudId AND ss.SectionId = a.SectionId AND ss.SessionId = a.SessionId;
 
--- Callers: frmTest.3, frmrptTestResult, frmrptTestMaxMinMarks, frmCBSE_CCE.4, frmCBSE_R_Card.3.
+-- Callers: frmTest.HallTickets, frmrptTestResult, frmrptTestMaxMinMarks, frmCBSE_CCE.ReportWorkers, frmCBSE_R_Card.ReportAndDirect.
 -- One row per student mark; IsFailed is 1 when a present student scored below the test's MinMarks.
 CREATE VIEW V_Test AS
 SELECT st.StudID AS studid,
