@@ -19,11 +19,11 @@ namespace SM.Tests
     /// bounced, previous-session outstanding, refund receipts, editing a monthly payment; then the
     /// amount rules (discount, round-off, late fee, other-fee totals) and the monthly dues reminder.
     /// </summary>
-    public class FeesJobsTests : IDisposable
+    public class FeesDeskPathsTests : IDisposable
     {
         frmMainMDI mdi;
 
-        public FeesJobsTests()
+        public FeesDeskPathsTests()
         {
             Seed();
         }
@@ -91,7 +91,7 @@ namespace SM.Tests
             Field<ComboBox>(frm, "cboStatus").Text = sStatus;
         }
 
-        #region Jobs
+        #region Cheques, outstanding, refunds and monthly edits
 
         [Fact]
         public void Cheque_ClearedThenBounced_BankFiguresFollow()
