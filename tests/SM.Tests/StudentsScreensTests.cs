@@ -14,12 +14,12 @@ using static SM.Tests.TestSession;
 namespace SM.Tests
 {
     /// <summary>
-    /// Students, the jobs StudentsTests leaves: parents picked on the admission screen, the student
+    /// Student screens: parents picked on the admission screen, the student
     /// import, the I-card prints, the export without Excel's COM, the admission screen's search.
     /// </summary>
-    public class StudentsJobsTests : IDisposable
+    public class StudentsScreensTests : IDisposable
     {
-        public StudentsJobsTests()
+        public StudentsScreensTests()
         {
             BehindLicence();
             LogInAsAdmin();
