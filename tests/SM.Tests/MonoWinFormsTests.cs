@@ -78,7 +78,7 @@ namespace SM.Tests
                 Field<TextBox>(frm, "txtBasicSal").Text = "20000";
                 Assert.Equal(new[] { "Please select trainer name." }, Answering(() => Click(frm, "btnInstSalSave_Click_1")));
                 Assert.Equal("0", Scalar("SELECT COUNT(*) FROM TrainerFixedSalary"));
-                ReportsITests.CloseMdi(mdi);
+                MoneyReportsTests.CloseMdi(mdi);
             }
         }
         #endregion
@@ -95,13 +95,13 @@ namespace SM.Tests
                 Field<TabControl>(frm, "tabControlLibrary").SelectedTab = Field<TabPage>(frm, "tabSubCategory");
                 foreach (string sSub in new[] { "Novel", "Poetry" })
                 {
-                    ReportsITests.Pick(Field<ComboBox>(frm, "cboCategory_SC"), "Fiction");
+                    MoneyReportsTests.Pick(Field<ComboBox>(frm, "cboCategory_SC"), "Fiction");
                     Field<TextBox>(frm, "txtSubCategory").Text = sSub;
                     Assert.Equal(new[] { "Sub Category Saved Successfully." }, Answering(() => Click(frm, "btnSave_SC_Click")));
                     Application.DoEvents();
                 }
                 Assert.Equal(new[] { "Novel", "Poetry" }, Field<DataGridView>(frm, "dgvSubCategory").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["subcategory"].Value.ToString()));
-                ReportsITests.CloseMdi(mdi);
+                MoneyReportsTests.CloseMdi(mdi);
             }
         }
 
@@ -133,7 +133,7 @@ namespace SM.Tests
                     Application.DoEvents();
                 }
                 Assert.Equal(2, Field<DataGridView>(frm, "dgvBusStops").Rows.Count);
-                ReportsITests.CloseMdi(mdi);
+                MoneyReportsTests.CloseMdi(mdi);
             }
         }
         #endregion
@@ -151,7 +151,7 @@ namespace SM.Tests
                 DataGridView dgvList = Field<DataGridView>(frm, "dgvList");
                 Assert.NotNull(((DataGridViewImageColumn)dgvList.Columns["img"]).Image);
                 Assert.True(Field<Panel>(frm, "pnlMismatchedList").Visible);
-                ReportsITests.CloseMdi(mdi);
+                MoneyReportsTests.CloseMdi(mdi);
             }
         }
 
@@ -168,7 +168,7 @@ namespace SM.Tests
                 DataGridView dgvBook = Field<DataGridView>(frm, "dgvBook");
                 Assert.Equal("Book", dgvBook.SortedColumn.HeaderText);
                 Assert.Equal(new[] { "Godaan", "Malgudi Days" }, dgvBook.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["b_title"].Value.ToString()));
-                ReportsITests.CloseMdi(mdi);
+                MoneyReportsTests.CloseMdi(mdi);
             }
         }
         #endregion

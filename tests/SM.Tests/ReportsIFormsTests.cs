@@ -6,7 +6,7 @@ using SM.Class;
 using SM.Forms;
 using Xunit;
 using static SM.Tests.TestSession;
-using static SM.Tests.ReportsITests;
+using static SM.Tests.MoneyReportsTests;
 
 namespace SM.Tests
 {

@@ -13,15 +13,15 @@ using static SM.Tests.TestSession;
 namespace SM.Tests
 {
     /// <summary>
-    /// Reports I behind the licence: the payment, fee collection and expense report hubs, and the
+    /// Money reports behind the licence: the payment, fee collection and expense report hubs, and the
     /// money reports they open, shown through frmStdRecipt and the Crystal stand-in.
     /// </summary>
-    public class ReportsITests : IDisposable
+    public class MoneyReportsTests : IDisposable
     {
         // Pay dates fall in April and May of last year.
         internal static readonly DateTime D = new DateTime(DateTime.Now.Year - 1, 4, 1);
 
-        public ReportsITests()
+        public MoneyReportsTests()
         {
             Seed();
         }
