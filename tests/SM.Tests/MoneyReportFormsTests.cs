@@ -11,15 +11,15 @@ using static SM.Tests.MoneyReportsTests;
 namespace SM.Tests
 {
     /// <summary>
-    /// Reports I, the report forms the hubs open that no first-commit file held (written for this
-    /// part): expenses, fee collection, receipts, banks, statements, class groups, dues messages;
+    /// Money reports, the report forms the hubs open that no first-commit file held: expenses, fee
+    /// collection, receipts, banks, statements, class groups, dues messages;
     /// and the dues sent by SMS through the gateway stand-in.
     /// </summary>
-    public class ReportsIFormsTests : IDisposable
+    public class MoneyReportFormsTests : IDisposable
     {
         static readonly Lazy<SM.StandIns.SmsGateway> s_Gateway = new Lazy<SM.StandIns.SmsGateway>(() => { var g = new SM.StandIns.SmsGateway(0, null); g.Start(); return g; });
 
-        public ReportsIFormsTests()
+        public MoneyReportFormsTests()
         {
             Seed();
         }
