@@ -14,13 +14,13 @@ using static SM.Tests.TestSession;
 namespace SM.Tests
 {
     /// <summary>
-    /// Reports II behind the licence: attendance, library, stock, hostel, visitors, documents, SMS
-    /// log, follow-ups, tests and certificates, each shown through frmStdRecipt and the Crystal
-    /// stand-in with the rows its SQL computes.
+    /// People and campus reports behind the licence: attendance, library, stock, hostel, visitors,
+    /// documents, SMS log, follow-ups, tests and certificates, each shown through frmStdRecipt and the
+    /// Crystal stand-in with the rows its SQL computes.
     /// </summary>
-    public partial class ReportsIITests : IDisposable
+    public partial class PeopleAndCampusReportsTests : IDisposable
     {
-        public ReportsIITests()
+        public PeopleAndCampusReportsTests()
         {
             BehindLicence();
             LogInAsAdmin();

@@ -14,10 +14,10 @@ using static SM.Tests.TestSession;
 namespace SM.Tests
 {
     /// <summary>
-    /// Reports II, second part: library and stock, hostel, visitors, documents, SMS log, test
+    /// People and campus reports on library and stock, hostel, visitors, documents, SMS log, test
     /// reports, certificates and the other-reports hub.
     /// </summary>
-    public partial class ReportsIITests
+    public partial class PeopleAndCampusReportsTests
     {
         #region Library and stock
         /// <summary>
