@@ -11,9 +11,8 @@ using static SM.Tests.TestSession;
 namespace SM.Tests
 {
     /// <summary>
-    /// The settings tabs AdministrationTests leaves out (bank accounts, the bank side of the cash
-    /// openings, late fees), each opened from the Administration menu behind the licence, and the
-    /// upgrade's blank database.
+    /// The settings tabs of bank accounts, the bank side of the cash openings and late fees, each
+    /// opened from the Administration menu behind the licence, and the upgrade's blank database.
     /// </summary>
     public class AdministrationSettingTests : IDisposable
     {

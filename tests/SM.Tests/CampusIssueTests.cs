@@ -9,7 +9,7 @@ using static SM.Tests.TestSession;
 namespace SM.Tests
 {
     /// <summary>
-    /// Stock items issued from the campus menu (the rest of CampusTests).
+    /// Stock items issued from the campus menu, the item issue reports hub and the follow-up reminders.
     /// </summary>
     public partial class CampusTests
     {

@@ -12,7 +12,7 @@ using static SM.Tests.TestSession;
 namespace SM.Tests
 {
     /// <summary>
-    /// Campus screens from the menu: hostel, visitors and library (the rest of CampusTests).
+    /// Campus screens from the menu: hostel, visitors and library.
     /// </summary>
     public partial class CampusTests
     {

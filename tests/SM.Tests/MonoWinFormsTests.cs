@@ -9,8 +9,8 @@ using static SM.Tests.TestSession;
 namespace SM.Tests
 {
     /// <summary>
-    /// Jobs that depend on how Mono's WinForms and libgdiplus behave: combos set by id, grids bound
-    /// again, pictures from the Images folder, the book list's sort column.
+    /// Behaviour that depends on how Mono's WinForms and libgdiplus behave: combos set by id, grids
+    /// bound again, pictures from the Images folder, the book list's sort column.
     /// </summary>
     public class MonoWinFormsTests
     {

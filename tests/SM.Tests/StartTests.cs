@@ -117,7 +117,7 @@ namespace SM.Tests
                 foreach (ToolStripMenuItem mnuScreen in screens)
                 {
                     // A screen whose Load checks the licence ends the program here, as it should:
-                    // the area's own tests create it without that Load.
+                    // the screen's own tests create it without that Load.
                     if (LicenceCheckingScreens.Contains(mnuScreen.Text))
                         continue;
                     int iOpen = mdi.MdiChildren.Length;

@@ -145,7 +145,7 @@ namespace SM.Tests
         }
         #endregion
 
-        #region Jobs
+        #region Imports
         [Fact]
         public void Students_AreImportedWithTheirPayments()
         {
