@@ -549,7 +549,7 @@ namespace SM.Tests
                 DataGridView dgv = Field<DataGridView>(frm, "dgvListOfStudents");
                 Assert.Equal(2, dgv.Rows.Count);
                 // The export asks where to save: the dialog is answered with a file in the temp folder.
-                string sFile = Path.Combine(Path.GetTempPath(), "ReportsI_Balance.xls");
+                string sFile = Path.Combine(Path.GetTempPath(), "MoneyReports_Balance.xls");
                 File.Delete(sFile);
                 List<string> messages = Saving(sFile, () => Click(frm, "btnExport_Click"));
                 Assert.Equal(new[] { "Data exported to " + sFile }, messages);
