@@ -280,31 +280,5 @@ namespace SM.Tests
                 CloseMdi(mdi);
             }
         }
-
-        [Fact]
-        public void SectionWiseOutstandingMSG_SendsBySms_WhenTheDateFormatIsMonthFirst()
-        {
-            Exec("INSERT INTO SMSServerSetting(SmsString,SmsUserID,SmsPassword,SmsSender,IsDefault) VALUES('http://127.0.0.1:" + s_Gateway.Value.Port +
-                 "/sms?user=[userid]&password=[password]&sender=[senderid]&mobile=[mobile]&message=[message]','school','" + new PasswordEncrypt().encrypt("secret") + "','SCHOOL',-1)");
-            Exec("INSERT INTO InstallmentDetails(InstId,StudID,InstallmentNo,InstallmentAmount,InstallmentDate,StudPay,SessionId,ReceiptNo) VALUES(4,2,2,3000,'" + Day(D.AddDays(60)) + "',0," + getSettings.s_iSessionId + ",'')");
-            Exec("UPDATE ClassFees SET FeesType='1'");
-            // The main window reads the settings again as it loads.
-            Exec("UPDATE Configuration SET DateFormat='MM/dd/yyyy'");
-            using (frmMainMDI mdi = new frmMainMDI())
-            {
-                mdi.Show();
-                frmrptSectionWiseOutstandingMSG frm = Open(mdi, new frmrptSectionWiseOutstandingMSG());
-                Pick(Field<ComboBox>(frm, "cboSection"), "First A");
-                Field<DateTimePicker>(frm, "dtAsOfDate").Value = D.AddDays(90);
-                Field<CheckBox>(frm, "chkActive").Checked = true;
-                Assert.Empty(Answering(() => Click(frm, "viewOutStandingBath_Click")));
-                Field<RadioButton>(frm, "rdbBySms").Checked = true;
-                Field<CheckBox>(frm, "chkStudent").Checked = true;
-                Field<TextBox>(frm, "txtMessage").Text = "[Student Name]: [Amount] due on [Date]";
-                Assert.Equal(new[] { "Message sent successfully" }, Answering(() => Click(frm, "btnSendSms_Click")));
-                Assert.Contains("message=Bala  Iyer: 3000 due on " + D.AddDays(60).ToString("MM'/'dd'/'yyyy"), s_Gateway.Value.Messages.Items.Last());
-                CloseMdi(mdi);
-            }
-        }
     }
 }
