@@ -632,15 +632,15 @@ namespace SM.Class
 		public bool Payment_Details_Monthly_IUD(int iOType, ListView lvMonth, ListView lvOther)
 		{
 			this.GetData = new clsGetData();
-			int num = 0;
-			bool flag1 = false;
-			bool flag2 = false;
-			string str = "Saved";
-			string str1 = "Saving";
-			string str2 = "Monthly";
+			int iOtherFeesTotal = 0;
+			bool bResult = false;
+			bool bHeaderExists = false;
+			string sDone = "Saved";
+			string sDoing = "Saving";
+			string sPaymentKind = "Monthly";
 			if (this.IsTerm)
 			{
-				str2 = "Term";
+				sPaymentKind = "Term";
 			}
 			if (iOType == 1)
 			{
@@ -658,7 +658,7 @@ namespace SM.Class
 			if (information.Tables[0].Rows.Count > 0)
 			{
 				this.PayId = Convert.ToInt32(information.Tables[0].Rows[0]["PayId"]);
-				flag2 = true;
+				bHeaderExists = true;
 			}
 			if (iOType == 2 | iOType == 3)
 			{
@@ -670,13 +670,13 @@ namespace SM.Class
 				}
 				if (iOType == 2)
 				{
-					str = "Updated";
-					str1 = "Updating";
+					sDone = "Updated";
+					sDoing = "Updating";
 				}
 				if (iOType == 3)
 				{
-					str = "Deleted";
-					str1 = "Deleting";
+					sDone = "Deleted";
+					sDoing = "Deleting";
 				}
 			}
 			DataManager.GetConnection();
@@ -689,7 +689,7 @@ namespace SM.Class
 				// moves by 1.
 				this.NoOfInst = 1;
 				// No header exists yet, so it is created holding just this installment's totals.
-				if (!flag2)
+				if (!bHeaderExists)
 				{
 					this.sSQL = string.Concat(new object[] { "INSERT INTO PaymentDetails(PayId,StudId,ClassId,Fees,TaxAmount,ClassFee,NoOfInst,RemainingAmount,SectionId,Active,Remark,PaymentMode,SessionId) VALUES(", this.PayId, ",", this.StudId, ",", this.ClassId, ",'", this.Fees, "',", this.TaxAmount, ",", this.StudPay, ",1,", this.RemainingAmount, ",", this.SectionId, ",1,?,", this.PaymentMode, ",", this.SESSION_ID, ")" });
 					command.CommandText = this.sSQL;
@@ -751,7 +751,7 @@ namespace SM.Class
 					command.CommandText = this.sSQL;
 					command.ExecuteNonQuery();
 				}
-				int num1 = 0;
+				int iMonthCount = 0;
 				if (iOType == 1 | iOType == 2)
 				{
 					IEnumerator enumerator = lvMonth.CheckedItems.GetEnumerator();
@@ -761,20 +761,20 @@ namespace SM.Class
 						{
 							ListViewItem current = (ListViewItem)enumerator.Current;
 							this.MonthId = Convert.ToInt32(current.Name);
-							int num2 = Convert.ToInt32(current.Tag);
+							int iMonthAmount = Convert.ToInt32(current.Tag);
 							this.sMonth = current.Text;
 							// Months with a zero or negative amount are not recorded.
-							if (num2 <= 0)
+							if (iMonthAmount <= 0)
 							{
 								continue;
 							}
 							// The # marks delimit an Access date literal around the formatted pay
 							// date.
-							this.sSQL = string.Concat(new object[] { "INSERT INTO StudentsMonthFees(StudId,MonthId,MonthName,InstId,PayDate,PayId,Amount,ClassId,SessionId) VALUES(", this.StudId, ",", this.MonthId, ",?,", this.InstId, ",#", getSettings.get_set_Date_MMddyyyy(this.PayeDate.Date), "#,", this.PayId, ",", num2, ",", this.ClassId, ",", this.SESSION_ID, ")" });
+							this.sSQL = string.Concat(new object[] { "INSERT INTO StudentsMonthFees(StudId,MonthId,MonthName,InstId,PayDate,PayId,Amount,ClassId,SessionId) VALUES(", this.StudId, ",", this.MonthId, ",?,", this.InstId, ",#", getSettings.get_set_Date_MMddyyyy(this.PayeDate.Date), "#,", this.PayId, ",", iMonthAmount, ",", this.ClassId, ",", this.SESSION_ID, ")" });
 							command.CommandText = this.sSQL;
 							SetTextParameters(command, this.sMonth);
 							command.ExecuteNonQuery();
-							num1++;
+							iMonthCount++;
 						}
 					}
 					finally
@@ -784,39 +784,39 @@ namespace SM.Class
 							(enumerator as IDisposable).Dispose();
 						}
 					}
-					IEnumerator enumerator1 = lvOther.CheckedItems.GetEnumerator();
+					IEnumerator otherEnumerator = lvOther.CheckedItems.GetEnumerator();
 					try
 					{
-						while (enumerator1.MoveNext())
+						while (otherEnumerator.MoveNext())
 						{
-							ListViewItem listViewItem = (ListViewItem)enumerator1.Current;
+							ListViewItem listViewItem = (ListViewItem)otherEnumerator.Current;
 							this.OtherFeesId = Convert.ToInt32(listViewItem.Name);
-							int num3 = Convert.ToInt32(listViewItem.Tag);
+							int iOtherFeeAmount = Convert.ToInt32(listViewItem.Tag);
 							// A "Monthly" other fee gets one row per checked month with a positive
 							// amount, each charged the full fee amount. Any other fee gets a
 							// single row for PayMonthId, PayMonthName and PayYear.
 							if (listViewItem.ToolTipText != "Monthly")
 							{
-								this.sSQL = string.Concat(new object[] { "INSERT INTO StudentsOtherFees(StudId,OtherFeesId,InstId,PayDate,PayId,Amount,ClassId,SessionId,MonthID,MonthName,PayYear) VALUES(", this.StudId, ",", this.OtherFeesId, ",", this.InstId, ",#", getSettings.get_set_Date_MMddyyyy(this.PayeDate.Date), "#,", this.PayId, ",", num3, ",", this.ClassId, ",", this.SESSION_ID, ",", this.PayMonthId, ",?,", this.PayYear, ")" });
+								this.sSQL = string.Concat(new object[] { "INSERT INTO StudentsOtherFees(StudId,OtherFeesId,InstId,PayDate,PayId,Amount,ClassId,SessionId,MonthID,MonthName,PayYear) VALUES(", this.StudId, ",", this.OtherFeesId, ",", this.InstId, ",#", getSettings.get_set_Date_MMddyyyy(this.PayeDate.Date), "#,", this.PayId, ",", iOtherFeeAmount, ",", this.ClassId, ",", this.SESSION_ID, ",", this.PayMonthId, ",?,", this.PayYear, ")" });
 								command.CommandText = this.sSQL;
 								SetTextParameters(command, this.PayMonthName);
 								command.ExecuteNonQuery();
 								// Sums every other-fee amount written, so it can be subtracted
 								// from Fees for the distribution row.
-								num = num + num3;
+								iOtherFeesTotal = iOtherFeesTotal + iOtherFeeAmount;
 							}
 							else
 							{
-								IEnumerator enumerator2 = lvMonth.CheckedItems.GetEnumerator();
+								IEnumerator monthEnumerator = lvMonth.CheckedItems.GetEnumerator();
 								try
 								{
-									while (enumerator2.MoveNext())
+									while (monthEnumerator.MoveNext())
 									{
-										ListViewItem current1 = (ListViewItem)enumerator2.Current;
-										this.MonthId = Convert.ToInt32(current1.Name);
-										int num4 = Convert.ToInt32(current1.Tag);
-										this.sMonth = current1.Text;
-										if (num4 <= 0)
+										ListViewItem monthItem = (ListViewItem)monthEnumerator.Current;
+										this.MonthId = Convert.ToInt32(monthItem.Name);
+										int iMonthAmount = Convert.ToInt32(monthItem.Tag);
+										this.sMonth = monthItem.Text;
+										if (iMonthAmount <= 0)
 										{
 											continue;
 										}
@@ -840,18 +840,18 @@ namespace SM.Class
 										// PayYear stays set on the object, so a later non-monthly
 										// fee in the same loop is written with this year.
 										this.PayYear = year;
-										this.sSQL = string.Concat(new object[] { "INSERT INTO StudentsOtherFees(StudId,OtherFeesId,InstId,PayDate,PayId,Amount,ClassId,SessionId,MonthID,MonthName,PayYear) VALUES(", this.StudId, ",", this.OtherFeesId, ",", this.InstId, ",#", getSettings.get_set_Date_MMddyyyy(this.PayeDate.Date), "#,", this.PayId, ",", num3, ",", this.ClassId, ",", this.SESSION_ID, ",", this.MonthId, ",?,", this.PayYear, ")" });
+										this.sSQL = string.Concat(new object[] { "INSERT INTO StudentsOtherFees(StudId,OtherFeesId,InstId,PayDate,PayId,Amount,ClassId,SessionId,MonthID,MonthName,PayYear) VALUES(", this.StudId, ",", this.OtherFeesId, ",", this.InstId, ",#", getSettings.get_set_Date_MMddyyyy(this.PayeDate.Date), "#,", this.PayId, ",", iOtherFeeAmount, ",", this.ClassId, ",", this.SESSION_ID, ",", this.MonthId, ",?,", this.PayYear, ")" });
 										command.CommandText = this.sSQL;
 										SetTextParameters(command, this.sMonth);
 										command.ExecuteNonQuery();
-										num = num + num3;
+										iOtherFeesTotal = iOtherFeesTotal + iOtherFeeAmount;
 									}
 								}
 								finally
 								{
-									if (enumerator2 is IDisposable)
+									if (monthEnumerator is IDisposable)
 									{
-										(enumerator2 as IDisposable).Dispose();
+										(monthEnumerator as IDisposable).Dispose();
 									}
 								}
 							}
@@ -859,9 +859,9 @@ namespace SM.Class
 					}
 					finally
 					{
-						if (enumerator1 is IDisposable)
+						if (otherEnumerator is IDisposable)
 						{
-							(enumerator1 as IDisposable).Dispose();
+							(otherEnumerator as IDisposable).Dispose();
 						}
 					}
 					this.sSQL = string.Concat(new object[] { "INSERT INTO InstallmentDetails(InstID,PayID,StudID,StudPay,InstallmentAmount,InstallmentNo,ByCheque,ChequeNo,BankName,BankAddress,currentInstallment,InstallmentDate,taxAmount,taxpercent,ChequeDate,SessionId,Discount,ReceiptNo,ProvReceipt,PayDate,Remark,PayMode,UserId,Remaining,OutstandingPaid,LateFee) VALUES(", this.InstId, ",", this.PayId, ",", this.StudId, ",", this.StudPay, ",", this.Fees, ",", 0, ",", this.ByCheque, ",?,?,?,0,#", getSettings.get_set_Date_MMddyyyy(this.InstallmentDate.Date), "#,", this.TaxAmount, ",", this.TaxPercent, ",#", getSettings.get_set_Date_MMddyyyy(this.ChequeDate.Date), "#,", this.SESSION_ID, ",", this.Discount, ",?,?,#", getSettings.get_set_Date_MMddyyyy(this.PayeDate.Date), "#,?,?,", this.UserId, ",", this.RemainingAmount, ",", this.OutstandingPaid, ",", this.LateFee, ")" });
@@ -874,15 +874,15 @@ namespace SM.Class
 					command.Parameters.Clear();
 					// PaidAmount is Fees less the other fees written above. For example, Fees 1500
 					// with 300 of other fees stores 1200.
-					this.sSQL = string.Concat(new object[] { "INSERT INTO ClassWisePaymentDistrinbution(InstId,ClassId,RemainingAmount,PaidAmount,Discount) VALUES(", this.InstId, ",", this.ClassId, ",", this.RemainingAmount, ",", this.Fees - num, ",", this.Discount, ")" });
+					this.sSQL = string.Concat(new object[] { "INSERT INTO ClassWisePaymentDistrinbution(InstId,ClassId,RemainingAmount,PaidAmount,Discount) VALUES(", this.InstId, ",", this.ClassId, ",", this.RemainingAmount, ",", this.Fees - iOtherFeesTotal, ",", this.Discount, ")" });
 					command.CommandText = this.sSQL;
 					command.ExecuteNonQuery();
 				}
 				oleDbTransaction.Commit();
 				oleDbTransaction.Dispose();
 				// Shown only after the commit succeeds.
-				getSettings.Message_Success_Info(string.Concat(new object[] { str2, " Payment Details ", str, " Successfully." }), "School Magica");
-				flag1 = true;
+				getSettings.Message_Success_Info(string.Concat(new object[] { sPaymentKind, " Payment Details ", sDone, " Successfully." }), "School Magica");
+				bResult = true;
 			}
 			catch (Exception exception)
 			{
@@ -890,15 +890,15 @@ namespace SM.Class
 				// reports the error and returns false.
 				oleDbTransaction.Rollback();
 				oleDbTransaction.Dispose();
-				getSettings.Message_Error(string.Concat(new string[] { "Error In ", str1, " ", str2, " Payment Details." }), "School Magica");
+				getSettings.Message_Error(string.Concat(new string[] { "Error In ", sDoing, " ", sPaymentKind, " Payment Details." }), "School Magica");
 				cEntity.cwException(exception);
-				flag1 = false;
+				bResult = false;
 			}
 			finally
 			{
 				oleDbTransaction.Dispose();
 			}
-			return flag1;
+			return bResult;
 		}
 	}
 }
