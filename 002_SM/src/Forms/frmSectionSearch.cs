@@ -76,10 +76,10 @@ namespace SM.Forms
             {
                 // The teacher name comes from the current section row. This assumes that row is
                 // still the section whose students were loaded into iSecId.
-                string text1 = this.dgvSections.CurrentRow.Cells["Class Teacher"].FormattedValue.ToString();
-                if (!string.IsNullOrEmpty(text1))
+                string sClassTeacher = this.dgvSections.CurrentRow.Cells["Class Teacher"].FormattedValue.ToString();
+                if (!string.IsNullOrEmpty(sClassTeacher))
                 {
-                    text1 = "\nClass Teacher : " + text1;
+                    sClassTeacher = "\nClass Teacher : " + sClassTeacher;
                 }
                 // DoWork only ever sets this flag to false, so it has to be reset before each
                 // print. Otherwise one empty section would make every later print warn "No records
@@ -87,7 +87,7 @@ namespace SM.Forms
                 this.studentsfount = true;
                 // The group box text already holds the student count and section name from the
                 // last section click, so the report header repeats them.
-                this.sReportHeader = this.groupBox3.Text + text1;
+                this.sReportHeader = this.groupBox3.Text + sClassTeacher;
                 if (!getSettings.bIsPrint_UP)
                 {
                     getSettings.Message_UserPermission("Print");
@@ -118,12 +118,12 @@ namespace SM.Forms
             {
                 // The id is read from the hidden SectionId column, and Convert.ToInt16 throws for
                 // ids above 32767.
-                int num1 = Convert.ToInt16(this.dgvSections.Rows[e.RowIndex].Cells["SectionId"].FormattedValue);
-                this.SetStudentGrid(num1);
+                int iSectionId = Convert.ToInt16(this.dgvSections.Rows[e.RowIndex].Cells["SectionId"].FormattedValue);
+                this.SetStudentGrid(iSectionId);
                 // The id is saved so the print worker queries the same section that is on screen.
-                this.iSecId = num1;
-                string text1 = this.dgvSections.Rows[e.RowIndex].Cells["Section"].FormattedValue.ToString();
-                this.groupBox3.Text = this.dgvStudent.Rows.Count + " Student(s) In Section " + text1;
+                this.iSecId = iSectionId;
+                string sSection = this.dgvSections.Rows[e.RowIndex].Cells["Section"].FormattedValue.ToString();
+                this.groupBox3.Text = this.dgvStudent.Rows.Count + " Student(s) In Section " + sSection;
             }
         }
 
@@ -131,15 +131,15 @@ namespace SM.Forms
         {
             if (e.RowIndex >= 0)
             {
-                ObjectClass class1 = new ObjectClass();
-                class1.Batch = new frmSection();
+                ObjectClass oForms = new ObjectClass();
+                oForms.Batch = new frmSection();
                 // Cells[0] is the SectionID column, because the grid's first column is the section
                 // id.
-                int num1 = Convert.ToInt16(this.dgvSections.Rows[e.RowIndex].Cells[0].Value);
-                class1.Batch.IsUpdate = true;
-                class1.Batch.SectionId = num1;
-                class1.Batch.MdiParent = this.MdiParent;
-                class1.Batch.Show();
+                int iSectionId = Convert.ToInt16(this.dgvSections.Rows[e.RowIndex].Cells[0].Value);
+                oForms.Batch.IsUpdate = true;
+                oForms.Batch.SectionId = iSectionId;
+                oForms.Batch.MdiParent = this.MdiParent;
+                oForms.Batch.Show();
             }
         }
 
@@ -417,28 +417,28 @@ namespace SM.Forms
 
         private void SetSectionGrid()
         {
-            DataSet set1 = new DataSet();
-            string text1 = "";
-            string text2 = "";
+            DataSet dsSections = new DataSet();
+            string sClassFilter = "";
+            string sSQL = "";
             // With no class selected, all sections of the current session are listed.
             if (this.cboClass.SelectedIndex > 0)
             {
-                text1 = " AND cs.ClassId=" + Convert.ToInt32(this.cboClass.SelectedValue);
+                sClassFilter = " AND cs.ClassId=" + Convert.ToInt32(this.cboClass.SelectedValue);
             }
             // The LEFT JOINs keep sections that have no class teacher or no matching class. For
             // those rows the teacher column comes back empty, and the print header then leaves out
             // the teacher line.
-            text2 = "SELECT cs.SectionID,(td.F_Name +\" \"+td.M_Name +\" \"+ td.L_Name) As [Class Teacher],cs.SectionName AS [Section],cs.StudentCapacity AS Capacity,cs.RoomNo AS [Room No] FROM (Class_Section cs LEFT JOIN TrainerDetails td on cs.InstructorID = td.TrainerID) LEFT JOIN Class c ON cs.ClassId=c.ClassId WHERE cs.SessionId=" + getSettings.s_iSessionId + text1 + " ORDER BY c.SortingOrder,cs.SectionName ";
-            set1 = this.GetData.getInfo(text2, "Class_Section");
-            if (set1.Tables.Count > 0)
+            sSQL = "SELECT cs.SectionID,(td.F_Name +\" \"+td.M_Name +\" \"+ td.L_Name) As [Class Teacher],cs.SectionName AS [Section],cs.StudentCapacity AS Capacity,cs.RoomNo AS [Room No] FROM (Class_Section cs LEFT JOIN TrainerDetails td on cs.InstructorID = td.TrainerID) LEFT JOIN Class c ON cs.ClassId=c.ClassId WHERE cs.SessionId=" + getSettings.s_iSessionId + sClassFilter + " ORDER BY c.SortingOrder,cs.SectionName ";
+            dsSections = this.GetData.getInfo(sSQL, "Class_Section");
+            if (dsSections.Tables.Count > 0)
             {
-                if (set1.Tables[0].Rows.Count == 0)
+                if (dsSections.Tables[0].Rows.Count == 0)
                 {
                     // When there are no sections, the student panel title is reset because no
                     // section can be selected.
                     this.groupBox3.Text = "Student List";
                 }
-                this.dgvSections.DataSource = set1.Tables[0];
+                this.dgvSections.DataSource = dsSections.Tables[0];
                 this.dgvSections.TabIndex = 1;
                 this.dgvSections.Size1 = new Size(0, 0);
                 this.dgvSections.Location1 = new Point(0, 0);
@@ -448,9 +448,9 @@ namespace SM.Forms
                 this.dgvSections.Columns["Capacity"].SortMode = DataGridViewColumnSortMode.NotSortable;
                 this.dgvSections.Columns["Room No"].Width = 80;
                 this.dgvSections.Columns["Class Teacher"].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
-                if (set1.Tables[0].Rows.Count > 0)
+                if (dsSections.Tables[0].Rows.Count > 0)
                 {
-                    this.groupBox2.Text = "Total " + set1.Tables[0].Rows.Count + " Section(s) (click to view student list, double click to modify Section)";
+                    this.groupBox2.Text = "Total " + dsSections.Tables[0].Rows.Count + " Section(s) (click to view student list, double click to modify Section)";
                 }
                 else
                 {
@@ -464,22 +464,22 @@ namespace SM.Forms
 
         private void SetStudentGrid(int SectionID)
         {
-            string text1 = "";
-            DataSet set1 = new DataSet();
+            string sSQL = "";
+            DataSet dsStudents = new DataSet();
             // Numeric roll numbers are left-padded to five characters so they sort by value: "7"
             // becomes "00007" and "12" becomes "00012", so 7 comes before 12 and not after it as
             // plain text would put it. Null or empty roll numbers map to '' and sort first.
             // Non-numeric roll numbers sort as they are, and students with equal keys fall back to
             // name order.
-            text1 = "SELECT  0 AS SrNo,sr.StudID,(sr.FName &' '&sr.MName &' '& sr.LName) AS [Student Name],sr.RegistrationNumber AS [Adm/GR No],ss.RollNo AS [Roll No],ss.HallTicketNo AS [Hall Ticket No] FROM StudentReg sr INNER JOIN StudentSection ss ON ss.StudId=sr.StudId WHERE SectionId=" + SectionID + " AND  Status=0 AND sr.StudStatus=1  ORDER BY  IIf(ISNULL(ss.RollNo) OR ss.RollNo='','',iif(Val([ss.RollNo]) > 0, Right('00000' & [ss.RollNo], 5), [ss.RollNo])), sr.FName,sr.MName,sr.LName";
-            set1 = this.GetData.getInfo(text1, "StudentSection");
+            sSQL = "SELECT  0 AS SrNo,sr.StudID,(sr.FName &' '&sr.MName &' '& sr.LName) AS [Student Name],sr.RegistrationNumber AS [Adm/GR No],ss.RollNo AS [Roll No],ss.HallTicketNo AS [Hall Ticket No] FROM StudentReg sr INNER JOIN StudentSection ss ON ss.StudId=sr.StudId WHERE SectionId=" + SectionID + " AND  Status=0 AND sr.StudStatus=1  ORDER BY  IIf(ISNULL(ss.RollNo) OR ss.RollNo='','',iif(Val([ss.RollNo]) > 0, Right('00000' & [ss.RollNo], 5), [ss.RollNo])), sr.FName,sr.MName,sr.LName";
+            dsStudents = this.GetData.getInfo(sSQL, "StudentSection");
             // The query returns 0 for SrNo, so serial numbers are filled in here after sorting.
             // They give the 1-based display position, not any stored value.
-            for (int num1 = 0; num1 < set1.Tables[0].Rows.Count; num1++)
+            for (int i = 0; i < dsStudents.Tables[0].Rows.Count; i++)
             {
-                set1.Tables[0].Rows[num1]["SrNo"] = num1 + 1;
+                dsStudents.Tables[0].Rows[i]["SrNo"] = i + 1;
             }
-            this.dgvStudent.DataSource = set1.Tables[0];
+            this.dgvStudent.DataSource = dsStudents.Tables[0];
             this.dgvStudent.Columns["StudId"].Visible = false;
             this.dgvStudent.Columns["SrNo"].Width = 30;
             this.dgvStudent.Columns["Student Name"].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
@@ -498,13 +498,13 @@ namespace SM.Forms
             // found it stays true.
             GlobalClass.showProcess = true;
             repds = new DataSet();
-            DataSet set1 = new DataSet();
+            DataSet dsSource = new DataSet();
             // This uses the same filter and ordering as the on-screen grid, so the printed list
             // matches what the user sees. The StringCol aliases are the field names the report
             // binds to.
-            string text1 = "SELECT  sr.StudID,(sr.FName &' '&sr.MName &' '& sr.LName) AS StringCol1,sr.RegistrationNumber AS StringCol2,ss.RollNo AS StringCol3,ss.HallTicketNo AS StringCol4 FROM StudentReg sr INNER JOIN StudentSection ss ON ss.StudId=sr.StudId WHERE SectionId=" + this.iSecId + " AND  Status=0 AND sr.StudStatus=1  ORDER BY  IIf(ISNULL(ss.RollNo) OR ss.RollNo='','',iif(Val([ss.RollNo]) > 0, Right('00000' & [ss.RollNo], 5), [ss.RollNo])),sr.FName,sr.MName,sr.LName";
-            set1 = this.GetData.getInfo(text1, "CommonDt");
-            if (set1.Tables[0].Rows.Count <= 0)
+            string sSQL = "SELECT  sr.StudID,(sr.FName &' '&sr.MName &' '& sr.LName) AS StringCol1,sr.RegistrationNumber AS StringCol2,ss.RollNo AS StringCol3,ss.HallTicketNo AS StringCol4 FROM StudentReg sr INNER JOIN StudentSection ss ON ss.StudId=sr.StudId WHERE SectionId=" + this.iSecId + " AND  Status=0 AND sr.StudStatus=1  ORDER BY  IIf(ISNULL(ss.RollNo) OR ss.RollNo='','',iif(Val([ss.RollNo]) > 0, Right('00000' & [ss.RollNo], 5), [ss.RollNo])),sr.FName,sr.MName,sr.LName";
+            dsSource = this.GetData.getInfo(sSQL, "CommonDt");
+            if (dsSource.Tables[0].Rows.Count <= 0)
             {
                 this.studentsfount = false;
             }
@@ -512,9 +512,9 @@ namespace SM.Forms
             {
                 // The student rows are added first and the Configuration table second, both as
                 // copies. The dataset is rebuilt for every print.
-                this.repds.Tables.Add(set1.Tables[0].Copy());
-                set1 = this.GetData.GetDataAsOut("Configuration");
-                this.repds.Tables.Add(set1.Tables[0].Copy());
+                this.repds.Tables.Add(dsSource.Tables[0].Copy());
+                dsSource = this.GetData.GetDataAsOut("Configuration");
+                this.repds.Tables.Add(dsSource.Tables[0].Copy());
                 this.obj.studReceipt.paramNames = new object[1];
                 this.obj.studReceipt.paramValues = new object[1];
                 this.obj.studReceipt.paramNames[0] = "reportheader";
