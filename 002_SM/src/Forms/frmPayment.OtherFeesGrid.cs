@@ -361,9 +361,9 @@ namespace SM.Forms
         private void OtherFeesCalculateTotal()
         {
             double Total = 0;
-            double num2 = 0;
-            double num3 = 0;
-            double num4 = 0;
+            double dDiscount = 0;
+            double dAmount = 0;
+            double dTaxAmount = 0;
             double TotalDis = 0;
             double TotalActualAmt = 0;
             double RoundOffAmt = 0;
@@ -389,33 +389,33 @@ namespace SM.Forms
                 // Read from Value: under Mono an unset tick cell formats as DBNull, not false.
                 if (dgvOtherFees["Select", i].Value is bool && (bool)dgvOtherFees["Select", i].Value)
                 {
-                    if (dgvOtherFees.Rows[i].Cells["Discount"].Value == System.DBNull.Value) num2 = 0;
-                    else if (String.IsNullOrEmpty(dgvOtherFees.Rows[i].Cells["Discount"].Value.ToString().Trim())) num2 = 0;
-                    else if (!double.TryParse(dgvOtherFees.Rows[i].Cells["Discount"].Value.ToString(), out num2))
+                    if (dgvOtherFees.Rows[i].Cells["Discount"].Value == System.DBNull.Value) dDiscount = 0;
+                    else if (String.IsNullOrEmpty(dgvOtherFees.Rows[i].Cells["Discount"].Value.ToString().Trim())) dDiscount = 0;
+                    else if (!double.TryParse(dgvOtherFees.Rows[i].Cells["Discount"].Value.ToString(), out dDiscount))
                     {
-                        num2 = 0;
+                        dDiscount = 0;
                     }
                     else
-                        num2 = Convert.ToDouble(dgvOtherFees.Rows[i].Cells["Discount"].Value);
+                        dDiscount = Convert.ToDouble(dgvOtherFees.Rows[i].Cells["Discount"].Value);
 
-                    if (dgvOtherFees.Rows[i].Cells["Amount"].Value == System.DBNull.Value) num3 = 0;
-                    else if (String.IsNullOrEmpty(dgvOtherFees.Rows[i].Cells["Amount"].Value.ToString().Trim())) num3 = 0;
-                    else if (!double.TryParse(dgvOtherFees.Rows[i].Cells["Amount"].Value.ToString(), out num3))
+                    if (dgvOtherFees.Rows[i].Cells["Amount"].Value == System.DBNull.Value) dAmount = 0;
+                    else if (String.IsNullOrEmpty(dgvOtherFees.Rows[i].Cells["Amount"].Value.ToString().Trim())) dAmount = 0;
+                    else if (!double.TryParse(dgvOtherFees.Rows[i].Cells["Amount"].Value.ToString(), out dAmount))
                     {
-                        num3 = 0;
+                        dAmount = 0;
                     }
                     else
-                        num3 = Convert.ToDouble(dgvOtherFees.Rows[i].Cells["Amount"].Value);
+                        dAmount = Convert.ToDouble(dgvOtherFees.Rows[i].Cells["Amount"].Value);
 
                     // A row whose discount exceeds its amount is left out of the totals and keeps
                     // its old Final Amount; the rows after it still count.
-                    if (num2 > num3)
+                    if (dDiscount > dAmount)
                         continue;
 
-                    Total = Total + (num3 - num2);
-                    TotalDis = TotalDis + num2;
-                    TotalActualAmt = TotalActualAmt + num3;
-                    dgvOtherFees.Rows[i].Cells["Final Amount"].Value = (num3 - num2).ToString();
+                    Total = Total + (dAmount - dDiscount);
+                    TotalDis = TotalDis + dDiscount;
+                    TotalActualAmt = TotalActualAmt + dAmount;
+                    dgvOtherFees.Rows[i].Cells["Final Amount"].Value = (dAmount - dDiscount).ToString();
                 }
             }
             // These zeroes are overwritten below by the recomputed tax and total, which also come
@@ -427,15 +427,15 @@ namespace SM.Forms
             }
             // Tax is charged on the total after discounts. Example: total 1000 at rate 18 gives
             // 180.00 tax.
-            num4 = Convert.ToDouble(Total) * (Convert.ToDouble(txtOthFTaxRate.Text) / 100);
-            txtOthFTaxAmt.Text = Math.Round(num4, 2, MPR).ToString("0.00");
+            dTaxAmount = Convert.ToDouble(Total) * (Convert.ToDouble(txtOthFTaxRate.Text) / 100);
+            txtOthFTaxAmt.Text = Math.Round(dTaxAmount, 2, MPR).ToString("0.00");
             txtOtherTotalDiscount.Text = Math.Round(TotalDis, 2, MPR).ToString("0.00");
             txtOtherFeeAmt.Text = Math.Round(TotalActualAmt, 2, MPR).ToString("0.00");
 
             // With round-off on, the payable figure is rounded to whole units and the difference
             // is shown separately. Example: 1180.40 becomes 1180.00 with a round-off of -0.40;
             // 1180.60 becomes 1181.00 with 0.40.
-            Decimals = 2; double temp = Total + num4;
+            Decimals = 2; double temp = Total + dTaxAmount;
             if (IsRoundOff)
             {
                 Decimals = 0;
@@ -505,7 +505,7 @@ namespace SM.Forms
 
         private void dgvOtherFees_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
-            double temp = 0; double num = 0;
+            double temp = 0; double dDiscount = 0;
             // A discount above the amount is reset to 0; text that is not numeric is also reset to
             // 0, and an empty cell becomes 0.
             if (e.ColumnIndex == 5 && e.RowIndex >= 0)
@@ -514,18 +514,18 @@ namespace SM.Forms
                 {
                     if (double.TryParse(dgvOtherFees.Rows[e.RowIndex].Cells[e.ColumnIndex].FormattedValue.ToString(), out temp))
                     {
-                        num = Convert.ToDouble(dgvOtherFees.CurrentRow.Cells[e.ColumnIndex].FormattedValue);
-                        double num2 = Convert.ToDouble(dgvOtherFees.Rows[e.RowIndex].Cells["Amount"].FormattedValue);
-                        if (num > num2)
+                        dDiscount = Convert.ToDouble(dgvOtherFees.CurrentRow.Cells[e.ColumnIndex].FormattedValue);
+                        double dAmount = Convert.ToDouble(dgvOtherFees.Rows[e.RowIndex].Cells["Amount"].FormattedValue);
+                        if (dDiscount > dAmount)
                         {
                             dgvOtherFees.CurrentCell.ReadOnly = false;
                             dgvOtherFees.CurrentCell.Value = 0;
                             getSettings.Message_Warning("Discount can not be greater than amount.", "School Magica");
                         }
-                        else if (num <= num2)
+                        else if (dDiscount <= dAmount)
                         {
                             dgvOtherFees.CurrentCell.ReadOnly = false;
-                            dgvOtherFees.CurrentCell.Value = num;
+                            dgvOtherFees.CurrentCell.Value = dDiscount;
                         }
                     }
                     else
