@@ -899,7 +899,7 @@ namespace SM.Forms
                     obj.studReceipt.paramValues[0] = string.Empty;
                 obj.studReceipt.paramValues[1] = txtAffiliatedBoard.Text;
             }
-            ReportDocument obj1 = null;
+            ReportDocument rptCertificate = null;
 
             // In every branch below, chkIsHeader leaves exactly one of the two headers showing.
             // Ticked shows Section1 and hides ReportHeaderSection2; unticked does the reverse.
@@ -916,7 +916,7 @@ namespace SM.Forms
                     objBonafide.Section1.SectionFormat.EnableSuppress = false;
                     objBonafide.ReportHeaderSection2.SectionFormat.EnableSuppress = true;
                 }
-                obj1 = objBonafide;
+                rptCertificate = objBonafide;
             }
 
             // This starts a separate if chain. The radios in this group allow only one to be
@@ -934,7 +934,7 @@ namespace SM.Forms
                     objBonafide.Section1.SectionFormat.EnableSuppress = false;
                     objBonafide.ReportHeaderSection2.SectionFormat.EnableSuppress = true;
                 }
-                obj1 = objBonafide;
+                rptCertificate = objBonafide;
             }
             else if (rdbTransfer.Checked)
             {
@@ -955,7 +955,7 @@ namespace SM.Forms
                         objTransfer.Section1.SectionFormat.EnableSuppress = false;
                         objTransfer.ReportHeaderSection2.SectionFormat.EnableSuppress = true;
                     }
-                    obj1 = objTransfer;
+                    rptCertificate = objTransfer;
                 }
                 else if (selIndex == 1)
                 {
@@ -970,7 +970,7 @@ namespace SM.Forms
                         objTransfer2.Section1.SectionFormat.EnableSuppress = false;
                         objTransfer2.ReportHeaderSection2.SectionFormat.EnableSuppress = true;
                     }
-                    obj1 = objTransfer2;
+                    rptCertificate = objTransfer2;
                 }
                 else if (selIndex == 2)
                 {
@@ -985,7 +985,7 @@ namespace SM.Forms
                         objTransfer3.Section1.SectionFormat.EnableSuppress = false;
                         objTransfer3.ReportHeaderSection2.SectionFormat.EnableSuppress = true;
                     }
-                    obj1 = objTransfer3;
+                    rptCertificate = objTransfer3;
                 }
                 else if (selIndex == 3)
                 {
@@ -1000,7 +1000,7 @@ namespace SM.Forms
                         objTransfer4.Section1.SectionFormat.EnableSuppress = false;
                         objTransfer4.ReportHeaderSection2.SectionFormat.EnableSuppress = true;
                     }
-                    obj1 = objTransfer4;
+                    rptCertificate = objTransfer4;
                 }
             }
             else if (rdbMigrationCertificate.Checked)
@@ -1016,7 +1016,7 @@ namespace SM.Forms
                     objMigration.Section1.SectionFormat.EnableSuppress = false;
                     objMigration.ReportHeaderSection2.SectionFormat.EnableSuppress = true;
                 }
-                obj1 = objMigration;
+                rptCertificate = objMigration;
             }
             else if (rdbCharacterCertificate.Checked && selIndex == 0)
             {
@@ -1031,7 +1031,7 @@ namespace SM.Forms
                     objCharacterTheme1.Section1.SectionFormat.EnableSuppress = false;
                     objCharacterTheme1.ReportHeaderSection2.SectionFormat.EnableSuppress = true;
                 }
-                obj1 = objCharacterTheme1;
+                rptCertificate = objCharacterTheme1;
             }
             else if (rdbCharacterCertificate.Checked && selIndex == 1)
             {
@@ -1046,7 +1046,7 @@ namespace SM.Forms
                     objCharacterTheme2.Section1.SectionFormat.EnableSuppress = false;
                     objCharacterTheme2.ReportHeaderSection2.SectionFormat.EnableSuppress = true;
                 }
-                obj1 = objCharacterTheme2;
+                rptCertificate = objCharacterTheme2;
             }
             else if (rdbAttemptCertificate.Checked)
             {
@@ -1061,7 +1061,7 @@ namespace SM.Forms
                     rptAttempt.Section1.SectionFormat.EnableSuppress = false;
                     rptAttempt.ReportHeaderSection2.SectionFormat.EnableSuppress = true;
                 }
-                obj1 = rptAttempt;
+                rptCertificate = rptAttempt;
             }
             else if (rdbBirthCertificate.Checked)
             {
@@ -1076,7 +1076,7 @@ namespace SM.Forms
                     objBirth.Section1.SectionFormat.EnableSuppress = false;
                     objBirth.ReportHeaderSection2.SectionFormat.EnableSuppress = true;
                 }
-                obj1 = objBirth;
+                rptCertificate = objBirth;
             }
             else if (rdbConductCertificate.Checked)
             {
@@ -1091,7 +1091,7 @@ namespace SM.Forms
                     objConduct.Section1.SectionFormat.EnableSuppress = false;
                     objConduct.ReportHeaderSection2.SectionFormat.EnableSuppress = true;
                 }
-                obj1 = objConduct;
+                rptCertificate = objConduct;
             }
             else if (rbtnStudyCertificate.Checked)
             {
@@ -1106,7 +1106,7 @@ namespace SM.Forms
                     objStudy.Section1.SectionFormat.EnableSuppress = false;
                     objStudy.ReportHeaderSection2.SectionFormat.EnableSuppress = true;
                 }
-                obj1 = objStudy;
+                rptCertificate = objStudy;
             }
             else if (rdbTeacherExpCertificate.Checked)
             {
@@ -1121,7 +1121,7 @@ namespace SM.Forms
                     objTeacher.Section1.SectionFormat.EnableSuppress = false;
                     objTeacher.ReportHeaderSection2.SectionFormat.EnableSuppress = true;
                 }
-                obj1 = objTeacher;
+                rptCertificate = objTeacher;
             }
             else if (rdbFeesCertificate.Checked)
             {
@@ -1136,14 +1136,14 @@ namespace SM.Forms
                     objFees.Section1.SectionFormat.EnableSuppress = false;
                     objFees.ReportHeaderSection2.SectionFormat.EnableSuppress = true;
                 }
-                obj1 = objFees;
+                rptCertificate = objFees;
             }
 
             // The "Images" table is bound before the main data set, the same order as on the batch
             // tab.
-            obj1.Database.Tables["Images"].SetDataSource(SM.Class.GetLogo.getLogoPhotos(iStudId.ToString(), false));
-            obj1.SetDataSource(repds);
-            obj.studReceipt.crystalReport = obj1;
+            rptCertificate.Database.Tables["Images"].SetDataSource(SM.Class.GetLogo.getLogoPhotos(iStudId.ToString(), false));
+            rptCertificate.SetDataSource(repds);
+            obj.studReceipt.crystalReport = rptCertificate;
         }
         /// <summary>
         /// Closing the processing dialog releases the ShowDialog call in Go. The preview appears
