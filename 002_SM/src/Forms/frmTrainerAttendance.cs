@@ -1245,25 +1245,25 @@ namespace SM.Forms
             // The device reader shares these collections by reference, so what it adds to
             // studidfromDevice and hsStaffTime is visible on this form after the worker ends.
             // hsStaffTime is what btnAttSave_Click_1 later writes into TrainerAttendanceTime.
-            cEsslMachine obj1 = new cEsslMachine();
-            obj1.worktype = this.worktype;
-            obj1.studidfromSoftware = this.studidfromSoftware;
-            obj1.dtpDtTime = this.dtTrainerAttendance.Value.Date;
-            obj1.regnofromSoftware = this.regnofromSoftware;
-            obj1.studidfromDevice = this.studidfromDevice;
-            obj1.fngrPrntID = this.fngrPrntID;            
-            obj1.hsGetLastAtt = hsGetLastAtt;
-            obj1.intime = intime;
-            obj1.outtime = outtime;
-            obj1.hsStaffTime = hsStaffTime;
-            obj1.hsInTimeRecorded = hsInTimeRecorded;            
+            cEsslMachine oMachine = new cEsslMachine();
+            oMachine.worktype = this.worktype;
+            oMachine.studidfromSoftware = this.studidfromSoftware;
+            oMachine.dtpDtTime = this.dtTrainerAttendance.Value.Date;
+            oMachine.regnofromSoftware = this.regnofromSoftware;
+            oMachine.studidfromDevice = this.studidfromDevice;
+            oMachine.fngrPrntID = this.fngrPrntID;            
+            oMachine.hsGetLastAtt = hsGetLastAtt;
+            oMachine.intime = intime;
+            oMachine.outtime = outtime;
+            oMachine.hsStaffTime = hsStaffTime;
+            oMachine.hsInTimeRecorded = hsInTimeRecorded;            
             // The value 2 passed to the device reader selects trainer attendance rather than the
             // other attendance kinds it handles.
-            obj1.iAttendanceFor = 2; //2 for trainer attendance from fngrprnt              
+            oMachine.iAttendanceFor = 2; //2 for trainer attendance from fngrprnt              
             this.worktype = "device";
             obj.process = new processing();
             this.worker = new BackgroundWorker();
-            this.worker.DoWork += new DoWorkEventHandler(obj1.worker_DoWork);
+            this.worker.DoWork += new DoWorkEventHandler(oMachine.worker_DoWork);
             this.worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(worker_RunWorkerCompleted);
             this.worker.RunWorkerAsync();
             // ShowDialog blocks this handler until worker_RunWorkerCompleted closes the progress
