@@ -42,12 +42,12 @@ namespace SM.Class
             bool flag = true;
             // The list is joined with 'z' as a separator and split on it, so 'z' itself can never
             // be one of the rejected characters.
-            string strArray = "!z@z%z^z&z*z(z)z+z{z[z}z]z|z;z?z<z>z\\z'z~z`z,z/";
-            char[] chArray1 = new char[] { 'z' };
+            string sForbidden = "!z@z%z^z&z*z(z)z+z{z[z}z]z|z;z?z<z>z\\z'z~z`z,z/";
+            char[] chSeparators = new char[] { 'z' };
             // Returns false on the first forbidden character found; an empty string always passes.
-            foreach (string str2 in strArray.Split(chArray1))
+            foreach (string sChar in sForbidden.Split(chSeparators))
             {
-                if (str.Contains(str2))
+                if (str.Contains(sChar))
                 {
                     flag = false;
                     return flag;
@@ -151,9 +151,9 @@ namespace SM.Class
         /// </summary>
         public void DateValid(TextBox mtbDate)
         {
-            string str2 = null;
+            string sDate = null;
             string[] strArray = null;
-            int num2 = 0;
+            int iSlash = 0;
             char ch = '/';
             // Exactly 10 characters are required, so "1/1/2020" fails and "01/01/2020" passes.
             if (mtbDate.TextLength != 10)
@@ -164,13 +164,13 @@ namespace SM.Class
             }
             else
             {
-                num2 = mtbDate.Text.Trim().IndexOf('/');
+                iSlash = mtbDate.Text.Trim().IndexOf('/');
                 // The first slash must be at index 2, so the day always has two digits.
-                if (!(num2 == 0) & (num2 == 2))
+                if (!(iSlash == 0) & (iSlash == 2))
                 {
                     // The second slash is searched for after the first one; if it is not found the
                     // result is -1 and the date is rejected below.
-                    num2 = mtbDate.Text.Trim().IndexOf('/', (int)(num2 + 1));
+                    iSlash = mtbDate.Text.Trim().IndexOf('/', (int)(iSlash + 1));
                 }
                 else
                 {
@@ -179,7 +179,7 @@ namespace SM.Class
                     mtbDate.Focus();
                     return;
                 }
-                if (num2 <= 0)
+                if (iSlash <= 0)
                 {
                     SM.Class.getSettings.Message_Warning("Date is not Valid Please use DD/MM/YYYY format.", "School Magica");
                     mtbDate.Clear();
@@ -187,8 +187,8 @@ namespace SM.Class
                 }
                 else
                 {
-                    str2 = mtbDate.Text;
-                    strArray = str2.Split(ch);
+                    sDate = mtbDate.Text;
+                    strArray = sDate.Split(ch);
                     if (((!string.IsNullOrEmpty(strArray[0]) & !string.IsNullOrEmpty(strArray[1])) & !string.IsNullOrEmpty(strArray[2])) & ((IsWholeNumber(strArray[0]) & IsWholeNumber(strArray[1])) & IsWholeNumber(strArray[2])))
                     {
                         // Day is only checked against 1..31 (0x1f), not against the month, so
