@@ -24,8 +24,8 @@ namespace SM.Class
 
             byte[] img = new byte[0];
 
-            string str = ds1.Tables[0].Rows[0].ItemArray[0].ToString();
-            if (str != "")
+            string sLogo = ds1.Tables[0].Rows[0].ItemArray[0].ToString();
+            if (sLogo != "")
             {
                 img = (byte[])ds1.Tables[0].Rows[0].ItemArray[0];
                 dr = ds.NewRow();
@@ -46,7 +46,7 @@ namespace SM.Class
             DataRow dr;
 
             Byte[] img = null;
-            Byte[] img1 = null;
+            Byte[] ImgSignature = null;
             ds.TableName = "Images";
             ds.Columns.Add("img", System.Type.GetType("System.Byte[]"));
             ds.Columns.Add("img1", System.Type.GetType("System.Byte[]"));
@@ -58,13 +58,13 @@ namespace SM.Class
             string strSql = "Select logoimg,psignimg from configuration";
             OleDbDataAdapter da = new OleDbDataAdapter(strSql, DataManager.conn);
             da.Fill(ds1, "Configuration");
-            string str = ds1.Tables[0].Rows[0].ItemArray[0].ToString();
-            string str1 = ds1.Tables[0].Rows[0].ItemArray[1].ToString();
-            if (str != "")
+            string sLogo = ds1.Tables[0].Rows[0].ItemArray[0].ToString();
+            string sSignature = ds1.Tables[0].Rows[0].ItemArray[1].ToString();
+            if (sLogo != "")
             {
                 img = (byte[])ds1.Tables[0].Rows[0].ItemArray[0];
             }
-            if (str1 != "") img1 = (byte[])ds1.Tables[0].Rows[0].ItemArray[1];
+            if (sSignature != "") ImgSignature = (byte[])ds1.Tables[0].Rows[0].ItemArray[1];
             DataSet dsPhotos = new DataSet();
             if (!string.IsNullOrEmpty(sIds))
             {
@@ -89,7 +89,7 @@ namespace SM.Class
                     dr["img"] = img;
                     dr["img1"] = img2;
                     dr["studid"] = drTemp[1].ToString();
-                    dr["psign"] = img1;
+                    dr["psign"] = ImgSignature;
                     dr["barcode"] = Barimg2;
                     ds.Rows.Add(dr);
                 }
@@ -98,7 +98,7 @@ namespace SM.Class
             {
                 dr = ds.NewRow();
                 dr["img"] = img;
-                dr["psign"] = img1;
+                dr["psign"] = ImgSignature;
                 ds.Rows.Add(dr);
             }
             return ds;
@@ -110,7 +110,7 @@ namespace SM.Class
             DataRow dr;
 
             Byte[] img = null;
-            Byte[] img1 = null;
+            Byte[] ImgSignature = null;
             Byte[] img2 = null;
             Byte[] img3 = null;
 
@@ -127,15 +127,15 @@ namespace SM.Class
             string strSql = "Select logoimg,psignimg,CBSCLogo,CBSELogoN from configuration";
             OleDbDataAdapter da = new OleDbDataAdapter(strSql, DataManager.conn);
             da.Fill(ds1, "Configuration");
-            string str = ds1.Tables[0].Rows[0].ItemArray[0].ToString();
-            string str1 = ds1.Tables[0].Rows[0].ItemArray[1].ToString();
+            string sLogo = ds1.Tables[0].Rows[0].ItemArray[0].ToString();
+            string sSignature = ds1.Tables[0].Rows[0].ItemArray[1].ToString();
             string strCBSC= ds1.Tables[0].Rows[0]["CBSCLogo"].ToString();
             string strCBSEL = ds1.Tables[0].Rows[0]["CBSELogoN"].ToString();
-            if (str != "")
+            if (sLogo != "")
             {
                 img = (byte[])ds1.Tables[0].Rows[0].ItemArray[0];
             }
-            if (str1 != "") img1 = (byte[])ds1.Tables[0].Rows[0].ItemArray[1];
+            if (sSignature != "") ImgSignature = (byte[])ds1.Tables[0].Rows[0].ItemArray[1];
             if(!string.IsNullOrEmpty(strCBSC))
             img2 = (byte[])ds1.Tables[0].Rows[0]["CBSCLogo"];
             if (!string.IsNullOrEmpty(strCBSEL))
@@ -182,7 +182,7 @@ namespace SM.Class
                     dr["img"] = img;
                     dr["img1"] = ImgPhoto;
                     dr["studid"] = drTemp[1].ToString();
-                    dr["psign"] = img1;
+                    dr["psign"] = ImgSignature;
                     dr["barcode"] = ImgBarCode;
                     dr["imgCBSC"] = img2;
                     dr["CBSELogoN"] = img3;
@@ -193,7 +193,7 @@ namespace SM.Class
             {
                 dr = ds.NewRow();
                 dr["img"] = img;
-                dr["psign"] = img1;
+                dr["psign"] = ImgSignature;
                 dr["imgCBSC"] = img2;
                 dr["CBSELogoN"] = img3;
                 ds.Rows.Add(dr);
