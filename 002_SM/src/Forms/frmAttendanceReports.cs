@@ -215,23 +215,23 @@ namespace SM.Forms
                 DataRow[] rowArray = getSettings.dtUserPermission_DML.Select("IsPrint=True AND Name='Attendance'");
                 if (rowArray.Length > 0)
                 {
-                    // flag marks a Staff print permission and flag2 marks a Student one. Duplicate
-                    // rows for a module just set the same flag again.
-                    bool flag = false;
-                    bool flag2 = false;
+                    // bStaffPrint marks a Staff print permission and bStudentPrint marks a Student
+                    // one. Duplicate rows for a module just set the same flag again.
+                    bool bStaffPrint = false;
+                    bool bStudentPrint = false;
                     for (int i = 0; i < rowArray.Length; i++)
                     {
                         if (rowArray[i]["Module"].ToString() == "Student")
                         {
-                            flag2 = true;
+                            bStudentPrint = true;
                         }
                         if (rowArray[i]["Module"].ToString() == "Staff")
                         {
-                            flag = true;
+                            bStaffPrint = true;
                         }
                     }
                     // With both modules allowed, the designer layout is kept unchanged.
-                    if ((flag && flag2))
+                    if ((bStaffPrint && bStudentPrint))
                     {
                         return;
                     }
@@ -239,12 +239,12 @@ namespace SM.Forms
                     // is neither Student nor Staff therefore leave both groups hidden.
                     gbStudent.Visible = false;
                     grpbStaffAttRpt.Visible = false;
-                    if ((flag2 && !flag))
+                    if ((bStudentPrint && !bStaffPrint))
                     {
                         gbStudent.Visible = true;
                         return;
                     }
-                    if ((!flag2 && flag))
+                    if ((!bStudentPrint && bStaffPrint))
                     {
                         grpbStaffAttRpt.Visible = true;
                         // The staff group is moved up into roughly the student group's place (44,
