@@ -236,17 +236,17 @@ namespace SM.Forms
             if (clsGridControl1.Rows.Count > 0)
             {
                 string strData = dtpDate.Value.Date.ToString("dd MMMM") + "'s  " + Text.ToString();
-                string str1 = "Birthday_Reminder";
+                string strDocName = "Birthday_Reminder";
                 if (iReminderType == 3)
-                    str1 = "Anniversary_Reminder";
+                    strDocName = "Anniversary_Reminder";
                 else if (iReminderType == 4)
                 {
-                    str1 = "Insurance Expiry";
+                    strDocName = "Insurance Expiry";
                     strData = lblHeading.Text;
                 }
 
                 oPrint =new cPrintGrid();
-                oPrint.Print_Click(sender, e, str1, clsGridControl1, strData);
+                oPrint.Print_Click(sender, e, strDocName, clsGridControl1, strData);
             }
         }
 
