@@ -587,16 +587,16 @@ namespace SM.Forms
         {
             int val1 = 0;
 
-            Object[] str1 = new Object[2];
-            Object[] str2 = new Object[2];
+            Object[] oFields = new Object[2];
+            Object[] oValues = new Object[2];
 
-            str1[0] = "SchoolId";
-            str1[1] = "SchoolName";
+            oFields[0] = "SchoolId";
+            oFields[1] = "SchoolName";
 
-            str2[0] = maxID.MaxID("SchoolDetails", " SchoolId");
-            str2[1] = txtColegeName.Text.Trim().Replace("'", "''");
+            oValues[0] = maxID.MaxID("SchoolDetails", " SchoolId");
+            oValues[1] = txtColegeName.Text.Trim().Replace("'", "''");
 
-            val1 = dbsync.SaveData("SchoolDetails", str1, str2, 1);
+            val1 = dbsync.SaveData("SchoolDetails", oFields, oValues, 1);
 
             if (val1 == 1)
             {
