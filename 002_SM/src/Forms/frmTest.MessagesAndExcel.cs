@@ -261,7 +261,7 @@ namespace SM.Forms
                     sTemplate = StuID + "&" + clssms.getContacts(StuID, false) + "&" + sSmsDisplay.Trim().Replace('&', ' ');
 
                     String sPreMessage = string.Empty;
-                    String str3 = string.Empty;
+                    String sResult = string.Empty;
                     if (clssms.smsmode == "ServerString")
                     {
                         sPreMessage = clssms.sendsms(oTestMark.StudentId.ToString(), sSmsDisplay, ref SendCount, false);
@@ -269,10 +269,10 @@ namespace SM.Forms
                         // number, skips that student without sending.
                         if (String.IsNullOrEmpty(sPreMessage))
                             continue;
-                        str3 = clssms.SendSMSBulk(sPreMessage, false);
+                        sResult = clssms.SendSMSBulk(sPreMessage, false);
                         // The first bulk-send error stops the whole run; students already sent are
                         // not saved by Insert_SMSDetails.
-                        if (str3 == "ERROR")
+                        if (sResult == "ERROR")
                         {
                             getSettings.Message_Error("Could not send message. Please check your internet connection Or Invalid URL.", "School Magica");
                             lblSendingStatus.Text = "";
