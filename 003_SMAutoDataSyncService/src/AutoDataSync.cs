@@ -13,8 +13,8 @@ namespace SM_AutoDataSyncService
         private Timer TimerObj = null;
         private readonly object syncLock = new object();
         private string sAutoBackupPath = "";
-        private double iSyncMicroSeconds = 1000;
-        cAutoDataSync backup = new cAutoDataSync();
+        private double dSyncIntervalMs = 1000;
+        cAutoDataSync oDataSync = new cAutoDataSync();
 
         public AutoDataSync()
         {
@@ -31,9 +31,9 @@ namespace SM_AutoDataSyncService
             WriteToFile("Service is Started");
          
             setPath(); //Setting the DBPath in current Service & Store Auto Backup Path & TimeSpan  
-            if (iSyncMicroSeconds > 0)
+            if (dSyncIntervalMs > 0)
             {
-                TimerObj = new Timer(iSyncMicroSeconds);
+                TimerObj = new Timer(dSyncIntervalMs);
                 TimerObj.Elapsed += new ElapsedEventHandler(this.OnElapsedTime);
                 TimerObj.Enabled = true;
             }
@@ -59,13 +59,13 @@ namespace SM_AutoDataSyncService
             {
                 string result = "";
 
-                if (!backup.IsInstituteMapped(ref result))
+                if (!oDataSync.IsInstituteMapped(ref result))
                 {
                     WriteToFile("Connectivity Check : " + result);
                     return;
                 }
 
-                string result1 = backup.LastSyncDateTimeChecking();
+                string result1 = oDataSync.LastSyncDateTimeChecking();
                 if (!string.IsNullOrEmpty(result1))
                 {
                     WriteToFile("Data Sync Date Time Check : " + result1);
@@ -74,7 +74,7 @@ namespace SM_AutoDataSyncService
 
                 // The count is static: each tick reports only what it sends.
                 cAutoDataSync.iTotalSync = 0;
-                string dataResult = backup.dataSync(50);
+                string dataResult = oDataSync.dataSync(50);
                 WriteToFile("Result : " + dataResult);
             }
             catch (Exception ex)
@@ -167,10 +167,10 @@ namespace SM_AutoDataSyncService
 
                 if (dMinutes == 0)
                 {
-                    iSyncMicroSeconds = 0;
+                    dSyncIntervalMs = 0;
                     return;
                 }
-                iSyncMicroSeconds = ConvertMinutesToMilliseconds(dMinutes);
+                dSyncIntervalMs = ConvertMinutesToMilliseconds(dMinutes);
             }
             catch (Exception ex)
             {
