@@ -32,7 +32,7 @@ namespace MyControls.Class
                  // This size replaces the width and height set above.
                  btnArray[i].Size = new System.Drawing.Size(128, 26);
 
-                 pnl.Controls.Add((System.Windows.Forms.Control)btnArray[i]);
+                 pnl.Controls.Add(btnArray[i]);
 
              }
             return btnArray;
