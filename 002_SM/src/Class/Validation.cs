@@ -170,7 +170,7 @@ namespace SM.Class
                 {
                     // The second slash is searched for after the first one; if it is not found the
                     // result is -1 and the date is rejected below.
-                    iSlash = mtbDate.Text.Trim().IndexOf('/', (int)(iSlash + 1));
+                    iSlash = mtbDate.Text.Trim().IndexOf('/', iSlash + 1);
                 }
                 else
                 {
