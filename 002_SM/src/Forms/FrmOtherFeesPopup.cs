@@ -314,7 +314,7 @@ namespace SM.Forms
             {
                 // In amount mode a discount above the total is rejected; the field is cleared, and
                 // that clearing raises TextChanged, which recalculates with a discount of 0.
-                if (Convert.ToDouble(TAmount) < percent)
+                if (TAmount < percent)
                 {
                     Class.getSettings.Message_Warning("Discount Amount cannot be greater than the Other Fees.", "School Magica");
                     txtSetMonthlyDisc.Text = "";

@@ -516,7 +516,7 @@ namespace SM.Forms
             dr["MonthName"] = oPayment.PayMonthName;
             dr["Amount"] = Convert.ToDouble(txtPITuitionFee.Text);
             dDiscount = Convert.ToDouble(txtPITuitionFee.Text) * dPerDiscount / 100;
-            dr["Discount"] = Convert.ToDouble(dDiscount);
+            dr["Discount"] = dDiscount;
             dr["TaxAmount"] = Math.Round(((Convert.ToDouble(txtPITuitionFee.Text)) - dDiscount) * oPayment.TaxPercent / 100, 2, MPR);
             dr["LateFee"] = oPayment.LateFee;
 
@@ -576,7 +576,7 @@ namespace SM.Forms
                     dr["MonthName"] = oPayment.PayMonthName;
                     dr["Amount"] = dOtherFee;
                     dDiscount = dOtherFee * dPerDiscount / 100;
-                    dr["Discount"] = Convert.ToDouble(dDiscount);
+                    dr["Discount"] = dDiscount;
                     dr["TaxAmount"] = Math.Round((dOtherFee - dDiscount) * oPayment.TaxPercent / 100, 2, MPR);
                     dtTemp.Rows.Add(dr);
                 }

@@ -398,7 +398,7 @@ namespace SM.Forms
                     dtRow["MonthName"] = "";
                     dtRow["Amount"] = otherfeeAmt;
                     disc = otherfeeAmt * taxRate / 100;
-                    dtRow["Discount"] = Convert.ToDouble(disc);
+                    dtRow["Discount"] = disc;
                     dtRow["TaxAmount"] = Math.Round(((otherfeeAmt - disc) * oPayment.TaxPercent / 100), 2, MPR);
                     dt.Rows.Add(dtRow);
                 }

@@ -370,7 +370,7 @@ namespace SM.Forms
         /// </summary>
         private double OtherFeesTaxRateCalculate(double finalAmount)
         {
-            double taxAmount = Convert.ToDouble(finalAmount) * Convert.ToDouble(txtOthFTaxRate.Text) / 100d;
+            double taxAmount = finalAmount * Convert.ToDouble(txtOthFTaxRate.Text) / 100d;
             return Math.Round(taxAmount, 2, MPR);
         }
 

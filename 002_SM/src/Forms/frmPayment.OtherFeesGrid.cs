@@ -427,7 +427,7 @@ namespace SM.Forms
             }
             // Tax is charged on the total after discounts. Example: total 1000 at rate 18 gives
             // 180.00 tax.
-            dTaxAmount = Convert.ToDouble(Total) * (Convert.ToDouble(txtOthFTaxRate.Text) / 100);
+            dTaxAmount = Total * (Convert.ToDouble(txtOthFTaxRate.Text) / 100);
             txtOthFTaxAmt.Text = Math.Round(dTaxAmount, 2, MPR).ToString("0.00");
             txtOtherTotalDiscount.Text = Math.Round(TotalDis, 2, MPR).ToString("0.00");
             txtOtherFeeAmt.Text = Math.Round(TotalActualAmt, 2, MPR).ToString("0.00");
