@@ -593,9 +593,9 @@ namespace SM.Forms
                     txtCCA.Text = dstPaymentTypeFixed.Tables[0].Rows[0]["CCA"].ToString();
                     txtConveyance.Text = dstPaymentTypeFixed.Tables[0].Rows[0]["Conveyance"].ToString();
                     txtSplAllowance.Text = dstPaymentTypeFixed.Tables[0].Rows[0]["SpecialAllowance"].ToString();
-                    txtAbsentDays.Text = Convert.ToInt32(AbsentDays).ToString();
-                    txtPresentDays.Text = Convert.ToInt32(PresentDays).ToString();
-                    txtTotalAttendance.Text = Convert.ToInt32(TotalAttendance).ToString();
+                    txtAbsentDays.Text = AbsentDays.ToString();
+                    txtPresentDays.Text = PresentDays.ToString();
+                    txtTotalAttendance.Text = TotalAttendance.ToString();
                     btnCalculate.Enabled = true;
 
 
@@ -646,9 +646,9 @@ namespace SM.Forms
                     txtCCA.Text = ds.Tables[0].Rows[0][4].ToString();
                     txtConveyance.Text = ds.Tables[0].Rows[0][5].ToString();
                     txtSplAllowance.Text = ds.Tables[0].Rows[0][6].ToString();
-                    txtAbsentDays.Text = Convert.ToInt32(AbsentDays).ToString();
-                    txtTotalAttendance.Text = Convert.ToInt32(TotalAttendance).ToString();
-                    txtPresentDays.Text = Convert.ToInt32(PresentDays).ToString();
+                    txtAbsentDays.Text = AbsentDays.ToString();
+                    txtTotalAttendance.Text = TotalAttendance.ToString();
+                    txtPresentDays.Text = PresentDays.ToString();
                     btnCalculate.Enabled = true;
                 }
                 else
