@@ -277,14 +277,14 @@ namespace SM.Class
                     sSQL = "INSERT INTO Tests(TestId,ExamId,SectionId,SubjectId,MaxMarks,MinMarks,TestDate,SessionId,TestType,DataSync,DOLU)" +
                             "VALUES(" + TestId + "," + ExamId + "," + SectionId + "," + SubjectId + "," + MaxMarks + "," + MinMarks + ",#" + getSettings.get_set_Date_MMddyyyy(TestDate.Date) + "#, " + getSettings.s_iSessionId + ",'" + EscapeSql(TestType) + "',1,now())";
 
-                    cmd.CommandText = sSQL.ToString();
+                    cmd.CommandText = sSQL;
                     cmd.ExecuteNonQuery();
                 }
                 else if (iOType == 2)
                 {
                     sSQL = "UPDATE Tests SET MaxMarks=" + MaxMarks + ",MinMarks=" + MinMarks + ",TestDate=#" + getSettings.get_set_Date_MMddyyyy(TestDate.Date) + "#,TestType='" + EscapeSql(TestType) + "',DataSync=1,DOLU=now()  WHERE TestId =" + TestId + " AND SessionId=" + getSettings.s_iSessionId;
 
-                    cmd.CommandText = sSQL.ToString();
+                    cmd.CommandText = sSQL;
                     cmd.ExecuteNonQuery();
                 }
                 else if (iOType == 3)
@@ -294,19 +294,19 @@ namespace SM.Class
                     // together.
                     sSQL = "DELETE FROM Tests WHERE TestID=" + TestId + " AND SessionId=" + getSettings.s_iSessionId;
 
-                    cmd.CommandText = sSQL.ToString();
+                    cmd.CommandText = sSQL;
                     cmd.ExecuteNonQuery();
 
                     sSQL = "DELETE FROM StudentTest WHERE TestID=" + TestId + " AND SessionId=" + getSettings.s_iSessionId;
 
-                    cmd.CommandText = sSQL.ToString();
+                    cmd.CommandText = sSQL;
                     cmd.ExecuteNonQuery();
 
                     // DeleteDetails keeps the deleted TestId with type 'Tests' and DataSync=1, so
                     // the removal can still be found after the rows are gone.
                     sSQL = "INSERT INTO DeleteDetails(DeleteId,DeleteType,DataSync,DOLU,SessionId) VALUES(" + TestId + ",'Tests',1,now()," + getSettings.s_iSessionId + ")";
 
-                    cmd.CommandText = sSQL.ToString();
+                    cmd.CommandText = sSQL;
                     cmd.ExecuteNonQuery();
                 }
 
@@ -390,7 +390,7 @@ namespace SM.Class
                             else if (bExists)
                                 sSQL = "UPDATE StudentTest SET Status=0,MarksObtained=" + Marks + ", StudAbsent=" + IsAbsent + ", Grade='" + EscapeSql(Grade) + "',DataSync=true,DOLU=now() WHERE StudId=" + StudId + " AND TestId=" + TestId + " AND SessionId=" + getSettings.s_iSessionId;
 
-                            cmd.CommandText = sSQL.ToString();
+                            cmd.CommandText = sSQL;
                             cmd.ExecuteNonQuery();
                         }
 
@@ -407,7 +407,7 @@ namespace SM.Class
 
                                     sSQL = "UPDATE StudentTest SET Status=1,DataSync=true,DOLU=now() WHERE StudId=" + StudId + " AND TestId=" + TestId + " AND SessionId=" + getSettings.s_iSessionId;
 
-                                    cmd.CommandText = sSQL.ToString();
+                                    cmd.CommandText = sSQL;
                                     cmd.ExecuteNonQuery();
                                 }
                             }
