@@ -149,7 +149,7 @@ namespace SM.Class
                         // getMonths turns the paid months into the unpaid list. Splitting an empty
                         // result gives one empty element, so it is counted as zero months below.
                         sMonth = getMonths(sMonth.Trim().Trim(','), iStudId, false);
-                        string[] sMonthstring = sMonth.ToString().Trim().Trim(',').Split(',');
+                        string[] sMonthstring = sMonth.Trim().Trim(',').Split(',');
                         double dAmtotal = 0;
                         int iMonths = sMonthstring.Length;
                         if (sMonthstring.Length == 1)
@@ -226,7 +226,7 @@ namespace SM.Class
                                 if (iOthType == 2)
                                 {
                                     monthlyOtherFees = getMonths(monthlyOtherFees.Trim().Trim(','), iStudId,true,iOthFeeId);
-                                    string[] sMonthstring = monthlyOtherFees.ToString().Trim().Trim(',').Split(',');
+                                    string[] sMonthstring = monthlyOtherFees.Trim().Trim(',').Split(',');
                                     int iMonths = sMonthstring.Length;
                                     if (sMonthstring.Length == 1)
                                     {
