@@ -243,7 +243,7 @@ namespace SM.Forms
                                                     // the same day with a start time inside this
                                                     // column's "start-end" header; times are anchored to
                                                     // 12/30/1899 to compare time only.
-                                                    string sCndT = "TrainerId=" + sTr_ID.ToString() + " AND Days='" + dgvr.Cells[0].FormattedValue.ToString().Trim() + "'" + " AND ((StartTime >=#12/30/1899 " + sSchTime[0].Trim() + "#" + " AND StartTime<#12/30/1899 " + sSchTime[1].Trim() + "#))";
+                                                    string sCndT = "TrainerId=" + sTr_ID + " AND Days='" + dgvr.Cells[0].FormattedValue.ToString().Trim() + "'" + " AND ((StartTime >=#12/30/1899 " + sSchTime[0].Trim() + "#" + " AND StartTime<#12/30/1899 " + sSchTime[1].Trim() + "#))";
 
                                                     DataRow[] drSch_BreakTime = dtTT_Details.Select(sCndT);
                                                     if (drSch_BreakTime.Length > 0)
@@ -374,7 +374,7 @@ namespace SM.Forms
 
                                                 if (sSchTime.Length == 2)
                                                 {
-                                                    string sCndT = "TrainerId=" + sTr_ID.ToString() + " AND Days='" + dgvr.Cells[0].FormattedValue.ToString().Trim() + "'" + " AND ((StartTime >=#12/30/1899 " + sSchTime[0].Trim() + "#" + " AND StartTime<#12/30/1899 " + sSchTime[1].Trim() + "#))";
+                                                    string sCndT = "TrainerId=" + sTr_ID + " AND Days='" + dgvr.Cells[0].FormattedValue.ToString().Trim() + "'" + " AND ((StartTime >=#12/30/1899 " + sSchTime[0].Trim() + "#" + " AND StartTime<#12/30/1899 " + sSchTime[1].Trim() + "#))";
 
                                                     DataRow[] drSch_BreakTime = dtTT_Details.Select(sCndT);
                                                     if (drSch_BreakTime.Length > 0)
