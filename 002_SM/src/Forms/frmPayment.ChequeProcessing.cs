@@ -55,7 +55,7 @@ namespace SM.Forms
                             // The picker is put back to the stored deposit date before returning,
                             // so the rejected future date does not stay on screen.
                             string D = GetData.getInfo("SELECT DepositDate FROM BankFeeDepositDetails WHERE FeeDepositID=" + iFeeDepositid);
-                            dtDateDeposit.Value = Convert.ToDateTime(D.ToString());
+                            dtDateDeposit.Value = Convert.ToDateTime(D);
                             return;
                         }
                         else
