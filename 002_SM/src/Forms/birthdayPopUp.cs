@@ -235,7 +235,7 @@ namespace SM.Forms
             // An empty grid prints nothing.
             if (clsGridControl1.Rows.Count > 0)
             {
-                string strData = dtpDate.Value.Date.ToString("dd MMMM") + "'s  " + Text.ToString();
+                string strData = dtpDate.Value.Date.ToString("dd MMMM") + "'s  " + Text;
                 string strDocName = "Birthday_Reminder";
                 if (iReminderType == 3)
                     strDocName = "Anniversary_Reminder";
