@@ -218,7 +218,7 @@ namespace SM.Class
                                                     // Students are keyed by the software ID looked up
                                                     // from the enroll number. Staff below are keyed by
                                                     // the enroll number itself.
-                                                    if (hsGetLastAtt.Contains(studID.ToString()))
+                                                    if (hsGetLastAtt.Contains(studID))
                                                     {
                                                         #region strIsIn
 
@@ -226,7 +226,7 @@ namespace SM.Class
                                                         // the first punch. Later punches turn it into a
                                                         // '#'-joined string. Only the last segment, the
                                                         // latest kept punch, is used as prevPunch.
-                                                        string strIsIn = Convert.ToString(hsGetLastAtt[studID.ToString()]);
+                                                        string strIsIn = Convert.ToString(hsGetLastAtt[studID]);
                                                         if (strIsIn.Contains("#"))
                                                         {
                                                             foreach (string x in strIsIn.Split('#'))
@@ -235,7 +235,7 @@ namespace SM.Class
                                                             }
                                                         }
                                                         else
-                                                            prevPunch = (DateTime)hsGetLastAtt[studID.ToString()];
+                                                            prevPunch = (DateTime)hsGetLastAtt[studID];
                                                         #endregion
 
                                                         #region timeThreshold
@@ -252,12 +252,12 @@ namespace SM.Class
                                                         // concatenation. After two punches, a DateTime entry
                                                         // becomes "date1#date2", and the split above depends
                                                         // on that format.
-                                                        hsGetLastAtt[studID.ToString()] += "#" + date.ToString();
+                                                        hsGetLastAtt[studID] += "#" + date.ToString();
                                                         #endregion
                                                     }
                                                     else
                                                     {
-                                                        hsGetLastAtt.Add(studID.ToString(), date);
+                                                        hsGetLastAtt.Add(studID, date);
                                                     }
                                                 }
                                                 else if (iAttendanceFor == 2)
@@ -367,7 +367,7 @@ namespace SM.Class
                                     iMC++;
 
                                     // An empty enroll number ends reading for this machine.
-                                    if (string.IsNullOrEmpty(Convert.ToString(sdwEnrollNumber)))
+                                    if (string.IsNullOrEmpty(sdwEnrollNumber))
                                         break; //break the loop if has no record
                                     // sVryData is static and only appended here, so it grows
                                     // across calls.
@@ -379,27 +379,27 @@ namespace SM.Class
                                         datRec = new DateTime(idwYear, idwMonth, idwDay, idwHour, idwMinute, idwSecond);
                                     else
                                         datRec = DateTime.MinValue;
-                                    if (!string.IsNullOrEmpty(Convert.ToString(sdwEnrollNumber)))
+                                    if (!string.IsNullOrEmpty(sdwEnrollNumber))
                                     {
-                                        if (regnofromSoftware.Contains(sdwEnrollNumber.ToString()) && datRec.Date == dtpDtTime.Date)
+                                        if (regnofromSoftware.Contains(sdwEnrollNumber) && datRec.Date == dtpDtTime.Date)
                                         {
                                             if (iAttendanceFor == 1)
                                             {
-                                                if (regnofromSoftware.ContainsKey(sdwEnrollNumber.ToString()))
-                                                    studID = regnofromSoftware[sdwEnrollNumber.ToString()].ToString();
+                                                if (regnofromSoftware.ContainsKey(sdwEnrollNumber))
+                                                    studID = regnofromSoftware[sdwEnrollNumber].ToString();
 
                                                 DateTime currentPunch = datRec;
                                                 DateTime prevPunch = new DateTime();
-                                                if (!studidfromDevice.Contains(sdwEnrollNumber.ToString()))
-                                                    studidfromDevice.Add(sdwEnrollNumber.ToString());
+                                                if (!studidfromDevice.Contains(sdwEnrollNumber))
+                                                    studidfromDevice.Add(sdwEnrollNumber);
 
-                                                if (hsGetLastAtt.Contains(studID.ToString()))
+                                                if (hsGetLastAtt.Contains(studID))
                                                 {
                                                     #region strIsIn
                                                    // Same stored format as the SB100PC branch: a
                                                    // DateTime after one punch, then a '#'-joined string
                                                    // whose last segment is the latest kept punch.
-                                                   string strIsIn = Convert.ToString(hsGetLastAtt[studID.ToString()]);
+                                                   string strIsIn = Convert.ToString(hsGetLastAtt[studID]);
                                                     if (strIsIn.Contains("#"))
                                                     {
                                                         foreach (string x in strIsIn.Split('#'))
@@ -408,7 +408,7 @@ namespace SM.Class
                                                         }
                                                     }
                                                     else
-                                                        prevPunch = (DateTime)hsGetLastAtt[studID.ToString()];
+                                                        prevPunch = (DateTime)hsGetLastAtt[studID];
                                                     #endregion
 
                                                     #region timeThreshold
@@ -417,46 +417,46 @@ namespace SM.Class
                                                         continue;
                                                     // object += string turns the entry into a '#'-joined
                                                     // string. The split above relies on that.
-                                                    hsGetLastAtt[studID.ToString()] += "#" + datRec.ToString();
+                                                    hsGetLastAtt[studID] += "#" + datRec.ToString();
                                                     #endregion
                                                 }
                                                 else
                                                 {
-                                                    hsGetLastAtt.Add(studID.ToString(), datRec);
+                                                    hsGetLastAtt.Add(studID, datRec);
                                                 }
                                             }
                                             else if (iAttendanceFor == 2)
                                             {
-                                                if (!studidfromDevice.Contains(sdwEnrollNumber.ToString()))
-                                                    studidfromDevice.Add(sdwEnrollNumber.ToString());
+                                                if (!studidfromDevice.Contains(sdwEnrollNumber))
+                                                    studidfromDevice.Add(sdwEnrollNumber);
                                                 DateTime currentPunch = datRec;
 
-                                                if (hsGetLastAtt.Contains(sdwEnrollNumber.ToString()))
+                                                if (hsGetLastAtt.Contains(sdwEnrollNumber))
                                                 {
                                                     // For staff, the entry is always a single DateTime.
                                                     // The full punch list is kept separately in
                                                     // hsStaffTime.
-                                                    DateTime prevPunch = (DateTime)hsGetLastAtt[sdwEnrollNumber.ToString()];
+                                                    DateTime prevPunch = (DateTime)hsGetLastAtt[sdwEnrollNumber];
                                                     TimeSpan timeThreshold = currentPunch.Subtract(prevPunch);
                                                     if (timeThreshold.Hours == 0 && timeThreshold.Minutes<5)
                                                         continue;
-                                                    hsGetLastAtt[sdwEnrollNumber.ToString()] = datRec;
+                                                    hsGetLastAtt[sdwEnrollNumber] = datRec;
                                                 }
                                                 else
                                                 {
-                                                    hsGetLastAtt.Add(sdwEnrollNumber.ToString(), datRec);
+                                                    hsGetLastAtt.Add(sdwEnrollNumber, datRec);
                                                 }
 
 
-                                                if (hsStaffTime.Contains(sdwEnrollNumber.ToString()))
+                                                if (hsStaffTime.Contains(sdwEnrollNumber))
                                                 {
                                                     // Accumulates kept punches as a '#'-joined string,
                                                     // starting from the first DateTime.
-                                                    hsStaffTime[sdwEnrollNumber.ToString()] += "#" + datRec.ToString();
+                                                    hsStaffTime[sdwEnrollNumber] += "#" + datRec.ToString();
                                                 }
                                                 else
                                                 {
-                                                    hsStaffTime.Add(sdwEnrollNumber.ToString(), datRec);
+                                                    hsStaffTime.Add(sdwEnrollNumber, datRec);
                                                 }
                                             }
                                         }
