@@ -96,7 +96,7 @@ namespace SM.Class
                     // Fee type 1 bills by unpaid installments: amount minus discount plus tax. For
                     // example, 1000 - 100 + 18 gives 918. Type 2 bills the monthly fee times the
                     // number of unpaid months, and other types give no tuition.
-                    if (iFeesType == 1)
+                    if (iFeesType == (int)ClassType.Installment)
                     {
                         if (dtInstallments.Rows.Count > 0)
                         {
@@ -134,7 +134,7 @@ namespace SM.Class
                         dTuitionOutStanding = Math.Round(dTuitionOutStanding, 2, MidpointRounding.AwayFromZero);
                         sMonth = sMonth.Trim().TrimEnd(',');
                     }
-                    else if (iFeesType == 2)
+                    else if (iFeesType == (int)ClassType.Monthly)
                     {
                         if (dtMonthly.Rows.Count > 0)
                         {

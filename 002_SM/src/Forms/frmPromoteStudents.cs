@@ -146,7 +146,7 @@ namespace SM.Forms
                     // A FeesType of 2 fills the monthly amount, and any other type fills the
                     // one-time amount. Only the first row matching the class is read, so one of
                     // the two amounts always stays 0.
-                    if (Convert.ToInt32(drClass[0]["FeesType"]) == 2)
+                    if (Convert.ToInt32(drClass[0]["FeesType"]) == (int)cPayment.ClassType.Monthly)
                         iFeeAmtM = Convert.ToInt32(drClass[0]["FeeAmount"]);
                     else
                         iFeeAmt = Convert.ToInt32(drClass[0]["FeeAmount"]);

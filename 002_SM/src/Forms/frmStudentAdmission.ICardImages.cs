@@ -857,11 +857,11 @@ namespace SM.Forms
                 DataRow[] dr1 = dsClass.Tables[0].Select("ClassId=" + cboClass.SelectedValue + " AND FeeCategoryID=" + feescategoryID + "");
                 if (dr1.Length > 0)
                 {
-                    if (Convert.ToInt32(dr1[0]["FeesType"]) == 2 && Convert.ToInt32(dr1[0]["FeeCategoryID"]) == 1)
+                    if (Convert.ToInt32(dr1[0]["FeesType"]) == (int)cPayment.ClassType.Monthly && Convert.ToInt32(dr1[0]["FeeCategoryID"]) == 1)
                     {
                         fees_M = Convert.ToDouble(dr1[0]["FeeAmount"]);
                     }
-                    else if (Convert.ToInt32(dr1[0]["FeesType"]) == 2 && Convert.ToInt32(dr1[0]["FeeCategoryID"]) != 1)
+                    else if (Convert.ToInt32(dr1[0]["FeesType"]) == (int)cPayment.ClassType.Monthly && Convert.ToInt32(dr1[0]["FeeCategoryID"]) != 1)
                         fees_M = Convert.ToDouble(dr1[0]["FeeAmount"]);
                     else
                         fees = Convert.ToDouble(dr1[0]["FeeAmount"]);

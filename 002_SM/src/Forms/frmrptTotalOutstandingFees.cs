@@ -109,7 +109,7 @@ namespace SM.Forms
                     if (dtStudent.Rows.Count == 0)
                         return;
 
-                    if (iFeesType == 2)
+                    if (iFeesType == (int)cPayment.ClassType.Monthly)
                     {
                         // Monthly plan: the balance is FeeAmount times the unpaid months out of
                         // 12, plus any RemainingAmount carried on a payment. For example,
@@ -278,7 +278,7 @@ namespace SM.Forms
                         object objBalance = dt.Compute("SUM(FeeBalance)", " StudId='" + dr["StudId"] + "'");
                         // On the monthly plan each row charges 12 minus its own months, so the
                         // 12-month charge is taken back for every row after the first.
-                        if (iFeesType == 2 && objBalance != DBNull.Value)
+                        if (iFeesType == (int)cPayment.ClassType.Monthly && objBalance != DBNull.Value)
                             objBalance = Convert.ToDouble(objBalance) - Convert.ToDouble(dt.Compute("MAX(FeeAmount)", " StudId='" + dr["StudId"] + "'")) * 12 * (Convert.ToInt32(dt.Compute("COUNT(StudID)", " StudId='" + dr["StudId"] + "'")) - 1);
                         dr["Balance_Fee"] = objBalance;
                     }
