@@ -133,15 +133,15 @@ namespace SM.Forms
                                 // asks the payment for its last paid installment, mode 1 is the
                                 // installment itself, mode 2 takes the newest by PayDate and then
                                 // by InstId.
-                                if (iPaymentMode == 0)
+                                if (iPaymentMode == (int)SM.Class.cPayment.PaymentModes.Installment)
                                 {
                                     iLatestInst = getLastPaidInstId(oPayment.PayId);
                                 }
-                                else if (iPaymentMode == 1)
+                                else if (iPaymentMode == (int)SM.Class.cPayment.PaymentModes.OtherFees)
                                 {
                                     iLatestInst = iInstId;
                                 }
-                                else if (iPaymentMode == 2)
+                                else if (iPaymentMode == (int)SM.Class.cPayment.PaymentModes.Monthly)
                                 {
                                     iLatestInst = GetData.getIntergerValue("TOP 1 id.InstId",
                                                                         "InstallmentDetails id INNER JOIN PaymentDetails pd ON pd.PayId=id.PayId ",
@@ -164,18 +164,18 @@ namespace SM.Forms
                                 // Action code 3 is passed to each mode's IUD method to undo that
                                 // payment; annual and monthly take an empty table because the undo
                                 // needs no fee rows.
-                                if (iPaymentMode == 0)
+                                if (iPaymentMode == (int)SM.Class.cPayment.PaymentModes.Installment)
                                 {
                                     //Revert Installment Payment
                                     bRes = oPayment.PaymentInstallment_IUD(3);
                                 }
-                                else if (iPaymentMode == 1)
+                                else if (iPaymentMode == (int)SM.Class.cPayment.PaymentModes.OtherFees)
                                 {
                                     //Revert Annual payment
                                     //for undo we dont need Ref DT
                                     bRes = oPayment.Payment_Details_OtherFees_IUD(3, dtYearFees);
                                 }
-                                else if (iPaymentMode == 2)
+                                else if (iPaymentMode == (int)SM.Class.cPayment.PaymentModes.Monthly)
                                 {
                                     //rever Monthly payment
                                     bRes = oPayment.Payment_Details_Monthly_IUD(3, dtYearFees);
