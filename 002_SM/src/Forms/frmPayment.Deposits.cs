@@ -56,7 +56,9 @@ namespace SM.Forms
             string Validation = null;
 
             // Date checks for every selected row run before any insert, so a rejected row leaves
-            // nothing written.
+            // nothing written. A PayDate that does not parse reads as DateTime.MinValue and passes
+            // the prior-date check; the future-date check runs only when the deposit date is after
+            // the payment date, equal dates skip it.
             for (int i = 0; i < dgvSearchStudent.Rows.Count; i++)
             {
                 if (dgvSearchStudent.Rows[i].Cells["Select"].Value != DBNull.Value && Convert.ToBoolean(dgvSearchStudent.Rows[i].Cells["Select"].Value) == true)
@@ -111,29 +113,9 @@ namespace SM.Forms
                             return;
                         }
 
-                        // If PayDate does not parse, TryParse sets dtPaymentdate to
-                        // DateTime.MinValue, so the prior-date check below always passes for that
-                        // row.
+                        // The payment date for the skipped-row list; every selected row passed the
+                        // date checks before the loop.
                         if (DateTime.TryParse(dgvSearchStudent.Rows[i].Cells["PayDate"].FormattedValue.ToString(), out dtPaymentdate)) ;
-
-                        // Every selected row passed these checks before the loop, so a return here
-                        // or below fires before any insert. The future-date check runs only when the deposit date is after
-                        // the payment date; equal dates skip it.
-                        if (dtDeposit < dtPaymentdate)
-                        {
-                            getSettings.Message_Warning("Deposite date can not be prior than payment date.", "MeltaTec");
-                            dtDepositDate.Value = DateTime.Now;
-                            return;
-                        }
-                        else if (dtDeposit == dtPaymentdate)
-                        {
-                        }
-                        else if (dtDepositDate.Value.Date > DateTime.Now.Date)
-                        {
-                            getSettings.Message_Warning("Deposit date should not be future date.", "MeltaTec");
-                            dtDepositDate.Value = DateTime.Now;
-                            return;
-                        }
 
                         // If ChequeDate does not parse, dtChequeDD becomes DateTime.MinValue and
                         // the row is saved.
