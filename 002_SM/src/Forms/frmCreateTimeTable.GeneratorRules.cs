@@ -396,16 +396,7 @@ namespace SM.Forms
                                                         aSectionPeriods[iSecIndex, ipMinRange] = CurrentSec;
 
                                                         // The per-trainer table is updated to match.
-                                                        // getIndexOf has to find both trainer ids in
-                                                        // aTrainerPeriods.
-                                                        int X = getIndexOf(aTrainerPeriods, NextSec.TrainerId);
-                                                        int Y = getIndexOf(aTrainerPeriods, CurrentSec.TrainerId);
-                                                        if (object.ReferenceEquals(aTrainerPeriods[X, ipMinRange], NextSec)) aTrainerPeriods[X, ipMinRange] = null;
-                                                        if (object.ReferenceEquals(aTrainerPeriods[Y, iMinRange], CurrentSec)) aTrainerPeriods[Y, iMinRange] = null;
-                                                        aTrainerPeriods[X, iMinRange] = NextSec;
-
-                                                        X = Y;
-                                                        aTrainerPeriods[X, ipMinRange] = CurrentSec;
+                                                        SwapTrainerPeriods(CurrentSec, NextSec, iMinRange, ipMinRange);
 
                                                         // Only one swap is made for each "M" period, and the
                                                         // scan then moves on to the next current period.
@@ -534,14 +525,7 @@ namespace SM.Forms
                                                         aSectionPeriods[iSecIndex, iMinRange] = NextSec;
                                                         aSectionPeriods[iSecIndex, ipMinRange] = CurrentSec;
 
-                                                        int X = getIndexOf(aTrainerPeriods, NextSec.TrainerId);
-                                                        int Y = getIndexOf(aTrainerPeriods, CurrentSec.TrainerId);
-                                                        if (object.ReferenceEquals(aTrainerPeriods[X, ipMinRange], NextSec)) aTrainerPeriods[X, ipMinRange] = null;
-                                                        if (object.ReferenceEquals(aTrainerPeriods[Y, iMinRange], CurrentSec)) aTrainerPeriods[Y, iMinRange] = null;
-                                                        aTrainerPeriods[X, iMinRange] = NextSec;
-
-                                                        X = Y;
-                                                        aTrainerPeriods[X, ipMinRange] = CurrentSec;
+                                                        SwapTrainerPeriods(CurrentSec, NextSec, iMinRange, ipMinRange);
 
                                                         break;
                                                     }
@@ -646,14 +630,7 @@ namespace SM.Forms
                                                     aSectionPeriods[iSecIndex, iMinRange] = NextSec;
                                                     aSectionPeriods[iSecIndex, ipMinRange] = CurrentSec;
 
-                                                    int X = getIndexOf(aTrainerPeriods, NextSec.TrainerId);
-                                                    int Y = getIndexOf(aTrainerPeriods, CurrentSec.TrainerId);
-                                                    if (object.ReferenceEquals(aTrainerPeriods[X, ipMinRange], NextSec)) aTrainerPeriods[X, ipMinRange] = null;
-                                                    if (object.ReferenceEquals(aTrainerPeriods[Y, iMinRange], CurrentSec)) aTrainerPeriods[Y, iMinRange] = null;
-                                                    aTrainerPeriods[X, iMinRange] = NextSec;
-
-                                                    X = Y;
-                                                    aTrainerPeriods[X, ipMinRange] = CurrentSec;
+                                                    SwapTrainerPeriods(CurrentSec, NextSec, iMinRange, ipMinRange);
 
                                                     break;
                                                 }
@@ -671,6 +648,22 @@ namespace SM.Forms
                 }
 
                 return false;
+            }
+
+            /// <summary>
+            /// Keeps aTrainerPeriods in step with a swap of two periods of a section: NextSec's
+            /// trainer gets slot iMinRange and CurrentSec's trainer slot ipMinRange, and each old
+            /// slot is cleared when it still holds that period. getIndexOf has to find both
+            /// trainer ids in aTrainerPeriods.
+            /// </summary>
+            private void SwapTrainerPeriods(PeriodDetails CurrentSec, PeriodDetails NextSec, int iMinRange, int ipMinRange)
+            {
+                int X = getIndexOf(aTrainerPeriods, NextSec.TrainerId);
+                int Y = getIndexOf(aTrainerPeriods, CurrentSec.TrainerId);
+                if (object.ReferenceEquals(aTrainerPeriods[X, ipMinRange], NextSec)) aTrainerPeriods[X, ipMinRange] = null;
+                if (object.ReferenceEquals(aTrainerPeriods[Y, iMinRange], CurrentSec)) aTrainerPeriods[Y, iMinRange] = null;
+                aTrainerPeriods[X, iMinRange] = NextSec;
+                aTrainerPeriods[Y, ipMinRange] = CurrentSec;
             }
 
             /// <summary>
