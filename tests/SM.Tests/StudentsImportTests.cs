@@ -181,6 +181,24 @@ namespace SM.Tests
         }
 
         [Fact]
+        public void Students_AnOtherFeeAmountWithATrailingCommaIsImported()
+        {
+            ClassV();
+            Exec("INSERT INTO OptionalFees(FeesId,Amount,Discription,FeeCategory,FeeFrequency,IsClassId,IsRequired) VALUES(1,100,'Bus','1','2',0,0)");
+            string[] asha = Student("Asha", "14/05/2015", "10/06/2024", "", "600");
+            asha[Array.IndexOf(AdmissionHeads(), "OTHERFEE1")] = "100,";
+            asha[Array.IndexOf(AdmissionHeads(), "OTHERFEENAME1")] = "Bus";
+            string sFile = Workbook("Sheet1", AdmissionHeads(), asha);
+            frmImportPreAdmissionDetails frm = OpenScreen("tabAdmission");
+            Field<ComboBox>(frm, "dtDateFormat").SelectedIndex = 1;
+            Browse(frm, "btnBrowse_Click", sFile);
+            Assert.Equal(new[] { "1 rows imported Successfully." }, Answering(() => Click(frm, "btnImportData_Click")));
+            string sAsha = Scalar("SELECT StudID FROM StudentReg WHERE FName='Asha'");
+            Assert.Equal("100", Scalar("SELECT Amount & '' FROM StudentsOtherFees WHERE StudID=" + sAsha));
+            Assert.Equal("600", Scalar("SELECT InstallmentAmount & '' FROM InstallmentDetails WHERE StudID=" + sAsha));
+        }
+
+        [Fact]
         public void Students_AlreadyThereAreSkippedAndLogged()
         {
             ClassV();

@@ -455,7 +455,7 @@ namespace SM.Forms
                                 classFee = row[column + 3].ToString();
                             if (row[column + 4].ToString().Trim() != "")
                             {
-                                foreach (string amount in row[column + 4].ToString().Split(','))
+                                foreach (string amount in row[column + 4].ToString().TrimEnd(',').Split(','))
                                     otherFeeTotal += Convert.ToInt32(amount);
                             }
                             if (row[column + 5].ToString().Trim() != "")
