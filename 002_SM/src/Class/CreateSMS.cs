@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Data;
+using System.Data.OleDb;
 using System.Collections;
 
 namespace SM.Class
@@ -123,9 +124,9 @@ namespace SM.Class
                 sToSend += ssendTo + ",";
 
             if (IsStaff)
-                ds = GetData.getInfo("select " + sToSend.TrimEnd(',') + " from TrainerDetails where TrainerId IN (" + sids + ")", "TrainerDetails");
+                ds = getInfoByIds("select " + sToSend.TrimEnd(',') + " from TrainerDetails where TrainerId IN ", sids, "TrainerDetails");
             else
-                ds = GetData.getInfo("select " + sToSend.TrimEnd(',') + " from StudentReg where StudID IN (" + sids + ")", "StudentReg");
+                ds = getInfoByIds("select " + sToSend.TrimEnd(',') + " from StudentReg where StudID IN ", sids, "StudentReg");
 
             if (ds.Tables[0].Rows.Count > 0)
             {
@@ -152,11 +153,29 @@ namespace SM.Class
         }
         #endregion
 
+        /// <summary>
+        /// Fills tbl from sQuery, which ends with "IN ", with one parameter for each id of the
+        /// comma-separated list sids.
+        /// </summary>
+        private DataSet getInfoByIds(string sQuery, string sids, string tbl)
+        {
+            string[] aIds = sids.Split(',');
+            DataSet dsIds = new DataSet();
+            DataManager.GetConnection();
+            using (OleDbCommand cmd = new OleDbCommand(sQuery + "(" + string.Join(",", Array.ConvertAll(aIds, s => "?")) + ")", DataManager.conn))
+            {
+                foreach (string sId in aIds)
+                    cmd.Parameters.AddWithValue("?", Convert.ToInt32(sId));
+                new OleDbDataAdapter(cmd).Fill(dsIds, tbl);
+            }
+            return dsIds;
+        }
+
         #region Handle Parents Contacts
         void getParentsContacts(string sids)
         {
             strMobileNos = "";
-            ds = GetData.getInfo("select FMob,MMob from StudentReg where StudID IN (" + sids + ")", "StudentReg");
+            ds = getInfoByIds("select FMob,MMob from StudentReg where StudID IN ", sids, "StudentReg");
             if (ds.Tables[0].Rows.Count > 0)
             {
                 for (int j = 0; j < ds.Tables[0].Rows.Count; j++)
