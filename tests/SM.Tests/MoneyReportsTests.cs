@@ -241,6 +241,22 @@ namespace SM.Tests
         }
 
         [Fact]
+        public void AccountStatement_FromBeforeTheFirstFeesYear_OpeningBalanceKeepsTheEarlierIncome()
+        {
+            // An income of 400 in March, the year before the first fee payment; the statement starts
+            // five days later.
+            Exec("INSERT INTO Incomes(IncomeId,IncomeTypeId,PayDate,Amount,Paymode,IsDepositToBank,ReceiptNo,SessionId) VALUES(2,1,'" + Day(D.AddDays(-10)) + "',400,'Cash',0,'I-2'," + getSettings.s_iSessionId + ")");
+            using (frmMainMDI mdi = new frmMainMDI())
+            {
+                mdi.Show();
+                frmrptAccountStatement frm = Open(mdi, new frmrptAccountStatement());
+                Dates(frm, D.AddDays(-5), D.AddDays(-1));
+                Assert.Contains("ClosingBalance,400\n", Report(frm).Replace("\r", ""));
+                CloseMdi(mdi);
+            }
+        }
+
+        [Fact]
         public void StaffSalaryReports_ListPaymentsByDateAndByStaff()
         {
             Exec("INSERT INTO TrainerDetails(TrainerID,F_Name,M_Name,L_Name,RegistrationNo,Status) VALUES(1,'Ravi','','Kumar','S1',1)");

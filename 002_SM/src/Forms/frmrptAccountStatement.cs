@@ -123,6 +123,12 @@ namespace SM.Forms
             {
                 time = DateTime.Now.Date;
             }
+            // A From date before the first fee payment moves the start back to its own financial
+            // year, so incomes and expenses before the From date still reach the opening balance.
+            if (this.dtFromDate.Value.Date < time)
+            {
+                time = this.dtFromDate.Value.Date;
+            }
             DataRow row = dt.NewRow();
             month = time.Month;
             year = time.Year;
