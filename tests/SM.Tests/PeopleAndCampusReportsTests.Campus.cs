@@ -579,6 +579,11 @@ namespace SM.Tests
             Field<DateTimePicker>(frm, "dtpSelectfromDate").Value = DateTime.Today.AddDays(-10);
             Field<DateTimePicker>(frm, "dtpSelectTodate").Value = DateTime.Today;
             Assert.Contains("Diwali", Text(Report(frm, "btnShow_Click").crystalReport));
+            // A query that fails (a database without the Holidays table) is told, and no viewer is shown.
+            Exec("DROP TABLE Holidays");
+            int iViewers = Application.OpenForms.OfType<frmStdRecipt>().Count();
+            Assert.Contains("Holidays", string.Join("|", AnsweringClosingDialogs(() => Click(frm, "btnShow_Click"))));
+            Assert.Equal(iViewers, Application.OpenForms.OfType<frmStdRecipt>().Count());
 
             frm = OtherReports("rdbStaffDetails");
             Assert.Contains("Ravi  Kumar,T1,Teacher,Male,Teaching", Text(Report(frm, "btnShow_Click").crystalReport));

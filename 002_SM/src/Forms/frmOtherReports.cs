@@ -1335,7 +1335,9 @@ count( iif( sr.Category in ('GENERAL' ,'SC','ST','NT','OBC','VJ','MINORITY','OTH
         void worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             process.Close();
-            if (noRecord)
+            if (e.Error != null)
+                SM.Class.getSettings.Message_Warning(e.Error.Message, "School Magica");
+            else if (noRecord)
             {
                 SM.Class.getSettings.Message_Warning("There are no " + message + " matching the specified criteria.", "School Magica");
             }
