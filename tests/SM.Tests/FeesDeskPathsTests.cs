@@ -370,6 +370,23 @@ namespace SM.Tests
         }
 
         [Fact]
+        public void OtherFees_ADiscountTypedAboveTheAmountIsRefused()
+        {
+            Exec("INSERT INTO OptionalFees(FeesId,Amount,Discription,FeeCategory,FeeFrequency,IsClassId,IsRequired) VALUES(1,750,'Library','1','1',0,-1)");
+            frmPayment frm = Desk("tabOtherFees");
+            Field<ComboBox>(frm, "cboStudNmOtherFees").SelectedValue = 1;
+            DataGridView dgv = Field<DataGridView>(frm, "dgvOtherFees");
+            // The discount cell is double-clicked, 900 typed and the edit ended (Mono keeps the
+            // bound rows read-only, so the text is put in the cell as each keystroke commits it).
+            DataGridViewCellEventArgs e = new DataGridViewCellEventArgs(dgv.Columns["Discount"].Index, 0);
+            Invoke(frm, "dgvOtherFees_CellDoubleClick", dgv, e);
+            dgv.CurrentCell.Value = "900";
+            Assert.Equal(new[] { "Discount can not be greater than amount." }, Replying(() => Invoke(frm, "dgvOtherFees_CellEndEdit", dgv, e)));
+            Assert.Equal("0", Convert.ToString(dgv.Rows[0].Cells["Discount"].Value));
+            Assert.Equal("750.00", Text(frm, "txtTotalOthFPayAmt"));
+        }
+
+        [Fact]
         public void LateFee_OfAnInstallmentCountsWholeDays()
         {
             Exec("INSERT INTO LateFees(GracePeriod,MonthlyDueDay,OneTimeLateFee,PerDayLateFee,SessionId) VALUES(2,10,50,10," + getSettings.s_iSessionId + ")");

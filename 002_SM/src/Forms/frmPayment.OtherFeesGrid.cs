@@ -508,7 +508,7 @@ namespace SM.Forms
             double temp = 0; double dDiscount = 0;
             // A discount above the amount is reset to 0; text that is not numeric is also reset to
             // 0, and an empty cell becomes 0.
-            if (e.ColumnIndex == 5 && e.RowIndex >= 0)
+            if (e.ColumnIndex == 7 && e.RowIndex >= 0)
             {
                 if (!(String.IsNullOrEmpty(dgvOtherFees.Rows[e.RowIndex].Cells[e.ColumnIndex].FormattedValue.ToString())))
                 {
