@@ -257,6 +257,23 @@ namespace SM.Tests
         }
 
         [Fact]
+        public void AccountStatement_BalanceThatEndsAtZero_ClosesAtZero()
+        {
+            // The income of 400 in March opens the statement at 400; the expense of 400 in its range
+            // brings the balance to 0.
+            Exec("INSERT INTO Incomes(IncomeId,IncomeTypeId,PayDate,Amount,Paymode,IsDepositToBank,ReceiptNo,SessionId) VALUES(2,1,'" + Day(D.AddDays(-10)) + "',400,'Cash',0,'I-2'," + getSettings.s_iSessionId + ")");
+            Exec("INSERT INTO Expenses(Id,ExpenseDate,ExpenseTypeID,PaidTo,Amount,PayMode) VALUES(3,'" + Day(D.AddDays(-8)) + "',1,'Book Shop',400,'Cash')");
+            using (frmMainMDI mdi = new frmMainMDI())
+            {
+                mdi.Show();
+                frmrptAccountStatement frm = Open(mdi, new frmrptAccountStatement());
+                Dates(frm, D.AddDays(-9), D.AddDays(-1));
+                Assert.Contains("ClosingBalance,0\n", Report(frm).Replace("\r", ""));
+                CloseMdi(mdi);
+            }
+        }
+
+        [Fact]
         public void StaffSalaryReports_ListPaymentsByDateAndByStaff()
         {
             Exec("INSERT INTO TrainerDetails(TrainerID,F_Name,M_Name,L_Name,RegistrationNo,Status) VALUES(1,'Ravi','','Kumar','S1',1)");

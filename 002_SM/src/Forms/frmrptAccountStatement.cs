@@ -305,8 +305,8 @@ namespace SM.Forms
             this.obj.studReceipt.paramValues = new object[1];
             this.obj.studReceipt.paramNames[0] = "ClosingBalance";
             // When the range has no rows, num is still 0, so the closing balance passed to the
-            // report becomes the opening balance.
-            if (num == 0)
+            // report becomes the opening balance. A running balance that ends at 0 stays 0.
+            if (set17.Tables[0].Rows.Count == 0)
             {
                 num = openingBalance;
             }
