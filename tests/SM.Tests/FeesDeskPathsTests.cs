@@ -350,6 +350,20 @@ namespace SM.Tests
         }
 
         [Fact]
+        public void Monthly_APartPaymentWithPaiseIsTaken()
+        {
+            frmPayment frm = Desk("tabMonthlyPayment");
+            TickMonths(frm, 2);
+            // 2000 + 3.33% tax = 2066.60, of which 1100.15 is paid now.
+            Field<TextBox>(frm, "txtMonthlyTaxRate").Text = "3.33";
+            Field<TextBox>(frm, "txtTotalPaidMonthly").Text = "1100.15";
+            Invoke(frm, "CalculateMonthlyPayment", true);
+            Assert.Equal("966.45", Text(frm, "txtRemainingMonthly"));
+            Assert.Contains("Monthly Payment Details Saved Successfully.", Replying(() => Click(frm, "btnSaveMonthlyPay_Click"), "OK", "No"));
+            Assert.Equal("1100.15", Scalar("SELECT printf('%.2f', StudPay) FROM InstallmentDetails WHERE StudId=1"));
+        }
+
+        [Fact]
         public void OtherFees_ARowWithTooBigADiscountLeavesTheOthersInTheTotal()
         {
             Exec("INSERT INTO OptionalFees(FeesId,Amount,Discription,FeeCategory,FeeFrequency,IsClassId,IsRequired) VALUES(1,750,'Library','1','1',0,-1)");

@@ -177,10 +177,11 @@ namespace SM.Forms
                         return;
                     }
 
-                    // This is an exact double comparison of the three parsed text boxes.
+                    // The three parsed text boxes are compared with paid plus remaining rounded
+                    // to paise, as their sum in double can miss Payable by a rounding error.
                     // CalculateMonthlyPayment writes them so that Payable equals paid plus
                     // remaining.
-                    if (Payable != StudPay + RemainingAmount)
+                    if (Payable != Math.Round(StudPay + RemainingAmount, 2, MPR))
                     {
                         if (Payable < StudPay + RemainingAmount)
                             SM.Class.getSettings.Message_Warning("Paid amount can not be more than Payable amount.", "School Magica");
