@@ -590,6 +590,14 @@ namespace SM.Tests
         }
 
         [Fact]
+        public void StudentWiseEvents_WithNoStudentToPick_SayThereAreNone()
+        {
+            frmOtherReports frm = OtherReports("rdbEventManagement");
+            Field<ComboBox>(frm, "cmbSearchBy").SelectedIndex = 2;
+            Assert.Equal(new[] { "There are no events matching the specified criteria." }, AnsweringClosingDialogs(() => Click(frm, "btnShow_Click")));
+        }
+
+        [Fact]
         public void StudentCategoryCounts_AreExportedToExcel()
         {
             Attendance();

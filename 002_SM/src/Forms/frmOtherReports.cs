@@ -437,8 +437,11 @@ namespace SM.Forms
                 {
                     message = "events";
                     createFor = "StudentWiseEvent";
-
-                    tabId = cmbCriteria.SelectedValue.ToString();
+                    // With no student to pick, "0" is passed, as for events above.
+                    if (cmbCriteria.SelectedValue == null)
+                        tabId = "0";
+                    else
+                        tabId = cmbCriteria.SelectedValue.ToString();
                     CreateReports();
                 }
                 else if (cmbSearchBy.SelectedIndex == 3)
