@@ -47,6 +47,43 @@ namespace SM.Tests
             }
         }
         [Fact]
+        public void IssueItems_AnotherPersonPickedAfterARowClickGetsANewIssue()
+        {
+            AddStaff(1, "Ravi", new DateTime(1980, 1, 1), new DateTime(2005, 1, 1));
+            AddStaff(2, "Gita", new DateTime(1982, 1, 1), new DateTime(2006, 1, 1));
+            AddStudent(1, "Asha", new DateTime(2010, 5, 6));
+            AddStudent(2, "Mira", new DateTime(2010, 7, 8));
+            Run("INSERT INTO IssueMaterial(ID,Name,Quantity) VALUES(1,'Tie',10)");
+            Run("INSERT INTO StaffIssuedMaterials(ID,TrainerID,MaterialID,IssueDate,IssueBy,Remarks,IssueQuantity,SessionId) VALUES(1,1,1,#01/02/2024#,1,'',2," + getSettings.s_iSessionId + ")");
+            Run("INSERT INTO StaffIssuedMaterials(ID,TrainerID,MaterialID,IssueDate,IssueBy,Remarks,IssueQuantity,SessionId) VALUES(2,2,1,#01/03/2024#,1,'',1," + getSettings.s_iSessionId + ")");
+            Run("INSERT INTO StudentIssuedMaterials(ID,StudID,MaterialID,IssueDate,IssueBy,Remarks,IssueQuantity,SessionId) VALUES(1,1,1,#01/02/2024#,1,'',1," + getSettings.s_iSessionId + ")");
+            using (frmMainMDI mdi = new frmMainMDI())
+            {
+                mdi.Show();
+                frmIssueItems frm = FromMenu(mdi, "Issue Items", () => new frmIssueItems());
+                DataGridView grid = Field<DataGridView>(frm, "grdStudentIssuedMaterial");
+                ComboBox cmbMaterial = Field<ComboBox>(frm, "cmbMaterial");
+                // Staff: a row of Ravi's is clicked, then Gita, who has an issue of her own, is picked.
+                Field<RadioButton>(frm, "rdbStaff").Checked = true;
+                Pick(Field<ComboBox>(frm, "cmbStudent"), "Ravi  Iyer");
+                frm.GetType().GetMethod("grdStudentIssuedMaterial_CellClick", Own).Invoke(frm, new object[] { grid, new DataGridViewCellEventArgs(1, 0) });
+                Pick(Field<ComboBox>(frm, "cmbStudent"), "Gita  Iyer");
+                Assert.True(cmbMaterial.Enabled);
+                Pick(cmbMaterial, "Tie");
+                Field<TextBox>(frm, "txtIssueQuantity").Text = "3";
+                Answering(() => Click(frm, "btnIssue_Click"));
+                Assert.Equal("2", Scalar("SELECT IssueQuantity FROM StaffIssuedMaterials WHERE TrainerID=1"));
+                Assert.Equal("3", Scalar("SELECT IssueQuantity FROM StaffIssuedMaterials WHERE TrainerID=2 AND ID<>2"));
+                // Student: the material box is free again once another student is picked.
+                Field<RadioButton>(frm, "rdbStudent").Checked = true;
+                Pick(Field<ComboBox>(frm, "cmbStudent"), "Asha K Rao (R1)");
+                frm.GetType().GetMethod("grdStudentIssuedMaterial_CellClick", Own).Invoke(frm, new object[] { grid, new DataGridViewCellEventArgs(1, 0) });
+                Pick(Field<ComboBox>(frm, "cmbStudent"), "Mira K Rao (R2)");
+                Assert.True(cmbMaterial.Enabled);
+                CloseMdi(mdi);
+            }
+        }
+        [Fact]
         public void IssueReports_OpensTheChosenReport()
         {
             frmIssueReports frm = new frmIssueReports();

@@ -467,6 +467,7 @@ namespace SM.Forms
             else
                 grdStudentIssuedMaterial.DataSource = null;
             cmbMaterial.SelectedIndex = 0;
+            cmbMaterial.Enabled = true;
             dtIssueDate.Value = DateTime.Now.Date;
             issueupdate = false;
             btnDeleteIssue.Enabled = false;
@@ -551,17 +552,16 @@ namespace SM.Forms
                 grdStudentIssuedMaterial.Columns[2].DefaultCellStyle = style;
             }
             else
-            {
                 grdStudentIssuedMaterial.DataSource = null;
-                cmbMaterial.SelectedIndex = 0;
-                dtIssueDate.Value = DateTime.Now.Date;
-                issueupdate = false;
-                btnDeleteIssue.Enabled = false;
-                btnIssue.Text = "Issue";
-                txtIssueQuantity.Clear();
-                txtTotalRemainQuantity.Clear();
-                txtremarks.Clear();
-            }
+            cmbMaterial.SelectedIndex = 0;
+            cmbMaterial.Enabled = true;
+            dtIssueDate.Value = DateTime.Now.Date;
+            issueupdate = false;
+            btnDeleteIssue.Enabled = false;
+            btnIssue.Text = "Issue";
+            txtIssueQuantity.Clear();
+            txtTotalRemainQuantity.Clear();
+            txtremarks.Clear();
         }
 
         private void cmbMaterial_SelectedIndexChanged(object sender, EventArgs e)
