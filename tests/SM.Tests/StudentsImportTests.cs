@@ -271,6 +271,23 @@ namespace SM.Tests
         }
 
         [Fact]
+        public void ClassFees_ARowRefusedAtInsertDoesNotTakeTheNextRowWithIt()
+        {
+            ClassV();
+            Exec("INSERT INTO Class(ClassId,Name) VALUES(2,'VI')");
+            // V already has its General fee (monthly): a total fee for it is refused when inserted; VI's fee is new
+            string sFile = Workbook("Sheet1", new[] { "CLASS", "FEECATEGORY", "FEETYPE", "AMOUNT" },
+                new[] { "V", "General", "Total", "6000" }, new[] { "VI", "General", "Monthly", "700" });
+            frmImportPreAdmissionDetails frm = OpenScreen("tabFeesDetails");
+            Browse(frm, "btnFeesDetailsBrowse_Click", sFile);
+            string sLog = Path.Combine(_folder, "fees-log.txt");
+            Assert.Equal(new[] { "1 rows imported Successfully out of 2\nPlease see error log file for details.", "Error log file saved successfully." },
+                AnsweringWithFile(sLog, () => Click(frm, "btnFeesDetailsImport_Click")));
+            Assert.Equal("700", Scalar("SELECT FeeAmount & '' FROM ClassFees WHERE ClassID=2 AND FeeCategoryID=1"));
+            Assert.Equal("500", Scalar("SELECT FeeAmount & '' FROM ClassFees WHERE ClassID=1"));
+        }
+
+        [Fact]
         public void Staff_AreImportedWithTheirSubjects()
         {
             Exec("INSERT INTO Class(ClassId,Name) VALUES(1,'V')");

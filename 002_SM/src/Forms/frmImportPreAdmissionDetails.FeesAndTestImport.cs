@@ -317,7 +317,9 @@ namespace SM.Forms
                     {
                     }
 
-                    rowsinserted++;
+                    if (!errorFlag)
+                        rowsinserted++;
+                    errorFlag = false;
                 }
             }
             if (!string.IsNullOrEmpty(sErrorLog))
