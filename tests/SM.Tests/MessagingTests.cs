@@ -106,6 +106,16 @@ namespace SM.Tests
         }
 
         [Fact]
+        public void Sms_TestFromTheSettingsKeepsAnAmpersandInTheMessage()
+        {
+            CreateSMS sms = new CreateSMS();
+            string sURL = sms.sendTestsms("http://127.0.0.1:" + s_Gateway.Value.Port + "/sms?user=[userid]&password=[password]&sender=[senderid]&mobile=[mobile]&message=[message]",
+                "school", "secret", "SCHOOL", "Fees & dues by 5th", "9845011111");
+            Assert.StartsWith("OK : 1 message(s)", sms.SendSMSBulk(sURL, true));
+            Assert.Contains("mobile=9845011111\tmessage=Fees & dues by 5th", s_Gateway.Value.Messages.Items.Last());
+        }
+
+        [Fact]
         public void Sms_ThroughTheGsmModemStandIn()
         {
             string sDir = ControlClass.s_getDBPath;

@@ -364,7 +364,7 @@ namespace SM.Class
             smsString = smsString.Replace("[password]", sPassword);
             smsString = smsString.Replace("[senderid]", sSender);
             smsString = smsString.Replace("[mobile]", Contact);
-            smsString = smsString.Replace("[message]", strMessage);
+            smsString = smsString.Replace("[message]", getTextEscapedRestrictedChar(strMessage));
             if (strMobileNos != "") { }
             return smsString;
         }
