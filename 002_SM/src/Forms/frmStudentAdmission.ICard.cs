@@ -398,8 +398,8 @@ namespace SM.Forms
                     }
                 }
             }
-            // Cleared once the report is set up. The worker's dialog reads this flag, which is set
-            // to true when the worker starts.
+            // Cleared once the report is set up. The worker reads this flag, which is raised
+            // above before it starts, and ends when it sees it cleared.
             GlobalClass.showProcess = false;
             lstbatch.Items.Clear();
             lstcourse.Items.Clear();
