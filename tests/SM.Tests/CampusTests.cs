@@ -380,10 +380,10 @@ namespace SM.Tests
 
             // Send message: the announcement opens on the birthday students of the day, all ticked.
             frmAnnouncement frmA = null;
-            AnsweringClosingDialogs(() =>
+            Answering(() =>
             {
                 Timer t = new Timer { Interval = 50 };
-                t.Tick += delegate { frmA = Application.OpenForms.OfType<frmAnnouncement>().FirstOrDefault() ?? frmA; };
+                t.Tick += delegate { if (frmA == null && (frmA = Application.OpenForms.OfType<frmAnnouncement>().FirstOrDefault(f => f.Visible)) != null) frmA.Close(); };
                 t.Start();
                 frm.btnSendMessage.PerformClick();
                 t.Dispose();
