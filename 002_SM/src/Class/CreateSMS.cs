@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Data;
-using System.Data.OleDb;
 using System.Collections;
 
 namespace SM.Class
@@ -159,16 +158,8 @@ namespace SM.Class
         /// </summary>
         private DataSet getInfoByIds(string sQuery, string sids, string tbl)
         {
-            string[] aIds = sids.Split(',');
-            DataSet dsIds = new DataSet();
-            DataManager.GetConnection();
-            using (OleDbCommand cmd = new OleDbCommand(sQuery + "(" + string.Join(",", Array.ConvertAll(aIds, s => "?")) + ")", DataManager.conn))
-            {
-                foreach (string sId in aIds)
-                    cmd.Parameters.AddWithValue("?", Convert.ToInt32(sId));
-                new OleDbDataAdapter(cmd).Fill(dsIds, tbl);
-            }
-            return dsIds;
+            object[] aIds = Array.ConvertAll(sids.Split(','), sId => (object)Convert.ToInt32(sId));
+            return GetData.getInfo(sQuery + "(" + string.Join(",", Array.ConvertAll(aIds, id => "?")) + ")", tbl, aIds);
         }
 
         #region Handle Parents Contacts
