@@ -447,8 +447,12 @@ namespace SM.Forms
             else
             {
                 Class.getSettings.Message_Warning("Fixed salary for trainer '" + ddlTrainerNameSal.Text + "' is not set.", "School Magica");
-                // In this case m_Isupdate and fixedSalID keep the values from any trainer shown
-                // before. The text boxes are also left as they were.
+                // As for a trainer without a fixed salary, the form goes back to Save mode, so
+                // Save inserts this trainer's row instead of updating the row of a trainer shown
+                // before.
+                btnInstSalSave.Enabled = true;
+                m_Isupdate = false;
+                funClearFixedSal();
                 return;
             }
         }
