@@ -250,7 +250,8 @@ namespace SM.Forms
                 SM.Class.getSettings.Message_Warning("Please enter basic salary.", "School Magica");
                 return false;
             }
-            else if (Convert.ToDouble(txtBasicSal.Text) == 0)
+            // Text that is not a number (pasted in) counts as 0, as the save reads it.
+            else if (!Double.TryParse(txtBasicSal.Text, out double dBasic) || dBasic == 0)
             {
                 SM.Class.getSettings.Message_Warning("'0' is not allowed in basic salary.", "School Magica");
                 return false;            
