@@ -316,6 +316,29 @@ namespace SM.Tests
             Assert.Equal("0", Scalar("SELECT COUNT(*) FROM TrainerFixedSalary"));
         }
 
+        [Fact]
+        public void SalarySet_AStaffMarkedFixedWithoutASalaryGetsARowOfTheirOwn()
+        {
+            Exec("INSERT INTO TrainerFixedSalary(trainerid,basicsalary,HRA,CCA,Conveyance,splAllowance,TotalPayment,IsGrossSalary,IsPFApplicable) VALUES(1,20000,8000,0,0,0,28000,0,-1)");
+            Exec("UPDATE TrainerDetails SET SalaryType='Fixed'");
+            frmTrainerSalarySet frm = SalarySetScreen("Asha  Rao");
+            ComboBox cbo = Field<ComboBox>(frm, "ddlTrainerNameSal");
+            Assert.Equal(new[] { "Fixed salary for trainer 'Ravi  Kumar' is not set." }, Answering(() => cbo.SelectedIndex = cbo.FindStringExact("Ravi  Kumar")));
+            SalaryHeads(frm, "15000", "");
+            Assert.Equal(new[] { "Staff salary setup saved successfully." }, Answering(() => Click(frm, "btnInstSalSave_Click_1")));
+            Assert.Equal("1:20000 2:15000", Scalar("SELECT GROUP_CONCAT(r, ' ') FROM (SELECT trainerid || ':' || printf('%g', basicsalary) AS r FROM TrainerFixedSalary ORDER BY trainerid)"));
+        }
+
+        [Fact]
+        public void SalarySet_ABasicSalaryThatIsNotANumberIsRefused()
+        {
+            frmTrainerSalarySet frm = SalarySetScreen("Ravi  Kumar");
+            // Pasted: the box lets only digits and a point be typed.
+            SalaryHeads(frm, "15000/-", "");
+            Assert.Equal(new[] { "'0' is not allowed in basic salary." }, Answering(() => Click(frm, "btnInstSalSave_Click_1")));
+            Assert.Equal("0", Scalar("SELECT COUNT(*) FROM TrainerFixedSalary"));
+        }
+
         #endregion
 
         #region Salary payments
@@ -383,6 +406,18 @@ namespace SM.Tests
             // The same month cannot be paid twice.
             frm = SalaryScreen(3);
             Assert.Equal(new[] { "Salary of March " + Year + " is already paid to 'Asha Rao'." }, Answering(() => Click(frm, "btnSave_Click")));
+        }
+
+        [Fact]
+        public void Salary_ASlipWhoseNetPayIsBelowItsDeductionsIsSaved()
+        {
+            FixedSalaryOfAsha();
+            frmTrainerFixedSalary slip = new frmTrainerFixedSalary { trainerID = 1, monthNo = 3, yearNo = Year };
+            slip.Show();
+            // 28000 payable less 24000 for absence and 2600 of P.T. and P.F.: 1400 is paid.
+            Field<TextBox>(slip, "txtAbsent").Text = "24000";
+            Assert.Empty(Answering(() => Click(slip, "btnSave_Click")));
+            Assert.Equal(1400, frmTrainerSalary.netFees);
         }
 
         [Fact]

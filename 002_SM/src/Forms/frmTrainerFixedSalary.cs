@@ -430,8 +430,8 @@ namespace SM.Forms
                     , txtAbsentDays.Text.TrimEnd(),extraBonus,extraDeduct,txtRemarks.Text.Trim().Replace("'","''"),m_PayId_Advance,  
                 calculatedBasic,calculatedHRA,calculatedCCA,calculatedConveyance,calculatedSplCCA, calculatedPF_per,calculatedESIC_Per };
 
-                // Saving is refused when the net total is below the total deduction row.
-                if (netTotal < Convert.ToDouble(dgvDeduction.Rows[4].Cells[2].Value))
+                // Saving is refused when the net total, deductions already taken off, is negative.
+                if (netTotal < 0)
                 {
                     getSettings.Message_Warning("Net Total cannot be negative. Please check the allowances / deductions and try again..", "School Magica");
                 }
