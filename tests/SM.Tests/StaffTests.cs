@@ -294,42 +294,6 @@ namespace SM.Tests
         }
 
         [Fact]
-        public void SalarySet_AStaffMarkedFixedWithoutASalaryGetsARowOfTheirOwn()
-        {
-            Exec("INSERT INTO TrainerFixedSalary(trainerid,basicsalary,HRA,CCA,Conveyance,splAllowance,TotalPayment,IsGrossSalary,IsPFApplicable) VALUES(1,20000,8000,0,0,0,28000,0,-1)");
-            Exec("UPDATE TrainerDetails SET SalaryType='Fixed'");
-            frmTrainerSalarySet frm = SalarySetScreen("Asha  Rao");
-            ComboBox cbo = Field<ComboBox>(frm, "ddlTrainerNameSal");
-            Assert.Equal(new[] { "Fixed salary for trainer 'Ravi  Kumar' is not set." }, Answering(() => cbo.SelectedIndex = cbo.FindStringExact("Ravi  Kumar")));
-            SalaryHeads(frm, "15000", "");
-            Assert.Equal(new[] { "Staff salary setup saved successfully." }, Answering(() => Click(frm, "btnInstSalSave_Click_1")));
-            Assert.Equal("1:20000 2:15000", Scalar("SELECT GROUP_CONCAT(r, ' ') FROM (SELECT trainerid || ':' || printf('%g', basicsalary) AS r FROM TrainerFixedSalary ORDER BY trainerid)"));
-        }
-
-        [Fact]
-        public void SalarySet_ABasicSalaryThatIsNotANumberIsRefused()
-        {
-            frmTrainerSalarySet frm = SalarySetScreen("Ravi  Kumar");
-            // Pasted: the box lets only digits and a point be typed.
-            SalaryHeads(frm, "15000/-", "");
-            Assert.Equal(new[] { "'0' is not allowed in basic salary." }, Answering(() => Click(frm, "btnInstSalSave_Click_1")));
-            Assert.Equal("0", Scalar("SELECT COUNT(*) FROM TrainerFixedSalary"));
-        }
-
-        [Fact]
-        public void SalarySet_AStaffMarkedFixedWithoutASalaryGetsARowOfTheirOwn()
-        {
-            Exec("INSERT INTO TrainerFixedSalary(trainerid,basicsalary,HRA,CCA,Conveyance,splAllowance,TotalPayment,IsGrossSalary,IsPFApplicable) VALUES(1,20000,8000,0,0,0,28000,0,-1)");
-            Exec("UPDATE TrainerDetails SET SalaryType='Fixed'");
-            frmTrainerSalarySet frm = SalarySetScreen("Asha  Rao");
-            ComboBox cbo = Field<ComboBox>(frm, "ddlTrainerNameSal");
-            Assert.Equal(new[] { "Fixed salary for trainer 'Ravi  Kumar' is not set." }, Answering(() => cbo.SelectedIndex = cbo.FindStringExact("Ravi  Kumar")));
-            SalaryHeads(frm, "15000", "");
-            Assert.Equal(new[] { "Staff salary setup saved successfully." }, Answering(() => Click(frm, "btnInstSalSave_Click_1")));
-            Assert.Equal("1:20000 2:15000", Scalar("SELECT GROUP_CONCAT(r, ' ') FROM (SELECT trainerid || ':' || printf('%g', basicsalary) AS r FROM TrainerFixedSalary ORDER BY trainerid)"));
-        }
-
-        [Fact]
         public void SalarySet_ABasicSalaryThatIsNotANumberIsRefused()
         {
             frmTrainerSalarySet frm = SalarySetScreen("Ravi  Kumar");
