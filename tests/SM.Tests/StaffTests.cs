@@ -125,6 +125,31 @@ namespace SM.Tests
             Assert.Equal("0", Scalar("SELECT COUNT(*) FROM TrainerAttendanceMaster"));
         }
 
+        static void SaveSectionHours(frmTrainerAttendance frm, string sFirstName, string sHours)
+        {
+            frm.GetType().GetMethod("gdvTrainerAttendance_CellClick", Own).Invoke(frm, new object[] {
+                Field<DataGridView>(frm, "gdvTrainerAttendance"), new DataGridViewCellEventArgs(6, StaffRow(frm, sFirstName).Index) });
+            Field<DataGridView>(frm, "dgvBatchWiseDur").Rows[0].Cells[4].Value = sHours;
+            Assert.Equal(new[] { "Staff batch duration saved successfully." }, Answering(() => Click(frm, "btnSaveDur_Click")));
+        }
+
+        static string SectionHours()
+        {
+            return Scalar("SELECT GROUP_CONCAT(r, ' ') FROM (SELECT TrainerID || ':' || BatchID || ':' || printf('%g', Duration) AS r FROM TrainerAttendanceDuration ORDER BY TrainerID)");
+        }
+
+        [Fact]
+        public void Attendance_DecliningTheSaveWhenTheScreenIsLeftAsksOnlyOnce()
+        {
+            Exec("INSERT INTO Class_Section(SectionID,SectionName,ClassId,InstructorId) VALUES(5,'V-A',1,1)");
+            frmTrainerAttendance frm = AttendanceScreen();
+            SaveSectionHours(frm, "Asha", "3");
+            Assert.Equal(new[] { "Attendance is not saved. Do you want to Save?", "Attendance not saved." },
+                Answering(() => Click(frm, "frmTrainerAttendance_Deactivate"), "No"));
+            Assert.Empty(Answering(() => Click(frm, "frmTrainerAttendance_Deactivate")));
+            Assert.Equal("", SectionHours());
+        }
+
         #endregion
 
         #region Fingerprint device

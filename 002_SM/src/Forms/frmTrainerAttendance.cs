@@ -1209,6 +1209,9 @@ namespace SM.Forms
                 }
                 else
                 {
+                    // Cleared before the warning below, which deactivates the form again: the
+                    // hours are dropped once and the user is not asked again.
+                    savedBatchDuration = false;
                     int ret = dbsync.Myquery("delete from TrainerAttendanceDuration where AttendanceDate=#" + getSettings.get_set_Date_MMddyyyy(dtTrainerAttendance.Value.Date) + "#");
                     if (ret == 1)
                     {
