@@ -139,6 +139,21 @@ namespace SM.Tests
         }
 
         [Fact]
+        public void Attendance_DecliningTheSaveDropsOnlyTheSectionHoursNotYetSaved()
+        {
+            Exec("UPDATE TrainerDetails SET Teaching=-1");
+            Exec("INSERT INTO Class_Section(SectionID,SectionName,ClassId,InstructorId) VALUES(5,'V-A',1,1),(6,'V-B',1,2)");
+            frmTrainerAttendance frm = AttendanceScreen();
+            SaveSectionHours(frm, "Asha", "3");
+            Answering(() => Click(frm, "btnAttSave_Click_1"), "Yes");
+            SaveSectionHours(frm, "Ravi", "2");
+            Assert.Equal("1:5:3 2:6:2", SectionHours());
+            Assert.Equal(new[] { "Attendance is not saved. Do you want to Save?", "Attendance not saved." },
+                Answering(() => Field<DateTimePicker>(frm, "dtTrainerAttendance").Value = Day.AddDays(-1), "No"));
+            Assert.Equal("1:5:3", SectionHours());
+        }
+
+        [Fact]
         public void Attendance_DecliningTheSaveWhenTheScreenIsLeftAsksOnlyOnce()
         {
             Exec("INSERT INTO Class_Section(SectionID,SectionName,ClassId,InstructorId) VALUES(5,'V-A',1,1)");

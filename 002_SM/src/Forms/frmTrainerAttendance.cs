@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Data;
+using System.Data.OleDb;
 using System.Drawing;
 using System.Globalization;
 using System.Windows.Forms;
@@ -17,6 +18,8 @@ namespace SM.Forms
         bool repeatSaveMsg = false;
         DateTime durationSavedDate = default(DateTime);
         Boolean savedBatchDuration = false;
+        // The trainers whose section hours were saved while savedBatchDuration was raised.
+        ArrayList alBatchDurationTrainers = new ArrayList();
         int tAttID = 0;
         int selectedRow = 0;
         Validation val = new Validation();
@@ -349,9 +352,9 @@ namespace SM.Forms
                 }
                 else
                 {
-                    // Declining removes every duration row for the earlier date, not only those of
-                    // one trainer.
-                    int ret = dbsync.Myquery("delete from TrainerAttendanceDuration where AttendanceDate=#" + getSettings.get_set_Date_MMddyyyy(durationSavedDate.Date) + "#");
+                    // Declining removes the earlier date's duration rows of the trainers whose
+                    // hours were saved since the attendance was last saved.
+                    int ret = funDeleteBatchDuration("delete from TrainerAttendanceDuration where AttendanceDate=#" + getSettings.get_set_Date_MMddyyyy(durationSavedDate.Date) + "#");
                     if (ret == 1)
                     {
                         getSettings.Message_Warning("Attendance not saved.", "School Magica");
@@ -935,7 +938,7 @@ namespace SM.Forms
                 }
                 else
                 {
-                    int ret = dbsync.Myquery("delete from TrainerAttendanceDuration where AttendanceDate=#" + getSettings.get_set_Date_MMddyyyy(dtTrainerAttendance.Value.Date) + "#");
+                    int ret = funDeleteBatchDuration("delete from TrainerAttendanceDuration where AttendanceDate=#" + getSettings.get_set_Date_MMddyyyy(dtTrainerAttendance.Value.Date) + "#");
                     if (ret == 1)
                     {
                         getSettings.Message_Warning("Attendance not saved.", "School Magica");
@@ -1110,9 +1113,39 @@ namespace SM.Forms
                 {
                     getSettings.Message_Success_Info("Staff batch duration saved successfully.", "School Magica");
                     durationSavedDate = dtTrainerAttendance.Value.Date;
+                    if (!savedBatchDuration)
+                        alBatchDurationTrainers.Clear();
+                    alBatchDurationTrainers.Add(TrainerID);
                     savedBatchDuration = true;
                 }
             }
+        }
+
+        /// <summary>
+        /// Runs sSQL, a delete of one date's section hours, for each trainer in
+        /// alBatchDurationTrainers, so that hours saved with an attendance already saved stay.
+        /// Returns the rows deleted.
+        /// </summary>
+        private int funDeleteBatchDuration(string sSQL)
+        {
+            int ret = 0;
+            try
+            {
+                DataManager.GetConnection();
+                foreach (int iTrainerID in alBatchDurationTrainers)
+                {
+                    using (OleDbCommand cmd = new OleDbCommand(sSQL + " and TrainerID=?", DataManager.conn))
+                    {
+                        cmd.Parameters.AddWithValue("@TrainerID", iTrainerID);
+                        ret += cmd.ExecuteNonQuery();
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                cEntity.cwException(ex);
+            }
+            return ret;
         }
 
         private Control FindControl(string target)
@@ -1212,7 +1245,7 @@ namespace SM.Forms
                     // Cleared before the warning below, which deactivates the form again: the
                     // hours are dropped once and the user is not asked again.
                     savedBatchDuration = false;
-                    int ret = dbsync.Myquery("delete from TrainerAttendanceDuration where AttendanceDate=#" + getSettings.get_set_Date_MMddyyyy(dtTrainerAttendance.Value.Date) + "#");
+                    int ret = funDeleteBatchDuration("delete from TrainerAttendanceDuration where AttendanceDate=#" + getSettings.get_set_Date_MMddyyyy(dtTrainerAttendance.Value.Date) + "#");
                     if (ret == 1)
                     {
                         getSettings.Message_Warning("Attendance not saved.","School Magica");
