@@ -683,7 +683,7 @@ namespace SM
             // contracts sent.
             for (i = 1; i <= this.efGrid2.EFUserRows; i++)
             {
-                if (this.efGrid2.GetData(i, "check_option").ToString() == "True")
+                if (System.Convert.ToString(this.efGrid2.GetData(i, "check_option")) == "True")
                 {
                     double ready_flow_wt = 0, ready_batch_wt = 0, ready_flow_pc = 0, ready_batch_pc = 0;
                     ready_flow_wt += double.Parse(this.efGrid2[i, "ready_flow_wt"].ToString());
