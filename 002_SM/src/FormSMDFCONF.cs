@@ -457,8 +457,8 @@ namespace SM
 				if(efGrid1[row,"system_name"] !=null)
 				{
 					system_name.Text =efGrid1[row,"system_name"].ToString();
-					sub_system_num.Text =efGrid1[row,"sub_system_num"].ToString();
-					sub_system_desc.EFEnterText =efGrid1[row,"sub_system_desc"].ToString();
+					sub_system_num.Text =Convert.ToString(efGrid1[row,"sub_system_num"]);
+					sub_system_desc.EFEnterText =Convert.ToString(efGrid1[row,"sub_system_desc"]);
 					p_query_desc();
 				}
 			}
