@@ -59,7 +59,7 @@ namespace SM
       		
 		this.EFMsgInfo="查询成功！";
           if (ret_val.sys_info.flag == 1) {
-           efGrid1.EFRows = 1;
+           efRichTextBox1.Text = "";
            this.EFMsgInfo = "无查询条件的匹配纪录！";
           } 
 		return 0;
