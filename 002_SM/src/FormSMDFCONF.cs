@@ -383,7 +383,7 @@ namespace SM
 			EFMsgInfo = "查询成功！";
 			if(block1.sys_info.flag==1)
 			{
-				efGrid1.EFRows=1;
+				rtbSqlStatement.Text="";
 				EFMsgInfo = "无查询条件的匹配纪录！";
 			}
 			return 0;
