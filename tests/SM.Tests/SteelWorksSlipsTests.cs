@@ -105,6 +105,26 @@ namespace SM.Tests
         }
 
         [Fact]
+        public void SMDFCONF_ClickOnANewRowWithOnlyItsSubsystem_AsksForItsQuery()
+        {
+            using (new Dialogs())
+            {
+                EFForm form = Open("SMDFCONF");
+                var grid = Field<EFGrid>(form, "efGrid1");
+                grid.EFUserRows = 1;
+                grid[1, "system_name"] = "SM";                    // number and description left empty
+                grid.Select(1, 2);
+                EITuxedoServer.LastService = null;
+                form.GetType().GetMethod("efGrid1_MouseDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(form, new object[] { grid, new MouseEventArgs(MouseButtons.Left, 1, 5, 25, 0) });
+                Assert.Equal("smeq02_inq", EITuxedoServer.LastService);
+                Assert.Equal("SM", Field<EFComboBox>(form, "system_name").Text);
+                Assert.Equal("", Field<EFLabel>(form, "sub_system_num").Text);
+                form.Close();
+            }
+        }
+
+        [Fact]
         public void SM01_F3_AnEmptyNumberGetsTheMessage()
         {
             using (var dialogs = new Dialogs())
