@@ -302,7 +302,7 @@ namespace SM.Forms
             // session. Choosing a section replaces that with that section alone. Only Status 0
             // rows are listed.
             if (cboClass.SelectedIndex > 0 & cboSection.SelectedIndex == 0)
-                s = "AND ss.Status=0 AND ss.SectionId IN (SELECT SectionId FROM Class_Section WHERE ClassId=" + cboClass.SelectedValue + " AND SessionId=" + SM.Class.getSettings.s_iSessionId + ")";
+                s = " AND ss.Status=0 AND ss.SectionId IN (SELECT SectionId FROM Class_Section WHERE ClassId=" + cboClass.SelectedValue + " AND SessionId=" + SM.Class.getSettings.s_iSessionId + ")";
             if (cboSection.SelectedIndex > 0)
                 s = " AND ss.Status=0 AND ss.SectionId=" + cboSection.SelectedValue;
 
