@@ -590,6 +590,27 @@ namespace SM.Tests
         }
 
         [Fact]
+        public void SiblingDetailsAfterStaffDetails_OffersTheParentsToFilterBy()
+        {
+            Attendance();
+            Exec("UPDATE StudentReg SET ParentId=StudId");
+            Exec("INSERT INTO ParentDetails(ParentId,ParentNo,F_FName,F_MName,F_LName) VALUES(1,'P1','Mohan','','Rao')");
+            Exec("INSERT INTO ParentDetails(ParentId,ParentNo,F_FName,F_MName,F_LName) VALUES(2,'P2','Gopal','','Rao')");
+            Exec("INSERT INTO StudentClass(StudID,ClassId,SessionId) VALUES(1,1," + Session + ")");
+            Exec("INSERT INTO StudentClass(StudID,ClassId,SessionId) VALUES(2,1," + Session + ")");
+            frmOtherReports frm = OtherReports("rdbStaffDetails");
+            Field<RadioButton>(frm, "rdbSiblingDetails").Checked = true;
+            Assert.True(Field<GroupBox>(frm, "gbSiblingDetails").Visible);
+            Pick(Field<ComboBox>(frm, "cboSiblingBy"), "Gopal  Rao (P2)");
+            string sText = Text(Report(frm, "btnShow_Click").crystalReport);
+            Assert.Contains("P2,Gopal  Rao", sText);
+            Assert.DoesNotContain("Mohan", sText);
+            Field<RadioButton>(frm, "rdbStaffDetails").Checked = true;
+            Field<RadioButton>(frm, "rdbVisitor").Checked = true;
+            Assert.True(Field<GroupBox>(frm, "gbVisitor").Visible);
+        }
+
+        [Fact]
         public void StudentWiseEvents_WithNoStudentToPick_SayThereAreNone()
         {
             frmOtherReports frm = OtherReports("rdbEventManagement");

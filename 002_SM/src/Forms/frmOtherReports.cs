@@ -1599,6 +1599,7 @@ count( iif( sr.Category in ('GENERAL' ,'SC','ST','NT','OBC','VJ','MINORITY','OTH
             this.rdbSiblingDetails.TabStop = true;
             this.rdbSiblingDetails.Text = "Sibling Details";
             this.rdbSiblingDetails.UseVisualStyleBackColor = true;
+            this.rdbSiblingDetails.CheckedChanged += new System.EventHandler(this.rdbControl);
             // 
             // rdbClubManagement
             // 
@@ -1646,6 +1647,7 @@ count( iif( sr.Category in ('GENERAL' ,'SC','ST','NT','OBC','VJ','MINORITY','OTH
             this.rdbVisitor.TabStop = true;
             this.rdbVisitor.Text = "Visitor";
             this.rdbVisitor.UseVisualStyleBackColor = true;
+            this.rdbVisitor.CheckedChanged += new System.EventHandler(this.rdbControl);
             // 
             // rdbStaffDetails
             // 
