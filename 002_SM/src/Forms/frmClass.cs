@@ -293,8 +293,9 @@ namespace SM.Forms
                 }
             }
             tabControl1.SelectedIndex = 0;
+            bool bIsupdate = c_Isupdate;     // the tab handler below turns update mode off
             tabControl1_SelectedIndexChanged(sender, e);
-            if (c_Isupdate)
+            if (bIsupdate)
             {
                 SetFields();
             }
