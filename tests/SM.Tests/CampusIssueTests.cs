@@ -84,6 +84,31 @@ namespace SM.Tests
             }
         }
         [Fact]
+        public void IssueItems_ADeletedIssueGivesBackTheQuantityItRecorded()
+        {
+            AddStudent(1, "Asha", new DateTime(2010, 5, 6));
+            Run("INSERT INTO IssueMaterial(ID,Name,Quantity) VALUES(1,'Tie',7)");
+            Run("INSERT INTO StudentIssuedMaterials(ID,StudID,MaterialID,IssueDate,IssueBy,Remarks,IssueQuantity,SessionId) VALUES(1,1,1,#01/02/2024#,1,'',3," + getSettings.s_iSessionId + ")");
+            Run("INSERT INTO StudentIssuedMaterials(ID,StudID,MaterialID,IssueDate,IssueBy,Remarks,IssueQuantity,SessionId) VALUES(2,1,1,#01/03/2024#,1,'',2," + getSettings.s_iSessionId + ")");
+            using (frmMainMDI mdi = new frmMainMDI())
+            {
+                mdi.Show();
+                frmIssueItems frm = FromMenu(mdi, "Issue Items", () => new frmIssueItems());
+                DataGridView grid = Field<DataGridView>(frm, "grdStudentIssuedMaterial");
+                // The quantity box is changed after the row click, then cleared, before each delete.
+                foreach (string sTyped in new[] { "5", "" })
+                {
+                    Pick(Field<ComboBox>(frm, "cmbStudent"), "Asha K Rao (R1)");
+                    frm.GetType().GetMethod("grdStudentIssuedMaterial_CellClick", Own).Invoke(frm, new object[] { grid, new DataGridViewCellEventArgs(1, 0) });
+                    Field<TextBox>(frm, "txtIssueQuantity").Text = sTyped;
+                    Assert.Equal(new[] { "Item is deleted from student issued item list." }, Answering(() => Click(frm, "btnDeleteIssue_Click")));
+                }
+                Assert.Equal("0", Scalar("SELECT COUNT(*) FROM StudentIssuedMaterials"));
+                Assert.Equal("12", Scalar("SELECT Quantity FROM IssueMaterial"));
+                CloseMdi(mdi);
+            }
+        }
+        [Fact]
         public void IssueReports_OpensTheChosenReport()
         {
             frmIssueReports frm = new frmIssueReports();

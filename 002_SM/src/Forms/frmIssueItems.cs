@@ -400,11 +400,13 @@ namespace SM.Forms
                 return;
             }
             string sTable = rdbStaff.Checked ? "StaffIssuedMaterials" : "StudentIssuedMaterials";
+            // The stock gets back the quantity the issue recorded, not what the quantity box holds now.
+            int iIssued = Convert.ToInt32(GetData.getInfo("Select IssueQuantity from " + sTable + " where ID=?", sTable, issueID).Tables[0].Rows[0][0]);
             int k = dbsync.Myquery("delete from " + sTable + " where ID=" + issueID);
             if (k == 1)
             {
                 Class.getSettings.Message_Success_Info("Item is deleted from student issued item list.", "School Magica");
-                k = dbsync.Myquery("Update IssueMaterial set quantity=" + (Convert.ToInt32(txtIssueQuantity.Text) + Convert.ToInt32(txtTotalRemainQuantity.Text)) + " where ID=" + Convert.ToInt32(cmbMaterial.SelectedValue));
+                k = dbsync.Myquery("Update IssueMaterial set quantity=" + (iIssued + Convert.ToInt32(txtTotalRemainQuantity.Text)) + " where ID=" + Convert.ToInt32(cmbMaterial.SelectedValue));
                 cmbMaterial.SelectedIndex = 0;
                 if (rdbStaff.Checked)
                     fillStaffMaterialGrid();
