@@ -303,6 +303,36 @@ namespace SM.Tests
             Assert.Equal(double.Parse(sPayable) + "|bus pass", Scalar("SELECT CAST(StudPay AS INTEGER) || '|' || Remark FROM InstallmentDetails WHERE StudId=1"));
         }
 
+        [Fact]
+        public void Monthly_TheOutstandingPaidInANewClassLeavesTheStudentsRemainingRight()
+        {
+            // 1500 of two months is paid in the first class, then the student moves to a third.
+            frmPayment frm = Desk("tabMonthlyPayment");
+            TickMonths(frm, 2);
+            Field<TextBox>(frm, "txtTotalPaidMonthly").Text = "1500";
+            Invoke(frm, "CalculateMonthlyPayment", true);
+            Replying(() => Click(frm, "btnSaveMonthlyPay_Click"), "OK", "No");
+            Exec("INSERT INTO Class(ClassId,Name) VALUES(3,'Third')");
+            Exec("INSERT INTO ClassFees(ClassFeeID,ClassID,FeeAmount,FeeCategoryID,FeesType,SessionId) VALUES(3,3,1000,91,'2'," + getSettings.s_iSessionId + ")");
+            Exec("UPDATE StudentClass SET ClassId=3,ClassFeeID=3 WHERE StudID=1");
+
+            // The third month is paid there with the 500 outstanding: nothing remains, until it is deleted.
+            Field<ComboBox>(frm, "cboStudNmMonthly").SelectedValue = 0;
+            Field<ComboBox>(frm, "cboStudNmMonthly").SelectedValue = 1;
+            Assert.Equal("500.00", Text(frm, "txtOutStandingM"));
+            Field<ListView>(frm, "lvFeesMonths").Items[((getSettings.s_iAS_StartMonth + 1) % 12 + 1).ToString()].Checked = true;
+            Assert.Equal("1500.00", Text(frm, "txtTotalMonthlyPay"));
+            Assert.Contains("Monthly Payment Details Saved Successfully.", Replying(() => Click(frm, "btnSaveMonthlyPay_Click"), "OK", "No"));
+            Assert.Equal("0", Scalar("SELECT CAST(SUM(RemainingAmount) AS INTEGER) FROM PaymentDetails WHERE StudId=1"));
+            Field<ComboBox>(frm, "cboStudNmMonthly").SelectedValue = 0;
+            Field<ComboBox>(frm, "cboStudNmMonthly").SelectedValue = 1;
+            DataGridView dgv = Field<DataGridView>(frm, "dgvMonthlyDetails");
+            Replying(() => Invoke(frm, "dgvMonthlyDetails_CellDoubleClick", dgv, new DataGridViewCellEventArgs(1, dgv.Rows.Count - 1)));
+            Replying(() => Click(frm, "btnMonthlyDelete_Click"), "Yes", "OK");
+            Assert.Equal("1", Scalar("SELECT COUNT(*) FROM InstallmentDetails WHERE StudId=1"));
+            Assert.Equal("500", Scalar("SELECT CAST(SUM(RemainingAmount) AS INTEGER) FROM PaymentDetails WHERE StudId=1"));
+        }
+
         #endregion
 
         #region Rules

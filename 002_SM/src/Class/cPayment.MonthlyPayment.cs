@@ -111,14 +111,15 @@ namespace SM.Class
                     // moves by 1.
                     NoOfInst = 1;
                     // With no parent yet, the first instalment's amounts become the parent totals
-                    // directly. Because of this, the add-back at line 199 runs only when a parent
+                    // directly, its remaining less the outstanding it paid as the add-back counts
+                    // it. Because of this, the add-back at line 199 runs only when a parent
                     // already exists.
                     if (!isThere)
                     {
                         sSQL = "INSERT INTO PaymentDetails(PayId,StudId,ClassId,Fees,TaxAmount,ClassFee,NoOfInst," +
                         "RemainingAmount,SectionId,Active,Remark,PaymentMode,SessionId,DataSync,DOLU) VALUES(" +
                         PayId + "," + StudId + "," + ClassId + ",'" + Fees + "'," + TaxAmount + "," + StudPay + ",1," +
-                        RemainingAmount + "," + SectionId + ",1,'" + SqlText(Remarks) + "'," + PaymentMode + "," + SESSION_ID + ",1,now())";
+                        (RemainingAmount - OutstandingPaid) + "," + SectionId + ",1,'" + SqlText(Remarks) + "'," + PaymentMode + "," + SESSION_ID + ",1,now())";
                         cmd.CommandText = sSQL;
                         cmd.ExecuteNonQuery();
                     }

@@ -227,7 +227,7 @@ namespace SM.Class
                                 {
                                     // This is the first monthly payment of the session, so a new
                                     // PaymentDetails row is made with one installment.
-                                    sSQL = "INSERT INTO PaymentDetails(PayId,StudId,ClassId,Fees,TaxAmount,ClassFee,NoOfInst,RemainingAmount,SectionId,Active,Remark,PaymentMode,SessionId,DataSync,DOLU) VALUES(" + PayId + "," + StudId + "," + ClassId + ",'" + Fees + "'," + TaxAmount + "," + StudPay + ",1," + RemainingAmount + "," + SectionId + ",1,'" + SqlText(Remarks) + "',2," + SESSION_ID + ",1,now())";
+                                    sSQL = "INSERT INTO PaymentDetails(PayId,StudId,ClassId,Fees,TaxAmount,ClassFee,NoOfInst,RemainingAmount,SectionId,Active,Remark,PaymentMode,SessionId,DataSync,DOLU) VALUES(" + PayId + "," + StudId + "," + ClassId + ",'" + Fees + "'," + TaxAmount + "," + StudPay + ",1," + (RemainingAmount - OutstandingPaid) + "," + SectionId + ",1,'" + SqlText(Remarks) + "',2," + SESSION_ID + ",1,now())";
                                     InsertIntoDataTable(dtQuery, drQuery, sSQL);
                                 }
                                     // Only the first M row creates the InstallmentDetails record.

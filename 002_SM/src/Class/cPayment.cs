@@ -688,10 +688,11 @@ namespace SM.Class
 				// Each call adds or removes exactly one installment, so the header's NoOfInst
 				// moves by 1.
 				this.NoOfInst = 1;
-				// No header exists yet, so it is created holding just this installment's totals.
+				// No header exists yet, so it is created holding just this installment's totals;
+				// its remaining is counted less the outstanding it paid, as the updates below count it.
 				if (!bHeaderExists)
 				{
-					this.sSQL = string.Concat(new object[] { "INSERT INTO PaymentDetails(PayId,StudId,ClassId,Fees,TaxAmount,ClassFee,NoOfInst,RemainingAmount,SectionId,Active,Remark,PaymentMode,SessionId) VALUES(", this.PayId, ",", this.StudId, ",", this.ClassId, ",'", this.Fees, "',", this.TaxAmount, ",", this.StudPay, ",1,", this.RemainingAmount, ",", this.SectionId, ",1,?,", this.PaymentMode, ",", this.SESSION_ID, ")" });
+					this.sSQL = string.Concat(new object[] { "INSERT INTO PaymentDetails(PayId,StudId,ClassId,Fees,TaxAmount,ClassFee,NoOfInst,RemainingAmount,SectionId,Active,Remark,PaymentMode,SessionId) VALUES(", this.PayId, ",", this.StudId, ",", this.ClassId, ",'", this.Fees, "',", this.TaxAmount, ",", this.StudPay, ",1,", this.RemainingAmount - this.OutstandingPaid, ",", this.SectionId, ",1,?,", this.PaymentMode, ",", this.SESSION_ID, ")" });
 					command.CommandText = this.sSQL;
 					SetTextParameters(command, this.Remarks);
 					command.ExecuteNonQuery();
