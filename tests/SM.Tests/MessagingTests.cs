@@ -131,6 +131,17 @@ namespace SM.Tests
         }
 
         [Fact]
+        public void Sms_AModemThatFailsToSendIsReportedAsNotSent()
+        {
+            // The modem's device is gone, so the send to the number throws.
+            Environment.SetEnvironmentVariable("SM_GSM_MODEM_DIR", Path.Combine(ControlClass.s_getDBPath, "gone"));
+            CreateSMS sms = new CreateSMS();
+            sms.smsmode = "GSM";
+            sms.alSendTo.Add("Contact");
+            Assert.False(sms.sendGsmSms("Staff meeting at 4", "1", true));
+        }
+
+        [Fact]
         public void AutoSms_AfterAPaymentGoesToTheParents()
         {
             Exec("INSERT INTO MessageTemplate(MsgText,MsgType,TemplateType) VALUES('Received [Amount] from [Name], receipt [ReceiptNo]','Payment','AutoSMS')");

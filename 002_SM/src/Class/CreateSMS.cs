@@ -283,6 +283,7 @@ namespace SM.Class
             {
                 oSMSCom.Close();
                 cEntity.cwException(ex);
+                isSend = false;
             }
 
             return isSend;
