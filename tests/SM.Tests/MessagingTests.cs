@@ -276,6 +276,18 @@ namespace SM.Tests
         }
 
         [Fact]
+        public void Tally_StaffLedgersKeepAnApostropheOrAnAmpersandInTheName()
+        {
+            Exec("INSERT INTO TrainerDetails(TrainerID,F_Name,M_Name,L_Name,DataSync) VALUES(2,'Rosa','','O''Brien',-1)");
+            Exec("INSERT INTO TrainerDetails(TrainerID,F_Name,M_Name,L_Name,DataSync) VALUES(3,'Das','&','Sons',-1)");
+            TallyStandIn tally = s_Tally.Value;
+            SM.Forms.frmIntegratedWithTally push = new SM.Forms.frmIntegratedWithTally();
+            Assert.Contains("<ERRORS>0</ERRORS>", Answering(() => Click(push, "btnCreateLedger_Click"))[0]);
+            Assert.Equal("Sundry Creditors", tally.Ledgers["Rosa  O'Brien (2)"]);
+            Assert.Equal("Sundry Creditors", tally.Ledgers["Das & Sons (3)"]);
+        }
+
+        [Fact]
         public void Tally_ChangesOfVouchersAreQueued()
         {
             cTallyIntegration tally = new cTallyIntegration();

@@ -518,8 +518,8 @@ namespace SM.Forms
 
         /// <summary>
         /// Builds one TALLYMESSAGE per row, each creating a ledger named from the TeacherName
-        /// column. An empty table gives an empty REQUESTDATA element. The name is placed inside a
-        /// single-quoted attribute as well as in the element text.
+        /// column. An empty table gives an empty REQUESTDATA element. The name, escaped as XML text,
+        /// is placed inside a single-quoted attribute as well as in the element text.
         /// </summary>
         string createledgersml(DataTable dt, string sLedger)
         {
@@ -528,7 +528,7 @@ namespace SM.Forms
             string sName = "";
             foreach (DataRow dr in dt.Rows)
             {
-                sName = dr["TeacherName"].ToString();
+                sName = ReplaceXmlText(dr["TeacherName"].ToString());
 
                 sXML = sXML + "<TALLYMESSAGE xmlns:UDF='TallyUDF'>\r\n" +
                                     "                    <LEDGER NAME='" + sName + "' RESERVEDNAME=''>                         \r\n" +
