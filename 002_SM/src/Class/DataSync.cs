@@ -20,9 +20,10 @@ namespace SM.Class
 
         #region Run statements
         /// <summary>
-        /// Runs one statement and returns the rows it changed; 0 when it fails.
+        /// Runs one statement, each ? bound in turn to the next of values, and returns the rows it
+        /// changed; 0 when it fails.
         /// </summary>
-        public int Myquery(string sSQL)
+        public int Myquery(string sSQL, params object[] values)
         {
             int iResult = 0;
             try
@@ -30,6 +31,8 @@ namespace SM.Class
                 DataManager.GetConnection();
                 using (OleDbCommand cmd = new OleDbCommand(sSQL, DataManager.conn))
                 {
+                    foreach (object value in values)
+                        cmd.Parameters.AddWithValue("?", value);
                     iResult = cmd.ExecuteNonQuery();
                 }
             }

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Data;
-using System.Data.OleDb;
 using System.Drawing;
 using System.Globalization;
 using System.Windows.Forms;
@@ -1129,22 +1128,8 @@ namespace SM.Forms
         private int funDeleteBatchDuration(string sSQL)
         {
             int ret = 0;
-            try
-            {
-                DataManager.GetConnection();
-                foreach (int iTrainerID in alBatchDurationTrainers)
-                {
-                    using (OleDbCommand cmd = new OleDbCommand(sSQL + " and TrainerID=?", DataManager.conn))
-                    {
-                        cmd.Parameters.AddWithValue("@TrainerID", iTrainerID);
-                        ret += cmd.ExecuteNonQuery();
-                    }
-                }
-            }
-            catch (Exception ex)
-            {
-                cEntity.cwException(ex);
-            }
+            foreach (int iTrainerID in alBatchDurationTrainers)
+                ret += dbsync.Myquery(sSQL + " and TrainerID=?", iTrainerID);
             return ret;
         }
 
