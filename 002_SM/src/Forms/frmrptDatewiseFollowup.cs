@@ -17,14 +17,14 @@ namespace SM.Forms
         DataSet ds = new DataSet();
         DataSet repds;
         /// <summary>
-        /// Starts as "0" so the IN list is never empty, and each id adds a trailing comma, e.g. ids
-        /// 7 and 9 give "07,9,".
+        /// Starts as "0" so the IN list is never empty, and each id adds a comma and itself, e.g.
+        /// ids 7 and 9 give "0,7,9".
         /// </summary>
         string studIds = "0";
         string statusids = "0";
         /// <summary>
-        /// Starts empty, unlike the other two lists, so with a single caller 5 it reads "5," and
-        /// ends in a comma.
+        /// Each View resets it to "0", as the other two lists, so with a single caller 5 it reads
+        /// "0,5".
         /// </summary>
         string callerids = "";
         Boolean followupfound = false;
