@@ -514,5 +514,27 @@ namespace SM.Tests
             Assert.Contains("Absent", sText);
         }
         #endregion
+
+        #region Events
+        [Fact]
+        public void StudentWiseEvents_ShowEachEndsDateAndTime_AsTheEventListDoes()
+        {
+            Attendance();
+            Exec("UPDATE StudentReg SET SessionId=" + Session);
+            Exec("INSERT INTO Events(EventId,EventName,Location,Coordinator,FromDate,Todate,FromTime,ToTime,sessionid) VALUES(1,'Sports Day','Ground','Ravi','" + Day(2) + "','" + Day(1) + "','" + At(DateTime.Today, 9) + "','" + At(DateTime.Today, 17) + "'," + Session + ")");
+            Exec("INSERT INTO EventStudent(EventId,studid) VALUES(1,2)");
+            frmOtherReports frm = OtherReports("rdbEventManagement");
+            Field<ComboBox>(frm, "cmbSearchBy").SelectedIndex = 2;
+            Pick(Field<ComboBox>(frm, "cmbCriteria"), "Bala  Rao(R2)");
+            Field<DateTimePicker>(frm, "dtpEventFromDate").Value = DateTime.Today.AddDays(-5);
+            Field<DateTimePicker>(frm, "dtpEventToDate").Value = DateTime.Today;
+            string sText = Text(Report(frm, "btnShow_Click").crystalReport);
+            Assert.Contains(DateTime.Today.AddDays(-2).ToString("dd/MM/yyyy") + "  09:00 AM", sText);
+            Assert.Contains(DateTime.Today.AddDays(-1).ToString("dd/MM/yyyy") + "  05:00 PM", sText);
+            Field<ComboBox>(frm, "cmbSearchBy").SelectedIndex = 3;
+            sText = Text(Report(frm, "btnShow_Click").crystalReport);
+            Assert.Contains(DateTime.Today.AddDays(-2).ToString("dd/MM/yyyy") + "  09:00 AM", sText);
+        }
+        #endregion
     }
 }
