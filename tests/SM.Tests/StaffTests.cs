@@ -165,6 +165,18 @@ namespace SM.Tests
             Assert.Equal("", SectionHours());
         }
 
+        [Fact]
+        public void Attendance_HoursThatDoNotReadAsANumberAreRefused()
+        {
+            frmTrainerAttendance frm = AttendanceScreen();
+            foreach (string sHours in new[] { ".", "1..2" })
+            {
+                StaffRow(frm, "Asha").Cells["tduration"].Value = sHours;
+                Assert.Equal(new[] { "Please enter valid value." }, Answering(() => Click(frm, "btnAttSave_Click_1")));
+            }
+            Assert.Equal("0", Scalar("SELECT COUNT(*) FROM TrainerAttendanceMaster"));
+        }
+
         #endregion
 
         #region Fingerprint device

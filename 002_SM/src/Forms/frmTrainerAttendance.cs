@@ -518,14 +518,14 @@ namespace SM.Forms
                                 gdvTrainerAttendance.Rows[i].Cells["attendanceid"].Value = 0;
                                 gdvTrainerAttendance.Rows[i].Cells["tDuration"].Value = 0;
                             }
-                            else
+                            else if (val.IsNumeric(gdvTrainerAttendance.Rows[i].Cells["tDuration"].Value))
                             {
                                 dDuration = Convert.ToDouble(gdvTrainerAttendance.Rows[i].Cells["tDuration"].Value.ToString());
                             }
 
-                            // dDuration keeps the last parsed value from the loop above and starts
-                            // at 0.
-                            if (!val.IsNumeric(dDuration))
+                            // The row's own hours text must read as a number, e.g. "." or "1..2"
+                            // does not.
+                            if (!val.IsNumeric(gdvTrainerAttendance.Rows[i].Cells["tDuration"].Value))
                             {
                                 getSettings.Message_Warning("Please enter valid value.", "School Magica");
                                 return;
