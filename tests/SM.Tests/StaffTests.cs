@@ -238,6 +238,33 @@ namespace SM.Tests
             Assert.Equal(new[] { "No attendance found in device for given criteria." }, Answering(() => Click(frm, "btnFromDevice_Click")));
         }
 
+        frmTrainerAttendance DayFromDevice()
+        {
+            Machine("127.0.0.1");
+            File.WriteAllLines(sPunchFile, new[] { "101,2024-03-04 09:00:00", "101,2024-03-04 17:30:00" });
+            frmTrainerAttendance frm = AttendanceScreen();
+            TickMachine(frm);
+            Assert.Empty(Answering(() => Click(frm, "btnFromDevice_Click")));
+            return frm;
+        }
+
+        static string TimeRows()
+        {
+            return Scalar("SELECT GROUP_CONCAT(r, ' ') FROM (SELECT m.AttendanceDate || '|' || t.AttendanceDate || '|' || t.TrainerId || '|' || t.InTime || '|' || t.OutTime AS r FROM TrainerAttendanceTime t " +
+                     "INNER JOIN TrainerAttendanceMaster m ON m.tAttendanceID = t.tAttendanceID)");
+        }
+
+        [Fact]
+        public void Device_PunchesSavedFromTheDateChangePromptKeepTheirDay()
+        {
+            Exec("INSERT INTO Class_Section(SectionID,SectionName,ClassId,InstructorId) VALUES(5,'V-A',1,1)");
+            frmTrainerAttendance frm = DayFromDevice();
+            SaveSectionHours(frm, "Asha", "3");
+            Assert.Equal(new[] { "Attendance is not saved. Do you want to Save?", "Do You Want To save the attendance? ", "Staff attendance saved successfully." },
+                Answering(() => Field<DateTimePicker>(frm, "dtTrainerAttendance").Value = Day.AddDays(1), "Yes", "Yes"));
+            Assert.Equal("2024-03-04 00:00:00|2024-03-04 00:00:00|1|2024-03-04 09:00:00|2024-03-04 17:30:00", TimeRows());
+        }
+
         #endregion
 
         #region Section attendance (cAttendance)

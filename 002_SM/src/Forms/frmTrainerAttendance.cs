@@ -634,8 +634,8 @@ namespace SM.Forms
                                     }
                                 }
 
-                                //insert time in and time out 
-                                date = dtTrainerAttendance.Value ;
+                                //insert time in and time out, under the master row's date
+                                date = savedBatchDuration ? durationSavedDate : dtTrainerAttendance.Value ;
                                 DateTime intime = DateTime.MinValue;
                                 DateTime outtime = DateTime.MinValue;
                                 // Clears time rows under the old master id while the new rows are
