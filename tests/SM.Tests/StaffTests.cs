@@ -265,6 +265,15 @@ namespace SM.Tests
             Assert.Equal("2024-03-04 00:00:00|2024-03-04 00:00:00|1|2024-03-04 09:00:00|2024-03-04 17:30:00", TimeRows());
         }
 
+        [Fact]
+        public void Device_PunchesOfOneDayAreNotSavedForTheNextDay()
+        {
+            frmTrainerAttendance frm = DayFromDevice();
+            Field<DateTimePicker>(frm, "dtTrainerAttendance").Value = Day.AddDays(1);
+            Assert.Equal(new[] { "Do You Want To save the attendance? ", "Staff attendance saved successfully." }, Answering(() => Click(frm, "btnAttSave_Click_1"), "Yes"));
+            Assert.Equal("", TimeRows());
+        }
+
         #endregion
 
         #region Section attendance (cAttendance)

@@ -362,8 +362,9 @@ namespace SM.Forms
             }
             
             // The flag is cleared even when the save was skipped or failed, so the prompt appears
-            // only once.
+            // only once. The punches imported from the device belong to the earlier date.
             savedBatchDuration = false;
+            hsStaffTime.Clear();
             
             // MaxDate already limits the picker to today. This check covers any value set from
             // code.
