@@ -274,6 +274,18 @@ namespace SM.Tests
             Assert.Equal("", TimeRows());
         }
 
+        [Fact]
+        public void Device_PunchesStayWhenTheDayIsSavedAgain()
+        {
+            frmTrainerAttendance frm = DayFromDevice();
+            Answering(() => Click(frm, "btnAttSave_Click_1"), "Yes");
+            frm = AttendanceScreen();
+            StaffRow(frm, "Ravi").Cells["tPresent"].Value = true;
+            Assert.Equal(new[] { "Do You Want To save the attendance? ", "Staff attendance saved successfully." }, Answering(() => Click(frm, "btnAttSave_Click_1"), "Yes"));
+            Assert.Equal("1:-1:0 2:-1:0", DayRows());
+            Assert.Equal("2024-03-04 00:00:00|2024-03-04 00:00:00|1|2024-03-04 09:00:00|2024-03-04 17:30:00", TimeRows());
+        }
+
         #endregion
 
         #region Section attendance (cAttendance)

@@ -639,10 +639,11 @@ namespace SM.Forms
                                 date = savedBatchDuration ? durationSavedDate : dtTrainerAttendance.Value ;
                                 DateTime intime = DateTime.MinValue;
                                 DateTime outtime = DateTime.MinValue;
-                                // Clears time rows under the old master id while the new rows are
-                                // inserted under maxID. When no master existed before,
+                                // With punches imported for this save, clears time rows under the old
+                                // master id while the new rows are inserted under maxID; without, the
+                                // saved rows move to maxID. When no master existed before,
                                 // tAttendanceID is 0.
-                                int rettimefordelete = dbsync.deleteQuery("Delete * from TrainerAttendanceTime where tAttendanceID=" + tAttendanceID);
+                                int rettimefordelete = hsStaffTime.Count > 0 ? dbsync.deleteQuery("Delete * from TrainerAttendanceTime where tAttendanceID=" + tAttendanceID) : dbsync.Myquery("Update TrainerAttendanceTime set tAttendanceID=? where tAttendanceID=?", maxID, tAttendanceID);
                                 foreach (DictionaryEntry de in hsStaffTime)
                                 {
                                     // Each hsStaffTime value is a '#'-separated list of punches
