@@ -199,6 +199,23 @@ namespace SM.Tests
         }
 
         [Fact]
+        public void Students_AYearThatIsNotANumberSkipsOnlyItsRow()
+        {
+            ClassV();
+            string[] asha = Student("Asha", "14/05/2015", "10/06/2024", "", "500");
+            asha[Array.IndexOf(AdmissionHeads(), "YEAR1")] = "2024-25";
+            string sFile = Workbook("Sheet1", AdmissionHeads(), asha, Student("Ravi", "02/03/2015", "11/06/2024", "", "500"));
+            frmImportPreAdmissionDetails frm = OpenScreen("tabAdmission");
+            Field<ComboBox>(frm, "dtDateFormat").SelectedIndex = 1;
+            Browse(frm, "btnBrowse_Click", sFile);
+            string sLog = Path.Combine(_folder, "year-log.txt");
+            Assert.Equal(new[] { "1 rows imported Successfully out of 2\nPlease see error log file for details.", "Error log file saved successfully." },
+                AnsweringWithFile(sLog, () => Click(frm, "btnImportData_Click")));
+            Assert.Contains("Asha Rao -  Year not mentioned.", File.ReadAllText(sLog));
+            Assert.Equal("Ravi", Scalar("SELECT FName FROM StudentReg"));
+        }
+
+        [Fact]
         public void Students_AlreadyThereAreSkippedAndLogged()
         {
             ClassV();

@@ -310,7 +310,7 @@ namespace SM.Forms
                                 errorMessages = AppendImportError(errorMessages, rowIndex, row,
                                     "        Year not mentioned.",
                                     " -  Year not mentioned.");
-                            if (row[column + 2].ToString() != "")
+                            if (payYear != 0)
                                 payYear = Convert.ToInt32(row[column + 2].ToString());
 
                             if (row[column + 3].ToString() != "")
