@@ -216,6 +216,21 @@ namespace SM.Tests
         }
 
         [Fact]
+        public void Students_SubjectsWithSpacesAfterCommasAndATrailingCommaAreImported()
+        {
+            ClassV();
+            string[] asha = Student("Asha", "14/05/2015", "10/06/2024", "", "500");
+            asha[Array.IndexOf(AdmissionHeads(), "SUBJECT")] = "Maths, Science,";
+            string sFile = Workbook("Sheet1", AdmissionHeads(), asha);
+            frmImportPreAdmissionDetails frm = OpenScreen("tabAdmission");
+            Field<ComboBox>(frm, "dtDateFormat").SelectedIndex = 1;
+            Browse(frm, "btnBrowse_Click", sFile);
+            Assert.Equal(new[] { "1 rows imported Successfully." }, AnsweringWithFile(Path.Combine(_folder, "subject-log.txt"), () => Click(frm, "btnImportData_Click")));
+            string sAsha = Scalar("SELECT StudID FROM StudentReg WHERE FName='Asha'");
+            Assert.Equal("2", Scalar("SELECT Count(*) & '' FROM StudentSubject WHERE StudID=" + sAsha));
+        }
+
+        [Fact]
         public void Students_AlreadyThereAreSkippedAndLogged()
         {
             ClassV();

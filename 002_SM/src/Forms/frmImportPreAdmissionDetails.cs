@@ -237,10 +237,10 @@ namespace SM.Forms
                                     subjectIds = subjectIds + dsClassSubjects.Tables[0].Rows[k]["SubjectID"].ToString() + ",";
                             }
                             subjectIds = subjectIds.TrimEnd(',');
-                            string[] subjects = row["SUBJECT"].ToString().Replace("'", "''").Split(',');
+                            string[] subjects = row["SUBJECT"].ToString().Replace("'", "''").Trim().Trim(',').Split(',');
                             foreach (string subject in subjects)
                             {
-                                if (!subjectNames.Contains(subject.ToUpper()))
+                                if (!subjectNames.Contains(subject.Trim().ToUpper()))
                                     errorMessages = AppendImportError(errorMessages, rowIndex, row,
                                         "        Subject '" + subject + "' not defined.",
                                         " - Subject '" + subject + "' not defined." + Environment.NewLine);
