@@ -431,6 +431,30 @@ namespace SM.Tests
         }
 
         [Fact]
+        public void TaxRate_ALonePointOrALetterIsTakenAsNoTax()
+        {
+            Exec("INSERT INTO OptionalFees(FeesId,Amount,Discription,FeeCategory,FeeFrequency,IsClassId,IsRequired) VALUES(1,750,'Library','1','1',0,-1)");
+            frmPayment frm = Desk("tabOtherFees");
+            Field<ComboBox>(frm, "cboStudNmOtherFees").SelectedValue = 1;
+            Field<TextBox>(frm, "txtOthFTaxRate").Text = "18";
+            Field<TextBox>(frm, "txtOthFTaxRate").Text = ".";
+            Assert.Equal("0", Text(frm, "txtOthFTaxRate"));
+            Field<TextBox>(frm, "txtOthFTaxRate").Text = "a";
+            Assert.Equal("0", Text(frm, "txtOthFTaxRate"));
+            Assert.Equal("750.00", Text(frm, "txtTotalOthFPayAmt"));
+            Assert.Contains(Replying(() => Click(frm, "btnOthFSave_Click"), "OK", "No"), m => m.Contains("Saved Successfully"));
+
+            // The monthly tab's tax rate and discount boxes likewise.
+            Tab(frm, "tabMonthlyPayment");
+            TickMonths(frm, 2);
+            string sPayable = Text(frm, "txtTotalMonthlyPay");
+            Field<TextBox>(frm, "txtMonthlyTaxRate").Text = ".";
+            Field<TextBox>(frm, "txtSetMonthlyDisc").Text = ".";
+            Assert.Equal("0|0", Text(frm, "txtMonthlyTaxRate") + "|" + Text(frm, "txtSetMonthlyDisc"));
+            Assert.Equal(sPayable, Text(frm, "txtTotalMonthlyPay"));
+        }
+
+        [Fact]
         public void LateFee_OfAnInstallmentCountsWholeDays()
         {
             Exec("INSERT INTO LateFees(GracePeriod,MonthlyDueDay,OneTimeLateFee,PerDayLateFee,SessionId) VALUES(2,10,50,10," + getSettings.s_iSessionId + ")");

@@ -453,15 +453,16 @@ namespace SM.Forms
 
         private void CalculateMonthlyPayment(bool IsPartiallyPaid = false)
         {
+            double dTyped;
             if (string.IsNullOrEmpty(txtMonthlyClassFees.Text.Trim()))
                 txtMonthlyClassFees.Text = "0";
             if (string.IsNullOrEmpty(txtMonthlyDiscount.Text.Trim()))
                 txtMonthlyDiscount.Text = "0";
-            if (string.IsNullOrEmpty(txtSetMonthlyDisc.Text.Trim()))
+            if (!double.TryParse(txtSetMonthlyDisc.Text.Trim(), out dTyped))
                 txtSetMonthlyDisc.Text = "0";
             if (string.IsNullOrEmpty(txtMonthlyTax.Text.Trim()))
                 txtMonthlyTax.Text = "0";
-            if (string.IsNullOrEmpty(txtMonthlyTaxRate.Text.Trim()))
+            if (!double.TryParse(txtMonthlyTaxRate.Text.Trim(), out dTyped))
                 txtMonthlyTaxRate.Text = "0";
 
             double Amount = 0,

@@ -364,18 +364,19 @@ namespace SM.Forms
             double dDiscount = 0;
             double dAmount = 0;
             double dTaxAmount = 0;
+            double dTaxRate = 0;
             double TotalDis = 0;
             double TotalActualAmt = 0;
             double RoundOffAmt = 0;
             int Decimals = 0;
 
-            if (String.IsNullOrEmpty(txtOthFTaxRate.Text))
+            if (!double.TryParse(txtOthFTaxRate.Text, out dTaxRate))
             {
                 txtOthFTaxRate.Text = "0";
             }
             else
             {
-                if (Convert.ToDouble(txtOthFTaxRate.Text) > 100)
+                if (dTaxRate > 100)
                 {
                     txtOthFTaxRate.Text = "0";
                     getSettings.Message_Warning("Tax percentage can't be greater than 100%", "School Magica");
