@@ -115,6 +115,37 @@ namespace SM.Tests
             Assert.StartsWith("1/", Scalar("SELECT ReceiptNo FROM InstallmentDetails WHERE StudID=2 AND PayDate IS NOT NULL"));
         }
 
+        [Fact]
+        public void Cheque_ANumberWithAPointIsRefusedAsInvalid()
+        {
+            // Five digits and a point fill the six places the number box takes.
+            frmPayment frm = Desk("tabMonthlyPayment");
+            Field<ComboBox>(frm, "cboStudNmMonthly").SelectedValue = 1;
+            TickMonths(frm, 2);
+            Field<ComboBox>(frm, "cboPayModeMonthly").Text = "Cheque";
+            Field<TextBox>(frm, "txtMonthlyPayCheqNo").Text = "12345.";
+            Field<TextBox>(frm, "txtMonthlyPayBankName").Text = "City Bank";
+            Assert.Equal(new[] { "Invalid cheque / DD no." }, Replying(() => Click(frm, "btnSaveMonthlyPay_Click")));
+
+            // An installment paid by cheque likewise.
+            frm = Desk("tabInstallment");
+            TabControl tc = Field<TabControl>(frm, "tcInstallmentPayment");
+            tc.SelectedTab = Field<TabPage>(frm, "tpCreateInstallment");
+            Invoke(frm, "tcInstallmentPayment_Selected", tc, new TabControlEventArgs(tc.SelectedTab, tc.SelectedIndex, TabControlAction.Selected));
+            Field<ComboBox>(frm, "cboSIStudentName").SelectedValue = 2;
+            Field<TextBox>(frm, "txtSINoOfInstallments").Text = "3";
+            Replying(() => Click(frm, "btnSISetInstallment_Click"));
+            Replying(() => Click(frm, "btnSaveSchedule_Click"), "OK");
+            tc.SelectedTab = Field<TabPage>(frm, "tpPayInstallment");
+            Invoke(frm, "tcInstallmentPayment_Selected", tc, new TabControlEventArgs(tc.SelectedTab, tc.SelectedIndex, TabControlAction.Selected));
+            Field<ComboBox>(frm, "cboPIStudentName").SelectedValue = 2;
+            Field<ComboBox>(frm, "cboPIPayMode").Text = "Cheque";
+            Field<TextBox>(frm, "txtPIBankName").Text = "City Bank";
+            Field<TextBox>(frm, "txtPIChequeDDNo").Text = "12345.";
+            Assert.Equal(new[] { "Invalid Cheque/DD No." }, Replying(() => Click(frm, "btnPISave_Click")));
+            Assert.Equal("0", Scalar("SELECT COUNT(*) FROM InstallmentDetails WHERE PayDate IS NOT NULL"));
+        }
+
         /// <summary>Student 1 pays the first two months in cash (2000), as the monthly tab takes it.</summary>
         static frmPayment PayTwoMonths(params string[] answers)
         {

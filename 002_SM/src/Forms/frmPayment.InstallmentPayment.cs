@@ -309,6 +309,7 @@ namespace SM.Forms
             double dPaidFees = 0;
             double dOtherFee = 0, dRoundOff = 0;
             float fTaxPercent = 0;
+            int iChequeNo = 0;
             bool bPaymentByCheque = false;
 
             bool bNotAlreadyPaidAmt = false;
@@ -393,7 +394,7 @@ namespace SM.Forms
                                     sMessage = "Please Enter Cheque/DD No.";
                                     txtPIChequeDDNo.Focus();
                                 }
-                                else if (Convert.ToInt32(txtPIChequeDDNo.Text) == 0 || txtPIChequeDDNo.TextLength != 6)
+                                else if (!int.TryParse(txtPIChequeDDNo.Text, out iChequeNo) || iChequeNo == 0 || txtPIChequeDDNo.TextLength != 6)
                                 {
                                     sMessage = "Invalid Cheque/DD No.";
                                     txtPIChequeDDNo.Focus();

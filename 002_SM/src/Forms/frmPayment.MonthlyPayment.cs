@@ -423,6 +423,7 @@ namespace SM.Forms
         private bool MonthlyChequeDetails()
         {
             bool functionReturnValue = false;
+            int iChequeNo;
 
             if (txtMonthlyPayCheqNo.Text.Trim() == "")
             {
@@ -430,7 +431,7 @@ namespace SM.Forms
                 functionReturnValue = true;
                 txtMonthlyPayCheqNo.Focus();
             }
-            else if ((Convert.ToInt32(txtMonthlyPayCheqNo.Text) == 0 | txtMonthlyPayCheqNo.Text.Length != 6))
+            else if ((!int.TryParse(txtMonthlyPayCheqNo.Text, out iChequeNo) || iChequeNo == 0 | txtMonthlyPayCheqNo.Text.Length != 6))
             {
                 SM.Class.getSettings.Message_Warning("Invalid cheque / DD no.", "School Magica");
                 functionReturnValue = true;
